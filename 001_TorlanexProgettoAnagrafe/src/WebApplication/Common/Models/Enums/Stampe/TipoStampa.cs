@@ -1,0 +1,9 @@
+namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums.Stampe
+{
+
+    public enum TipoStampa
+    {
+        ATTO,
+        INDICI
+    }
+}

@@ -1,0 +1,11 @@
+using Torlanex.ProgettoAnagrafe.Common.Models.Base;
+
+namespace Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.ANPR
+{
+    /// <summary>
+    /// Body of an N015 notification; it has no fields of its own beyond BaseDTO.
+    /// </summary>
+    public class tipoNotificaCambioResidenza1DTO : BaseDTO
+    {
+    }
+}

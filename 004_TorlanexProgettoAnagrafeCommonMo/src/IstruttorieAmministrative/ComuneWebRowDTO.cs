@@ -1,0 +1,31 @@
+using Torlanex.ProgettoAnagrafe.Common.Models.Base;
+using System;
+using System.ComponentModel.DataAnnotations;
+
+namespace Torlanex.ProgettoAnagrafe.Common.Models.IstruttorieAmministrative
+{
+    /// <summary>
+    /// Citizen row notified over the web channel.
+    /// </summary>
+    public class ComuneWebRowDTO:BaseDTO
+    {
+        public int IDCittadino { get; set; }
+        /// <summary>
+        /// Lengths mirror the column sizes; Sesso takes one character.
+        /// </summary>
+        [MaxLength(70)]
+        public string Cognome { get; set; }
+        [MaxLength(70)]
+
+        public string Nome { get; set; }
+        [MaxLength(1)]
+
+        public string Sesso { get; set; }
+        public DateTime NascitaData { get; set; }
+        public DateTime NotificatoComuneWEBData { get; set; }
+        /// <summary>
+        /// Outcome as a boolean, where the FiLo row uses text.
+        /// </summary>
+        public bool EsitoPositivo { get; set; }
+    }
+}

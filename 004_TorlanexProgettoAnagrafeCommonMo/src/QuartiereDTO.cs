@@ -1,0 +1,13 @@
+using System.ComponentModel.DataAnnotations;
+
+public partial class QuartiereDTO : Torlanex.ProgettoAnagrafe.Common.Models.Base.BaseDTO
+{
+
+	/// <summary>
+	/// Codice is a required string here, unlike the short codes in the other tables.
+	/// </summary>
+	[Required(ErrorMessage = "Il campo è obbligatorio.")]
+	public string Codice { get; set; }
+	[Required(ErrorMessage = "Il campo è obbligatorio.")]
+	public string Descrizione { get; set; }
+}

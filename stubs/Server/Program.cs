@@ -1,0 +1,15 @@
+// Stand-in back end of Anagrafe (not the real server): serves the app's files on 127.0.0.1.
+var builder = WebApplication.CreateBuilder(args);
+
+var app = builder.Build();
+
+app.UseBlazorFrameworkFiles();
+app.UseStaticFiles();
+
+app.MapGet("/health", () => Results.Text("ok"));
+
+app.MapFallbackToFile("index.html");
+
+app.Run();
+
+public partial class Program { }

@@ -1,0 +1,21 @@
+// Stand-in for Blazor.Bootstrap's ProgressColor and ProgressType (package not served).
+namespace BlazorBootstrap;
+
+public enum ProgressColor
+{
+    None,
+    Primary,
+    Secondary,
+    Success,
+    Danger,
+    Warning,
+    Info,
+    Dark
+}
+
+public enum ProgressType
+{
+    Default,
+    Striped,
+    StripedAndAnimated
+}

@@ -1,0 +1,43 @@
+// Stand-in for Blazor.Bootstrap's ToastService, ToastMessage and ToastType (package not served).
+namespace BlazorBootstrap;
+
+public enum ToastType
+{
+    Primary,
+    Secondary,
+    Success,
+    Danger,
+    Warning,
+    Info,
+    Light,
+    Dark
+}
+
+public class ToastMessage
+{
+    public ToastMessage() { }
+
+    public ToastMessage(ToastType type, string message)
+    {
+        Type = type;
+        Message = message;
+    }
+
+    public ToastMessage(ToastType type, string title, string message) : this(type, message)
+    {
+        Title = title;
+    }
+
+    public Guid Id { get; } = Guid.NewGuid();
+    public ToastType Type { get; set; }
+    public string Title { get; set; }
+    public string Message { get; set; }
+}
+
+/// <summary>Passes the messages given to Notify on to the &lt;Toasts/&gt; component of the layout.</summary>
+public class ToastService
+{
+    internal event Action<ToastMessage> OnNotify;
+
+    public void Notify(ToastMessage toastMessage) => OnNotify?.Invoke(toastMessage);
+}

@@ -1,0 +1,11 @@
+// Stand-in for Blazor.Bootstrap's TooltipPlacement (package not served).
+namespace BlazorBootstrap;
+
+public enum TooltipPlacement
+{
+    Auto,
+    Top,
+    Bottom,
+    Left,
+    Right
+}

@@ -1,0 +1,40 @@
+// Stand-in for DevExpress Blazor: the localization service the components ask for their texts, and the service registration.
+using DevExpress.Blazor.Localization;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.DependencyInjection.Extensions;
+
+namespace DevExpress.Blazor.Localization
+{
+    public interface IDxLocalizationService
+    {
+        string GetString(string key);
+    }
+
+    /// <summary>Gives no text of its own: a key with no text returns null, so callers fall back to their own.</summary>
+    public class DxLocalizationService : IDxLocalizationService
+    {
+        public virtual string GetString(string key) => null;
+    }
+}
+
+namespace DevExpress.Blazor
+{
+    public class GlobalOptions
+    {
+        public SizeMode SizeMode { get; set; } = SizeMode.Medium;
+        public bool BootstrapVersion5 { get; set; } = true;
+    }
+
+    public static class ServiceCollectionExtensions
+    {
+        /// <summary>Registers what the stand-in components use; an IDxLocalizationService registered before is kept.</summary>
+        public static IServiceCollection AddDevExpressBlazor(this IServiceCollection services, Action<GlobalOptions> configure = null)
+        {
+            var options = new GlobalOptions();
+            configure?.Invoke(options);
+            services.TryAddSingleton(options);
+            services.TryAddSingleton<IDxLocalizationService, DxLocalizationService>();
+            return services;
+        }
+    }
+}

@@ -76,11 +76,13 @@ namespace DevExpress.XtraPrinting
             Document.Html = isPdf
                 ? $"<html><body style=\"margin:0\"><embed style=\"width:100%;height:100vh\" type=\"application/pdf\" src=\"data:application/pdf;base64,{Convert.ToBase64String(bytes)}\" /></body></html>"
                 : System.Text.Encoding.UTF8.GetString(bytes);
-            DocumentLoaded?.Invoke();
+            RaiseDocumentChanged();
         }
 
-        /// <summary>Raised when a document is loaded with LoadDocument (the viewer shows it).</summary>
-        public event Action DocumentLoaded;
+        /// <summary>Raised when the document is made (CreateDocument) or loaded (LoadDocument): the viewer shows it again.</summary>
+        public event Action DocumentChanged;
+
+        internal void RaiseDocumentChanged() => DocumentChanged?.Invoke();
 
         public void AddCommandHandler(ICommandHandler handler) => _handlers.Add(handler);
 

@@ -16,8 +16,6 @@ namespace DevExpress.XtraReports.UI
             BandKind.GroupFooter, BandKind.ReportFooter, BandKind.PageFooter, BandKind.BottomMargin
         };
 
-        private static readonly HashSet<XRControl> Canceled = new();
-
         private static IEnumerable<Band> OrderedBands(XtraReport report) =>
             report.Bands.OfType<Band>().OrderBy(b => Array.IndexOf(Order, b.BandKind));
 
@@ -82,14 +80,14 @@ namespace DevExpress.XtraReports.UI
 
         private static void Raise(XtraReport report, XRControl control, DataRow row)
         {
-            Canceled.Remove(control);
+            control.PrintCanceled = false;
             if (control != report)
                 ApplyBindings(report, control, row);
             var e = new CancelEventArgs();
             control.RaiseBeforePrint(e);
             if (e.Cancel)
             {
-                Canceled.Add(control);
+                control.PrintCanceled = true;
                 return;
             }
             control.RaiseDraw();
@@ -97,7 +95,7 @@ namespace DevExpress.XtraReports.UI
                 Raise(report, c, row);
         }
 
-        private static bool Shown(XRControl c) => c.Visible && !Canceled.Contains(c);
+        private static bool Shown(XRControl c) => c.Visible && !c.PrintCanceled;
 
         #region html
         private static string Px(float value, float dpi) => (value * 96f / (dpi <= 0 ? 100f : dpi)).ToString("0.##", CultureInfo.InvariantCulture) + "px";

@@ -65,7 +65,7 @@ namespace DevExpress.Blazor.Reporting.Models
 
 namespace DevExpress.Blazor.Reporting
 {
-    /// <summary>Shows a report: CreateDocument, then its HTML in a frame under a toolbar (print, export, and the items added in OnCustomizeToolbar).</summary>
+    /// <summary>Shows a report: its document (made by CreateDocument when there is none yet, or loaded with LoadDocument) as HTML in a frame under a toolbar (print, export, and the items added in OnCustomizeToolbar).</summary>
     public class DxReportViewer : ComponentBase, IDisposable
     {
         private readonly ToolbarModel _toolbar = new();
@@ -100,8 +100,8 @@ namespace DevExpress.Blazor.Reporting
                 if (_shown != null)
                 {
                     _shown.PrintingSystem.PrintRequested += OnPrintRequested;
-                    _shown.PrintingSystem.DocumentLoaded += OnDocumentLoaded;
-                    _shown.CreateDocument();
+                    _shown.PrintingSystem.DocumentChanged += OnDocumentChanged;
+                    _shown.EnsureDocument();
                 }
             }
         }
@@ -111,10 +111,10 @@ namespace DevExpress.Blazor.Reporting
             if (_shown == null)
                 return;
             _shown.PrintingSystem.PrintRequested -= OnPrintRequested;
-            _shown.PrintingSystem.DocumentLoaded -= OnDocumentLoaded;
+            _shown.PrintingSystem.DocumentChanged -= OnDocumentChanged;
         }
 
-        private void OnDocumentLoaded() => InvokeAsync(StateHasChanged);
+        private void OnDocumentChanged() => InvokeAsync(StateHasChanged);
 
         private void OnPrintRequested() => InvokeAsync(async () => await JS.InvokeVoidAsync("print"));
 

@@ -259,6 +259,9 @@ namespace DevExpress.XtraReports.UI
 
         protected virtual void OnPreviewDoubleClick(PreviewMouseEventArgs e) => PreviewDoubleClick?.Invoke(this, e);
 
+        /// <summary>Set when BeforePrint cancelled the control's printing in the last render.</summary>
+        internal bool PrintCanceled;
+
         internal void RaiseBeforePrint(CancelEventArgs e) => OnBeforePrint(e);
 
         internal void RaiseDraw() => OnDraw(new DrawEventArgs(new RectangleF(LocationF, SizeF)));

@@ -239,12 +239,16 @@ namespace DevExpress.XtraReports.UI
         #endregion
 
         #region document
+        /// <summary>Takes the data source as it now is: the next render reads it again.</summary>
+        public void FillDataSource() => PrintingSystem.Document.Html = null;
+
         /// <summary>Raises BeforePrint/Draw on the report and every control, then renders the pages.</summary>
         public void CreateDocument()
         {
             ReportRenderer.Prepare(this);
             PrintingSystem.Document.Html = ReportRenderer.ToHtml(this);
             PrintingSystem.Document.PageTexts = ReportRenderer.ToPageTexts(this);
+            PrintingSystem.RaiseDocumentChanged();
         }
 
         public Task CreateDocumentAsync()
@@ -253,7 +257,7 @@ namespace DevExpress.XtraReports.UI
             return Task.CompletedTask;
         }
 
-        private void EnsureDocument()
+        internal void EnsureDocument()
         {
             if (PrintingSystem.Document.Html == null)
                 CreateDocument();

@@ -69,13 +69,6 @@ namespace DevExpress.Blazor.Office
 
         internal void AddBuiltIn(string name, string text) => List.Add(new BarButton(name, text));
 
-        public IBarItem AddCustomButton(int index, string text, Func<Task> click)
-        {
-            var b = new BarButton(null, text) { Click = click };
-            List.Insert(Math.Clamp(index, 0, List.Count), b);
-            return b;
-        }
-
         public IBarCheckableButton AddCustomCheckButton(int index, string text, Func<Task> click, Func<bool> getChecked)
         {
             var b = new BarButton(null, text) { Click = click, GetChecked = getChecked };

@@ -3,15 +3,14 @@ using DevExpress.Drawing.Printing;
 
 namespace DevExpress.XtraPrinting
 {
-    public enum PrintingSystemCommand { None, Print, PrintDirect, PageSetup, ExportPdf, ExportHtm, ExportFile, SendFile, Save, Open, ClosePreview }
+    public enum PrintingSystemCommand { None, Print, PrintDirect }
 
-    public enum HtmlExportMode { SingleFile, SingleFilePageByPage, DifferentFiles }
+    public enum HtmlExportMode { SingleFile }
 
     public class HtmlExportOptions
     {
         public HtmlExportMode ExportMode { get; set; } = HtmlExportMode.SingleFile;
         public bool EmbedImagesInHTML { get; set; } = true;
-        public string Title { get; set; }
     }
 
     public interface IPrintControl { }
@@ -23,17 +22,13 @@ namespace DevExpress.XtraPrinting
         bool CanHandleCommand(PrintingSystemCommand command, IPrintControl printControl);
     }
 
-    public class PrintDocumentEventArgs : EventArgs
-    {
-        public PrintingSystemCommand Command { get; init; }
-    }
+    public class PrintDocumentEventArgs : EventArgs { }
 
     public delegate void PrintDocumentEventHandler(object sender, PrintDocumentEventArgs e);
 
     public class XtraPageSettings
     {
         public DXPaperKind PaperKind { get; set; } = DXPaperKind.Letter;
-        public bool Landscape { get; set; }
     }
 
     /// <summary>The document made by CreateDocument: its HTML and the plain text of its pages.</summary>
@@ -43,13 +38,10 @@ namespace DevExpress.XtraPrinting
         public int AutoFitToPagesWidth { get; set; }
         public string Html { get; internal set; }
         public IReadOnlyList<string> PageTexts { get; internal set; } = Array.Empty<string>();
-        public int PageCount => PageTexts.Count;
     }
 
     public class PrintingSystemBase
     {
-        private readonly List<ICommandHandler> _handlers = new();
-
         public PrintingSystemBase() { }
 
         internal PrintingSystemBase(object owner) { Owner = owner; }
@@ -57,7 +49,6 @@ namespace DevExpress.XtraPrinting
         internal object Owner { get; }
 
         public bool ShowMarginsWarning { get; set; } = true;
-        public bool ShowPrintStatusDialog { get; set; } = true;
         public PrintingDocument Document { get; } = new();
         public XtraPageSettings PageSettings { get; } = new();
 
@@ -84,31 +75,17 @@ namespace DevExpress.XtraPrinting
 
         internal void RaiseDocumentChanged() => DocumentChanged?.Invoke();
 
-        public void AddCommandHandler(ICommandHandler handler) => _handlers.Add(handler);
-
-        public void RemoveCommandHandler(ICommandHandler handler) => _handlers.Remove(handler);
-
         public void ExecCommand(PrintingSystemCommand command) => ExecCommand(command, Array.Empty<object>());
 
         public void ExecCommand(PrintingSystemCommand command, object[] args)
         {
-            bool handled = false;
-            foreach (var h in _handlers.ToList())
-            {
-                if (h.CanHandleCommand(command, null))
-                    h.HandleCommand(command, args, null, ref handled);
-                if (handled)
-                    return;
-            }
             if (command is PrintingSystemCommand.Print or PrintingSystemCommand.PrintDirect)
             {
-                StartPrint?.Invoke(this, new PrintDocumentEventArgs { Command = command });
+                StartPrint?.Invoke(this, new PrintDocumentEventArgs());
                 PrintRequested?.Invoke();
             }
         }
     }
-
-    public class PrintingSystem : PrintingSystemBase { }
 
     public class PrintToolBase : IDisposable
     {
@@ -117,8 +94,6 @@ namespace DevExpress.XtraPrinting
         public PrintingSystemBase PrintingSystem { get; }
 
         public void Print() => PrintingSystem.ExecCommand(PrintingSystemCommand.PrintDirect);
-
-        public void Print(string printerName) => Print();
 
         public void Dispose() { }
     }

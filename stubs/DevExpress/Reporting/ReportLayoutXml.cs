@@ -34,8 +34,7 @@ namespace DevExpress.XtraReports.UI
             root.Add(new XElement("ScriptReferences", report.ScriptReferences?.Select(r => new XElement("Reference", r))));
             root.Add(new XElement("Parameters", report.Parameters.Select(p => new XElement("Parameter",
                 new XAttribute("Name", p.Name ?? ""), new XAttribute("Type", p.Type?.FullName ?? "System.String"),
-                new XAttribute("Value", Convert.ToString(p.Value, Inv) ?? ""), new XAttribute("Visible", p.Visible),
-                new XAttribute("Description", p.Description ?? "")))));
+                new XAttribute("Value", Convert.ToString(p.Value, Inv) ?? ""), new XAttribute("Visible", p.Visible)))));
             root.Add(WriteStyles(report.StyleSheet));
             root.Add(new XElement("Controls", report.Controls.Select(WriteControl)));
             root.Add(new XElement("CrossBandControls", report.CrossBandControls.Select(WriteControl)));
@@ -60,7 +59,7 @@ namespace DevExpress.XtraReports.UI
             WriteProperties(control, el);
             if (control.DataBindings.Count > 0)
                 el.Add(new XElement("DataBindings", control.DataBindings.Select(b => new XElement("Binding",
-                    new XAttribute("PropertyName", b.PropertyName ?? ""), new XAttribute("DataMember", b.DataMember ?? ""), new XAttribute("FormatString", b.FormatString ?? "")))));
+                    new XAttribute("PropertyName", b.PropertyName ?? ""), new XAttribute("DataMember", b.DataMember ?? "")))));
             if (control.ExpressionBindings.Count > 0)
                 el.Add(new XElement("ExpressionBindings", control.ExpressionBindings.Select(b => new XElement("Binding",
                     new XAttribute("EventName", b.EventName ?? ""), new XAttribute("PropertyName", b.PropertyName ?? ""), new XAttribute("Expression", b.Expression ?? "")))));
@@ -134,8 +133,7 @@ namespace DevExpress.XtraReports.UI
                     Name = (string)p.Attribute("Name"),
                     Type = type,
                     Value = string.IsNullOrEmpty(value) && type != typeof(string) ? null : Convert.ChangeType(value, type, Inv),
-                    Visible = (bool?)p.Attribute("Visible") ?? true,
-                    Description = (string)p.Attribute("Description")
+                    Visible = (bool?)p.Attribute("Visible") ?? true
                 });
             }
             foreach (var s in ReadStyles(root))
@@ -166,7 +164,7 @@ namespace DevExpress.XtraReports.UI
             var control = (XRControl)Activator.CreateInstance(type);
             ReadProperties(control, el, report);
             foreach (var b in el.Element("DataBindings")?.Elements("Binding") ?? Enumerable.Empty<XElement>())
-                control.DataBindings.Add(new XRBinding((string)b.Attribute("PropertyName"), null, (string)b.Attribute("DataMember"), (string)b.Attribute("FormatString")));
+                control.DataBindings.Add(new XRBinding((string)b.Attribute("PropertyName"), null, (string)b.Attribute("DataMember")));
             foreach (var b in el.Element("ExpressionBindings")?.Elements("Binding") ?? Enumerable.Empty<XElement>())
                 control.ExpressionBindings.Add(new ExpressionBinding((string)b.Attribute("EventName"), (string)b.Attribute("PropertyName"), (string)b.Attribute("Expression")));
             foreach (var c in el.Element("Controls")?.Elements("Control") ?? Enumerable.Empty<XElement>())

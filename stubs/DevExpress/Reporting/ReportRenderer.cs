@@ -65,7 +65,7 @@ namespace DevExpress.XtraReports.UI
             {
                 var v = Resolve(report, "[" + b.DataMember + "]", row);
                 if (v != null)
-                    control.Text = string.IsNullOrEmpty(b.FormatString) ? Convert.ToString(v, CultureInfo.CurrentCulture) : string.Format(b.FormatString, v);
+                    control.Text = Convert.ToString(v, CultureInfo.CurrentCulture);
             }
         }
         #endregion
@@ -104,7 +104,7 @@ namespace DevExpress.XtraReports.UI
         {
             var sb = new StringBuilder();
             sb.Append("<!DOCTYPE html><html><head><meta charset=\"utf-8\"><title>")
-              .Append(WebUtility.HtmlEncode(report.DisplayName ?? report.Name ?? ""))
+              .Append(WebUtility.HtmlEncode(report.Name ?? ""))
               .Append("</title><style>.xr-page{position:relative;background:#fff;margin:0 auto;box-sizing:content-box}.xr-band{position:relative;overflow:hidden}.xr-c{position:absolute;box-sizing:border-box;overflow:hidden;white-space:pre-wrap}</style></head><body>");
             var dpi = report.Dpi;
             sb.Append($"<div class=\"xr-page\" style=\"width:{Px(report.PageWidth - report.Margins.Left - report.Margins.Right, dpi)};padding:0 {Px(report.Margins.Right, dpi)} 0 {Px(report.Margins.Left, dpi)}\">");
@@ -139,7 +139,7 @@ namespace DevExpress.XtraReports.UI
             var d = c.Dpi;
             var style = new StringBuilder($"left:{Px(c.LeftF, d)};top:{Px(c.TopF, d)};width:{Px(c.WidthF, d)};height:{Px(c.HeightF, d)};");
             if (c.Font != null)
-                style.Append($"font-family:'{c.Font.Name}';font-size:{c.Font.Size.ToString(CultureInfo.InvariantCulture)}pt;{(c.Font.Bold ? "font-weight:bold;" : "")}{(c.Font.Italic ? "font-style:italic;" : "")}");
+                style.Append($"font-family:'{c.Font.Name}';font-size:{c.Font.Size.ToString(CultureInfo.InvariantCulture)}pt;{(c.Font.Bold ? "font-weight:bold;" : "")}");
             if (!c.ForeColor.IsEmpty) style.Append($"color:rgba({c.ForeColor.R},{c.ForeColor.G},{c.ForeColor.B},{c.ForeColor.A / 255f:0.##});");
             if (!c.BackColor.IsEmpty) style.Append($"background:rgba({c.BackColor.R},{c.BackColor.G},{c.BackColor.B},{c.BackColor.A / 255f:0.##});");
             var border = $"{c.BorderWidth.ToString(CultureInfo.InvariantCulture)}px solid {(c.BorderColor.IsEmpty ? "#000" : $"rgb({c.BorderColor.R},{c.BorderColor.G},{c.BorderColor.B})")}";
@@ -158,9 +158,6 @@ namespace DevExpress.XtraReports.UI
             {
                 case XRPictureBox pic when pic.Image != null:
                     sb.Append($"<img style=\"width:100%;height:100%;object-fit:{(pic.Sizing == ImageSizeMode.StretchImage ? "fill" : "contain")}\" src=\"data:image;base64,{Convert.ToBase64String(pic.Image.Bytes)}\" />");
-                    break;
-                case XRPictureBox pic when !string.IsNullOrEmpty(pic.ImageUrl):
-                    sb.Append($"<img style=\"width:100%;height:100%\" src=\"{WebUtility.HtmlEncode(pic.ImageUrl)}\" />");
                     break;
                 case XRLine line:
                     var lineStyle = line.LineDirection == LineDirection.Vertical ? "width:0;height:100%;margin:0 auto;border-left" : "height:0;width:100%;margin-top:50%;border-top";

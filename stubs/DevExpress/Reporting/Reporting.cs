@@ -26,9 +26,7 @@ namespace DevExpress.Blazor.Reporting.Models
         public string AdaptiveText { get; set; }
         public int AdaptivePriority { get; set; }
         public string IconCssClass { get; set; }
-        public string Tooltip { get; set; }
         public bool Visible { get; set; } = true;
-        public bool Disabled { get; set; }
         public Func<ToolbarItemClickEventArgs, Task> Click { get; set; }
     }
 
@@ -54,12 +52,11 @@ namespace DevExpress.Blazor.Reporting.Models
     public class ExportFormatItem
     {
         public string Name { get; set; }
-        public string Text { get; set; }
     }
 
     public class ExportModel
     {
-        public List<ExportFormatItem> AvailableFormats { get; } = new() { new ExportFormatItem { Name = "Pdf", Text = "PDF" }, new ExportFormatItem { Name = "Html", Text = "HTML" } };
+        public List<ExportFormatItem> AvailableFormats { get; } = new() { new ExportFormatItem { Name = "Pdf" }, new ExportFormatItem { Name = "Html" } };
     }
 }
 
@@ -75,8 +72,6 @@ namespace DevExpress.Blazor.Reporting
 
         [Parameter] public IReport Report { get; set; }
         [Parameter] public EventCallback<ToolbarModel> OnCustomizeToolbar { get; set; }
-        [Parameter] public string Height { get; set; } = "800px";
-        [Parameter] public string Width { get; set; } = "100%";
         [Parameter(CaptureUnmatchedValues = true)] public Dictionary<string, object> AdditionalAttributes { get; set; }
 
         public bool LoadingPanelVisible { get; set; }
@@ -118,15 +113,6 @@ namespace DevExpress.Blazor.Reporting
 
         private void OnPrintRequested() => InvokeAsync(async () => await JS.InvokeVoidAsync("print"));
 
-        /// <summary>Renders the report again (after its controls have changed).</summary>
-        public Task OpenReportAsync(XtraReport report)
-        {
-            Report = report;
-            OnParametersSet();
-            StateHasChanged();
-            return Task.CompletedTask;
-        }
-
         public Task PrintAsync()
         {
             _shown?.Print("");
@@ -155,8 +141,7 @@ namespace DevExpress.Blazor.Reporting
                 builder.SetKey(item);
                 builder.AddAttribute(6, "type", "button");
                 builder.AddAttribute(7, "class", "btn btn-sm btn-outline-secondary me-1");
-                builder.AddAttribute(8, "title", item.Tooltip ?? item.Text);
-                builder.AddAttribute(9, "disabled", item.Disabled);
+                builder.AddAttribute(8, "title", item.Text);
                 builder.AddAttribute(10, "onclick", EventCallback.Factory.Create(this, () => item.Click?.Invoke(new ToolbarItemClickEventArgs(null, null)) ?? Task.CompletedTask));
                 builder.OpenElement(11, "span");
                 builder.AddAttribute(12, "class", item.IconCssClass + " me-1");
@@ -169,7 +154,7 @@ namespace DevExpress.Blazor.Reporting
                 builder.AddMarkupContent(14, "<div class=\"dxbrv-loading\">...</div>");
             builder.OpenElement(15, "iframe");
             builder.AddAttribute(16, "class", "dxbrv-document");
-            builder.AddAttribute(17, "style", $"width:{Width};height:{Height};border:1px solid #ccc;background:#eee");
+            builder.AddAttribute(17, "style", "width:100%;height:800px;border:1px solid #ccc;background:#eee");
             builder.AddAttribute(18, "srcdoc", _shown?.PrintingSystem.Document.Html ?? "");
             builder.CloseElement();
             builder.CloseElement();

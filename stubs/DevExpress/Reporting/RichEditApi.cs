@@ -36,8 +36,6 @@ namespace DevExpress.Blazor.RichEdit
     public static class UnitConverter
     {
         public static float CentimetersToTwips(float value) => value * 1440f / 2.54f;
-        public static float InchesToTwips(float value) => value * 1440f;
-        public static float TwipsToCentimeters(float value) => value * 2.54f / 1440f;
     }
 
     public class Interval
@@ -75,8 +73,6 @@ namespace DevExpress.Blazor.RichEdit
     {
         public string FontName { get; set; }
         public float? FontSize { get; set; }
-        public bool? Bold { get; set; }
-        public bool? Italic { get; set; }
     }
 
     public class ParagraphProperties
@@ -211,8 +207,6 @@ namespace DevExpress.Blazor.RichEdit
         public Task<IReadOnlyList<Paragraph>> GetAllAsync() =>
             Task.FromResult<IReadOnlyList<Paragraph>>(Enumerable.Range(0, _model.Paragraphs.Count).Select(i => new Paragraph(_model, i)).ToList());
 
-        public Task<Paragraph> GetAsync(int index) => Task.FromResult(new Paragraph(_model, index));
-
         /// <summary>Inserts a paragraph mark at the position.</summary>
         public Task<Paragraph> CreateAsync(int position)
         {
@@ -241,9 +235,6 @@ namespace DevExpress.Blazor.RichEdit
         internal TableCollection(TextDocumentModel model) { _model = model; }
 
         public Task<Table> GetAsync(int index) => Task.FromResult(index < _model.TableCount ? new Table(_model, index) : null);
-
-        public Task<IReadOnlyList<Table>> GetAllAsync() =>
-            Task.FromResult<IReadOnlyList<Table>>(Enumerable.Range(0, _model.TableCount).Select(i => new Table(_model, i)).ToList());
     }
 
     /// <summary>The text of a document (or of a part of it) and what can be done on it.</summary>
@@ -266,19 +257,11 @@ namespace DevExpress.Blazor.RichEdit
         public Task<TextSpan> GetTextSpanAsync(Interval interval) =>
             Task.FromResult(new TextSpan(interval, Model.GetText(interval.Start, interval.Length)));
 
-        public Task<TextSpan> AddTextAsync(int position, string text)
-        {
-            Model.Insert(position, text);
-            return Task.FromResult(new TextSpan(new Interval(position, text.Length), text));
-        }
-
         public Task RemoveAsync(int start, int length)
         {
             Model.Remove(start, length);
             return Task.CompletedTask;
         }
-
-        public Task RemoveAsync(Interval interval) => RemoveAsync(interval.Start, interval.Length);
 
         public Task<string> GetRtfAsync(Interval interval) => Task.FromResult(RtfText.FromPlainText(Model.GetText(interval.Start, interval.Length)));
 

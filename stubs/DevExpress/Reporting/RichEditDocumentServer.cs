@@ -7,7 +7,7 @@ namespace DevExpress.XtraRichEdit.API.Native
     {
         internal DocumentPosition(int value) { ToInt = value; }
 
-        public int ToInt { get; }
+        internal int ToInt { get; }
     }
 
     public class DocumentRange
@@ -15,13 +15,11 @@ namespace DevExpress.XtraRichEdit.API.Native
         internal DocumentRange(int start, int length)
         {
             Start = new DocumentPosition(start);
-            End = new DocumentPosition(start + length);
             Length = length;
         }
 
         public DocumentPosition Start { get; }
-        public DocumentPosition End { get; }
-        public int Length { get; }
+        internal int Length { get; }
     }
 
     public class SectionMargins
@@ -111,21 +109,15 @@ namespace DevExpress.XtraRichEdit.API.Native
         public IReadOnlyList<Table> Tables =>
             Enumerable.Range(0, _model.TableCount).Select(i => _tables.TryGetValue(i, out var t) ? t : _tables[i] = new Table(_model, i)).ToList();
 
-        public string Text => _model.Text;
-
         public void BeginUpdate() { }
 
         public void EndUpdate() => _tables.Clear();
 
-        public string GetText(DocumentRange range) => _model.GetText(range.Start.ToInt, range.Length);
-
-        public string GetRtfText(DocumentRange range) => RtfText.FromPlainText(GetText(range));
+        public string GetRtfText(DocumentRange range) => RtfText.FromPlainText(_model.GetText(range.Start.ToInt, range.Length));
 
         public void Delete(DocumentRange range) => _model.Remove(range.Start.ToInt, range.Length);
 
         public void InsertRtfText(DocumentPosition position, string rtf) => _model.Insert(position.ToInt, RtfText.ToPlainText(rtf));
-
-        public void InsertText(DocumentPosition position, string text) => _model.Insert(position.ToInt, text);
 
         /// <summary>A section whose margins write through to the document's section.</summary>
         private class SectionView : Section
@@ -154,28 +146,7 @@ namespace DevExpress.XtraRichEdit
 
         public API.Native.Document Document { get; }
 
-        public string Text
-        {
-            get => _model.Text;
-            set => _model.SetText(value);
-        }
-
         public void LoadDocument(byte[] buffer, DocumentFormat format) => _model.Load(buffer, format);
-
-        public void LoadDocument(Stream stream, DocumentFormat format)
-        {
-            using var ms = new MemoryStream();
-            stream.CopyTo(ms);
-            _model.Load(ms.ToArray(), format);
-        }
-
-        public void SaveDocument(Stream stream, DocumentFormat format)
-        {
-            var bytes = _model.Save(format);
-            stream.Write(bytes, 0, bytes.Length);
-        }
-
-        public byte[] SaveDocument(DocumentFormat format) => _model.Save(format);
 
         /// <summary>No printer is reachable from here: printing is left to the page.</summary>
         public void Print(object printerSettings) { }

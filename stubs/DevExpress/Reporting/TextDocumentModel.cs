@@ -63,18 +63,42 @@ namespace DevExpress.XtraRichEdit
             return text.Substring(start, Math.Clamp(length, 0, text.Length - start));
         }
 
-        public void Insert(int position, string text)
+        /// <summary>The paragraph holding a position and the offset in it.</summary>
+        private (int index, int offset) Locate(int position)
         {
-            var all = Text;
-            position = Math.Clamp(position, 0, all.Length);
-            SetText(all.Insert(position, text ?? ""));
+            int pos = 0;
+            for (int i = 0; i < Paragraphs.Count; i++)
+            {
+                if (position <= pos + Paragraphs[i].Text.Length)
+                    return (i, Math.Max(0, position - pos));
+                pos += Paragraphs[i].Text.Length + 1;
+            }
+            return (Paragraphs.Count - 1, Paragraphs[^1].Text.Length);
         }
 
+        /// <summary>Inserts text ('\n' starts a new paragraph, in the same table cell as the one it splits).</summary>
+        public void Insert(int position, string text)
+        {
+            var (i, offset) = Locate(position);
+            var p = Paragraphs[i];
+            var parts = (text ?? "").Replace("\r\n", "\n").Replace('\r', '\n').Split('\n');
+            var tail = p.Text.Substring(offset);
+            p.Text = p.Text.Substring(0, offset) + parts[0];
+            for (int k = 1; k < parts.Length; k++)
+                Paragraphs.Insert(i + k, new TextParagraph { Text = parts[k], Table = p.Table, Row = p.Row, Cell = p.Cell, Alignment = p.Alignment });
+            Paragraphs[i + parts.Length - 1].Text += tail;
+        }
+
+        /// <summary>Removes text; removed paragraph marks join the paragraphs around them.</summary>
         public void Remove(int start, int length)
         {
-            var all = Text;
-            start = Math.Clamp(start, 0, all.Length);
-            SetText(all.Remove(start, Math.Clamp(length, 0, all.Length - start)));
+            if (length <= 0)
+                return;
+            var (i, offset) = Locate(start);
+            var (j, endOffset) = Locate(Math.Min(start + length, Length));
+            var tail = Paragraphs[j].Text.Substring(endOffset);
+            Paragraphs[i].Text = Paragraphs[i].Text.Substring(0, offset) + tail;
+            Paragraphs.RemoveRange(i + 1, j - i);
         }
 
         /// <summary>(start, length) of a table cell's paragraphs.</summary>

@@ -51,29 +51,16 @@ namespace DevExpress.XtraReports.UI
             DataMember = dataMember;
         }
 
-        public XRBinding(string propertyName, object dataSource, string dataMember, string formatString) : this(propertyName, dataSource, dataMember)
-        {
-            FormatString = formatString;
-        }
-
         public string PropertyName { get; }
         public object DataSource { get; }
         public string DataMember { get; }
-        public string FormatString { get; set; }
     }
 
-    public class XRBindingCollection : Collection<XRBinding>
-    {
-        public XRBinding this[string propertyName] => this.FirstOrDefault(b => b.PropertyName == propertyName);
-    }
+    public class XRBindingCollection : Collection<XRBinding> { }
 
     /// <summary>Binding of a control property to an expression such as [Table.Column].</summary>
     public class ExpressionBinding
     {
-        public ExpressionBinding() { }
-
-        public ExpressionBinding(string propertyName, string expression) : this("BeforePrint", propertyName, expression) { }
-
         public ExpressionBinding(string eventName, string propertyName, string expression)
         {
             EventName = eventName;
@@ -145,7 +132,6 @@ namespace DevExpress.XtraReports.UI
         public object Tag { get; set; } = "";
         public bool Visible { get; set; } = true;
         public float Dpi { get; set; } = 100f;
-        public string StyleName { get; set; }
 
         public PointFloat LocationFloat { get; set; }
         public PointF LocationF
@@ -163,8 +149,6 @@ namespace DevExpress.XtraReports.UI
         public int Top { get => (int)Math.Round(TopF); set => TopF = value; }
         public int Width { get => (int)Math.Round(WidthF); set => WidthF = value; }
         public int Height { get => (int)Math.Round(HeightF); set => HeightF = value; }
-        public float RightF => LeftF + WidthF;
-        public float BottomF => TopF + HeightF;
 
         public DXFont Font { get; set; }
         public Color ForeColor { get; set; } = Color.Empty;
@@ -193,8 +177,6 @@ namespace DevExpress.XtraReports.UI
             }
         }
 
-        public XtraReport RootReport => GetRootReport();
-
         public XtraReport GetRootReport()
         {
             XtraReport root = this as XtraReport;
@@ -202,17 +184,6 @@ namespace DevExpress.XtraReports.UI
                 if (p is XtraReport r)
                     root = r;
             return root;
-        }
-
-        public Band Band
-        {
-            get
-            {
-                for (var p = Parent; p != null; p = p.Parent)
-                    if (p is Band b && p is not XtraReport)
-                        return b;
-                return null;
-            }
         }
 
         /// <summary>Finds a child (at any depth when the name is found nowhere nearer) by name.</summary>
@@ -229,17 +200,6 @@ namespace DevExpress.XtraReports.UI
                     return found;
             }
             return null;
-        }
-
-        public IEnumerable<XRControl> AllControls<T>() where T : XRControl
-        {
-            foreach (var c in Controls)
-            {
-                if (c is T)
-                    yield return c;
-                foreach (var d in c.AllControls<T>())
-                    yield return d;
-            }
         }
 
         #region events
@@ -290,18 +250,9 @@ namespace DevExpress.XtraReports.UI
     public class XRLabel : XRControl
     {
         public float Angle { get; set; }
-        public bool Multiline { get; set; }
-        public bool CanGrow { get; set; } = true;
-        public bool CanShrink { get; set; }
-        public bool WordWrap { get; set; } = true;
-        public string NullValueText { get; set; }
     }
 
-    public class XRPanel : XRControl
-    {
-        public bool CanGrow { get; set; } = true;
-        public bool CanShrink { get; set; }
-    }
+    public class XRPanel : XRControl { }
 
     public class XRPictureBox : XRControl
     {
@@ -311,7 +262,6 @@ namespace DevExpress.XtraReports.UI
             get => ImageSource?.Image;
             set => ImageSource = value == null ? null : new DevExpress.XtraPrinting.Drawing.ImageSource(value);
         }
-        public string ImageUrl { get; set; }
         public ImageSizeMode Sizing { get; set; } = ImageSizeMode.Normal;
     }
 
@@ -327,7 +277,6 @@ namespace DevExpress.XtraReports.UI
         private string _rtf;
 
         public string NullValueText { get; set; }
-        public bool CanGrow { get; set; } = true;
 
         public string Rtf
         {
@@ -349,7 +298,6 @@ namespace DevExpress.XtraReports.UI
             }
         }
 
-        public string Html { get; set; }
     }
 
     public class XRBarCode : XRControl
@@ -372,6 +320,5 @@ namespace DevExpress.XtraPrinting.BarCode
     {
         public override string Name => "Code39";
         public float WideNarrowRatio { get; set; } = 2f;
-        public bool CalcCheckSum { get; set; }
     }
 }

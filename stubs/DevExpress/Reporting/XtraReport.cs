@@ -37,7 +37,6 @@ namespace DevExpress.XtraReports.Parameters
     public class Parameter
     {
         public string Name { get; set; }
-        public string Description { get; set; }
         public Type Type { get; set; } = typeof(string);
         public object Value { get; set; }
         public bool Visible { get; set; } = true;
@@ -84,7 +83,6 @@ namespace DevExpress.XtraReports.UI
 
         public new Band this[string name] => this.OfType<Band>().FirstOrDefault(b => b.Name == name);
 
-        public Band GetBandByType(Type type) => this.OfType<Band>().FirstOrDefault(b => b.GetType() == type);
     }
 
     /// <summary>A frame drawn across bands, from StartBand/StartPointF to EndBand/EndPointF.</summary>
@@ -100,8 +98,6 @@ namespace DevExpress.XtraReports.UI
     {
         public XRCrossBandBox() { Borders = BorderSide.All; }
     }
-
-    public class XRCrossBandLine : XRCrossBandControl { }
 
     public class XRCrossBandControlCollection : Collection<XRCrossBandControl>
     {
@@ -142,7 +138,6 @@ namespace DevExpress.XtraReports.UI
                 Add(s);
         }
 
-        public void SaveXmlToFile(Stream stream) => ReportLayoutXml.WriteStyles(this).Save(stream);
     }
 
     /// <summary>
@@ -171,13 +166,11 @@ namespace DevExpress.XtraReports.UI
         public object DataSource { get; set; }
         public string DataMember { get; set; }
         public string DataSourceSchema { get; set; }
-        public string DisplayName { get; set; }
         public string Version { get; set; }
         public string ScriptsSource { get; set; }
         public string[] ScriptReferences { get; set; } = Array.Empty<string>();
         public ScriptLanguage ScriptLanguage { get; set; } = ScriptLanguage.CSharp;
         public bool ReportIsLoading { get; private set; }
-        public bool Landscape { get; set; }
 
         public DXPaperKind PaperKind
         {
@@ -215,8 +208,6 @@ namespace DevExpress.XtraReports.UI
         internal void ReadProperties(XRSerializer serializer) => DeserializeProperties(serializer);
 
         public void SaveLayoutToXml(Stream stream) => ReportLayoutXml.Write(this).Save(stream);
-
-        public void SaveLayout(Stream stream) => SaveLayoutToXml(stream);
 
         public void LoadLayoutFromXml(Stream stream) => LoadLayoutFromXml(stream, true);
 
@@ -263,30 +254,18 @@ namespace DevExpress.XtraReports.UI
                 CreateDocument();
         }
 
-        public void ExportToHtml(Stream stream) => ExportToHtml(stream, new HtmlExportOptions());
-
-        public void ExportToHtml(Stream stream, HtmlExportOptions options)
+        /// <summary>The document as one HTML page (images embedded).</summary>
+        public async Task ExportToHtmlAsync(Stream stream, HtmlExportOptions options)
         {
             EnsureDocument();
             var bytes = System.Text.Encoding.UTF8.GetBytes(PrintingSystem.Document.Html);
-            stream.Write(bytes, 0, bytes.Length);
-        }
-
-        public Task ExportToHtmlAsync(Stream stream, HtmlExportOptions options)
-        {
-            ExportToHtml(stream, options);
-            return Task.CompletedTask;
-        }
-
-        public void ExportToPdf(Stream stream)
-        {
-            EnsureDocument();
-            SimplePdf.Write(stream, PrintingSystem.Document.PageTexts);
+            await stream.WriteAsync(bytes, 0, bytes.Length);
         }
 
         public Task ExportToPdfAsync(Stream stream)
         {
-            ExportToPdf(stream);
+            EnsureDocument();
+            SimplePdf.Write(stream, PrintingSystem.Document.PageTexts);
             return Task.CompletedTask;
         }
 
@@ -299,8 +278,6 @@ namespace DevExpress.XtraReports.UI
             var bytes = System.Text.Encoding.UTF8.GetBytes(svg);
             stream.Write(bytes, 0, bytes.Length);
         }
-
-        public void Print() => Print("");
 
         /// <summary>Prints through the printing system (raising StartPrint).</summary>
         public void Print(string printerName)

@@ -4,18 +4,11 @@ namespace BlazorBootstrap;
 public enum ProgressColor
 {
     None,
-    Primary,
-    Secondary,
-    Success,
-    Danger,
-    Warning,
-    Info,
-    Dark
+    Primary
 }
 
 public enum ProgressType
 {
     Default,
-    Striped,
-    StripedAndAnimated
+    Striped
 }

@@ -3,34 +3,20 @@ namespace BlazorBootstrap;
 
 public enum ToastType
 {
-    Primary,
-    Secondary,
     Success,
-    Danger,
-    Warning,
-    Info,
-    Light,
-    Dark
+    Danger
 }
 
 public class ToastMessage
 {
-    public ToastMessage() { }
-
     public ToastMessage(ToastType type, string message)
     {
         Type = type;
         Message = message;
     }
 
-    public ToastMessage(ToastType type, string title, string message) : this(type, message)
-    {
-        Title = title;
-    }
-
-    public Guid Id { get; } = Guid.NewGuid();
+    internal Guid Id { get; } = Guid.NewGuid();
     public ToastType Type { get; set; }
-    public string Title { get; set; }
     public string Message { get; set; }
 }
 

@@ -3,9 +3,6 @@ namespace BlazorBootstrap;
 
 public enum TooltipPlacement
 {
-    Auto,
     Top,
-    Bottom,
-    Left,
-    Right
+    Left
 }

@@ -23,6 +23,19 @@ namespace DevExpress.XtraReports.UI
             nameof(XtraReport.DataSource), nameof(XtraReport.ScriptReferences), nameof(XtraReport.ReportUnit), nameof(XRPictureBox.Image)
         };
 
+        // Texts may hold control characters (line breaks from rich text): they are written as character references.
+        public static void Save(XElement root, Stream stream)
+        {
+            using var writer = System.Xml.XmlWriter.Create(stream, new System.Xml.XmlWriterSettings { CheckCharacters = false, Indent = true });
+            root.Save(writer);
+        }
+
+        public static XElement Load(Stream stream)
+        {
+            using var reader = System.Xml.XmlReader.Create(stream, new System.Xml.XmlReaderSettings { CheckCharacters = false });
+            return XElement.Load(reader);
+        }
+
         #region write
         public static XElement Write(XtraReport report)
         {

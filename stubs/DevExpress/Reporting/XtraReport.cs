@@ -134,7 +134,7 @@ namespace DevExpress.XtraReports.UI
 
         public void LoadFromXml(Stream stream)
         {
-            foreach (var s in ReportLayoutXml.ReadStyles(System.Xml.Linq.XElement.Load(stream)))
+            foreach (var s in ReportLayoutXml.ReadStyles(ReportLayoutXml.Load(stream)))
                 Add(s);
         }
 
@@ -207,7 +207,7 @@ namespace DevExpress.XtraReports.UI
 
         internal void ReadProperties(XRSerializer serializer) => DeserializeProperties(serializer);
 
-        public void SaveLayoutToXml(Stream stream) => ReportLayoutXml.Write(this).Save(stream);
+        public void SaveLayoutToXml(Stream stream) => ReportLayoutXml.Save(ReportLayoutXml.Write(this), stream);
 
         public void LoadLayoutFromXml(Stream stream) => LoadLayoutFromXml(stream, true);
 
@@ -218,7 +218,7 @@ namespace DevExpress.XtraReports.UI
             ReportIsLoading = true;
             try
             {
-                ReportLayoutXml.Read(this, System.Xml.Linq.XElement.Load(stream));
+                ReportLayoutXml.Read(this, ReportLayoutXml.Load(stream));
             }
             finally
             {

@@ -67,6 +67,7 @@ namespace DevExpress.Blazor.Reporting
     {
         private readonly ToolbarModel _toolbar = new();
         private XtraReport _shown;
+        private string _pdfHref;
 
         [Inject] private IJSRuntime JS { get; set; }
 
@@ -109,7 +110,12 @@ namespace DevExpress.Blazor.Reporting
             _shown.PrintingSystem.DocumentChanged -= OnDocumentChanged;
         }
 
-        private void OnDocumentChanged() => InvokeAsync(StateHasChanged);
+        private void OnDocumentChanged()
+        {
+            _pdfHref = null;
+            LoadingPanelVisible = false;
+            InvokeAsync(StateHasChanged);
+        }
 
         private void OnPrintRequested() => InvokeAsync(async () => await JS.InvokeVoidAsync("print"));
 
@@ -119,13 +125,14 @@ namespace DevExpress.Blazor.Reporting
             return Task.CompletedTask;
         }
 
+        /// <summary>Makes the PDF of the document, offered as a download link beside the toolbar.</summary>
         private async Task ExportPdfAsync()
         {
             if (_shown == null || !ExportModel.AvailableFormats.Any(f => f.Name == "Pdf"))
                 return;
             using var ms = new MemoryStream();
             await _shown.ExportToPdfAsync(ms);
-            await JS.InvokeVoidAsync("open", "data:application/pdf;base64," + Convert.ToBase64String(ms.ToArray()), "_blank");
+            _pdfHref = "data:application/pdf;base64," + Convert.ToBase64String(ms.ToArray());
         }
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
@@ -147,6 +154,15 @@ namespace DevExpress.Blazor.Reporting
                 builder.AddAttribute(12, "class", item.IconCssClass + " me-1");
                 builder.CloseElement();
                 builder.AddContent(13, item.Text);
+                builder.CloseElement();
+            }
+            if (_pdfHref != null)
+            {
+                builder.OpenElement(19, "a");
+                builder.AddAttribute(20, "class", "btn btn-sm btn-link");
+                builder.AddAttribute(21, "href", _pdfHref);
+                builder.AddAttribute(22, "download", (_shown?.Name ?? "report") + ".pdf");
+                builder.AddContent(23, "Scarica PDF");
                 builder.CloseElement();
             }
             builder.CloseElement();

@@ -77,7 +77,7 @@ namespace DevExpress.Blazor.RichEdit
             {
                 _shownContent = DocumentContent;
                 _model.Load(DocumentContent, Format(DocumentFormat));
-                await DocumentLoaded.InvokeAsync(DocumentAPI);
+                await OnLoaded();
             }
         }
 
@@ -88,7 +88,20 @@ namespace DevExpress.Blazor.RichEdit
         public async Task LoadDocumentAsync(byte[] content, DocumentFormat format)
         {
             _model.Load(content, Format(format));
+            await OnLoaded();
             Refresh();
+        }
+
+        /// <summary>Fills the document variables through CalculateDocumentVariable, then raises DocumentLoaded.</summary>
+        private async Task OnLoaded()
+        {
+            if (CalculateDocumentVariable.HasDelegate)
+                await _model.CalculateVariables(async name =>
+                {
+                    var args = new CalculateDocumentVariableEventArgs { VariableName = name };
+                    await CalculateDocumentVariable.InvokeAsync(args);
+                    return args.Value;
+                });
             await DocumentLoaded.InvokeAsync(DocumentAPI);
         }
 

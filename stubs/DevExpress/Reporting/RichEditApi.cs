@@ -65,7 +65,6 @@ namespace DevExpress.Blazor.RichEdit
     public class CalculateDocumentVariableEventArgs : EventArgs
     {
         public string VariableName { get; init; }
-        public string Arguments { get; init; }
         public string Value { get; set; }
     }
 
@@ -319,10 +318,19 @@ namespace DevExpress.Blazor.RichEdit
         [Parameter] public int ActiveRecord { get; set; }
         [Parameter] public bool ViewMergedData { get; set; }
 
+        private (object, int, bool) _given;
+
+        /// <summary>Gives the settings to the editor, which shows them again when they changed.</summary>
         protected override void OnParametersSet()
         {
-            if (RichEdit != null)
-                RichEdit.MailMerge = this;
+            if (RichEdit == null)
+                return;
+            RichEdit.MailMerge = this;
+            if (_given != (Data, ActiveRecord, ViewMergedData))
+            {
+                _given = (Data, ActiveRecord, ViewMergedData);
+                RichEdit.Refresh();
+            }
         }
     }
 }

@@ -230,17 +230,53 @@ namespace DevExpress.XtraRichEdit
                 Sections.Add(new TextSection());
         }
 
+        /// <summary>
+        /// A paragraph's text. A merge field is kept as «Name» and a document variable as {DOCVARIABLE name}
+        /// (in place of its last result); other fields keep their result text.
+        /// </summary>
         private static TextParagraph ReadParagraph(XElement p)
         {
             var sb = new StringBuilder();
+            string instr = null;      // instruction of the complex field being read
+            bool inResult = false;    // between its "separate" and "end"
             foreach (var e in p.Descendants())
             {
-                if (e.Name == W + "t") sb.Append(e.Value);
+                if (e.Name == W + "fldChar")
+                {
+                    var type = (string)e.Attribute(W + "fldCharType");
+                    if (type == "begin") { instr = ""; inResult = false; }
+                    else if (type == "separate") { sb.Append(FieldText(instr)); inResult = true; }
+                    else if (type == "end") { if (!inResult) sb.Append(FieldText(instr)); instr = null; inResult = false; }
+                }
+                else if (e.Name == W + "instrText" && instr != null) instr += e.Value;
+                else if (e.Name == W + "fldSimple") { sb.Append(FieldText((string)e.Attribute(W + "instr"))); }
+                else if (instr != null && inResult && FieldText(instr) != null && e.Name == W + "t") { }
+                else if (e.Ancestors(W + "fldSimple").Any() && FieldText((string)e.Ancestors(W + "fldSimple").First().Attribute(W + "instr")) != null) { }
+                else if (instr != null && !inResult) { }
+                else if (e.Name == W + "t") sb.Append(e.Value);
                 else if (e.Name == W + "tab") sb.Append('\t');
                 else if (e.Name == W + "br") sb.Append('\u000b');
             }
             var jc = (string)p.Element(W + "pPr")?.Element(W + "jc")?.Attribute(W + "val");
             return new TextParagraph { Text = sb.ToString(), Alignment = jc switch { "center" => 1, "right" or "end" => 2, "both" => 3, _ => 0 } };
+        }
+
+        /// <summary>«Name» for a MERGEFIELD, {DOCVARIABLE name} for a DOCVARIABLE, null for other fields (their result is read).</summary>
+        private static string FieldText(string instr)
+        {
+            var m = Regex.Match(instr ?? "", @"^\s*(MERGEFIELD|DOCVARIABLE)\s+""?([^\s""\\]+)", RegexOptions.IgnoreCase);
+            if (!m.Success)
+                return null;
+            return m.Groups[1].Value.Equals("MERGEFIELD", StringComparison.OrdinalIgnoreCase) ? $"«{m.Groups[2].Value}»" : $"{{DOCVARIABLE {m.Groups[2].Value}}}";
+        }
+
+        /// <summary>Replaces each {DOCVARIABLE name} with the value given for it.</summary>
+        public async Task CalculateVariables(Func<string, Task<string>> value)
+        {
+            var rx = new Regex(@"\{DOCVARIABLE ([^}]+)\}");
+            foreach (var p in Paragraphs)
+                foreach (Match m in rx.Matches(p.Text))
+                    p.Text = p.Text.Replace(m.Value, await value(m.Groups[1].Value) ?? "");
         }
 
         private static readonly string[] Jc = { "left", "center", "right", "both" };

@@ -1,4 +1,3 @@
-using Torlanex.ProgettoAnagrafe.Common.Models.Generiche;
 using System.Xml.Serialization;
 
 namespace Torlanex.ProgettoAnagrafe.Common.Models.Base;

@@ -1,4 +1,3 @@
-using Torlanex.ProgettoAnagrafe.Common.Models.Generiche;
 using System.ComponentModel.DataAnnotations;
 using System.Xml.Serialization;
 

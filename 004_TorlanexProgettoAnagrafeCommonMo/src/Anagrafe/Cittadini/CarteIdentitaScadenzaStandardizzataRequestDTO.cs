@@ -1,5 +1,4 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.Common.Models.BusinessRules;
 using System;
 using System.ComponentModel.DataAnnotations;
 namespace Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini {

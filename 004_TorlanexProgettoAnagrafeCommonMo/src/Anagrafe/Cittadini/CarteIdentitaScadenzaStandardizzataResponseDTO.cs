@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.ComponentModel.DataAnnotations.Schema;
-using Torlanex.ProgettoAnagrafe.Common.Conversioni;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.Common.Models.BusinessRules;
 namespace Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini {
     /// <summary>
     /// Result of the standard expiry calculation. It carries only the expiry date that was worked

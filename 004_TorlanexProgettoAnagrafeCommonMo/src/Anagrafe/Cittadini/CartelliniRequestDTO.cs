@@ -1,7 +1,5 @@
 using System;
-using Torlanex.ProgettoAnagrafe.Common.Conversioni;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.Common.Models.BusinessRules;
 namespace Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini {
     /// <summary>
     /// Search filter for archived cards. The two flags choose whether cards, family sheets or both

@@ -1,4 +1,3 @@
-using Torlanex.ProgettoAnagrafe.Common.Models.BusinessRules;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

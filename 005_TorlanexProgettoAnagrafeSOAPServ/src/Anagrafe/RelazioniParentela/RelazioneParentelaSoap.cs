@@ -2,18 +2,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.RelazioniParentela
 {
     using System.ServiceModel;
     using System.Xml.Serialization;
-
-    [System.SerializableAttribute()]
-    [System.Xml.Serialization.XmlTypeAttribute(AnonymousType=true, Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
-    public enum TipiRelazioneParentela {
-        
-        /// <remarks/>
-        FISICO,
-        
-        /// <remarks/>
-        GIURIDICO,
-
-    }
+    using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.Xml", "8.0.7")]
     [System.SerializableAttribute()]

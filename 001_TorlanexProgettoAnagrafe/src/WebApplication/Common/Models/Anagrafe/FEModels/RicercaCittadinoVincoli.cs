@@ -1,3 +1,5 @@
+using Torlanex.ProgettoAnagrafe.Common.Models.Base;
+
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe.FEModels
 {
     /// <summary>

@@ -3,8 +3,6 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe.FEMode
     /// <summary>
     /// Libero is 0 and so is the default of each of these enums.
     /// </summary>
-    public enum TipoAIRE { Libero, Si, No }
-
     public enum TipoDeceduto { Libero, Si, No }
 
     public enum TipoResidente { Libero, Si, No }

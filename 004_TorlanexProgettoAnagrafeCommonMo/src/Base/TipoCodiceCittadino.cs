@@ -1,4 +1,4 @@
-namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums.Cittadino
+namespace Torlanex.ProgettoAnagrafe.Common.Models.Base
 {
     /// <summary>
     /// The 'TipoCodiceCittadino' enum.

@@ -1,6 +1,8 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.AttiStatoCivile;
 using System.ComponentModel.DataAnnotations;
 
+namespace Torlanex.ProgettoAnagrafe.Common.Models.Base;
+
 public partial class BaseAttiDTO : Torlanex.ProgettoAnagrafe.Common.Models.Base.BaseDTO
 {
 	[Display(Name = "Comunica Rettifica")]

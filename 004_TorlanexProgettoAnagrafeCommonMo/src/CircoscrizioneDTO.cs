@@ -1,5 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 
+namespace Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Circoscrizioni;
+
 public partial class CircoscrizioneDTO : Torlanex.ProgettoAnagrafe.Common.Models.Base.BaseDTO
 {
     /// <summary>

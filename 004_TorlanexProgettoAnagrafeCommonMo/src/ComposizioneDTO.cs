@@ -1,5 +1,7 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 
+namespace Torlanex.ProgettoAnagrafe.SOAPServices;
+
 public partial class ComposizioneDTO : BaseDTO
 {
     public int IDCittadino{ get; set; }

@@ -2,6 +2,8 @@ using Torlanex.ProgettoAnagrafe.Common.Models;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using System.ComponentModel.DataAnnotations;
 
+namespace Torlanex.ProgettoAnagrafe.Common.Models.Base;
+
 public partial class DatiAvvioProcedimentoDTO : BaseDTO
 {
 	/// <summary>

@@ -1,6 +1,8 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using System.ComponentModel.DataAnnotations;
 
+namespace Torlanex.ProgettoAnagrafe.Common.Models.Base;
+
 public partial class DatiCartaIdentitaDTO : BaseDTO
 {
     public string? Note { get; set; }

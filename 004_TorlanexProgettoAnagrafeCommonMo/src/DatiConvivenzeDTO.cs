@@ -1,3 +1,5 @@
+namespace Torlanex.ProgettoAnagrafe.SOAPServices;
+
 public partial class DatiConvivenzeDTO : Torlanex.ProgettoAnagrafe.Common.Models.Base.BaseDTO
 {
     /// <summary>

@@ -1,3 +1,5 @@
+namespace Torlanex.ProgettoAnagrafe.Common.Models.Base;
+
 public partial class DatiProtocollazioneDTO : Torlanex.ProgettoAnagrafe.Common.Models.Base.BaseDTO
 {
     public int IDDocumento { get; set; }

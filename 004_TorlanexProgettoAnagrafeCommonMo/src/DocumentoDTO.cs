@@ -1,5 +1,7 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 
+namespace Torlanex.ProgettoAnagrafe.Common.Models.Base;
+
 public partial class DocumentoDTO : BaseDTO
 {
     public int ID { get; set; }

@@ -1,5 +1,7 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 
+namespace Torlanex.ProgettoAnagrafe.Common.Models.Base;
+
 public partial class DocumentoLiberoDTO : BaseDTO
 {
 	public TipoModulo Modulo { get; set; }

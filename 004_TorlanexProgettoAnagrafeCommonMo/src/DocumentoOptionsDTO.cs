@@ -1,3 +1,7 @@
+using Torlanex.ProgettoAnagrafe.Common.Models.Base.ServiceDTO;
+
+namespace Torlanex.ProgettoAnagrafe.Common.Models.Base;
+
 public partial class DocumentoOptionsDTO : Torlanex.ProgettoAnagrafe.Common.Models.Base.BaseDTO
 {
     /// <summary>

@@ -1,6 +1,8 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 
+namespace Torlanex.ProgettoAnagrafe.Common.Models.Base;
+
 public partial class EnteUtilizzatoreDTO : BaseDTO
 {
     /// <summary>

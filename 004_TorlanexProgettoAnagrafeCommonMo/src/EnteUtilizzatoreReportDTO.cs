@@ -1,5 +1,7 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 
+namespace Torlanex.ProgettoAnagrafe.Common.Models.Base;
+
 public partial class EnteUtilizzatoreReportDTO : Torlanex.ProgettoAnagrafe.Common.Models.Base.BaseDTO
 {
 	/// <summary>

@@ -1,5 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 
+namespace Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Frazioni;
+
 public partial class FrazioneDTO : Torlanex.ProgettoAnagrafe.Common.Models.Base.BaseDTO
 {
     /// <summary>

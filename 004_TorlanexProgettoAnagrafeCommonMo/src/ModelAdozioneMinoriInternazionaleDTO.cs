@@ -1,5 +1,7 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 
+namespace Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
+
 public partial class ModelAdozioneMinoriInternazionaleDTO : Torlanex.ProgettoAnagrafe.Common.Models.Base.BaseDTO
 {
     /// <summary>

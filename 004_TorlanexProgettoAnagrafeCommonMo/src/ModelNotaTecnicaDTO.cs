@@ -1,5 +1,7 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 
+namespace Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
+
 public partial class ModelNotaTecnicaDTO : Torlanex.ProgettoAnagrafe.Common.Models.Base.BaseDTO
 {
     public ModelAttoCollegatoDTO EventoDaModificare { get; set; }

@@ -1,6 +1,8 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 
+namespace Torlanex.ProgettoAnagrafe.SOAPServices;
+
 public partial class NucleoDTO : BaseDTO
 {
     /// <summary>

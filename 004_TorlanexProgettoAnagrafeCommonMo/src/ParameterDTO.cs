@@ -1,3 +1,5 @@
+namespace Torlanex.ProgettoAnagrafe.Common.Models.Base.ServiceDTO;
+
 public partial class ParameterDTO : Torlanex.ProgettoAnagrafe.Common.Models.Base.BaseDTO
 {
     public string Nome { get; set; }

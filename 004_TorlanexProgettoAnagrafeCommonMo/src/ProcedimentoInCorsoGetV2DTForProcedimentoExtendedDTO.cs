@@ -1,3 +1,5 @@
+namespace Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.AttiStatoCivile;
+
 public partial class ProcedimentoInCorsoGetV2DTForProcedimentoExtendedDTO : Torlanex.ProgettoAnagrafe.Common.Models.Base.BaseDTO
 {	
 	/// <summary>

@@ -1,5 +1,7 @@
 using System.ComponentModel.DataAnnotations;
 
+namespace Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Quartieri;
+
 public partial class QuartiereDTO : Torlanex.ProgettoAnagrafe.Common.Models.Base.BaseDTO
 {
 

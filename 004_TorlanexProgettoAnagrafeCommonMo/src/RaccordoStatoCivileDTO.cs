@@ -1,5 +1,7 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 
+namespace Torlanex.ProgettoAnagrafe.Common.Models.Base;
+
 public partial class RaccordoStatoCivileDTO : BaseDTO
 {
     /// <summary>

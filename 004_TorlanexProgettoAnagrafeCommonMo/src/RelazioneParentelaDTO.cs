@@ -1,6 +1,8 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Attributes;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 
+namespace Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.RelazioniParentela;
+
 public partial class RelazioneParentelaDTO : BaseDTO
 {
     /// <summary>

@@ -1,3 +1,5 @@
+namespace Torlanex.ProgettoAnagrafe.Common.Models.Base;
+
 public partial class StatusCheckProtocolloDTO : Torlanex.ProgettoAnagrafe.Common.Models.Base.BaseDTO
 {
 	public short CodStato { get; set; }

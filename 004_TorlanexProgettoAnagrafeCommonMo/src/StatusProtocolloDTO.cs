@@ -1,3 +1,5 @@
+namespace Torlanex.ProgettoAnagrafe.Common.Models.Base;
+
 public partial class StatusProtocolloDTO : Torlanex.ProgettoAnagrafe.Common.Models.Base.BaseDTO
 {
     /// <summary>

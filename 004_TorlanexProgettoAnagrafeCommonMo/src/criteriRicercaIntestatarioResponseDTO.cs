@@ -1,5 +1,7 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 
+namespace Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
+
 public partial class criteriRicercaIntestatarioResponseDTO : Torlanex.ProgettoAnagrafe.Common.Models.Base.BaseDTO
 {        
     /// <summary>

@@ -1,6 +1,9 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Attributes;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base.ServiceDTO;
+using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Circoscrizioni;
+using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Frazioni;
+using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Quartieri;
 using System;
 using System.ComponentModel.DataAnnotations;
 

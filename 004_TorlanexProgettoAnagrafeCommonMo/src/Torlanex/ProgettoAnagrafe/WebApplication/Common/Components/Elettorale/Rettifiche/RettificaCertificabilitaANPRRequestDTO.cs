@@ -1,3 +1,5 @@
+using Torlanex.ProgettoAnagrafe.Common.Models.Base;
+
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.Rettifiche
 {
 	public partial class RettificaCertificabilitaANPRRequestDTO : Torlanex.ProgettoAnagrafe.Common.Models.Base.BaseDTO

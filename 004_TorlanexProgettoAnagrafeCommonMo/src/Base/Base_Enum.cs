@@ -862,6 +862,15 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 		
 		[global::System.ComponentModel.DataAnnotations.Display(Name="Destro")]
 		Destro,
+		
+		[global::System.ComponentModel.DataAnnotations.Display(Name="Unificato")]
+		Unificato,
+		
+		[global::System.ComponentModel.DataAnnotations.Display(Name="Pari")]
+		Pari,
+		
+		[global::System.ComponentModel.DataAnnotations.Display(Name="Dispari")]
+		Dispari,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
@@ -970,6 +979,10 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 		ANSCIDComunale,
 		
 		ANSCAnnotazioni,
+		
+		ATTI,
+		
+		AnagrafeENA,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]

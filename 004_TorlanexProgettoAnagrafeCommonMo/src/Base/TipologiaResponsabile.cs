@@ -14,5 +14,6 @@ public enum TipologiaResponsabile
     ResponsabileArea,
     CommissioneElettorale,
     AgenteAccertatore,
-    RilevatoreCensimento
+    RilevatoreCensimento,
+    ANAGRAFE
 }

@@ -51,7 +51,7 @@ public class RestAPI : BaseService
                 // data. DeserializeObject returns null for empty content, and that case ends in
                 // the silent fallback branch.
                 var response = JsonConvert.DeserializeObject<ResponseBase<T>>(content ?? "");
-                if (response != null && response.Status == Status.Ok && response.Data != null)
+                if (response != null && response.Status == Status.Success && response.Data != null)
                 {
                     return response.Data;
                 }
@@ -85,7 +85,7 @@ public class RestAPI : BaseService
         {
             var response = await _httpClient.GetFromJsonAsync<ResponseBase<T>>(url, false);
 
-            if (response != null && response.Status == Status.Ok && response.Data != null)
+            if (response != null && response.Status == Status.Success && response.Data != null)
             {
                 return response.Data;
             }
@@ -119,7 +119,7 @@ public class RestAPI : BaseService
 
             // Data is not checked for null because T is a value type. An Ok response without a
             // data field yields default(T), which looks the same as a failed call.
-            if (response != null && response.Status == Status.Ok)
+            if (response != null && response.Status == Status.Success)
             {
                 return response.Data;
             }
@@ -149,7 +149,7 @@ public class RestAPI : BaseService
         {
             var response = await _httpClient.GetFromJsonAsync<ResponseBase<string>>(url, false);
 
-            if (response != null && response.Status == Status.Ok && response.Data != null)
+            if (response != null && response.Status == Status.Success && response.Data != null)
             {
                 return response.Data;
             }
@@ -183,7 +183,7 @@ public class RestAPI : BaseService
         {
             var response = await _httpClient.GetFromJsonAsync<ResponseBase<T>>(url, false);
 
-            if (response != null && response.Status == Status.Ok && response.Data != null)
+            if (response != null && response.Status == Status.Success && response.Data != null)
             {
                 return response.Data;
             }
@@ -317,7 +317,7 @@ public class RestAPI : BaseService
                 var response = JsonConvert.DeserializeObject<ResponseBase<DataSet>>(content ?? "");
                 if (response != null)
                 {
-                    if (response.Status == Status.Ok)
+                    if (response.Status == Status.Success)
                     {
                         // A null Data on an Ok status is turned into an empty DataSet, so callers
                         // never receive null.
@@ -352,7 +352,7 @@ public class RestAPI : BaseService
         {
             var result = await _httpClient.PostAsync(url, body);
             ResponseBase<string> response = await ConvertResponseString(result);
-            if (response != null && response.Status == Status.Ok && response.Data != null)
+            if (response != null && response.Status == Status.Success && response.Data != null)
             {
                 return response.Data;
             }
@@ -386,7 +386,7 @@ public class RestAPI : BaseService
         {
             var result = await _httpClient.PostAsync(url, body);
             ResponseBase<bool> response = await ConvertResponseBool(result);
-            if (response != null && response.Status == Status.Ok)
+            if (response != null && response.Status == Status.Success)
             {
                 return response.Data;
             }
@@ -420,7 +420,7 @@ public class RestAPI : BaseService
         {
             var result = await _httpClient.PostAsync(url, body);
             ResponseBase<int> response = await ConvertResponseInt(result);
-            if (response != null && response.Status == Status.Ok)
+            if (response != null && response.Status == Status.Success)
             {
                 return response.Data;
             }
@@ -535,7 +535,7 @@ public class RestAPI : BaseService
         var data = (ResponseBase<T>?)await response.Content.ReadFromJsonAsync(typeof(ResponseBase<T>));
         if (data != null)
         {
-            if (data.Status == Status.Ok)
+            if (data.Status == Status.Success)
             {
                 return data;
             }
@@ -564,7 +564,7 @@ public class RestAPI : BaseService
         var data = (ResponseBase<string>?)JsonConvert.DeserializeObject<ResponseBase<string>>(responseJson);
         if (data != null)
         {
-            if (data.Status == Status.Ok)
+            if (data.Status == Status.Success)
             {
                 return data;
             }
@@ -592,7 +592,7 @@ public class RestAPI : BaseService
         var data = (ResponseBase<bool>?)JsonConvert.DeserializeObject<ResponseBase<bool>>(responseJson);
         if (data != null)
         {
-            if (data.Status == Status.Ok)
+            if (data.Status == Status.Success)
             {
                 return data;
             }
@@ -617,7 +617,7 @@ public class RestAPI : BaseService
         var data = (ResponseBase<int>?)JsonConvert.DeserializeObject<ResponseBase<int>>(responseJson);
         if (data != null)
         {
-            if (data.Status == Status.Ok)
+            if (data.Status == Status.Success)
             {
                 return data;
             }

@@ -13,7 +13,7 @@ using System.Threading.Tasks;
 namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Impostazioni.TabelleCertificazione.TestiPredefiniti;
 
 /// <summary>
-/// Page for the sworn-declaration predefined texts; loads them by TipoTesto.Dichiarazione, shows
+/// Page for the sworn-declaration predefined texts; loads them by TipoTesto.DichiarazioneSostitutiva, shows
 /// them in a grid and opens TestiPredefinitiForm for editing.
 /// </summary>
 [Route("/TestiPredefinitiDichiarazioniSostitutive")]
@@ -63,7 +63,7 @@ public class TestiPredefinitiDichiarazioniSostitutive : ComponentBase
         {
             // A null response becomes an empty list, so DataSource is non-null after any
             // successful call and the grid renders even with no rows.
-            var result = await Apis.Get<List<ArchivioTestiRowDTO>>($"/api/ArchivioTesti/Ricerca/{TipoTesto.Dichiarazione}") ?? new();
+            var result = await Apis.Get<List<ArchivioTestiRowDTO>>($"/api/ArchivioTesti/Ricerca/{TipoTesto.DichiarazioneSostitutiva}") ?? new();
             DataSource = result;
             // Both properties point to the same list instance until the grid reports a reordering
             // through UpdateOrderedData.
@@ -110,7 +110,7 @@ public class TestiPredefinitiDichiarazioniSostitutive : ComponentBase
                 builder.AddAttribute(9, "IsVisible", IsWindowVisible);
                 // After the form saves, the whole list is reloaded from the server.
                 builder.AddAttribute(10, "SaveData", EventCallback.Factory.Create(this, async () => await GetData()));
-                builder.AddAttribute(11, "TestoTipo", TipoTesto.Dichiarazione);
+                builder.AddAttribute(11, "TestoTipo", TipoTesto.DichiarazioneSostitutiva);
                 builder.AddAttribute(12, "OrderedData", OrderedData);
                 builder.AddAttribute(13, "Close", EventCallback.Factory.Create(this, CloseWindow));
                 builder.CloseComponent();

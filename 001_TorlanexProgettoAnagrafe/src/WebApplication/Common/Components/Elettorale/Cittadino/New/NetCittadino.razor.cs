@@ -379,7 +379,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
 
             var permessoSoggiornoTipo = PermessoSoggiorno.PermessoSoggiornoTipo;
 
-            // Appends to the initial "Permesso di Soggiorno " text; ComunitarioDLG30 and CEDLG30
+            // Appends to the initial "Permesso di Soggiorno " text; ComunitarioDLG30 and CartadiSoggiornoPerLungoPeriodo
             // get the same suffix, and other types leave the text unchanged.
             switch (permessoSoggiornoTipo)
             {
@@ -387,10 +387,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                     PermessoSoggiornoText += "Extra Comunitario";
                     break;
                 case Tipo.ComunitarioDLG30:
-                case Tipo.CEDLG30:
+                case Tipo.CartadiSoggiornoPerLungoPeriodo:
                     PermessoSoggiornoText += "Comunitario DLG30";
                     break;
-                case Tipo.FamiliareExtraUEdiComunitarioDLG30:
+                case Tipo.FamiliareDiComunitarioDLG30:
                     PermessoSoggiornoText += "Familiare Extra UE di Comunitario DLG30";
                     break;
             }

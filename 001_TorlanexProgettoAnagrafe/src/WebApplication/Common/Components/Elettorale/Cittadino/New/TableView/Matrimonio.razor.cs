@@ -143,7 +143,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             ConiugeTipo = tipoCittadino;
             Model.MatrimonioConiugeCodiceTipo = (int)tipoCittadino;
 
-            if (ConiugeTipo == TipoCodiceCittadino.YOU)
+            if (ConiugeTipo == TipoCodiceCittadino.NonCodificato)
             {
                 Model.MatrimonioConiugeCodice = 0;
                 Coniuge = new();
@@ -350,12 +350,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         {
             AddFormItem(builder, 26, null, 12, context => radios =>
             {
-                radios.AddContent(30, ConiugeRadio(TipoCodiceCittadino.YOU, "Non Codificato"));
-                radios.AddContent(38, ConiugeRadio(TipoCodiceCittadino.ANA, "In Archivio"));
+                radios.AddContent(30, ConiugeRadio(TipoCodiceCittadino.NonCodificato, "Non Codificato"));
+                radios.AddContent(38, ConiugeRadio(TipoCodiceCittadino.Codificato, "In Archivio"));
             });
 
             // Anything other than YOU, including the default enum value, shows the archive search.
-            if (ConiugeTipo == TipoCodiceCittadino.YOU)
+            if (ConiugeTipo == TipoCodiceCittadino.NonCodificato)
             {
                 AddFormItem(builder, 45, "Cognome", 6,
                     TextInput("padreCognome", Model.VedovanzaConiugeCognome, value => Model.VedovanzaConiugeCognome = value, () => Model.VedovanzaConiugeCognome));

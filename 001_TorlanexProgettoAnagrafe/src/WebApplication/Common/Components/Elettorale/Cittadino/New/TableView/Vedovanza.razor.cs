@@ -113,7 +113,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             ConiugeTipo = tipoCittadino;
             // The enum name is stored as text, and OnInitializedAsync parses that same name back.
             Model.VedovanzaConiugeCodiceTipo = tipoCittadino.ToString();
-            if (ConiugeTipo == TipoCodiceCittadino.NON_CODIFICATO)
+            if (ConiugeTipo == TipoCodiceCittadino.NonCodificato)
             {
                 Model.VedovanzaConiugeCodice = 0;
                 Coniuge = new CittadinoAnagrafeSimpleRowDTO();
@@ -301,13 +301,13 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         {
             AddFormItem(builder, 0, null, 12, radios =>
             {
-                radios.AddContent(0, ConiugeRadio(TipoCodiceCittadino.NON_CODIFICATO, "Non Codificato"));
-                radios.AddContent(1, ConiugeRadio(TipoCodiceCittadino.IN_ARCHIVIO, "In Archivio"));
+                radios.AddContent(0, ConiugeRadio(TipoCodiceCittadino.NonCodificato, "Non Codificato"));
+                radios.AddContent(1, ConiugeRadio(TipoCodiceCittadino.Codificato, "In Archivio"));
             });
 
             // The spouse sequence numbers 1, 2 and 3 differ between the branches. This lets the
             // diff tell the name fields and the archive combo apart when the mode switches.
-            if (ConiugeTipo == TipoCodiceCittadino.NON_CODIFICATO)
+            if (ConiugeTipo == TipoCodiceCittadino.NonCodificato)
             {
                 // These inputs reuse the ids "padreCognome" and "padreNome" even though they edit
                 // spouse fields.

@@ -1,4 +1,6 @@
 // Stand-in back end of Anagrafe (not the real server): serves the app's files on 127.0.0.1.
+using Server.Rest;
+
 var builder = WebApplication.CreateBuilder(args);
 
 var app = builder.Build();
@@ -7,6 +9,7 @@ app.UseBlazorFrameworkFiles();
 app.UseStaticFiles();
 
 app.MapGet("/health", () => Results.Text("ok"));
+app.MapRestStandIn();
 
 app.MapFallbackToFile("index.html");
 

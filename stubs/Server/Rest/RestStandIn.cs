@@ -81,6 +81,9 @@ public static class RestStandIn
                 p.Key != RestStore.KeyName(r) && p.Value is JsonValue v && RestStore.Text(v) == last));
             return Ok(row == null ? 0 : RestStore.Number(RestStore.Get(row, RestStore.KeyName(row))));
         }
+        // api/X/<name>/{key} (Wizard, Read ...): the row of X whose key the last segment names.
+        if (store.Find(resource, last) is JsonObject named)
+            return Ok(named.DeepClone());
         return Fail(501, $"GET api/{resource}/{string.Join('/', rest)} non è gestito dallo stand-in");
     }
 

@@ -1,5 +1,7 @@
 // Stand-in back end of Anagrafe (not the real server): serves the app's files on 127.0.0.1.
 var builder = WebApplication.CreateBuilder(args);
+// The app's files come from the 003 project's static web assets, in any environment.
+builder.WebHost.UseStaticWebAssets();
 
 var app = builder.Build();
 

@@ -2,6 +2,8 @@
 using Server.Rest;
 
 var builder = WebApplication.CreateBuilder(args);
+// The app's files come from the 003 project's static web assets, in any environment.
+builder.WebHost.UseStaticWebAssets();
 
 var app = builder.Build();
 

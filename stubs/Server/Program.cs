@@ -1,5 +1,9 @@
 // Stand-in back end of Anagrafe (not the real server): serves the app's files on 127.0.0.1.
+using Server.Rest;
+
 var builder = WebApplication.CreateBuilder(args);
+// The app's files come from the 003 project's static web assets, in any environment.
+builder.WebHost.UseStaticWebAssets();
 
 var app = builder.Build();
 
@@ -7,6 +11,7 @@ app.UseBlazorFrameworkFiles();
 app.UseStaticFiles();
 
 app.MapGet("/health", () => Results.Text("ok"));
+app.MapRestStandIn();
 
 app.MapFallbackToFile("index.html");
 

@@ -1,24 +1,11 @@
 namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	/// <summary>
-	/// The enums of this namespace from Tipo to TipoContatto, which come before Base_Enum.cs
-	/// (TipoContattoCensimento onward). Each holds the members the code names; an enum whose
-	/// members the code never names holds none and carries its values as numbers. As in
-	/// Base_Enum.cs, XmlSerializer writes the member name and numbers follow declaration order.
+	/// The enums of this namespace from TipiProcedimento to TipoContatto, which come before
+	/// Base_Enum.cs (TipoContattoCensimento onward). Each holds the members the code names; an
+	/// enum whose members the code never names holds none, so its values travel only as numbers.
+	/// As in Base_Enum.cs, XmlSerializer writes the member name and numbers follow declaration
+	/// order.
 	/// </summary>
-	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
-	public enum Tipo {
-		
-		none,
-		
-		ExtraComunitario,
-		
-		ComunitarioDLG30,
-		
-		CartadiSoggiornoPerLungoPeriodo,
-		
-		FamiliareDiComunitarioDLG30,
-	}
-	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipiProcedimento {
 		
@@ -41,6 +28,20 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipiProvvedimentiEmigrazione {
+	}
+	
+	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
+	public enum Tipo {
+		
+		none,
+		
+		ExtraComunitario,
+		
+		ComunitarioDLG30,
+		
+		CartadiSoggiornoPerLungoPeriodo,
+		
+		FamiliareDiComunitarioDLG30,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]

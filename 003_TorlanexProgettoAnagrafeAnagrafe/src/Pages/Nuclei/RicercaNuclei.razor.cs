@@ -87,7 +87,7 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Nuclei
             }
             else
             {
-                Model.Chiuso = TriState.Empty;
+                Model.Chiuso = TriState.UseDefault;
             }
             IsLoading = true;
             // DataSource and OrderedData are assigned the same list instance, so the grid's

@@ -134,7 +134,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         }
 
         /// <summary>
-        /// Switching the spouse mode wipes the data of the other mode. Going to typed-in (YOU)
+        /// Switching the spouse mode wipes the data of the other mode. Going to typed-in (NonCodificato)
         /// unlinks the archive record, and going to the archive clears the typed first and last
         /// name, so the model never holds both kinds at once.
         /// </summary>
@@ -354,7 +354,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                 radios.AddContent(38, ConiugeRadio(TipoCodiceCittadino.Codificato, "In Archivio"));
             });
 
-            // Anything other than YOU, including the default enum value, shows the archive search.
+            // Anything other than NonCodificato shows the archive search.
             if (ConiugeTipo == TipoCodiceCittadino.NonCodificato)
             {
                 AddFormItem(builder, 45, "Cognome", 6,

@@ -104,7 +104,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         }
 
         /// <summary>
-        /// The two spouse modes exclude each other. Switching to NON_CODIFICATO drops the archive
+        /// The two spouse modes exclude each other. Switching to NonCodificato drops the archive
         /// code and the selected row. Switching to an archive type clears the typed surname and
         /// name, so the model only ever holds the data for one mode.
         /// </summary>

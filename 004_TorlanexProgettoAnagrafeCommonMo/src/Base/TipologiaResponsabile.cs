@@ -1,4 +1,3 @@
-using Torlanex.ProgettoAnagrafe.Common.Models.Generiche;
 using System.Xml.Serialization;
 
 namespace Torlanex.ProgettoAnagrafe.Common.Models.Base;
@@ -15,5 +14,6 @@ public enum TipologiaResponsabile
     ResponsabileArea,
     CommissioneElettorale,
     AgenteAccertatore,
-    RilevatoreCensimento
+    RilevatoreCensimento,
+    ANAGRAFE
 }

@@ -1,0 +1,7 @@
+// Torlanex.Core: the maker's shared library, not served by any registry; own code, only what the parts call.
+namespace Torlanex.Core.Models.Territorio;
+
+public class QuartiereDtoBase : SerializableClass
+{
+    public string Descrizione { get; set; }
+}

@@ -1,4 +1,6 @@
 // Stand-in back end of Anagrafe (not the real server): serves the app's files on 127.0.0.1.
+using Server.Portal;
+
 var builder = WebApplication.CreateBuilder(args);
 
 var app = builder.Build();
@@ -7,6 +9,8 @@ app.UseBlazorFrameworkFiles();
 app.UseStaticFiles();
 
 app.MapGet("/health", () => Results.Text("ok"));
+
+app.MapPortal();
 
 app.MapFallbackToFile("index.html");
 

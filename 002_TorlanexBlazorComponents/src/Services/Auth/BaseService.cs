@@ -22,7 +22,7 @@ namespace Torlanex.Blazor.Components.Services.Auth
 			Anagrafe
 		}
 
-		public BaseService(IMyHttpClient httpClient, IConfiguration _conf, ApiConfiguration config, string path)
+		public BaseService(IMyHttpClient httpClient, IConfiguration _conf, ApiConfiguration config = ApiConfiguration.Base, string path = "")
 		{
 			Client = httpClient;
 			BaseUrl = _conf.GetSection("ApiConfiguration").GetSection(GetApiConfigurationSection(config)).Value;

@@ -31,8 +31,8 @@ namespace Torlanex.Blazor.Components.Services.Auth
 
 		public string PortalUrl { get; set; }
 
-		public Portal.Business.Shared.TipoModulo CurrentModule { get; set; }
-		public List<Portal.Business.Shared.TipoModulo> Modules { get; set; }
+		public TipoModulo CurrentModule { get; set; }
+		public List<TipoModulo> Modules { get; set; }
 
 	}
 
@@ -123,7 +123,7 @@ namespace Torlanex.Blazor.Components.Services.Auth
 
 					string modulesSerialized = identity.FindFirst("Modules")?.Value;
 					returned.Modules = modulesSerialized != null ? JsonConvert.DeserializeObject<List<TipoModulo>>(modulesSerialized) : new List<TipoModulo>();
-					returned.CurrentModule = Portal.Business.Shared.TipoModulo.Anagrafe;
+					returned.CurrentModule = TipoModulo.Anagrafe;
 					returned.IdComune = int.Parse(identity.FindFirst("IdComune")?.Value ?? "-1");
 
 					return returned;

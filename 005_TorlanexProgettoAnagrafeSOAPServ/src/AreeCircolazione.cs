@@ -1,7 +1,6 @@
 using Torlanex.ProgettoAnagrafe.Common.Models;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.AreeCircolazione;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Utenti;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using System.Xml.Serialization;
 

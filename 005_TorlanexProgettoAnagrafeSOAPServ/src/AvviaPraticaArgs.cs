@@ -2,6 +2,7 @@ using System.Xml.Serialization;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Pratiche;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models.Pratiche;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.Common.Models.Core;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices

@@ -1,6 +1,5 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.DocumentiLotti;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Utenti;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using System;
 using System.Xml.Serialization;

@@ -1,5 +1,6 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Pratiche;
 using System.Xml.Serialization;
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models.Pratiche;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices
 {

@@ -7,9 +7,9 @@ using System.Xml.Serialization;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe;
 using Torlanex.ProgettoAnagrafe.Common.Models.IstruttorieAmministrative;
 using Torlanex.ProgettoAnagrafe.Common.Models.Pratiche;
-using Torlanex.ProgettoAnagrafe.SOAPServices.Commons;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using Torlanex.ProgettoAnagrafe.SOAPServices.Mapper;
+using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using static Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using ComuniDTO = Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.ComuniDTO;
 

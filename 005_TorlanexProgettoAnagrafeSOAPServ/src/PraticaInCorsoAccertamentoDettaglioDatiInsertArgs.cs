@@ -2,7 +2,6 @@
 
 using System.Xml.Serialization;
 using Torlanex.ProgettoAnagrafe.Common.Models.Pratiche;
-using Torlanex.ProgettoAnagrafe.SOAPServices.Commons;
 
 #endregion
 

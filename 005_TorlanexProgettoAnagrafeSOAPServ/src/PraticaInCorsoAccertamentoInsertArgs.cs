@@ -4,7 +4,6 @@ using System;
 using System.Xml.Serialization;
 using Torlanex.ProgettoAnagrafe.Common.Models;
 using Torlanex.ProgettoAnagrafe.Common.Models.Pratiche;
-using Torlanex.ProgettoAnagrafe.SOAPServices.Commons;
 
 #endregion
 

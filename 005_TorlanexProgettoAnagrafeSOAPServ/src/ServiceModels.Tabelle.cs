@@ -2,12 +2,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Diagnostics.CodeAnalysis;
 using System.Xml.Serialization;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.Common.Models.FrontOffice.CDU;
-using Torlanex.ProgettoAnagrafe.Common.Models.FrontOffice.Documenti;
-using Torlanex.ProgettoAnagrafe.Common.Models.FrontOffice.Movimenti;
-using Torlanex.ProgettoAnagrafe.Common.Models.Popolazione;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Parentele;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.StatiOccupazione;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices;

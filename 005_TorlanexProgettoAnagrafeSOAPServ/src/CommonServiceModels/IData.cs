@@ -1,4 +1,10 @@
 using System.Xml.Serialization;
+using ProgettoAnagrafe.SOAPService.ServicesModels;
+using ProgettoAnagrafeOGS.DataContracts;
+using SOAPServices;
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models;
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models.Pratiche;
+using Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 

@@ -1,6 +1,7 @@
 using System.Xml;
 using System.Xml.Serialization;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 

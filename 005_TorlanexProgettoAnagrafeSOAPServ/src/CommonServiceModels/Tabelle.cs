@@ -2,6 +2,7 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 using System.Xml.Serialization;
+using ProgettoAnagrafe.SOAPService.ServicesModels;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 

@@ -1,3 +1,4 @@
+using Torlanex.ProgettoAnagrafe.SOAPServices;
 namespace SOAPServices
 {
     using System.Xml.Serialization;

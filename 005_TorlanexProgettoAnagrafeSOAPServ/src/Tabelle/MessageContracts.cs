@@ -120,12 +120,12 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Tabelle
             /// must match what the service sends, or the fields are left at their defaults.
             /// </summary>
             [MessageBodyMember(Namespace = "http://www.vendor.example/webservice/progettoanagrafe", Order = 0)]
-            public Tabelle.Ente.EnteUtilizzatore ReadResult;
+            public global::Torlanex.ProgettoAnagrafe.SOAPServices.EnteUtilizzatore ReadResult;
 
             public ReadResponseEnte()
             {
             }
-            public ReadResponseEnte(Tabelle.Ente.EnteUtilizzatore ReadResult)
+            public ReadResponseEnte(global::Torlanex.ProgettoAnagrafe.SOAPServices.EnteUtilizzatore ReadResult)
             {
                 this.ReadResult = ReadResult;
             }

@@ -1,11 +1,9 @@
 using System.ServiceModel;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using System.Data;
-using Torlanex.ProgettoAnagrafe.Common.Models.FrontEnd;
 using System.ComponentModel.DataAnnotations;
 using System.Xml.Serialization;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
-using Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Domande;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Albi
 {

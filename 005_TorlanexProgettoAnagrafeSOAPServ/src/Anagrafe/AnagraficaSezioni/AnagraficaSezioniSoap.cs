@@ -1,3 +1,4 @@
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models;
 #pragma warning disable 1591
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.AnagraficaSezioni {

@@ -3,6 +3,8 @@ using System.ServiceModel;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile;
+using ProgettoAnagrafeOGS.DataContracts;
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models;
 using AttoStatoCivile = Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile.AttoStatoCivile;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.AttiStatoCivile

@@ -1,9 +1,9 @@
+using ProgettoAnagrafeOGS.DataContracts;
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.AttiStatoCivile
 {
     using System.ServiceModel;
     using System.Xml.Serialization;
     using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-    using Torlanex.ProgettoAnagrafe.SOAPServices.AttoService.Response;
     using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
     using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile;
 

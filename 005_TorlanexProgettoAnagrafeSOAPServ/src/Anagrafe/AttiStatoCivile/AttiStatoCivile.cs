@@ -3,6 +3,8 @@ using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile;
 using System;
 using System.ServiceModel;
 using System.Data;
+using ProgettoAnagrafeOGS.DataContracts;
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.AttiStatoCivile
 {

@@ -3,7 +3,6 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using System.Data;
 using System.ServiceModel;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
-using Torlanex.ProgettoAnagrafe.SOAPServices.Extensions.MemoryStreamExtensions;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.AttiStatoCivile
 {

@@ -1,14 +1,12 @@
 using System.ServiceModel;
 
-using Torlanex.ProgettoAnagrafe.Common.Interfaces;
 using Torlanex.ProgettoAnagrafe.Common.Models;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.Common.Models.Extensions;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile;
-using Torlanex.ProgettoAnagrafe.SOAPServices.Extensions.MemoryStreamExtensions;
-using Layout = Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile.Layout;
+using ProgettoAnagrafeOGS.DataContracts;
+using Layout = global::ProgettoAnagrafeOGS.DataContracts.Layout;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.AttiStatoCivile
 {

@@ -1,8 +1,7 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile;
-using Torlanex.ProgettoAnagrafe.SOAPServices.Extensions.MemoryStreamExtensions;
-using Layout = Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile.Layout;
+using Layout = global::ProgettoAnagrafeOGS.DataContracts.Layout;
 using System.ServiceModel;
 using System.Data;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;

@@ -1,5 +1,6 @@
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using System.ServiceModel;
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.AttiStatoCivile;
 

@@ -77,7 +77,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Base {
         /// <remarks/>
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/GetQueryDatasetParametrizzato", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
-        System.Threading.Tasks.Task<DataSet> GetQueryDatasetParametrizzatoAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Base.GetQueryDatasetParametrizzatoArgs lGetQueryDatasetParametrizzatoArgs);
+        System.Threading.Tasks.Task<DataSet> GetQueryDatasetParametrizzatoAsync(global::Torlanex.ProgettoAnagrafe.SOAPServices.GetQueryDatasetParametrizzatoArgs lGetQueryDatasetParametrizzatoArgs);
         
         /// <remarks/>
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/GetQuerySchema", ReplyAction="*")]
@@ -87,7 +87,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Base {
         /// <remarks/>
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/NotificheRead", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
-        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Base.Notifica> NotificheReadAsync(int ID);
+        System.Threading.Tasks.Task<global::Torlanex.ProgettoAnagrafe.SOAPServices.Notifica> NotificheReadAsync(int ID);
         
         /// <remarks/>
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/SpostaDocumentale", ReplyAction="*")]
@@ -132,7 +132,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Base {
         /// <remarks/>
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/GetNewClientExtended", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
-        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Base.ClientExtendedInfo> GetNewClientExtendedAsync(long offset, long count);
+        System.Threading.Tasks.Task<global::Torlanex.ProgettoAnagrafe.SOAPServices.ClientExtendedInfo> GetNewClientExtendedAsync(long offset, long count);
         
         /// <remarks/>
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/GetNewClient", ReplyAction="*")]

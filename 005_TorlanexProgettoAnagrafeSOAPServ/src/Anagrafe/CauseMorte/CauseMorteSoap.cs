@@ -48,7 +48,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CauseMorte {
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/Read", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(IData))]
-        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CauseMorte.CausaMorte> ReadAsync(string Codice);
+        System.Threading.Tasks.Task<global::ProgettoAnagrafe.SOAPService.ServicesModels.CausaMorte> ReadAsync(string Codice);
         
         /// <remarks/>
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/Update", ReplyAction="*")]

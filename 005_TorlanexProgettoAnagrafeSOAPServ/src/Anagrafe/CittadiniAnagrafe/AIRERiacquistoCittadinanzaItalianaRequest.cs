@@ -1,6 +1,5 @@
 using System;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.Common.Utils;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using System.ComponentModel;
 using System.Data;

@@ -283,10 +283,10 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe
         /// Consumers must handle either parent being absent.
         /// </summary>
         [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.vendor.example/webservice/progettoanagrafe", Order = 5)]
-        public global::Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe.CittadinoAnagrafe Padre;
+        public global::Torlanex.ProgettoAnagrafe.SOAPServices.CittadinoAnagrafe Padre;
 
         [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace = "http://www.vendor.example/webservice/progettoanagrafe", Order = 6)]
-        public global::Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe.CittadinoAnagrafe Madre;
+        public global::Torlanex.ProgettoAnagrafe.SOAPServices.CittadinoAnagrafe Madre;
 
         /// <summary>
         /// NascitaDataTipo qualifies how NascitaData should be read. The two travel as separate
@@ -336,7 +336,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe
         {
         }
 
-        public NascitaRequest(global::Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.LogonInfo LogonInfo, global::Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.DatiAvvioProcedimento Istruttoria, string CodiceFiscale, string Cognome, string Nome, global::Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoSesso Sesso, global::Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe.CittadinoAnagrafe Padre, global::Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe.CittadinoAnagrafe Madre, System.DateTime NascitaData, global::Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoData NascitaDataTipo, System.DateTime NascitaDataPerfezionamento, global::Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.Comune NascitaComune, global::Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile.Atto NascitaAtti, int NucleoAppartenenza, int RelazioneParentelaIntestatarioScheda, global::Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.Stato Cittadinanza, global::Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe.OpzioniANPRNascita OpzioniANPRNascita)
+        public NascitaRequest(global::Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.LogonInfo LogonInfo, global::Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.DatiAvvioProcedimento Istruttoria, string CodiceFiscale, string Cognome, string Nome, global::Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoSesso Sesso, global::Torlanex.ProgettoAnagrafe.SOAPServices.CittadinoAnagrafe Padre, global::Torlanex.ProgettoAnagrafe.SOAPServices.CittadinoAnagrafe Madre, System.DateTime NascitaData, global::Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoData NascitaDataTipo, System.DateTime NascitaDataPerfezionamento, global::Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.Comune NascitaComune, global::Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile.Atto NascitaAtti, int NucleoAppartenenza, int RelazioneParentelaIntestatarioScheda, global::Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.Stato Cittadinanza, global::Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe.OpzioniANPRNascita OpzioniANPRNascita)
         {
             this.LogonInfo = LogonInfo;
             this.Istruttoria = Istruttoria;

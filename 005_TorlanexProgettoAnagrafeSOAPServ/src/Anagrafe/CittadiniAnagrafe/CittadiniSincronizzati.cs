@@ -19,7 +19,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe {
     /// <summary>
     /// The id array is passed by reference, not copied, so both objects share one array.
     /// </summary>
-    public static implicit operator Common.CittadiniSincronizzatiDTO(CittadiniSincronizzati d) {
+    public static implicit operator global::Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.CittadiniSincronizzatiDTO(CittadiniSincronizzati d) {
       if (d == null) {
         return null;
       }
@@ -31,7 +31,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe {
     /// <summary>
     /// Reverse mapping shares the same array reference; a null DTO yields null.
     /// </summary>
-    public static implicit operator CittadiniSincronizzati(Common.CittadiniSincronizzatiDTO d) {
+    public static implicit operator CittadiniSincronizzati(global::Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.CittadiniSincronizzatiDTO d) {
       if (d == null) {
         return null;
       }

@@ -35,9 +35,9 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe {
       set { aggiornamentoDataField = value; }
     }
 
-    private Common.TipoIniziativaAggiornamento aggiornamentoIniziativaField;
+    private global::Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoIniziativaAggiornamento aggiornamentoIniziativaField;
     [XmlElement(Order = 3)]
-    public Common.TipoIniziativaAggiornamento AggiornamentoIniziativa {
+    public global::Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoIniziativaAggiornamento AggiornamentoIniziativa {
       get { return aggiornamentoIniziativaField; }
       set { aggiornamentoIniziativaField = value; }
     }
@@ -158,16 +158,16 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe {
       set { iscrizioneProtocolloField = value; }
     }
 
-    private Common.TipoIniziativaIscrizione iscrizioneIniziativaField;
+    private global::Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoIniziativaIscrizione iscrizioneIniziativaField;
     [XmlElement(Order = 18)]
-    public Common.TipoIniziativaIscrizione IscrizioneIniziativa {
+    public global::Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoIniziativaIscrizione IscrizioneIniziativa {
       get { return iscrizioneIniziativaField; }
       set { iscrizioneIniziativaField = value; }
     }
 
-    private Common.TipoIscrizioneMotivo iscrizioneMotivoField;
+    private global::Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoIscrizioneMotivo iscrizioneMotivoField;
     [XmlElement(Order = 19)]
-    public Common.TipoIscrizioneMotivo IscrizioneMotivo {
+    public global::Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoIscrizioneMotivo IscrizioneMotivo {
       get { return iscrizioneMotivoField; }
       set { iscrizioneMotivoField = value; }
     }

@@ -1,4 +1,3 @@
-using Torlanex.ProgettoAnagrafe.Common.Models.Cittadino.Cartelle;
 using System.ComponentModel;
 using System.ServiceModel;
 

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Data;
 using System.ServiceModel;
 using System.Text.Json;
-using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.CittadiniAnagrafe;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe

@@ -1,5 +1,4 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.Common.Utils;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using System.ComponentModel;
 using System.ServiceModel;

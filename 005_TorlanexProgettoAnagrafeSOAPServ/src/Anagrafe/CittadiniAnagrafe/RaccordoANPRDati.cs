@@ -32,7 +32,7 @@ public class RaccordoANPRDati
     /// <summary>
     /// A null input maps to null.
     /// </summary>
-    public static implicit operator Common.RaccordoANPRDatiDTO(RaccordoANPRDati d) => (d == null) ? null : new Common.RaccordoANPRDatiDTO {
+    public static implicit operator global::Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.RaccordoANPRDatiDTO(RaccordoANPRDati d) => (d == null) ? null : new global::Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.RaccordoANPRDatiDTO {
         IdSchedaSoggettoANPR = d.IdSchedaSoggettoANPR,
         ConDifferenze = d.ConDifferenze
     };
@@ -41,7 +41,7 @@ public class RaccordoANPRDati
     /// A null DTO yields a default instance (id 0, ConDifferenze false), not null, so callers never
     /// get null from this direction.
     /// </summary>
-    public static implicit operator RaccordoANPRDati(Common.RaccordoANPRDatiDTO d) => (d == null) ? new RaccordoANPRDati() : new RaccordoANPRDati {
+    public static implicit operator RaccordoANPRDati(global::Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.RaccordoANPRDatiDTO d) => (d == null) ? new RaccordoANPRDati() : new RaccordoANPRDati {
         IdSchedaSoggettoANPR = d.IdSchedaSoggettoANPR,
         ConDifferenze = d.ConDifferenze
     };

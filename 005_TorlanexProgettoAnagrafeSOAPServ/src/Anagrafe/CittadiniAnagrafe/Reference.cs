@@ -404,12 +404,12 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe {
         /// leave the matching members at their defaults.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.registry-vendor.example/webservice/progettoanagrafe", Order=0)]
-        public Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe.CittadinoAnagrafe ReadResult;
+        public global::Torlanex.ProgettoAnagrafe.SOAPServices.CittadinoAnagrafe ReadResult;
         
         public ReadResponse() {
         }
         
-        public ReadResponse(Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe.CittadinoAnagrafe ReadResult) {
+        public ReadResponse(global::Torlanex.ProgettoAnagrafe.SOAPServices.CittadinoAnagrafe ReadResult) {
             this.ReadResult = ReadResult;
         }
     }
@@ -531,12 +531,12 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe {
         /// content.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.registry-vendor.example/webservice/progettoanagrafe", Order=0)]
-        public Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe.DatiMovimentoMigratorio GetMovimentoMigratorioResult;
+        public global::Torlanex.ProgettoAnagrafe.SOAPServices.DatiMovimentoMigratorio GetMovimentoMigratorioResult;
         
         public GetMovimentoMigratorioResponse() {
         }
         
-        public GetMovimentoMigratorioResponse(Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe.DatiMovimentoMigratorio GetMovimentoMigratorioResult) {
+        public GetMovimentoMigratorioResponse(global::Torlanex.ProgettoAnagrafe.SOAPServices.DatiMovimentoMigratorio GetMovimentoMigratorioResult) {
             this.GetMovimentoMigratorioResult = GetMovimentoMigratorioResult;
         }
     }
@@ -569,12 +569,12 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe {
         /// lookup as a DataSet. Each is a separate operation with its own wrapper name.
         /// </summary>
         [System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.registry-vendor.example/webservice/progettoanagrafe", Order=0)]
-        public Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe.DatiVedovanza GetVedovanzaResult;
+        public global::Torlanex.ProgettoAnagrafe.SOAPServices.DatiVedovanza GetVedovanzaResult;
         
         public GetVedovanzaResponse() {
         }
         
-        public GetVedovanzaResponse(Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe.DatiVedovanza GetVedovanzaResult) {
+        public GetVedovanzaResponse(global::Torlanex.ProgettoAnagrafe.SOAPServices.DatiVedovanza GetVedovanzaResult) {
             this.GetVedovanzaResult = GetVedovanzaResult;
         }
     }

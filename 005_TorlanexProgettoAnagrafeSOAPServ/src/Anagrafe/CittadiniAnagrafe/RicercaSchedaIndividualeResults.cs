@@ -9,9 +9,9 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe {
   /// </summary>
   [XmlType(Namespace = "http://www.webservice-vendor.example/webservice/progettoanagrafe")]
   public class RicercaSchedaIndividualeResults {
-    private Common.TipoRisultato risultatoField;
+    private global::Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoRisultato risultatoField;
     [XmlElement(Order = 0)]
-    public Common.TipoRisultato Risultato {
+    public global::Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoRisultato Risultato {
       get { return risultatoField; }
       set { risultatoField = value; }
     }

@@ -1,5 +1,4 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.Common.Models.Models;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using System;
 using System.ServiceModel;
@@ -70,7 +69,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe
 		public System.DateTime DataPerfezionamento;
 
 		[MessageBodyMember(Namespace = "http://www.vendor.example/webservice/progettoanagrafe", Order = 11)]
-		public StatoCivile.Atto DatiAtto;
+		public global::Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile.Atto DatiAtto;
 
 		[MessageBodyMember(Namespace = "http://www.vendor.example/webservice/progettoanagrafe", Order = 12)]
 		public DatiAvvioProcedimento ProcedimentoMatrimonio;
@@ -146,7 +145,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe
 			System.DateTime MoglieDataNascita,
 			System.DateTime DataMatrimonio,
 			System.DateTime DataPerfezionamento,
-			StatoCivile.Atto DatiAtto,
+			global::Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile.Atto DatiAtto,
 			DatiAvvioProcedimento ProcedimentoMatrimonio,
 			System.Data.DataSet PraticaDettagliMarito,
 			// Variazioni
@@ -263,7 +262,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe
 		public System.DateTime DataSentenza;
 
 		[MessageBodyMember(Namespace = "http://www.vendor.example/webservice/progettoanagrafe", Order = 8)]
-		public StatoCivile.Atto Atto;
+		public global::Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile.Atto Atto;
 
 		[MessageBodyMember(Namespace = "http://www.vendor.example/webservice/progettoanagrafe", Order = 9)]
 		public System.DateTime DataTrascrizioneAtto;
@@ -308,7 +307,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe
 			int Tribunale,
 			string Sentenza,
 			System.DateTime DataSentenza,
-			StatoCivile.Atto Atto,
+			global::Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile.Atto Atto,
 			System.DateTime DataTrascrizioneAtto,
 			bool AnnotazioneAttoMatrimonio,
 			System.DateTime DataDecorrenza,
@@ -419,7 +418,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe
 		public System.DateTime DataSentenza;
 
 		[MessageBodyMember(Namespace = "http://www.vendor.example/webservice/progettoanagrafe", Order = 12)]
-		public StatoCivile.Atto Atto;
+		public global::Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile.Atto Atto;
 
 		[MessageBodyMember(Namespace = "http://www.vendor.example/webservice/progettoanagrafe", Order = 13)]
 		public System.DateTime DataTrascrizioneAtto;
@@ -468,7 +467,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe
 			int Tribunale,
 			string Sentenza,
 			System.DateTime DataSentenza,
-			StatoCivile.Atto Atto,
+			global::Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile.Atto Atto,
 			System.DateTime DataTrascrizioneAtto,
 			bool AnnotazioneAttoMatrimonio,
 			System.DateTime DataDecorrenza,

@@ -4,8 +4,6 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.DocumentiLotti
     using System.Threading.Tasks;
     using Torlanex.ProgettoAnagrafe.Common.Models;
     using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-    using Torlanex.ProgettoAnagrafe.Common.Models.Requests;
-    using Torlanex.ProgettoAnagrafe.Common.Parsers;
     using System;
     using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 

@@ -4,6 +4,7 @@ using System.Xml.Serialization;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using System.Data;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
+using Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.ElettoraleTessere;
 

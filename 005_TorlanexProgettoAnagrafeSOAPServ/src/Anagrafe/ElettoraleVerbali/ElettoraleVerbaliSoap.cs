@@ -1,3 +1,4 @@
+using Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale;
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.ElettoraleVerbali
 {
     using System;
@@ -5,10 +6,6 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.ElettoraleVerbali
     using System.Threading.Tasks;
     using Torlanex.ProgettoAnagrafe.Common.Models;
     using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-    using Torlanex.ProgettoAnagrafe.Common.Models.Requests;
-    using Torlanex.ProgettoAnagrafe.Common.Models.Sessions;
-    using Torlanex.ProgettoAnagrafe.Common.Models.Useful;
-    using Torlanex.ProgettoAnagrafe.Common.Parsers;
     using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 
     /// <summary>

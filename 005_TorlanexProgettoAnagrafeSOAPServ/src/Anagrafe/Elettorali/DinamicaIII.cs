@@ -1,6 +1,7 @@
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using System;
 using System.ServiceModel;
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Elettorali
 {

@@ -1,10 +1,10 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.SOAPServices.Client;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.ServiceModel;
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Elettorali
 {

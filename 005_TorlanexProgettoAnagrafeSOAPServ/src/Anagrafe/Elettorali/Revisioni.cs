@@ -2,6 +2,7 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using System.Data;
 using System.ServiceModel;
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Elettorali
 {

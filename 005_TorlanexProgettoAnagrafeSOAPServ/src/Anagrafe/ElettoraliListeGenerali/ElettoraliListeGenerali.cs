@@ -1,5 +1,6 @@
 using System.ServiceModel;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.ElettoraliListeGenerali
 {

@@ -1,5 +1,6 @@
 using System.ServiceModel;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.ElettoraliListeMotivi;
 

@@ -1,6 +1,7 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using System.ServiceModel;
 using System.Data;
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Elettori;
 

@@ -1,6 +1,6 @@
-using Torlanex.ProgettoAnagrafe.SOAPServices.Client;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using System.ServiceModel;
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Elettori
 {

@@ -1,3 +1,4 @@
+using Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale;
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Elezioni {
     using Torlanex.ProgettoAnagrafe.Common.Models.Base;
     using FiltroStatusSottoscrizione = Torlanex.ProgettoAnagrafe.Common.Models.Base.FiltroStatusSottoscrizione;

@@ -3,19 +3,10 @@ using System.ServiceModel;
 using System.Data;
 using System.Xml.Serialization;
 
-using Torlanex.ProgettoAnagrafe.SQLServer.Manager;
-using Torlanex.ProgettoAnagrafe.SOAPServices.Firme;
-using Torlanex.ProgettoAnagrafe.SOAPServices.Edilizia;
-using Torlanex.ProgettoAnagrafe.Business.Logica;
-using Torlanex.ProgettoAnagrafe.Business.Logica.ANPR.Utility;
-using Torlanex.ProgettoAnagrafe.Common.Utility;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using Torlanex.ProgettoAnagrafe.Common.Models;
-using Torlanex.ProgettoAnagrafe.Edilizia.SQLServer.Tabelle;
-using Torlanex.ProgettoAnagrafe.Edilizia.Logica.Strutture;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.SOAPServices.Tabelle;
-using Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CarteIdentita;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.LevaMilitare
 {

@@ -13,12 +13,12 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.LevaMilitare {
     /// exposed directly without a local wrapper.
     /// </summary>
     [MessageBodyMember(Namespace = "http://www.webservice-vendor.example/webservice/progettoanagrafe", Order = 0)]
-    public Common.StatoLevaMilitare RevisioneGetStatoResult;
+    public global::Torlanex.ProgettoAnagrafe.Common.Models.Base.StatoLevaMilitare RevisioneGetStatoResult;
 
     public RevisioneGetStatoResponse() {
     }
 
-    public RevisioneGetStatoResponse(Common.StatoLevaMilitare RevisioneGetStatoResult) {
+    public RevisioneGetStatoResponse(global::Torlanex.ProgettoAnagrafe.Common.Models.Base.StatoLevaMilitare RevisioneGetStatoResult) {
       this.RevisioneGetStatoResult = RevisioneGetStatoResult;
     }
   }

@@ -1,3 +1,4 @@
+using Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale;
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.MotiviIscrizione
 {
     /// <summary>

@@ -49,7 +49,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Nuclei {
         [System.ServiceModel.OperationContractAttribute(Action="http://www.civicregistry.example/webservice/progettoanagrafe/ComposizioneRead", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Nuclei.Composizione> ComposizioneReadAsync(int IDNucleo, int IDCittadino, System.DateTime DataCreazione);
+        System.Threading.Tasks.Task<global::Torlanex.ProgettoAnagrafe.SOAPServices.Composizione> ComposizioneReadAsync(int IDNucleo, int IDCittadino, System.DateTime DataCreazione);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://www.civicregistry.example/webservice/progettoanagrafe/VerificaDisponibilitaAreaCircolazione", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
@@ -220,7 +220,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Nuclei {
         [System.ServiceModel.OperationContractAttribute(Action="http://www.civicregistry.example/webservice/progettoanagrafe/GetIDNucleoByComponenteReaded", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Nuclei.Nucleo> GetIDNucleoByComponenteReadedAsync(int Cittadino);
+        System.Threading.Tasks.Task<global::Torlanex.ProgettoAnagrafe.SOAPServices.Nucleo> GetIDNucleoByComponenteReadedAsync(int Cittadino);
         
         /// <summary>
         /// This operation returns an int id, whereas the "Readed" variant returns a full Nucleo
@@ -234,7 +234,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Nuclei {
         [System.ServiceModel.OperationContractAttribute(Action="http://www.civicregistry.example/webservice/progettoanagrafe/GetDatiAIRE", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Nuclei.DatiNucleoAIRE> GetDatiAIREAsync(int IDNucleo);
+        System.Threading.Tasks.Task<global::Torlanex.ProgettoAnagrafe.SOAPServices.DatiNucleoAIRE> GetDatiAIREAsync(int IDNucleo);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://www.civicregistry.example/webservice/progettoanagrafe/GetIndirizzoStorico", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
@@ -264,7 +264,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Nuclei {
         [System.ServiceModel.OperationContractAttribute(Action="http://www.civicregistry.example/webservice/progettoanagrafe/Read", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Nuclei.Nucleo> ReadAsync(int Codice);
+        System.Threading.Tasks.Task<global::Torlanex.ProgettoAnagrafe.SOAPServices.Nucleo> ReadAsync(int Codice);
         
         /// <summary>
         /// The household is sent as a whole DataSet. Its tables and columns must follow the schema
@@ -282,7 +282,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Nuclei {
         [System.ServiceModel.OperationContractAttribute(Action="http://www.civicregistry.example/webservice/progettoanagrafe/CambioIndirizzoAIRENuovaIstruttoria", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.ResponseInfo> CambioIndirizzoAIRENuovaIstruttoriaAsync(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.DatiAvvioProcedimento Procedimento, System.DateTime ProcedimentoDataInizio, string ProcedimentoNote, System.DateTime ProcedimentoDataComunicazione, string ProcedimentoSoggetto, System.DateTime DataPerfezionamento, System.DateTime DataDecorrenza, System.Data.DataSet DSNucleo, Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Nuclei.DatiNucleoAIRE DatiAIRE, int FENucleo, Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoAIREIscrizioneIniziativa Iniziativa);
+        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.ResponseInfo> CambioIndirizzoAIRENuovaIstruttoriaAsync(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.DatiAvvioProcedimento Procedimento, System.DateTime ProcedimentoDataInizio, string ProcedimentoNote, System.DateTime ProcedimentoDataComunicazione, string ProcedimentoSoggetto, System.DateTime DataPerfezionamento, System.DateTime DataDecorrenza, System.Data.DataSet DSNucleo, global::Torlanex.ProgettoAnagrafe.SOAPServices.DatiNucleoAIRE DatiAIRE, int FENucleo, Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoAIREIscrizioneIniziativa Iniziativa);
         
         /// <summary>
         /// This variant takes an existing procedure in Istruttoria and has no start date, notes or
@@ -292,7 +292,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Nuclei {
         [System.ServiceModel.OperationContractAttribute(Action="http://www.civicregistry.example/webservice/progettoanagrafe/CambioIndirizzoAIRE", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.ResponseInfo> CambioIndirizzoAIREAsync(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.DatiAvvioProcedimento Istruttoria, System.DateTime DataPerfezionamento, System.DateTime DataDecorrenza, System.Data.DataSet DSNucleo, Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Nuclei.DatiNucleoAIRE DatiAIRE, int FENucleo, Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoAIREIscrizioneIniziativa Iniziativa);
+        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.ResponseInfo> CambioIndirizzoAIREAsync(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.DatiAvvioProcedimento Istruttoria, System.DateTime DataPerfezionamento, System.DateTime DataDecorrenza, System.Data.DataSet DSNucleo, global::Torlanex.ProgettoAnagrafe.SOAPServices.DatiNucleoAIRE DatiAIRE, int FENucleo, Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoAIREIscrizioneIniziativa Iniziativa);
         
         /// <summary>
         /// ACVecchia and ACNuova are adjacent ints, so swapping them compiles but renames the

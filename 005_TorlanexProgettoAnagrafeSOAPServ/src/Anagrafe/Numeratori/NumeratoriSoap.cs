@@ -1,3 +1,4 @@
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models;
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Numeratori {
     /// <summary>
     /// Client contract for yearly counters keyed by a counter type and a year. The Action URIs are

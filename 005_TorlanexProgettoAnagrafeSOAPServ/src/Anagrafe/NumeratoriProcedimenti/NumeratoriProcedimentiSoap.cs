@@ -1,3 +1,4 @@
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models;
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.NumeratoriProcedimenti {
     /// <summary>
     /// Per-year counter for procedures. It mirrors NumeratoriSoap but has no type, so the year

@@ -1,3 +1,4 @@
+using SOAPServices;
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Pensioni {
     /// <summary>
     /// Contract for pension types. Unlike the others, TestConnettivita here has no

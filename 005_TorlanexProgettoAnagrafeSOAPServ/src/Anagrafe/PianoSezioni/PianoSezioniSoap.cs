@@ -80,7 +80,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.PianoSezioni {
         [global::System.ServiceModel.OperationContractAttribute(Action="http://www.softwarehouse.example/webservice/progettoanagrafe/Read", ReplyAction="*")]
         [global::System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
         [global::System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
-        System.Threading.Tasks.Task<global::Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.PianoSezioni.PianoSezione> ReadAsync(int Codice);
+        System.Threading.Tasks.Task<global::Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale.PianoSezione> ReadAsync(int Codice);
         
         /// <summary>
         /// Takes the same fields as Insert plus Codice, the key of the entry being replaced.

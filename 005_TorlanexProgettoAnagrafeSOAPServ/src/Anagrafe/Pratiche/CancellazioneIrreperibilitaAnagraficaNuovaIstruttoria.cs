@@ -1,10 +1,6 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Pratiche;
-using Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Anagrafica;
-using Torlanex.ProgettoAnagrafe.SOAPServices.BusinessLogic;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
-using Torlanex.ProgettoAnagrafe.SOAPServices.HttpServices;
-using Torlanex.ProgettoAnagrafe.SOAPServices.Services;
 using System.Data;
 using System.ServiceModel;
 

@@ -1,8 +1,8 @@
-using Torlanex.ProgettoAnagrafe.SOAPServices.Exceptions;
 using Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Pratiche;
 using System.ServiceModel;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using System.Xml.Serialization;
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models.Pratiche;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Pratiche
 {

@@ -1,3 +1,4 @@
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models.Pratiche;
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Pratiche;
 
 using System;

@@ -2,6 +2,7 @@ using System.Data;
 using System.ServiceModel;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models.Pratiche;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Pratiche;
 

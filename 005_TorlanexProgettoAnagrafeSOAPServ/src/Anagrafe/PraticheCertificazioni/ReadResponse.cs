@@ -1,5 +1,6 @@
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using System.ServiceModel;
+using SOAPServices;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.PraticheCertificazioni;
 

@@ -2,6 +2,7 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using System.Data;
 using System.ServiceModel;
+using SOAPServices;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.PraticheCertificazioni;
 

@@ -143,7 +143,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Procedimenti {
         [System.ServiceModel.OperationContractAttribute(Action="http://www.softwarehouse.example/webservice/progettoanagrafe/GetDataSetSimple", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Procedimenti.GetDataSetSimpleResult> GetDataSetSimpleAsync(Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoModulo Modulo, Torlanex.ProgettoAnagrafe.Common.Models.Base.TipiProcedimento Tipo);
+        System.Threading.Tasks.Task<global::Torlanex.ProgettoAnagrafe.SOAPServices.Models.Tabelle.Procedimenti.GetDataSetSimpleResult> GetDataSetSimpleAsync(Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoModulo Modulo, Torlanex.ProgettoAnagrafe.Common.Models.Base.TipiProcedimento Tipo);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://www.softwarehouse.example/webservice/progettoanagrafe/GetDataSetSimpleRettifiche", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
@@ -157,7 +157,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Procedimenti {
         [System.ServiceModel.OperationContractAttribute(Action="http://www.softwarehouse.example/webservice/progettoanagrafe/DettaglioAppIOProcedimentoRead", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Procedimenti.ProcedimentoDettagliAppIO> DettaglioAppIOProcedimentoReadAsync(int IDProcedimento, Torlanex.ProgettoAnagrafe.Common.Models.Base.FasePratiche Fase);
+        System.Threading.Tasks.Task<global::Torlanex.ProgettoAnagrafe.SOAPServices.Models.ProcedimentoDettagliAppIO> DettaglioAppIOProcedimentoReadAsync(int IDProcedimento, Torlanex.ProgettoAnagrafe.Common.Models.Base.FasePratiche Fase);
 
         /// <summary>
         /// AppIONotifica is sent apart from Dati, so notification can be switched per procedure and
@@ -166,12 +166,12 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Procedimenti {
         [System.ServiceModel.OperationContractAttribute(Action="http://www.softwarehouse.example/webservice/progettoanagrafe/DettaglioAppIOProcedimentoInsert", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.ResponseInfo> DettaglioAppIOProcedimentoInsertAsync(int IDProcedimento, Torlanex.ProgettoAnagrafe.Common.Models.Base.FasePratiche Fase, bool AppIONotifica, Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Procedimenti.DettaglioAppIOInsertArgs Dati);
+        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.ResponseInfo> DettaglioAppIOProcedimentoInsertAsync(int IDProcedimento, Torlanex.ProgettoAnagrafe.Common.Models.Base.FasePratiche Fase, bool AppIONotifica, global::Torlanex.ProgettoAnagrafe.SOAPServices.Models.Tabelle.Procedimenti.DettaglioAppIOInsertArgs Dati);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://www.softwarehouse.example/webservice/progettoanagrafe/Insert", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.ResponseInfo> InsertAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Procedimenti.InsertArgs lInsertArgs);
+        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.ResponseInfo> InsertAsync(global::Torlanex.ProgettoAnagrafe.SOAPServices.Models.Tabelle.Procedimenti.InsertArgs lInsertArgs);
 
         /// <summary>
         /// Delete takes an int key and returns SQLResult, while Insert and Update return
@@ -189,11 +189,11 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Procedimenti {
         [System.ServiceModel.OperationContractAttribute(Action="http://www.softwarehouse.example/webservice/progettoanagrafe/Read", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Procedimenti.Procedimento> ReadAsync(string Codice);
+        System.Threading.Tasks.Task<global::Torlanex.ProgettoAnagrafe.SOAPServices.Models.Procedimento> ReadAsync(string Codice);
 
         [System.ServiceModel.OperationContractAttribute(Action="http://www.softwarehouse.example/webservice/progettoanagrafe/Update", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.ResponseInfo> UpdateAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Procedimenti.UpdateArgs lUpdateArgs);
+        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.ResponseInfo> UpdateAsync(global::Torlanex.ProgettoAnagrafe.SOAPServices.Models.UpdateArgs lUpdateArgs);
     }
 }

@@ -68,7 +68,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Professioni {
         [System.ServiceModel.OperationContractAttribute(Action="http://www.softwarehouse.example/webservice/progettoanagrafe/Read", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Professioni.Professione> ReadAsync(string Codice);
+        System.Threading.Tasks.Task<global::SOAPServices.Professione> ReadAsync(string Codice);
 
         /// <summary>
         /// Same parameter order as InsertAsync with the short key placed first. Keep both

@@ -1,3 +1,4 @@
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models;
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Rettifiche;
 
 using System.ServiceModel;

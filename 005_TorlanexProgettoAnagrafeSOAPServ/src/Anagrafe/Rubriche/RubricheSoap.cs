@@ -1,3 +1,4 @@
+using SOAPServices;
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Rubriche {
     using System.Data;
     using Torlanex.ProgettoAnagrafe.Common.Models.Base;

@@ -1,3 +1,4 @@
+using Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale;
 #pragma warning disable 1591
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.StatusTessere {

@@ -1,5 +1,6 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 using System.Xml.Serialization;
+using ProgettoAnagrafeOGS.DataContracts;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile
 {

@@ -49,13 +49,13 @@ IsWrapped = true)]
         /// CommonServiceModels.
         /// </summary>
         [MessageBodyMember(Namespace = "http://www.selmelio.eu/webservice/progettoanagrafe", Order=0)]
-        public Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.DocumentoOptions GetOptionsResult;
+        public global::Torlanex.ProgettoAnagrafe.SOAPServices.DocumentoOptions GetOptionsResult;
         
         public GetOptionsResponse()
         {
         }
         
-        public GetOptionsResponse(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.DocumentoOptions GetOptionsResult)
+        public GetOptionsResponse(global::Torlanex.ProgettoAnagrafe.SOAPServices.DocumentoOptions GetOptionsResult)
         {
             this.GetOptionsResult = GetOptionsResult;
         }

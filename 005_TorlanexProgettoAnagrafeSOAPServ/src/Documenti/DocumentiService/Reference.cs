@@ -10,7 +10,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService {
         /// result.
         /// </summary>
         [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.vendor.example/webservice/progettoanagrafe", Order=0)]
-        public Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Documento ReadImageResult;
+        public global::Torlanex.ProgettoAnagrafe.SOAPServices.Documento ReadImageResult;
         
         /// <summary>
         /// The serializer creates instances through this parameterless constructor. Keep it even
@@ -22,7 +22,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService {
         /// <summary>
         /// Convenience constructor that sets the only body member.
         /// </summary>
-        public ReadImageResponse(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Documento ReadImageResult) {
+        public ReadImageResponse(global::Torlanex.ProgettoAnagrafe.SOAPServices.Documento ReadImageResult) {
             this.ReadImageResult = ReadImageResult;
         }
     }
@@ -161,12 +161,12 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService {
         /// Callers must read it through that type.
         /// </summary>
         [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.vendor.example/webservice/progettoanagrafe", Order=0)]
-        public Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.StatusProtocollo PEAProtocolloUscitaResult;
+        public global::Torlanex.ProgettoAnagrafe.SOAPServices.StatusProtocollo PEAProtocolloUscitaResult;
         
         public PEAProtocolloUscitaResponse() {
         }
         
-        public PEAProtocolloUscitaResponse(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.StatusProtocollo PEAProtocolloUscitaResult) {
+        public PEAProtocolloUscitaResponse(global::Torlanex.ProgettoAnagrafe.SOAPServices.StatusProtocollo PEAProtocolloUscitaResult) {
             this.PEAProtocolloUscitaResult = PEAProtocolloUscitaResult;
         }
     }
@@ -182,7 +182,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService {
         /// this file.
         /// </summary>
         [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.vendor.example/webservice/progettoanagrafe", Order=0)]
-        public Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.ChiaveAlbo Chiave;
+        public global::Torlanex.ProgettoAnagrafe.SOAPServices.ChiaveAlbo Chiave;
         
         [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.vendor.example/webservice/progettoanagrafe", Order=1)]
         public string Oggetto;
@@ -209,7 +209,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService {
         /// Allegato is stored by reference. If the caller changes the array before the call is
         /// sent, the changed bytes are what get serialized.
         /// </summary>
-        public PubblicaAlboPretorioRequest(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.LogonInfo LogonInfo, Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.ChiaveAlbo Chiave, string Oggetto, string Descrizione, string Mittente, byte[] Allegato) {
+        public PubblicaAlboPretorioRequest(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.LogonInfo LogonInfo, global::Torlanex.ProgettoAnagrafe.SOAPServices.ChiaveAlbo Chiave, string Oggetto, string Descrizione, string Mittente, byte[] Allegato) {
             this.LogonInfo = LogonInfo;
             this.Chiave = Chiave;
             this.Oggetto = Oggetto;
@@ -296,12 +296,12 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService {
         /// PEAProtocolloUscita returns.
         /// </summary>
         [global::System.ServiceModel.MessageBodyMemberAttribute(Namespace="http://www.vendor.example/webservice/progettoanagrafe", Order=0)]
-        public Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.StatusCheckProtocollo PEAProtocolloUscitaSetAllegatoResult;
+        public global::Torlanex.ProgettoAnagrafe.SOAPServices.StatusCheckProtocollo PEAProtocolloUscitaSetAllegatoResult;
         
         public PEAProtocolloUscitaSetAllegatoResponse() {
         }
         
-        public PEAProtocolloUscitaSetAllegatoResponse(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.StatusCheckProtocollo PEAProtocolloUscitaSetAllegatoResult) {
+        public PEAProtocolloUscitaSetAllegatoResponse(global::Torlanex.ProgettoAnagrafe.SOAPServices.StatusCheckProtocollo PEAProtocolloUscitaSetAllegatoResult) {
             this.PEAProtocolloUscitaSetAllegatoResult = PEAProtocolloUscitaSetAllegatoResult;
         }
     }

@@ -24,63 +24,63 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService {
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/GetOptions", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.GetOptionsResponse> GetOptionsAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.GetOptionsRequest request);
         
         // CODEGEN: Generating message contract since the operation ReadImage is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/ReadImage", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.ReadImageResponse> ReadImageAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.ReadImageRequest request);
         
         // CODEGEN: Generating message contract since the operation GetDataSetGestione is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/GetDataSetGestione", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.GetDataSetGestioneResponse> GetDataSetGestioneAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.GetDataSetGestioneRequest request);
         
         // CODEGEN: Generating message contract since the operation PEAProtocolloUscita is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/PEAProtocolloUscita", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.PEAProtocolloUscitaResponse> PEAProtocolloUscitaAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.PEAProtocolloUscitaRequest request);
         
         // CODEGEN: Generating message contract since the operation PubblicaAlboPretorio is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/PubblicaAlboPretorio", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.PubblicaAlboPretorioResponse> PubblicaAlboPretorioAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.PubblicaAlboPretorioRequest request);
         
         // CODEGEN: Generating message contract since the operation PEAProtocolloUscitaSetAllegato is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/PEAProtocolloUscitaSetAllegato", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.PEAProtocolloUscitaSetAllegatoResponse> PEAProtocolloUscitaSetAllegatoAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.PEAProtocolloUscitaSetAllegatoRequest request);
         
         // CODEGEN: Generating message contract since the operation GetDataSetStampaDifferita is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/GetDataSetStampaDifferita", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.GetDataSetStampaDifferitaResponse> GetDataSetStampaDifferitaAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.GetDataSetStampaDifferitaRequest request);
         
         // CODEGEN: Generating message contract since the operation GetDataSetGestioneByCittadino is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/GetDataSetGestioneByCittadino", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.GetDataSetGestioneByCittadinoResponse> GetDataSetGestioneByCittadinoAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.GetDataSetGestioneByCittadinoRequest request);
         
         // CODEGEN: Generating message contract since the operation GetDataSetGestioneByID is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/GetDataSetGestioneByID", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.GetDataSetGestioneByIDResponse> GetDataSetGestioneByIDAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.GetDataSetGestioneByIDRequest request);
         
         // CODEGEN: Generating message contract since the operation GetDataSetGestioneByIDRegistroCertificato is neither RPC nor document wrapped.
@@ -88,21 +88,21 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService {
             "ertificato", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.GetDataSetGestioneByIDRegistroCertificatoResponse> GetDataSetGestioneByIDRegistroCertificatoAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.GetDataSetGestioneByIDRegistroCertificatoRequest request);
         
         // CODEGEN: Generating message contract since the operation GetDataSet is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/GetDataSet", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.GetDataSetResponse> GetDataSetAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.GetDataSetRequest request);
         
         // CODEGEN: Generating message contract since the operation GetReportsByIDTipo is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/GetReportsByIDTipo", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.GetReportsByIDTipoResponse> GetReportsByIDTipoAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.GetReportsByIDTipoRequest request);
         
         /// <summary>
@@ -116,84 +116,84 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService {
             "zione", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<System.Data.DataSet> GetReportDSByPraticaCertificazioneAsync(string PraticaCertificazione, string QueryRPT, string QueryKRep);
         
         // CODEGEN: Generating message contract since the operation GetReportsByIDTipi is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/GetReportsByIDTipi", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.GetReportsByIDTipiResponse> GetReportsByIDTipiAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.GetReportsByIDTipiRequest request);
         
         // CODEGEN: Generating message contract since the operation ImpostaAnnullamento is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/ImpostaAnnullamento", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.ImpostaAnnullamentoResponse> ImpostaAnnullamentoAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.ImpostaAnnullamentoRequest request);
         
         // CODEGEN: Generating message contract since the operation Rigenera is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/Rigenera", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.RigeneraResponse> RigeneraAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.RigeneraRequest request);
         
         // CODEGEN: Generating message contract since the operation ImpostaAnteprima is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/ImpostaAnteprima", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.ImpostaAnteprimaResponse> ImpostaAnteprimaAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.ImpostaAnteprimaRequest request);
         
         // CODEGEN: Generating message contract since the operation ImpostaFirmatoDigitalmente is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/ImpostaFirmatoDigitalmente", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.ImpostaFirmatoDigitalmenteResponse> ImpostaFirmatoDigitalmenteAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.ImpostaFirmatoDigitalmenteRequest request);
         
         // CODEGEN: Generating message contract since the operation ImpostaStampa is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/ImpostaStampa", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.ImpostaStampaResponse> ImpostaStampaAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.ImpostaStampaRequest request);
         
         // CODEGEN: Generating message contract since the operation DeleteImage is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/DeleteImage", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.DeleteImageResponse> DeleteImageAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.DeleteImageRequest request);
         
         // CODEGEN: Generating message contract since the operation InsertImage is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/InsertImage", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.InsertImageResponse> InsertImageAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.InsertImageRequest request);
         
         // CODEGEN: Generating message contract since the operation InsertDocumentoLibero is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/InsertDocumentoLibero", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.InsertDocumentoLiberoResponse> InsertDocumentoLiberoAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.InsertDocumentoLiberoRequest request);
         
         // CODEGEN: Generating message contract since the operation ImpostaProtocollato is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/ImpostaProtocollato", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.ImpostaProtocollatoResponse> ImpostaProtocollatoAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.ImpostaProtocollatoRequest request);
         
         // CODEGEN: Generating message contract since the operation MaggioliProtocolloUscita is neither RPC nor document wrapped.
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/MaggioliProtocolloUscita", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.Parameter>))]
+        [System.ServiceModel.ServiceKnownTypeAttribute(typeof(System.Collections.Generic.List<global::Torlanex.ProgettoAnagrafe.SOAPServices.Parameter>))]
         System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.MaggioliProtocolloUscitaResponse> MaggioliProtocolloUscitaAsync(Torlanex.ProgettoAnagrafe.SOAPServices.Documenti.DocumentiService.MaggioliProtocolloUscitaRequest request);
         
         // CODEGEN: Generating message contract since the operation MaggioliProtocolloUscita3D is neither RPC nor document wrapped.

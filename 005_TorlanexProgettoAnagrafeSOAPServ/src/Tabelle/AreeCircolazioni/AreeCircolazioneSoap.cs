@@ -1,3 +1,4 @@
+using ProgettoAnagrafe.SOAPService.ServicesModels;
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Tabelle.AreeCircolazioni {
     
     

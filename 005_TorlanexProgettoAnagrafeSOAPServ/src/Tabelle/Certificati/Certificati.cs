@@ -236,11 +236,11 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Tabelle.Certificati
 
         [System.ServiceModel.MessageBodyMemberAttribute(
             Namespace = "http://www.vendor.example/webservice/progettoanagrafe", Order = 0)]
-        public Torlanex.ProgettoAnagrafe.SOAPServices.Tabelle.Certificati.Certificato ReadResult;
+        public global::Torlanex.ProgettoAnagrafe.SOAPServices.Certificato ReadResult;
         public ReadResponse()
         {
         }
-        public ReadResponse(Torlanex.ProgettoAnagrafe.SOAPServices.Tabelle.Certificati.Certificato ReadResult)
+        public ReadResponse(global::Torlanex.ProgettoAnagrafe.SOAPServices.Certificato ReadResult)
         {
             this.ReadResult = ReadResult;
         }

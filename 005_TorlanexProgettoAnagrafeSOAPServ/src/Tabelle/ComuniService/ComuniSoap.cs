@@ -36,7 +36,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Tabelle.ComuniService {
         [System.ServiceModel.OperationContractAttribute(Action="http://www.anagrafe-ws.example/webservice/progettoanagrafe/TrySerchByCode", ReplyAction="*")]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
-        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Tabelle.ComuniService.DatiRicercaDiretta> TrySerchByCodeAsync(string Codice);
+        System.Threading.Tasks.Task<global::Torlanex.ProgettoAnagrafe.SOAPServices.DatiRicercaDiretta> TrySerchByCodeAsync(string Codice);
         
         /// <summary>
         /// ServiceKnownType registers IData with the XmlSerializer so that derived types returned

@@ -70,7 +70,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Tabelle.Consolati {
         [System.ServiceModel.OperationContractAttribute(Action="http://www.anagrafe-ws.example/webservice/progettoanagrafe/Read", ReplyAction="*")]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
-        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Tabelle.Consolati.Consolato> ReadAsync(int Codice);
+        System.Threading.Tasks.Task<global::Torlanex.ProgettoAnagrafe.SOAPServices.Consolato> ReadAsync(int Codice);
         
         /// <summary>
         /// The parameters repeat Insert with the int key Codice in front. The TerritoriEsteri

@@ -56,7 +56,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Tabelle.EntiEsterni {
         [System.ServiceModel.OperationContractAttribute(Action="http://www.anagrafe-ws.example/webservice/progettoanagrafe/Read", ReplyAction="*")]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
-        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Tabelle.EntiEsterni.EnteEsterno> ReadAsync(string Codice);
+        System.Threading.Tasks.Task<global::Torlanex.ProgettoAnagrafe.SOAPServices.EnteEsterno> ReadAsync(string Codice);
         
         /// <summary>
         /// Codice is a short here but a string in Read and Delete. A key outside the short range,

@@ -53,7 +53,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Tabelle.Firme {
         [System.ServiceModel.OperationContractAttribute(Action="http://www.anagrafe-ws.example/webservice/progettoanagrafe/Read", ReplyAction="*")]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
-        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Tabelle.Firme.Firma> ReadAsync(int Codice);
+        System.Threading.Tasks.Task<global::Torlanex.ProgettoAnagrafe.SOAPServices.Firma> ReadAsync(int Codice);
         
         /// <summary>
         /// Update takes the same fields as Insert plus the int key. Both return SQLResult.

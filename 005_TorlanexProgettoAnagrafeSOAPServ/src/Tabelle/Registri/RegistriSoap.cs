@@ -1,3 +1,4 @@
+using SOAPServices;
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Tabelle.Registri
 {
     using System.Data;

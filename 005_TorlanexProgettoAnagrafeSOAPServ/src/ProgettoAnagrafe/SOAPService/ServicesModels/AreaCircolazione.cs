@@ -2,6 +2,7 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using System.Xml.Serialization;
+using Torlanex.ProgettoAnagrafe.SOAPServices;
 
 namespace ProgettoAnagrafe.SOAPService.ServicesModels;
 

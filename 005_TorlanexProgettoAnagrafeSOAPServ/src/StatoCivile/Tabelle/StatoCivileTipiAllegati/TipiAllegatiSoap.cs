@@ -1,3 +1,4 @@
+using ProgettoAnagrafe.SOAPService.ServicesModels;
 #pragma warning disable CS1591
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.StatoCivile.Tabelle.StatoCivileTipiAllegati {

@@ -3,6 +3,7 @@
 using System;
 using System.Xml.Serialization;
 using Torlanex.ProgettoAnagrafe.Common.Models;
+using Base = Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Pratiche;
 
 #endregion

@@ -6,6 +6,7 @@ using System.Data;
 using System.ServiceModel;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe;
+using StatoCivile = Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile.StatoCivile;
 
 #region [ 3. GetAPR4 ]
 

@@ -28,11 +28,11 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe {
     /// Null maps to null; the DataSet reference is shared with the DTO, so later changes to one
     /// show up in the other.
     /// </summary>
-    public static implicit operator Common.Cittadini.ComposizioneFamigliaANPRDTO(ComposizioneFamigliaANPR d) {
+    public static implicit operator Common.Models.Anagrafe.Cittadini.ComposizioneFamigliaANPRDTO(ComposizioneFamigliaANPR d) {
       if (d == null) {
         return null;
       }
-      return new Common.Cittadini.ComposizioneFamigliaANPRDTO {
+      return new Common.Models.Anagrafe.Cittadini.ComposizioneFamigliaANPRDTO {
         IDSchedaFamigliaANPR = d.idSchedaFamigliaANPRField,
         Data = d.DataSet
       };
@@ -42,7 +42,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe {
     /// Reverse mapping; a null DTO yields null, and the Data DataSet reference is shared in the
     /// same way.
     /// </summary>
-    public static implicit operator ComposizioneFamigliaANPR(Common.Cittadini.ComposizioneFamigliaANPRDTO d) {
+    public static implicit operator ComposizioneFamigliaANPR(Common.Models.Anagrafe.Cittadini.ComposizioneFamigliaANPRDTO d) {
       if (d == null) {
         return null;
       }

@@ -48,11 +48,11 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe {
     /// <summary>
     /// A null input maps to null; all four fields are copied one to one.
     /// </summary>
-    public static implicit operator Common.Cittadini.FiltroDatiAIREDTO(FiltroDatiAIRE d) {
+    public static implicit operator Common.Models.Anagrafe.Cittadini.FiltroDatiAIREDTO(FiltroDatiAIRE d) {
       if (d == null) {
         return null;
       }
-      return new Common.Cittadini.FiltroDatiAIREDTO {
+      return new Common.Models.Anagrafe.Cittadini.FiltroDatiAIREDTO {
         CodiceFamiglia = d.CodiceFamiglia,
         Anno = d.Anno,
         NumeroIndividuale = d.NumeroIndividuale,
@@ -63,7 +63,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe {
     /// <summary>
     /// The reverse conversion mirrors the one above, so adding a field means updating both.
     /// </summary>
-    public static implicit operator FiltroDatiAIRE(Common.Cittadini.FiltroDatiAIREDTO d) {
+    public static implicit operator FiltroDatiAIRE(Common.Models.Anagrafe.Cittadini.FiltroDatiAIREDTO d) {
       if (d == null) {
         return null;
       }

@@ -88,6 +88,6 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.ElettoraleVerbali
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/CommissioneRead", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownType(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        System.Threading.Tasks.Task<global::Commissione> CommissioneReadAsync(int Codice);
+        System.Threading.Tasks.Task<global::Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale.Commissione> CommissioneReadAsync(int Codice);
     }
 }

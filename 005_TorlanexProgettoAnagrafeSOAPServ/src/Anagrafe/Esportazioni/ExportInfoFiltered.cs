@@ -1,4 +1,5 @@
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
+using Torlanex.ProgettoAnagrafe.SOAPServices.Models;
 using System.Collections.Generic;
 using System.ServiceModel;
 using System.Xml;

@@ -254,7 +254,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Nuclei {
         [System.ServiceModel.OperationContractAttribute(Action="http://www.civicregistry.example/webservice/progettoanagrafe/GetRelazioneParentelaLast", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.Nuclei.RelazioneParentela> GetRelazioneParentelaLastAsync(int Nucleo, int IDCittadino);
+        System.Threading.Tasks.Task<global::SOAPServices.RelazioneParentela> GetRelazioneParentelaLastAsync(int Nucleo, int IDCittadino);
         
         [System.ServiceModel.OperationContractAttribute(Action="http://www.civicregistry.example/webservice/progettoanagrafe/GetIntestatarioSchedaLast", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]

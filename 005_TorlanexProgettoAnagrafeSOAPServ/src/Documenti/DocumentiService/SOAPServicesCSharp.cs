@@ -293,7 +293,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Elettorale {
         [System.ServiceModel.OperationContractAttribute(Action="http://www.selmelio.eu/webservice/progettoanagrafe/Read", ReplyAction="*")]
         [System.ServiceModel.XmlSerializerFormatAttribute(SupportFaults=true)]
         [System.ServiceModel.ServiceKnownTypeAttribute(typeof(Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.IData))]
-        System.Threading.Tasks.Task<Torlanex.ProgettoAnagrafe.SOAPServices.Elettorale.MotivoCancellazione> ReadAsync(string Codice);
+        System.Threading.Tasks.Task<global::Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale.MotivoCancellazione> ReadAsync(string Codice);
         
         /// <summary>
         /// The parameter list matches InsertAsync in names and order, and Codice identifies the

@@ -25,7 +25,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Mapper
         /// <param name="ds">Il dataset generato dal servizio</param>
         /// <param name="dataTableName">il nome della DataTable nel Dataset da trasformare, default: Dati</param>
         /// <exception cref="Exception"></exception>
-        public static List<TModel> Map<TModel>(DataSet ds, string dataTableName = "Dati") where TModel : class, new()
+        public static List<TModel> Map<TModel>(this DataSet ds, string dataTableName = "Dati") where TModel : class, new()
         {
             List<TModel> Result = [];
             Type ModelType = typeof(TModel);
@@ -236,7 +236,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Mapper
         /// <param name="dataTableName"> Il nome della DataTable nel Dataset risultato, default: "Dati" </param>
         /// <param name="useDisplayName"> True per usare i DisplayAttribute come nome delle colonne (default), False per usare i nomi delle proprietà </param>
         /// <param name="useRowState"> True se la proprietà RowState dovrà settare il RowState della DataTable</param>
-        public static DataSet Map<TModel>(List<TModel> list, string dataTableName = "Dati", bool useDisplayName = true, bool useRowState = false) where TModel : BaseDTO, new()
+        public static DataSet Map<TModel>(this List<TModel> list, string dataTableName = "Dati", bool useDisplayName = true, bool useRowState = false) where TModel : BaseDTO, new()
         {
             // Column names come from the DisplayAttribute Name when useDisplayName is set,
             // otherwise from the property name. Names must be unique, or Columns.Add throws.

@@ -214,7 +214,7 @@ namespace SOAPServices
                 TipoDocumentazione = d.TipoDocumentazione,
                 StatusDocumentazione = d.StatusDocumentazione,
                 Descrizione = d.Descrizione,
-                Dettagli = Torlanex.ProgettoAnagrafe.SOAPServices.Mapper.SOAPMapper.Map<Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.PermessiSoggiornoDocumentazione.DettaglioPermessoSoggiornoDocumentazioneDTO>(d.Dettagli ?? [], "Table", fill: true, useAnyNameSpace: false),
+                Dettagli = Torlanex.ProgettoAnagrafe.SOAPServices.Mapper.SOAPMapper.Map<Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.PermessiSoggiornoDocumentazione.DettaglioPermessoSoggiornoDocumentazioneDTO>(d.Dettagli ?? [], "Table", useDisplayName: true, useRowState: false),
             };
         }
     }
@@ -443,7 +443,7 @@ namespace SOAPServices
                 CertificazionePreferiti = d.CertificazionePreferiti,
                 CertificazioneRaggruppamento2 = d.CertificazioneRaggruppamento2,
                 CertificazioneRaggruppamento1 = d.CertificazioneRaggruppamento1,
-                Dettagli = Torlanex.ProgettoAnagrafe.SOAPServices.Mapper.SOAPMapper.Map<Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.PraticheCertificazioni.PraticheCertificazioniDettagliDTO>(d.Dettagli, "Dati", fill: true, useAnyNameSpace: false),
+                Dettagli = Torlanex.ProgettoAnagrafe.SOAPServices.Mapper.SOAPMapper.Map<Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.PraticheCertificazioni.PraticheCertificazioniDettagliDTO>(d.Dettagli, "Dati", useDisplayName: true, useRowState: false),
                 Codice = d.Codice,
                 Descrizione = d.Descrizione,
                 Tipo = d.Tipo,

@@ -23,7 +23,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe {
       if (d == null) {
         return null;
       }
-      return new Common.CittadiniSincronizzatiDTO {
+      return new Common.Models.Anagrafe.CittadiniSincronizzatiDTO {
         Ids = d.Ids
       };
     }

@@ -21,9 +21,9 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe {
       set { aggiornamentoDataPerfezionamentoField = value; }
     }
 
-    private Common.TipoAggiornamentoMotivo aggiornamentoMotivoField;
+    private Common.Models.Base.TipoAggiornamentoMotivo aggiornamentoMotivoField;
     [XmlElement(Order = 1)]
-    public Common.TipoAggiornamentoMotivo AggiornamentoMotivo {
+    public Common.Models.Base.TipoAggiornamentoMotivo AggiornamentoMotivo {
       get { return aggiornamentoMotivoField; }
       set { aggiornamentoMotivoField = value; }
     }
@@ -69,9 +69,9 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe {
       set { iDComuneProvenienzaField = value; }
     }
 
-    private Common.TipoComuneIscrizione tipologiaComuneIscrizioneField;
+    private Common.Models.Base.TipoComuneIscrizione tipologiaComuneIscrizioneField;
     [XmlElement(Order = 7)]
-    public Common.TipoComuneIscrizione TipologiaComuneIscrizione {
+    public Common.Models.Base.TipoComuneIscrizione TipologiaComuneIscrizione {
       get { return tipologiaComuneIscrizioneField; }
       set { tipologiaComuneIscrizioneField = value; }
     }
@@ -119,16 +119,16 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Anagrafe.CittadiniAnagrafe {
       set { cancellazioneProtocolloField = value; }
     }
 
-    private Common.TipoCancellazioneIniziativaAIRE cancellazioneIniziativaField;
+    private Common.Models.Base.TipoCancellazioneIniziativaAIRE cancellazioneIniziativaField;
     [XmlElement(Order = 13)]
-    public Common.TipoCancellazioneIniziativaAIRE CancellazioneIniziativa {
+    public Common.Models.Base.TipoCancellazioneIniziativaAIRE CancellazioneIniziativa {
       get { return cancellazioneIniziativaField; }
       set { cancellazioneIniziativaField = value; }
     }
 
-    private Common.TipoCancellazioneCittadinoAIRE cancellazioneMotivoField;
+    private Common.Models.Base.TipoCancellazioneCittadinoAIRE cancellazioneMotivoField;
     [XmlElement(Order = 14)]
-    public Common.TipoCancellazioneCittadinoAIRE CancellazioneMotivo {
+    public Common.Models.Base.TipoCancellazioneCittadinoAIRE CancellazioneMotivo {
       get { return cancellazioneMotivoField; }
       set { cancellazioneMotivoField = value; }
     }

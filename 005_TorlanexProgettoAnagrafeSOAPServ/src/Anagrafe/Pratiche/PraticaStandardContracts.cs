@@ -40,7 +40,7 @@ public class AvanzaFaseCancellazioneIrreperibilitaAnagraficaAIRERequest
     public DatiAvvioProcedimento Istruttoria = null!;
 
     [MessageBodyMember(Namespace = PraticheSoapSchema.WSSchema, Order = 1)]
-    public FasePratiche Fase = null!;
+    public FasePratiche Fase = default;
 
     /// <summary>
     /// This is a value type, so a member absent from the message stays at default, which is
@@ -160,7 +160,7 @@ public class AvanzaFaseCancellazioneIrreperibilitaAnagraficaRequest
     public DatiAvvioProcedimento Istruttoria = null!;
 
     [MessageBodyMember(Namespace = PraticheSoapSchema.WSSchema, Order = 1)]
-    public FasePratiche Fase = null!;
+    public FasePratiche Fase = default;
 
     [MessageBodyMember(Namespace = PraticheSoapSchema.WSSchema, Order = 2)]
     public DateTime DataAvanzamento = default;
@@ -254,7 +254,7 @@ public class AvanzaFaseEmigrazioneRequest
     public int IDIstruttoria = default;
 
     [MessageBodyMember(Namespace = PraticheSoapSchema.WSSchema, Order = 1)]
-    public FasePratiche Fase = null!;
+    public FasePratiche Fase = default;
 
     [MessageBodyMember(Namespace = PraticheSoapSchema.WSSchema, Order = 2)]
     public DateTime DataAvanzamento = default;

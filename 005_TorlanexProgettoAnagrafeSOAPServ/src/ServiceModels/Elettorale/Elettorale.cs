@@ -181,8 +181,8 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
             result.CircolarePrefettiziaData = d.CircolarePrefettiziaData ?? new DateTime(1900, 01, 01);
             result.CircolarePrefettiziaNr = d.CircolarePrefettiziaNr ?? "";
             // An absent list is mapped as an empty one, so Comuni always carries a DataSet.
-            // useTheLatter: false is passed only in this direction.
-            result.Comuni = SOAPMapper.Map<ComuneElezioneRowDTO>(d.Comuni ?? new(), "Dati", useTheLatter: false);
+            // useRowState: false is passed only in this direction.
+            result.Comuni = SOAPMapper.Map<ComuneElezioneRowDTO>(d.Comuni ?? new(), "Dati", useRowState: false);
             // Missing times become 0001-01-01 12:00. The forward operator does not filter these,
             // so after a round trip they come back as values instead of null.
             result.UltimoGiornoOrarioDal = d.UltimoGiornoOrarioDal ?? new DateTime(1, 01, 01, 12, 00, 00);
@@ -570,7 +570,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
 
             Commissione result = new Commissione
             {
-                CommissioneComponenti = SOAPMapper.Map<CommissioneComponenteDTO>(d.CommissioneComponenti, "Dati", useTheLatter: false),
+                CommissioneComponenti = SOAPMapper.Map<CommissioneComponenteDTO>(d.CommissioneComponenti, "Dati", useRowState: false),
                 CommissioneConvocazione = d.CommissioneConvocazione ?? new CommissioneDatiConvocazioneDTO(),
             };
 

@@ -1,4 +1,5 @@
 using Torlanex.Core.Models;
+using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using System.Data;
 
 namespace Torlanex.ProgettoAnagrafe.WizardCore.Models

@@ -10,7 +10,7 @@ public class RicercaAttiState : IStateHandler<AttiStatoCivileRowDTOFiltro>
     /// Default filter: every act type included, concluded acts in any state, only acts not yet
     /// printed and with the procedure not concluded.
     /// </summary>
-    private AttiStatoCivileRowDTOFiltro _state { get; set; } = new AttiStatoCivileRowDTOFiltro() { Atto = new AttoDTO(), RiferimentiDocumento = new AttoDTO(), IncludiCittadinanza = true, IncludiDAT = true, IncludiMatrimonio = true, IncludiMorte = true, IncludiNascita = true, IncludiPubblicazioniMatrimonio = true, IncludiUnioniCivili = true, AttiConclusi = TriState.Tutti, AttiStampati = TriState.No, IterConcluso = TriState.No };
+    private AttiStatoCivileRowDTOFiltro _state { get; set; } = new AttiStatoCivileRowDTOFiltro() { Atto = new AttoDTO(), RiferimentiDocumento = new AttoDTO(), IncludiCittadinanza = true, IncludiDAT = true, IncludiMatrimonio = true, IncludiMorte = true, IncludiNascita = true, IncludiPubblicazioniMatrimonio = true, IncludiUnioniCivili = true, AttiConclusi = TriState.UseDefault, AttiStampati = TriState.False, IterConcluso = TriState.False };
     public AttiStatoCivileRowDTOFiltro CurrentState => _state;
     public event Action OnChange;
 
@@ -18,7 +18,7 @@ public class RicercaAttiState : IStateHandler<AttiStatoCivileRowDTOFiltro>
     {
         // Rebuilds the same defaults as the initial value; the two lists must be kept in step.
         // Does not raise OnChange, so callers call NotifyStateChanged.
-        _state = new AttiStatoCivileRowDTOFiltro() { Atto = new AttoDTO(), RiferimentiDocumento = new AttoDTO(), IncludiCittadinanza = true, IncludiDAT = true, IncludiMatrimonio = true, IncludiMorte = true, IncludiNascita = true, IncludiPubblicazioniMatrimonio = true, IncludiUnioniCivili = true, AttiConclusi = TriState.Tutti, AttiStampati = TriState.No, IterConcluso = TriState.No };
+        _state = new AttiStatoCivileRowDTOFiltro() { Atto = new AttoDTO(), RiferimentiDocumento = new AttoDTO(), IncludiCittadinanza = true, IncludiDAT = true, IncludiMatrimonio = true, IncludiMorte = true, IncludiNascita = true, IncludiPubblicazioniMatrimonio = true, IncludiUnioniCivili = true, AttiConclusi = TriState.UseDefault, AttiStampati = TriState.False, IterConcluso = TriState.False };
 
     }
 

@@ -1,5 +1,4 @@
 using BlazorBootstrap;
-using DevExpress.Data.NetCompatibility.Extensions;
 using Torlanex.Blazor.Components.Services.Auth;
 using Torlanex.Core.Models;
 using Torlanex.ProgettoAnagrafe.Common.Models;
@@ -47,7 +46,7 @@ public class RestAPI : BaseService
                 // data. DeserializeObject returns null for empty content, and that case ends in
                 // the silent fallback branch.
                 var response = JsonConvert.DeserializeObject<ResponseBase<T>>(content ?? "");
-                if (response != null && response.Status == Status.Ok && response.Data != null)
+                if (response != null && response.Status == Status.Success && response.Data != null)
                 {
                     return response.Data;
                 }
@@ -81,7 +80,7 @@ public class RestAPI : BaseService
         {
             var response = await _httpClient.GetFromJsonAsync<ResponseBase<T>>(url, false);
 
-            if (response != null && response.Status == Status.Ok && response.Data != null)
+            if (response != null && response.Status == Status.Success && response.Data != null)
             {
                 return response.Data;
             }
@@ -115,7 +114,7 @@ public class RestAPI : BaseService
 
             // Data is not checked for null because T is a value type. An Ok response without a
             // data field yields default(T), which looks the same as a failed call.
-            if (response != null && response.Status == Status.Ok)
+            if (response != null && response.Status == Status.Success)
             {
                 return response.Data;
             }
@@ -145,7 +144,7 @@ public class RestAPI : BaseService
         {
             var response = await _httpClient.GetFromJsonAsync<ResponseBase<string>>(url, false);
 
-            if (response != null && response.Status == Status.Ok && response.Data != null)
+            if (response != null && response.Status == Status.Success && response.Data != null)
             {
                 return response.Data;
             }
@@ -179,7 +178,7 @@ public class RestAPI : BaseService
         {
             var response = await _httpClient.GetFromJsonAsync<ResponseBase<T>>(url, false);
 
-            if (response != null && response.Status == Status.Ok && response.Data != null)
+            if (response != null && response.Status == Status.Success && response.Data != null)
             {
                 return response.Data;
             }
@@ -313,7 +312,7 @@ public class RestAPI : BaseService
                 var response = JsonConvert.DeserializeObject<ResponseBase<DataSet>>(content ?? "");
                 if (response != null)
                 {
-                    if (response.Status == Status.Ok)
+                    if (response.Status == Status.Success)
                     {
                         // A null Data on an Ok status is turned into an empty DataSet, so callers
                         // never receive null.
@@ -348,7 +347,7 @@ public class RestAPI : BaseService
         {
             var result = await _httpClient.PostAsync(url, body);
             ResponseBase<string> response = await ConvertResponseString(result);
-            if (response != null && response.Status == Status.Ok && response.Data != null)
+            if (response != null && response.Status == Status.Success && response.Data != null)
             {
                 return response.Data;
             }
@@ -382,7 +381,7 @@ public class RestAPI : BaseService
         {
             var result = await _httpClient.PostAsync(url, body);
             ResponseBase<bool> response = await ConvertResponseBool(result);
-            if (response != null && response.Status == Status.Ok)
+            if (response != null && response.Status == Status.Success)
             {
                 return response.Data;
             }
@@ -416,7 +415,7 @@ public class RestAPI : BaseService
         {
             var result = await _httpClient.PostAsync(url, body);
             ResponseBase<int> response = await ConvertResponseInt(result);
-            if (response != null && response.Status == Status.Ok)
+            if (response != null && response.Status == Status.Success)
             {
                 return response.Data;
             }
@@ -531,7 +530,7 @@ public class RestAPI : BaseService
         var data = (ResponseBase<T>?)await response.Content.ReadFromJsonAsync(typeof(ResponseBase<T>));
         if (data != null)
         {
-            if (data.Status == Status.Ok)
+            if (data.Status == Status.Success)
             {
                 return data;
             }
@@ -560,7 +559,7 @@ public class RestAPI : BaseService
         var data = (ResponseBase<string>?)JsonConvert.DeserializeObject<ResponseBase<string>>(responseJson);
         if (data != null)
         {
-            if (data.Status == Status.Ok)
+            if (data.Status == Status.Success)
             {
                 return data;
             }
@@ -588,7 +587,7 @@ public class RestAPI : BaseService
         var data = (ResponseBase<bool>?)JsonConvert.DeserializeObject<ResponseBase<bool>>(responseJson);
         if (data != null)
         {
-            if (data.Status == Status.Ok)
+            if (data.Status == Status.Success)
             {
                 return data;
             }
@@ -613,7 +612,7 @@ public class RestAPI : BaseService
         var data = (ResponseBase<int>?)JsonConvert.DeserializeObject<ResponseBase<int>>(responseJson);
         if (data != null)
         {
-            if (data.Status == Status.Ok)
+            if (data.Status == Status.Success)
             {
                 return data;
             }

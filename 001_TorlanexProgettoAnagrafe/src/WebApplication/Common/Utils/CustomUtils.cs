@@ -334,7 +334,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils
         public static Dictionary<string, string> HandleCittadiniAnagraficaFilters(RicercheEsteseCittadinoDTO currentState)
         {
             // RowState is skipped so it is not shown as a filter.
-            var Dicti = HandleFilters(new List<string>() { nameof(CittadiniAnagrafeRowDTOFiltro.RowState) }, currentState);
+            var Dicti = HandleFilters(new List<string>() { nameof(RicercheEsteseCittadinoDTO.RowState) }, currentState);
 
             if (currentState.CittadiniItaliani)
             {
@@ -437,21 +437,21 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils
         public static string GetDateTimeMaskName(TipoData tipoData)
         {
 
-            // ANNO uses the short date mask, not a year-only mask. Unmatched types return an empty
+            // Anno uses the short date mask, not a year-only mask. Unmatched types return an empty
             // string.
-            if (tipoData == TipoData.ANNO)
+            if (tipoData == TipoData.Anno)
             {
                 return DateTimeMask.ShortDate;
             }
-            else if (tipoData == TipoData.ANNOMESE)
+            else if (tipoData == TipoData.MeseAnno)
             {
                 return DateTimeMask.MonthAndYear;
             }
-            else if (tipoData == TipoData.MESE)
+            else if (tipoData == TipoData.MeseAnno)
             {
                 return DateTimeMask.MonthAndYear;
             }
-            else if (tipoData == TipoData.DATAORA)
+            else if (tipoData == TipoData.DataOra)
             {
                 return DateTimeMask.ShortDateTime;
             }

@@ -3,6 +3,7 @@ using System.Data;
 using DevExpress.Utils.Serializing;
 using DevExpress.XtraReports.Services;
 using DevExpress.XtraReports.UI;
+using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base.ServiceDTO;
 using Torlanex.ProgettoAnagrafe.Common.Models.Report;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Interfaces;

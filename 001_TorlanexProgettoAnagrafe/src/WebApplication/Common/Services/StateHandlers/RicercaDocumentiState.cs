@@ -7,8 +7,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Services.StateHandlers
 	public class RicercaDocumentiState : IStateHandler<DocumentiStatoCivileRowDTOFiltro>
 	{
 		/// <summary>
-		/// By default every document type is included. AttiConclusi starts as Neutro, while
-		/// AttiStampati and IterConcluso start as NonSelezionato. Delete rebuilds this same filter
+		/// By default every document type is included. AttiConclusi starts as UseDefault (both), while
+		/// AttiStampati and IterConcluso start as False. Delete rebuilds this same filter
 		/// with new AttoDTO instances, so any change to a default must be made in both initialisers
 		/// or a reset will differ from the starting state.
 		/// </summary>
@@ -24,9 +24,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Services.StateHandlers
 			IncludiPubblicazioniMatrimonio = true,
 			IncludiUnioniCivili = true,
 			Documenti = true,
-			AttiConclusi = TriState.Neutro,
-			AttiStampati = TriState.NonSelezionato,
-			IterConcluso = TriState.NonSelezionato
+			AttiConclusi = TriState.UseDefault,
+			AttiStampati = TriState.False,
+			IterConcluso = TriState.False
 		};
 		public DocumentiStatoCivileRowDTOFiltro CurrentState => _state;
 		public event Action? OnChange;
@@ -42,9 +42,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Services.StateHandlers
 			IncludiPubblicazioniMatrimonio = true,
 			IncludiUnioniCivili = true,
 			Documenti = true,
-			AttiConclusi = TriState.Neutro,
-			AttiStampati = TriState.NonSelezionato,
-			IterConcluso = TriState.NonSelezionato
+			AttiConclusi = TriState.UseDefault,
+			AttiStampati = TriState.False,
+			IterConcluso = TriState.False
 		};
 
 		public void NotifyStateChanged() => OnChange?.Invoke();

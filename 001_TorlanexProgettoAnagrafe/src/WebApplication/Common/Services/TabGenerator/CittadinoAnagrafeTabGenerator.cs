@@ -3,6 +3,7 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Nuclei;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.CittadiniPermessiSoggiorno;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.AreeCircolazione;
+using Torlanex.ProgettoAnagrafe.SOAPServices;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Services.TabGenerator
 {
@@ -84,7 +85,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Services.TabGenerator
 
 			dynamicTabs.Add(dynamicTabs.Count, "ANPR");
 
-			if (Cittadino.Sesso == Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoSesso.Maschio)
+			if (Cittadino.Sesso == Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoSesso.Maschile)
 			{
 				if (Cittadino.NascitaData.HasValue)
 				{

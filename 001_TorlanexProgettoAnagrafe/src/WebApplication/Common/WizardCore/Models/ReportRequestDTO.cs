@@ -1,4 +1,5 @@
 using Torlanex.Core.Models;
+using Torlanex.ProgettoAnagrafe.Common.Models.Base.ServiceDTO;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Models
 {

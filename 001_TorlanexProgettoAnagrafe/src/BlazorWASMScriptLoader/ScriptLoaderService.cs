@@ -33,7 +33,26 @@ public class ScriptLoaderService
             return;
         }
 
-        foreach (var assembly in AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic))
+        // The loaded assemblies and those they reference (e.g. Microsoft.VisualBasic.Core, which the
+        // scripts call and which may not be loaded yet).
+        var loaded = AppDomain.CurrentDomain.GetAssemblies().Where(a => !a.IsDynamic).ToList();
+        foreach (var name in loaded.SelectMany(a => a.GetReferencedAssemblies()).ToList())
+        {
+            try
+            {
+                var assembly = Assembly.Load(name);
+                if (!loaded.Contains(assembly))
+                {
+                    loaded.Add(assembly);
+                }
+            }
+            catch (Exception)
+            {
+                // not shipped with the app: nothing to reference
+            }
+        }
+
+        foreach (var assembly in loaded)
         {
             // Assemblies that can be read from disk (outside the browser) are taken from there.
             if (!string.IsNullOrEmpty(assembly.Location))

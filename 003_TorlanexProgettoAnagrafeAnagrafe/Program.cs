@@ -5,6 +5,7 @@ using Identity.SharedLibrary.Application.Common.Options;
 using Torlanex.Blazor.Components;
 using Torlanex.Blazor.Components.Services.Auth;
 using Torlanex.Blazor.Components.Services.Portal;
+using Torlanex.ProgettoAnagrafe.Common.Authentication.Entities;
 using Torlanex.ProgettoAnagrafe.Anagrafe;
 
 var builder = WebAssemblyHostBuilder.CreateDefault(args);
@@ -21,5 +22,6 @@ builder.Services.AddScoped<IAuthService, MyAuthService>();
 builder.Services.AddScoped<IMyHttpClient, MyHttpClient>();
 builder.Services.AddScoped<IPortalIntegrationService, PortalIntegrationService>();
 builder.Services.Configure<TorlanexAuthenticationOptions>(builder.Configuration.GetSection("Authentication"));
+builder.Services.Configure<PortalOptions>(builder.Configuration.GetSection("PortalOptions"));
 
 await builder.Build().RunAsync();

@@ -6,8 +6,9 @@ namespace Server.Portal;
 
 public static class PortalEndpoints
 {
-    // The app, in the frame, posts {method:'getToken', parameters:{Token:'<reply method>'}} to its
-    // parent; the page replies with {method:'<reply method>', parameters:{Token:'<jwt>'}}.
+    // The app, in the frame, posts {method:'getToken', parameters:{token:'<reply method>'}} to its
+    // parent (Blazor writes the parameter names camelCase); the page replies with
+    // {method:'<reply method>', parameters:{Token:'<jwt>'}}.
     // framePath is the app route to open, as the app passes it when it is opened outside the portal.
     private const string Page = """
         <!DOCTYPE html>
@@ -32,7 +33,7 @@ public static class PortalEndpoints
                 window.addEventListener('message', function (event) {
                     var data = event.data;
                     if (event.source !== frame.contentWindow || !data || data.method !== 'getToken') return;
-                    frame.contentWindow.postMessage({ method: data.parameters.Token, parameters: { Token: token } }, new URL(appUrl).origin);
+                    frame.contentWindow.postMessage({ method: data.parameters.token, parameters: { Token: token } }, new URL(appUrl).origin);
                 });
             </script>
         </body>

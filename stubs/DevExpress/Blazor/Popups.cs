@@ -21,9 +21,8 @@ namespace DevExpress.Blazor
 
     public class PopupDragCompletedEventArgs : EventArgs
     {
-        public int? Start { get; init; }
-        public int X { get; init; }
-        public int Y { get; init; }
+        public System.Drawing.Point Start { get; init; }
+        public System.Drawing.Point End { get; init; }
     }
 
     public class WindowDragCompletedEventArgs : PopupDragCompletedEventArgs { }

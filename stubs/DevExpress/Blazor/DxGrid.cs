@@ -279,8 +279,7 @@ namespace DevExpress.Blazor
             var list = items.Where(i => i != null).ToList();
             if (SelectionMode == GridSelectionMode.Single)
             {
-                var value = selected ? list.LastOrDefault() : (list.Contains(SelectedDataItem) ? null : SelectedDataItem);
-                if (clearFirst) value = null;
+                var value = selected ? list.LastOrDefault() : (clearFirst || list.Contains(SelectedDataItem) ? null : SelectedDataItem);
                 SelectedDataItem = value;
                 SelectedDataItems = value == null ? Array.Empty<object>() : new[] { value };
             }

@@ -56,7 +56,7 @@ namespace DevExpress.Blazor.Internal
         /// editor buttons. onChange gets the raw text (null when cleared).
         /// </summary>
         protected void RenderInput(Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder b, string type, string text,
-            Func<string, Task> onChange, LambdaExpression expression, int rows = 0, string extraInputCss = null)
+            Func<string, Task> onChange, LambdaExpression expression, int rows = 0, IEnumerable<KeyValuePair<string, object>> extraAttributes = null)
         {
             b.OpenElement(0, "span");
             b.AddAttribute(1, "class", Css("dx-editor", CssClass));
@@ -65,11 +65,11 @@ namespace DevExpress.Blazor.Internal
             b.OpenElement(4, rows > 0 ? "textarea" : "input");
             if (rows > 0) b.AddAttribute(5, "rows", rows); else b.AddAttribute(5, "type", type);
             b.AddAttribute(6, "id", InputId);
-            b.AddAttribute(7, "class", Css("form-control", InputCssClass, extraInputCss, FieldCss(expression)));
+            b.AddAttribute(7, "class", Css("form-control", InputCssClass, FieldCss(expression)));
             b.AddAttribute(8, "placeholder", NullText ?? Placeholder);
             b.AddAttribute(9, "disabled", !Enabled);
             b.AddAttribute(10, "readonly", ReadOnly);
-            b.AddMultipleAttributes(11, HtmlAttributes.Where(a => a.Key != "style"));
+            b.AddMultipleAttributes(11, HtmlAttributes.Where(a => a.Key != "style").Concat(extraAttributes ?? Enumerable.Empty<KeyValuePair<string, object>>()));
             b.AddAttribute(12, "value", text);
             b.AddAttribute(13, ChangeEvent, EventCallback.Factory.Create<ChangeEventArgs>(this, e => onChange(e.Value?.ToString())));
             b.SetUpdatesAttributeName("value");

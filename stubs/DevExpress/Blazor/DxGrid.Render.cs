@@ -53,6 +53,7 @@ namespace DevExpress.Blazor
         private void RenderGrid(RenderTreeBuilder b)
         {
             _rows = BuildRows();
+            _rendered = true;
             var columns = ShownColumns.ToList();
             bool paged = !VirtualScrollingEnabled && PageSize > 0;
             int pageCount = paged ? Math.Max(1, (int)Math.Ceiling(_rows.Count / (double)PageSize)) : 1;
@@ -102,7 +103,7 @@ namespace DevExpress.Blazor
             for (int i = first; i < first + count; i++)
             {
                 var item = _rows[i];
-                if (_editing && !_editingNew && Equals(item, _editItem)) RenderEditRow(b, columns, i);
+                if (_editing && !_editingNew && Same(item, _editItem)) RenderEditRow(b, columns, i);
                 else RenderRow(b, columns, item, i);
             }
             if (_rows.Count == 0 && !(_editing && _editingNew))
@@ -163,8 +164,8 @@ namespace DevExpress.Blazor
             var row = Customize(GridElementType.DataRow, visibleIndex);
             b.OpenElement(0, "tr");
             b.SetKey(item ?? visibleIndex);
-            b.AddAttribute(1, "class", Css(IsSelected(item) ? "table-active dx-grid-selected-row" : null, FocusedRowEnabled && Equals(_focused, item) ? "dx-grid-focused-row" : null, row.CssClass));
-            b.AddAttribute(2, "style", Css(FocusedRowEnabled && Equals(_focused, item) ? "outline:2px solid #0d6efd;outline-offset:-2px;" : null, row.Style));
+            b.AddAttribute(1, "class", Css(IsSelected(item) ? "table-active dx-grid-selected-row" : null, FocusedRowEnabled && Same(_focused, item) ? "dx-grid-focused-row" : null, row.CssClass));
+            b.AddAttribute(2, "style", Css(FocusedRowEnabled && Same(_focused, item) ? "outline:2px solid #0d6efd;outline-offset:-2px;" : null, row.Style));
             b.AddMultipleAttributes(3, row.Attributes);
             b.AddAttribute(4, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, e => OnRowClick(item, visibleIndex, e)));
             b.AddAttribute(5, "ondblclick", EventCallback.Factory.Create<MouseEventArgs>(this, e => OnRowDoubleClick(visibleIndex, e)));

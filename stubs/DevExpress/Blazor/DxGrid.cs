@@ -72,6 +72,7 @@ namespace DevExpress.Blazor
 
         private readonly List<DxGridColumn> _columns = new();
         private List<object> _rows = new();
+        private bool _rendered;
         private object _focused;
         private int _page;
         private int _updateLevel;
@@ -161,8 +162,10 @@ namespace DevExpress.Blazor
         public IReadOnlyList<IGridDataColumn> GetDataColumns() => DataColumns.Cast<IGridDataColumn>().ToList();
         public IReadOnlyList<IGridDataColumn> GetSortedColumns() => DataColumns.Where(c => c.CurrentSortOrder != GridColumnSortOrder.None)
             .OrderBy(c => c.CurrentSortIndex < 0 ? int.MaxValue : c.CurrentSortIndex).Cast<IGridDataColumn>().ToList();
-        public int GetVisibleRowCount() => BuildRows().Count;
-        public object GetDataItem(int visibleIndex) { var rows = BuildRows(); return visibleIndex >= 0 && visibleIndex < rows.Count ? rows[visibleIndex] : null; }
+        // Rows as last shown (built at each render), so a visible index means the row the user sees.
+        private List<object> Rows => _rendered ? _rows : BuildRows();
+        public int GetVisibleRowCount() => Rows.Count;
+        public object GetDataItem(int visibleIndex) { var rows = Rows; return visibleIndex >= 0 && visibleIndex < rows.Count ? rows[visibleIndex] : null; }
         public object GetRowValue(int visibleIndex, string fieldName)
         {
             var item = GetDataItem(visibleIndex);
@@ -249,7 +252,7 @@ namespace DevExpress.Blazor
             var args = new GridDataItemDeletingEventArgs { Grid = this, DataItem = dataItem };
             await DataItemDeleting.InvokeAsync(args);
             if (args.Cancel) return;
-            if (Equals(_focused, dataItem)) _focused = null;
+            if (Same(_focused, dataItem)) _focused = null;
             StateHasChanged();
         });
 
@@ -270,24 +273,28 @@ namespace DevExpress.Blazor
         #endregion
 
         #region selection and clicks
+        /// <summary>Same row: by KeyFieldName when given (rows may be new instances after a reload), else by Equals.</summary>
+        private bool Same(object a, object b) => a != null && b != null &&
+            (string.IsNullOrEmpty(KeyFieldName) ? Equals(a, b) : Equals(DxValues.Field(a, KeyFieldName), DxValues.Field(b, KeyFieldName)));
+
         private bool IsSelected(object item) => SelectionMode == GridSelectionMode.Single
-            ? item != null && Equals(SelectedDataItem, item)
-            : SelectedDataItems?.Contains(item) == true || Equals(SelectedDataItem, item);
+            ? Same(SelectedDataItem, item)
+            : SelectedDataItems?.Any(s => Same(s, item)) == true || Same(SelectedDataItem, item);
 
         private async Task ChangeSelection(IEnumerable<object> items, bool selected, bool clearFirst)
         {
             var list = items.Where(i => i != null).ToList();
             if (SelectionMode == GridSelectionMode.Single)
             {
-                var value = selected ? list.LastOrDefault() : (clearFirst || list.Contains(SelectedDataItem) ? null : SelectedDataItem);
+                var value = selected ? list.LastOrDefault() : (clearFirst || list.Any(i => Same(i, SelectedDataItem)) ? null : SelectedDataItem);
                 SelectedDataItem = value;
                 SelectedDataItems = value == null ? Array.Empty<object>() : new[] { value };
             }
             else
             {
                 var current = clearFirst ? new List<object>() : (SelectedDataItems ?? Array.Empty<object>()).ToList();
-                if (selected) current.AddRange(list.Where(i => !current.Contains(i)));
-                else current.RemoveAll(list.Contains);
+                if (selected) current.AddRange(list.Where(i => !current.Any(c => Same(c, i))));
+                else current.RemoveAll(c => list.Any(i => Same(c, i)));
                 SelectedDataItems = current;
                 SelectedDataItem = current.LastOrDefault();
             }

@@ -71,10 +71,14 @@ namespace DevExpress.Blazor.Internal
 
         protected override void BuildRenderTree(RenderTreeBuilder b)
         {
-            if (!Visible || Tabs == null || !Tabs.IsActive(this) || ChildContent == null) return;
+            if (!Visible || Tabs == null || ChildContent == null) return;
+            bool active = Tabs.IsActive(this);
+            // With RenderMode AllTabs the other pages stay rendered (hidden), so their state is kept.
+            if (!active && !(Tabs is DxTabs { RenderMode: TabsRenderMode.AllTabs })) return;
             b.OpenElement(0, "div");
             b.AddAttribute(1, "class", Css("dx-tab-content", CssClass));
             b.AddMultipleAttributes(2, HtmlAttributes);
+            if (!active) b.AddAttribute(4, "style", "display:none");
             b.AddContent(3, ChildContent);
             b.CloseElement();
         }

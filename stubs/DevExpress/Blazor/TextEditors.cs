@@ -103,9 +103,8 @@ namespace DevExpress.Blazor
             if (OnFocus != null) attrs["onfocus"] = OnFocus;
             if (MinDate > DateTime.MinValue) attrs["min"] = MinDate.ToString(HtmlFormat, CultureInfo.InvariantCulture);
             if (MaxDate < DateTime.MaxValue) attrs["max"] = MaxDate.ToString(HtmlFormat, CultureInfo.InvariantCulture);
-            AdditionalAttributes = (AdditionalAttributes ?? new()).Where(a => !attrs.ContainsKey(a.Key)).Concat(attrs).ToDictionary(a => a.Key, a => a.Value);
             RenderInput(builder, WithTime ? "datetime-local" : "date",
-                date?.ToString(HtmlFormat, CultureInfo.InvariantCulture), SetText, (LambdaExpression)DateExpression ?? ValueExpression);
+                date?.ToString(HtmlFormat, CultureInfo.InvariantCulture), SetText, (LambdaExpression)DateExpression ?? ValueExpression, 0, attrs);
             builder.AddContent(30, ChildContent);
         }
 

@@ -60,7 +60,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Portal
             this.URL = "HTTPS://testredesign.portaldemo.example";
             // When Tipo matches none of the three branches, Title and IFrameURL stay empty and
             // Width and Height stay zero.
-            if (this.Tipo == TipoComunicazionePortal.RichiestaProtocollo)
+            if (this.Tipo == TipoComunicazionePortal.Protocollo)
             {
                 this.Title = "Richiesta Protocollo in uscita";
                 this.Width = 1100;

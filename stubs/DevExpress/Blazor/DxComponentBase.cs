@@ -28,6 +28,13 @@ namespace DevExpress.Blazor.Internal
 
         protected object HtmlAttribute(string name) => HtmlAttributes.FirstOrDefault(a => a.Key == name).Value;
 
+        [Inject] private IServiceProvider Services { get; set; }
+
+        /// <summary>A component text by its DevExpress key, from the registered IDxLocalizationService when it has one.</summary>
+        protected string L(string key, string fallback) =>
+            (Services?.GetService(typeof(DevExpress.Blazor.Localization.IDxLocalizationService)) as DevExpress.Blazor.Localization.IDxLocalizationService)
+                ?.GetString("DxBlazorStringId." + key) ?? fallback;
+
         internal static string Css(params string[] classes) => string.Join(" ", classes.Where(c => !string.IsNullOrWhiteSpace(c)));
 
         internal void Refresh() => InvokeAsync(StateHasChanged);

@@ -67,7 +67,7 @@ namespace DevExpress.Blazor
                 b.OpenElement(0, "input");
                 b.AddAttribute(1, "type", "search");
                 b.AddAttribute(2, "class", "form-control form-control-sm dx-grid-search mb-1");
-                b.AddAttribute(3, "placeholder", "Cerca...");
+                b.AddAttribute(3, "placeholder", L("Grid_SearchBoxNullText", "Cerca..."));
                 b.AddAttribute(4, "value", _search);
                 b.AddAttribute(5, "oninput", EventCallback.Factory.Create<ChangeEventArgs>(this, e => { _search = e.Value?.ToString(); SearchText = _search; _page = 0; }));
                 b.CloseElement();
@@ -112,7 +112,7 @@ namespace DevExpress.Blazor
                 b.OpenElement(42, "td");
                 b.AddAttribute(43, "colspan", Math.Max(1, columns.Count));
                 b.AddAttribute(44, "class", "text-muted text-center dx-grid-empty");
-                if (EmptyDataAreaTemplate != null) b.AddContent(45, EmptyDataAreaTemplate); else b.AddContent(46, "Nessun dato da visualizzare");
+                if (EmptyDataAreaTemplate != null) b.AddContent(45, EmptyDataAreaTemplate); else b.AddContent(46, L("Grid_EmptyDataRow", "Nessun dato da visualizzare"));
                 b.CloseElement();
                 b.CloseElement();
             }
@@ -139,7 +139,7 @@ namespace DevExpress.Blazor
                     break;
                 case DxGridCommandColumn command:
                     if (command.HeaderTemplate != null) b.AddContent(10, command.HeaderTemplate(new GridCommandColumnHeaderTemplateContext { Grid = this }));
-                    else if (command.NewButtonVisible) LinkButton(b, 11, "Nuovo", () => StartEditNewRowAsync());
+                    else if (command.NewButtonVisible) LinkButton(b, 11, L("Grid_Editing_NewButton", "Nuovo"), () => StartEditNewRowAsync());
                     break;
                 case DxGridSelectionColumn selection:
                     if (SelectionMode == GridSelectionMode.Multiple && selection.AllowSelectAll)
@@ -200,8 +200,8 @@ namespace DevExpress.Blazor
                             b.AddContent(20, command.CellDisplayTemplate(new GridCommandColumnCellDisplayTemplateContext { Grid = this, DataItem = item, VisibleIndex = visibleIndex }));
                         else
                         {
-                            if (command.EditButtonVisible) LinkButton(b, 21, "Modifica", () => StartEditDataItemAsync(item));
-                            if (command.DeleteButtonVisible) LinkButton(b, 22, "Elimina", () => { ShowDataItemDeleteConfirmation(item); return Task.CompletedTask; });
+                            if (command.EditButtonVisible) LinkButton(b, 21, L("Grid_Editing_EditButton", "Modifica"), () => StartEditDataItemAsync(item));
+                            if (command.DeleteButtonVisible) LinkButton(b, 22, L("Grid_Editing_DeleteButton", "Elimina"), () => { ShowDataItemDeleteConfirmation(item); return Task.CompletedTask; });
                         }
                         break;
                     case DxGridSelectionColumn:
@@ -259,8 +259,8 @@ namespace DevExpress.Blazor
                             { Grid = this, DataItem = _editItem, EditModel = _editModel, VisibleIndex = visibleIndex, IsNew = _editingNew }));
                         else
                         {
-                            LinkButton(b, 21, "Salva", SaveChangesAsync);
-                            LinkButton(b, 22, "Annulla", CancelEditAsync);
+                            LinkButton(b, 21, L("Grid_Editing_SaveButton", "Salva"), SaveChangesAsync);
+                            LinkButton(b, 22, L("Grid_Editing_CancelButton", "Annulla"), CancelEditAsync);
                         }
                         break;
                 }
@@ -285,7 +285,7 @@ namespace DevExpress.Blazor
             b.OpenElement(seq, "div");
             b.AddAttribute(seq + 1, "class", "dx-grid-pager d-flex align-items-center gap-2 p-1");
             LinkButton(b, seq + 2, "\u00AB", () => GoToPage(0));
-            LinkButton(b, seq + 3, "\u2039", () => GoToPage(Math.Max(0, _page - 1)));
+            LinkButton(b, seq + 3, L("Pager_PrevButton", "\u2039"), () => GoToPage(Math.Max(0, _page - 1)));
             b.OpenElement(seq + 4, "span");
             b.AddContent(seq + 5, "Pagina ");
             b.OpenElement(seq + 6, "input");
@@ -299,7 +299,7 @@ namespace DevExpress.Blazor
             b.CloseElement();
             b.AddContent(seq + 13, $" di {pageCount}");
             b.CloseElement();
-            LinkButton(b, seq + 14, "\u203A", () => GoToPage(Math.Min(pageCount - 1, _page + 1)));
+            LinkButton(b, seq + 14, L("Pager_NextButton", "\u203A"), () => GoToPage(Math.Min(pageCount - 1, _page + 1)));
             LinkButton(b, seq + 15, "\u00BB", () => GoToPage(pageCount - 1));
             b.CloseElement();
         }
@@ -309,6 +309,10 @@ namespace DevExpress.Blazor
             b.OpenElement(0, "div");
             b.AddAttribute(1, "class", "dx-grid-column-chooser card p-2");
             b.AddAttribute(2, "style", "position:absolute;right:0;top:0;z-index:1000;max-height:60vh;overflow:auto");
+            b.OpenElement(16, "div");
+            b.AddAttribute(17, "class", "fw-bold mb-1");
+            b.AddContent(18, L("Grid_ColumnChooser_HeaderText", "Scegli colonne"));
+            b.CloseElement();
             foreach (var column in _columns.Where(c => c.Visible && !string.IsNullOrEmpty(c.HeaderText)))
             {
                 b.OpenElement(3, "label");
@@ -327,7 +331,7 @@ namespace DevExpress.Blazor
             b.AddAttribute(12, "type", "button");
             b.AddAttribute(13, "class", "btn btn-sm btn-secondary mt-1");
             b.AddAttribute(14, "onclick", EventCallback.Factory.Create(this, () => _chooserVisible = false));
-            b.AddContent(15, "Chiudi");
+            b.AddContent(15, L("Popup_CloseButton", "Chiudi"));
             b.CloseElement();
             b.CloseElement();
         }

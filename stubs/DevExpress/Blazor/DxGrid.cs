@@ -248,7 +248,7 @@ namespace DevExpress.Blazor
 
         public void ShowDataItemDeleteConfirmation(object dataItem) => InvokeAsync(async () =>
         {
-            if (dataItem == null || !await JS.InvokeAsync<bool>("confirm", "Eliminare il record selezionato?")) return;
+            if (dataItem == null || !await JS.InvokeAsync<bool>("confirm", L("Grid_Editing_DeleteConfirmationText", "Eliminare il record selezionato?"))) return;
             var args = new GridDataItemDeletingEventArgs { Grid = this, DataItem = dataItem };
             await DataItemDeleting.InvokeAsync(args);
             if (args.Cancel) return;

@@ -130,7 +130,7 @@ namespace DevExpress.Blazor
                     b.OpenElement(20, "button");
                     b.AddAttribute(21, "type", "button");
                     b.AddAttribute(22, "class", "btn-close");
-                    b.AddAttribute(23, "aria-label", "Chiudi");
+                    b.AddAttribute(23, "aria-label", L("Popup_CloseButton", "Chiudi"));
                     b.AddAttribute(24, "onclick", EventCallback.Factory.Create(this, async () => { await CloseButtonClick.InvokeAsync(); await Hide(true); }));
                     b.CloseElement();
                 }
@@ -178,7 +178,7 @@ namespace DevExpress.Blazor
         [Parameter] public bool IsContentBlocked { get; set; }
         [Parameter] public bool ApplyBackgroundShading { get; set; }
         [Parameter] public bool IndicatorAreaVisible { get; set; } = true;
-        [Parameter] public string Text { get; set; } = "Loading...";
+        [Parameter] public string Text { get; set; }
         [Parameter] public RenderFragment ChildContent { get; set; }
 
         protected override void BuildRenderTree(RenderTreeBuilder b)
@@ -197,7 +197,7 @@ namespace DevExpress.Blazor
                     + (IsContentBlocked ? "" : "pointer-events:none;"));
                 b.OpenElement(8, "span");
                 b.AddAttribute(9, "class", IndicatorAreaVisible ? "dx-loading-indicator border rounded p-2 bg-white" : "dx-loading-indicator");
-                b.AddContent(10, Text);
+                b.AddContent(10, Text ?? L("Loading_Panel_Text", "Caricamento..."));
                 b.CloseElement();
                 b.CloseElement();
             }

@@ -1,0 +1,8 @@
+// Stand-in for Blazor.Bootstrap's TooltipPlacement (package not served).
+namespace BlazorBootstrap;
+
+public enum TooltipPlacement
+{
+    Top,
+    Left
+}

@@ -100,8 +100,10 @@ namespace DevExpress.Blazor
             if (Template != null) b.AddContent(5, Template(this));
             else
             {
-                b.OpenElement(6, string.IsNullOrEmpty(NavigateUrl) ? "button" : "a");
-                if (string.IsNullOrEmpty(NavigateUrl)) b.AddAttribute(7, "type", "button");
+                // A disabled item gets no link, so it cannot navigate.
+                bool link = !string.IsNullOrEmpty(NavigateUrl) && Enabled;
+                b.OpenElement(6, link ? "a" : "button");
+                if (!link) b.AddAttribute(7, "type", "button");
                 else { b.AddAttribute(8, "href", NavigateUrl); b.AddAttribute(9, "target", Target ?? Menu?.Target); }
                 b.AddMultipleAttributes(10, HtmlAttributes);
                 b.AddAttribute(11, "class", Css("dx-menu-item-link btn btn-link text-decoration-none", Enabled ? null : "disabled", HtmlAttribute("class") as string));

@@ -54,7 +54,9 @@ namespace DevExpress.Blazor
         {
             _rows = BuildRows();
             _rendered = true;
-            var columns = ShownColumns.ToList();
+            var groups = GroupColumns;
+            var columns = ShownColumns.Where(c => !groups.Contains(c)).ToList();
+            var lastGroup = new object[groups.Count];
             bool paged = !VirtualScrollingEnabled && PageSize > 0;
             int pageCount = paged ? Math.Max(1, (int)Math.Ceiling(_rows.Count / (double)PageSize)) : 1;
             _page = Math.Clamp(_page, 0, pageCount - 1);
@@ -103,6 +105,16 @@ namespace DevExpress.Blazor
             for (int i = first; i < first + count; i++)
             {
                 var item = _rows[i];
+                // A group row opens wherever a group value differs from the row before (and below that level).
+                bool changed = i == first;
+                for (int level = 0; level < groups.Count; level++)
+                {
+                    var key = Value(item, groups[level]);
+                    changed |= !Equals(key, lastGroup[level]);
+                    if (!changed) continue;
+                    lastGroup[level] = key;
+                    RenderGroupRow(b, groups[level], key, level, columns.Count, i);
+                }
                 if (_editing && !_editingNew && Same(item, _editItem)) RenderEditRow(b, columns, i);
                 else RenderRow(b, columns, item, i);
             }
@@ -120,6 +132,22 @@ namespace DevExpress.Blazor
             b.CloseElement();
             b.CloseElement();
             if (pager && PagerPosition != GridPagerPosition.Top) RenderPager(b, 50, pageCount);
+        }
+
+        private void RenderGroupRow(RenderTreeBuilder b, DxGridDataColumn column, object value, int level, int colspan, int visibleIndex)
+        {
+            var text = DisplayText(value, column.DisplayFormat);
+            b.OpenElement(0, "tr");
+            b.AddAttribute(1, "class", "dx-grid-group-row table-light");
+            b.OpenElement(2, "td");
+            b.AddAttribute(3, "colspan", Math.Max(1, colspan));
+            b.AddAttribute(4, "style", $"padding-left:{0.5 + level * 1.25}rem");
+            if (column.GroupRowTemplate != null)
+                b.AddContent(5, column.GroupRowTemplate(new GridDataColumnGroupRowTemplateContext
+                { Grid = this, DataColumn = column, GroupValue = value, GroupText = text, VisibleIndex = visibleIndex }));
+            else b.AddContent(6, $"{column.HeaderText}: {text}");
+            b.CloseElement();
+            b.CloseElement();
         }
 
         private void RenderHeader(RenderTreeBuilder b, DxGridColumn column)

@@ -91,6 +91,7 @@ namespace DevExpress.Blazor
             .ThenBy(x => x.c.VisibleIndex >= 0 ? x.c.VisibleIndex : x.i).Select(x => x.c);
 
         private IEnumerable<DxGridDataColumn> DataColumns => _columns.OfType<DxGridDataColumn>();
+        private List<DxGridDataColumn> GroupColumns => DataColumns.Where(c => c.GroupIndex >= 0 && c.Visible).OrderBy(c => c.GroupIndex).ToList();
 
         #region data
         private static IEnumerable<object> Items(object data) => data switch
@@ -105,7 +106,7 @@ namespace DevExpress.Blazor
 
         private object Value(object item, DxGridDataColumn column)
         {
-            if (column.UnboundType != default || (UnboundColumnData != null && !HasMember(item, column.FieldName)))
+            if (column.UnboundType != GridUnboundColumnType.Bound || (UnboundColumnData != null && !HasMember(item, column.FieldName)))
             {
                 if (UnboundColumnData != null)
                 {
@@ -142,7 +143,9 @@ namespace DevExpress.Blazor
                 var words = SearchText.Split(' ', StringSplitOptions.RemoveEmptyEntries);
                 rows = rows.Where(r => words.All(w => DataColumns.Any(c => DisplayText(Value(r, c), c.DisplayFormat).Contains(w, StringComparison.CurrentCultureIgnoreCase))));
             }
-            var sorted = DataColumns.Where(c => c.CurrentSortOrder != GridColumnSortOrder.None).OrderBy(c => c.CurrentSortIndex < 0 ? int.MaxValue : c.CurrentSortIndex).ToList();
+            // Grouped columns order the rows first, then the sorted ones.
+            var sorted = GroupColumns.Concat(DataColumns.Where(c => c.GroupIndex < 0 && c.CurrentSortOrder != GridColumnSortOrder.None)
+                .OrderBy(c => c.CurrentSortIndex < 0 ? int.MaxValue : c.CurrentSortIndex)).ToList();
             IOrderedEnumerable<object> ordered = null;
             foreach (var column in sorted)
             {

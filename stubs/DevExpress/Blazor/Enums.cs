@@ -47,7 +47,7 @@ namespace DevExpress.Blazor
     public enum PagerNavigationMode { Auto, InputBox, NumericButtons }
     public enum GridSearchTextParseMode { Default, GroupWordsByAnd, GroupWordsByOr, ExactMatch }
     public enum GridElementType { DataRow, GroupRow, DataCell, HeaderRow, HeaderCell, Detail, GroupCell }
-    public enum GridUnboundColumnType { Integer, Decimal, DateTime, String, Boolean, Object }
+    public enum GridUnboundColumnType { Bound, Integer, Decimal, DateTime, String, Boolean, Object }
     public enum GridColumnGroupInterval { Default, Value, DisplayText, Date, DateMonth, DateYear, Alphabetical }
 
     /// <summary>Mask strings for DxMaskedInput in numeric mode.</summary>

@@ -134,6 +134,41 @@ namespace DevExpress.Blazor
             if (pager && PagerPosition != GridPagerPosition.Top) RenderPager(b, 50, pageCount);
         }
 
+        private void RenderFilterMenu(RenderTreeBuilder b, DxGridDataColumn column)
+        {
+            b.OpenElement(0, "span");
+            b.AddAttribute(1, "style", "position:relative;margin-left:.25rem");
+            b.OpenElement(2, "button");
+            b.AddAttribute(3, "type", "button");
+            b.AddAttribute(4, "class", Css("btn btn-link btn-sm p-0 dx-grid-filter-button", _filters.ContainsKey(column) ? "fw-bold" : "text-muted"));
+            b.AddAttribute(5, "onclick", EventCallback.Factory.Create(this, () => _filterMenu = _filterMenu == column ? null : column));
+            b.AddContent(6, "\u25BE");
+            b.CloseElement();
+            if (_filterMenu == column)
+            {
+                b.OpenElement(7, "div");
+                b.AddAttribute(8, "class", "dropdown-menu show dx-grid-filter-menu");
+                b.AddAttribute(9, "style", "position:absolute;top:100%;left:0;z-index:1001;max-height:40vh;overflow:auto;font-weight:normal");
+                b.OpenElement(10, "button");
+                b.AddAttribute(11, "type", "button");
+                b.AddAttribute(12, "class", "dropdown-item");
+                b.AddAttribute(13, "onclick", EventCallback.Factory.Create(this, () => SetFilter(column, null)));
+                b.AddContent(14, L("Grid_FilterMenu_ClearButton", "(Tutti)"));
+                b.CloseElement();
+                foreach (var value in FilterValues(column))
+                {
+                    b.OpenElement(15, "button");
+                    b.AddAttribute(16, "type", "button");
+                    b.AddAttribute(17, "class", Css("dropdown-item", _filters.TryGetValue(column, out var current) && current == value ? "active" : null));
+                    b.AddAttribute(18, "onclick", EventCallback.Factory.Create(this, () => SetFilter(column, value)));
+                    b.AddContent(19, value == "" ? L("Grid_FilterMenu_BlanksItem", "(Vuoti)") : value);
+                    b.CloseElement();
+                }
+                b.CloseElement();
+            }
+            b.CloseElement();
+        }
+
         private void RenderGroupRow(RenderTreeBuilder b, DxGridDataColumn column, object value, int level, int colspan, int visibleIndex)
         {
             var text = DisplayText(value, column.DisplayFormat);
@@ -164,6 +199,7 @@ namespace DevExpress.Blazor
                     if (data.CurrentSortOrder != GridColumnSortOrder.None)
                         b.AddContent(5, data.CurrentSortOrder == GridColumnSortOrder.Ascending ? " \u25B2" : " \u25BC");
                     b.CloseElement();
+                    if (HasFilterMenu(data)) RenderFilterMenu(b, data);
                     break;
                 case DxGridCommandColumn command:
                     if (command.HeaderTemplate != null) b.AddContent(10, command.HeaderTemplate(new GridCommandColumnHeaderTemplateContext { Grid = this }));

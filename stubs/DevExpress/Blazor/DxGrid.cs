@@ -71,6 +71,9 @@ namespace DevExpress.Blazor
         [Parameter] public RenderFragment EmptyDataAreaTemplate { get; set; }
 
         private readonly List<DxGridColumn> _columns = new();
+        // Filter menu: the value (display text) each filtered column must show, and the column whose menu is open.
+        private readonly Dictionary<DxGridDataColumn, string> _filters = new();
+        private DxGridDataColumn _filterMenu;
         private List<object> _rows = new();
         private bool _rendered;
         private object _focused;
@@ -84,7 +87,11 @@ namespace DevExpress.Blazor
         private object _editModel;
 
         internal void AddColumn(DxGridColumn column) { if (!_columns.Contains(column)) _columns.Add(column); }
-        internal void RemoveColumn(DxGridColumn column) { if (_columns.Remove(column)) Refresh(); }
+        internal void RemoveColumn(DxGridColumn column)
+        {
+            if (column is DxGridDataColumn data) _filters.Remove(data);
+            if (_columns.Remove(column)) Refresh();
+        }
 
         private IEnumerable<DxGridColumn> ShownColumns => _columns.Where(c => c.Shown)
             .Select((c, i) => (c, i)).OrderBy(x => x.c.FixedPosition == GridColumnFixedPosition.Left ? 0 : x.c.FixedPosition == GridColumnFixedPosition.Right ? 2 : 1)
@@ -143,6 +150,8 @@ namespace DevExpress.Blazor
                 var words = SearchText.Split(' ', StringSplitOptions.RemoveEmptyEntries);
                 rows = rows.Where(r => words.All(w => DataColumns.Any(c => DisplayText(Value(r, c), c.DisplayFormat).Contains(w, StringComparison.CurrentCultureIgnoreCase))));
             }
+            foreach (var filter in _filters)
+                rows = rows.Where(r => DisplayText(Value(r, filter.Key), filter.Key.DisplayFormat) == filter.Value).ToList();
             // Grouped columns order the rows first, then the sorted ones.
             var sorted = GroupColumns.Concat(DataColumns.Where(c => c.GroupIndex < 0 && c.CurrentSortOrder != GridColumnSortOrder.None)
                 .OrderBy(c => c.CurrentSortIndex < 0 ? int.MaxValue : c.CurrentSortIndex)).ToList();
@@ -330,6 +339,30 @@ namespace DevExpress.Blazor
             column.CurrentSortIndex = 0;
             await column.SortOrderChanged.InvokeAsync(order);
             await LayoutAutoSaving.InvokeAsync(new GridPersistentLayoutEventArgs { Layout = SaveLayout() });
+            StateHasChanged();
+        }
+
+        private bool HasFilterMenu(DxGridDataColumn column) => !string.IsNullOrEmpty(column.FieldName) &&
+            (column.FilterMenuButtonDisplayMode != GridFilterMenuButtonDisplayMode.Default ? column.FilterMenuButtonDisplayMode : FilterMenuButtonDisplayMode) == GridFilterMenuButtonDisplayMode.Always;
+
+        /// <summary>The display texts a column's filter menu offers: those of the rows the other filters keep.</summary>
+        private List<string> FilterValues(DxGridDataColumn column)
+        {
+            IEnumerable<object> rows = Items(Data);
+            foreach (var filter in _filters.Where(f => f.Key != column))
+                rows = rows.Where(r => DisplayText(Value(r, filter.Key), filter.Key.DisplayFormat) == filter.Value).ToList();
+            return rows.Select(r => DisplayText(Value(r, column), column.DisplayFormat)).Distinct().OrderBy(t => t).ToList();
+        }
+
+        /// <summary>Sets (or with null clears) a column's filter and reports the criteria, "[Field] = 'value' And ...".</summary>
+        private async Task SetFilter(DxGridDataColumn column, string value)
+        {
+            if (value == null) _filters.Remove(column); else _filters[column] = value;
+            _filterMenu = null;
+            _page = 0;
+            _rows = BuildRows();
+            var text = string.Join(" And ", _filters.Select(f => $"[{f.Key.FieldName}] = '{f.Value.Replace("'", "''")}'"));
+            await FilterCriteriaChanged.InvokeAsync(new GridFilterCriteriaChangedEventArgs { Grid = this, FilterCriteria = DevExpress.Data.Filtering.CriteriaOperator.Parse(text) });
             StateHasChanged();
         }
 

@@ -1,14 +1,9 @@
 using BlazorBootstrap;
-using DevExpress.Data.NetCompatibility.Extensions;
 using Torlanex.Blazor.Components.Services.Auth;
 using Torlanex.Core.Models;
 using Torlanex.ProgettoAnagrafe.Common.Models;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Permessi.PermessiUtente;
-using Torlanex.ProgettoAnagrafe.Common.Models.Query;
-using Torlanex.ProgettoAnagrafe.Common.Models.Query.ColonneQuery;
-using Torlanex.ProgettoAnagrafe.Common.Models.RichiesteErogazioni.RichiestaErogazione;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.ReportModels;
 using Microsoft.Extensions.Configuration;
 using Newtonsoft.Json;
 using System.Data;

@@ -9,7 +9,6 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net.NetworkInformation;
-using static Torlanex.ProgettoAnagrafe.frmReportDesignerBase.IntestazioneEnte;
 
 namespace Torlanex.ProgettoAnagrafe.frmReportDesignerBase
 {

@@ -1,4 +1,3 @@
-using Torlanex.Blazor.Components.Wizard;
 using Microsoft.CodeAnalysis;
 using Microsoft.CodeAnalysis.CSharp;
 using Microsoft.CodeAnalysis.Emit;

@@ -1,5 +1,4 @@
 using BlazorBootstrap;
-using Torlanex.ProgettoAnagrafe.Common.Forms;
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using System.ComponentModel;
 using System.Text.Json.Serialization;
 using BlazorBootstrap;
-using Torlanex.ProgettoAnagrafe.Wizard;
 
 namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
 {

@@ -7,8 +7,6 @@ using DevExpress.Office.Utils;
 using DevExpress.Pdf.Native;
 using DevExpress.XtraRichEdit;
 using Microsoft.AspNetCore.Components;
-using SQLServices.Query;
-using SQLServices;
 
 namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
 {

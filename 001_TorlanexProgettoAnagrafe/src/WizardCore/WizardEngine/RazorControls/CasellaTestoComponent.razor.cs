@@ -4,7 +4,6 @@ using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.CustomTextBox;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SmallModals;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums.DynamicTable;
-using Torlanex.ProgettoAnagrafe.WebApplication.StatoCivile.Components;
 using Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.WizardControls;
 using System;
 using System.Collections.Generic;
@@ -12,7 +11,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Xml;
 
-using Torlanex.ProgettoAnagrafe.Common.Utility;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components;
 using Microsoft.VisualBasic;

@@ -1,19 +1,13 @@
 using DevExpress.XtraPrinting.Native;
 using DevExpress.XtraRichEdit.Model;
-using Torlanex.ProgettoAnagrafe.Common.DataSource;
 using Torlanex.ProgettoAnagrafe.Common.Models;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.Common.Models.Base.Configurazione;
-using Torlanex.ProgettoAnagrafe.Common.Models.Cimiteri;
-using Torlanex.ProgettoAnagrafe.Common.Models.Popolazione;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.Cittadini;
-using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.Cittadini.Extensions;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
-using static System.Net.Mime.MediaTypeNames;
 
 namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
 {

@@ -9,8 +9,6 @@ using Microsoft.JSInterop;
 using System.ComponentModel;
 using System.Linq.Expressions;
 using System.Reflection;
-using WebApplication.Common;
-using WebApplication.Common.Components.Teleport;
 using Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls;
 
 namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls

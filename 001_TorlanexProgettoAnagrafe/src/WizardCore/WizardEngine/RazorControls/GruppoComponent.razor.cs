@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.AspNetCore.Components.Rendering;
-using Torlanex.ProgettoAnagrafe.Common.WizardCore;
 
 
 namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls

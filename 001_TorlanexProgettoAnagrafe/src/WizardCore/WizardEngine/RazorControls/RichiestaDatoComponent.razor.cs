@@ -1,5 +1,3 @@
-using Torlanex.ProgettoAnagrafe.POCOs;
-using Torlanex.ProgettoAnagrafe.RepositoryClient;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;

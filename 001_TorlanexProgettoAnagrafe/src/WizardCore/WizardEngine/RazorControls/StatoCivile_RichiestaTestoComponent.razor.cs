@@ -1,9 +1,7 @@
 using BlazorBootstrap;
 using DevExpress.Blazor;
 using DevExpress.CodeParser;
-using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.DynamicTable.Components.Generic;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
-using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.Flags;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Loader;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SmallModals;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums.DynamicTable;
@@ -11,7 +9,6 @@ using Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.WizardControls;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.VisualBasic;
-using static Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls.StatoCivile_TestoComponent;
 
 namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
 {

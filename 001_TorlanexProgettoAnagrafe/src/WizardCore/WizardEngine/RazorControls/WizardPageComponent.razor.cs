@@ -1,5 +1,3 @@
-using Torlanex.ProgettoAnagrafe.WizardCore.PopUp;
-using Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls.ResultControls;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using System;

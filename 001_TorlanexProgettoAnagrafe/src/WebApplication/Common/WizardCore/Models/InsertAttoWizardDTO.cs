@@ -1,6 +1,5 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
-using Torlanex.ProgettoAnagrafe.Common.Models.Wizard;
 using System.Data;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Models

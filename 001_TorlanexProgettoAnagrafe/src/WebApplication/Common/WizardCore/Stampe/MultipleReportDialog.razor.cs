@@ -5,7 +5,6 @@ using Torlanex.ProgettoAnagrafe.Common.Models;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Documenti;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
-using Torlanex.ProgettoAnagrafe.SOAPServices.Models.Reports;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Stampe;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Models;

@@ -13,10 +13,8 @@ using System.Linq;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.Blazor.Components;
 using DevExpress.Blazor.RichEdit;
-using Torlanex.ProgettoAnagrafe.WizardCore.CommonTypes;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Grid;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Modal;
-using Torlanex.ProgettoAnagrafe.WizardCore.Entities.Anagrafe;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Loader;
 

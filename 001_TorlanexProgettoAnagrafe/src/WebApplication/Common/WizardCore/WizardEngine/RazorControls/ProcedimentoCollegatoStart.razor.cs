@@ -1,11 +1,8 @@
-using Torlanex.ProgettoAnagrafe.Common.Constants;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.StatoCivileProcedimenti;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivileProcedimenti;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Popups;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Controllers;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngine.Models;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using Newtonsoft.Json;

@@ -1,15 +1,12 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using BlazorBootstrap;
-using Torlanex.Blazor.Components.Components;
 using Torlanex.ProgettoAnagrafe.Common.Models.Allegati;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Homepage;
 using Torlanex.ProgettoAnagrafe.Common.Models.Permessi.PermessiUtente;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.AttiStatoCivile;
-using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.Inserimento;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Common;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Loader;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Popups;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models;
@@ -25,11 +22,9 @@ using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
 using DevExpress.Blazor;
-using RichEditApi.Models;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;
 using System.Timers;
 
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Tabs;
 using DevExpress.Data;
 using WizardComponent = Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.Wizard;
 using LoaderComponent = Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Loader.Loader;

@@ -3,8 +3,6 @@ using DevExpress.Blazor.Popup;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngine.RazorControls.ChiusuraAttoANSC.Models;
 using DevExpress.Blazor;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.CustomComponents.Models;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngine.WizardUIComponents.Impl;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngine.RazorControls.ChiusuraAttoANSC.WizardSteps
 {

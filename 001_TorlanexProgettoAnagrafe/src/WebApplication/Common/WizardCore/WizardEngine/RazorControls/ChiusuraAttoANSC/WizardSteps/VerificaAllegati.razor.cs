@@ -3,7 +3,6 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SmallModals;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.GenericGridModels;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngine.Base;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngine.RazorControls.ChiusuraAttoANSC.Models;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
@@ -13,7 +12,6 @@ using System.ComponentModel.DataAnnotations;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Xml;
-using static Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngine.Base.WizardBuilder;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngine.RazorControls.ChiusuraAttoANSC.WizardSteps

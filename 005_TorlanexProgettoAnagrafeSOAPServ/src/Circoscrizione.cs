@@ -1,6 +1,7 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using System.Xml.Serialization;
+using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Circoscrizioni;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices
 {

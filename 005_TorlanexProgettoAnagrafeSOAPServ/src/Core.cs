@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
+using Torlanex.ProgettoAnagrafe.Common.Models.Base.ServiceDTO;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices
 {

@@ -1,4 +1,5 @@
 using System;
+using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices
 {

@@ -1,4 +1,5 @@
 using SOAPServices;
+using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 namespace Torlanex.ProgettoAnagrafe.SOAPServices;
 
 using System.Xml.Serialization;

@@ -2,6 +2,7 @@ using System;
 using System.CodeDom.Compiler;
 using System.Xml.Serialization;
 using Torlanex.ProgettoAnagrafe.Common.Models;
+using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels
 {

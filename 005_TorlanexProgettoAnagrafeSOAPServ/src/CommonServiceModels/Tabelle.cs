@@ -3,6 +3,8 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 using System.Xml.Serialization;
 using ProgettoAnagrafe.SOAPService.ServicesModels;
+using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Frazioni;
+using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Quartieri;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 

@@ -2,6 +2,7 @@ using System.Xml.Serialization;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.AttiStatoCivile;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using Torlanex.ProgettoAnagrafe.SOAPServices.Mapper;
+using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices.Models;
 

@@ -959,11 +959,11 @@ namespace SOAPServices
         /// <summary>
         /// A null contract gives default.
         /// </summary>
-        public static implicit operator Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.RelazioniParentele.RelazioneParentelaDTO(RelazioneParentela d)
+        public static implicit operator Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.RelazioniParentela.RelazioneParentelaDTO(RelazioneParentela d)
         {
             if (d == null) return default;
 
-            return new Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.RelazioniParentele.RelazioneParentelaDTO
+            return new Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.RelazioniParentela.RelazioneParentelaDTO
             {
                 LAC = d.LAC == "" ? null : d.LAC,
                 Codice = d.Codice,
@@ -982,7 +982,7 @@ namespace SOAPServices
         /// <summary>
         /// A null DTO becomes an empty relation, never null.
         /// </summary>
-        public static implicit operator RelazioneParentela(Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.RelazioniParentele.RelazioneParentelaDTO d)
+        public static implicit operator RelazioneParentela(Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.RelazioniParentela.RelazioneParentelaDTO d)
         {
             if (d == null) return new RelazioneParentela();
 

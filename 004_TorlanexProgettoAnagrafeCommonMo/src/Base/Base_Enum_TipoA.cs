@@ -2,7 +2,8 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	/// <summary>
 	/// The enums of this namespace from Tipo to TipoContatto, which come before Base_Enum.cs
 	/// (TipoContattoCensimento onward). Each holds the members the code names; an enum whose
-	/// members the code never names holds none and carries its values as numbers. As in
+	/// members the code never names holds only NonDefinito (0): XmlSerializer refuses an enum
+	/// without members, and every contract that knows IData reflects these. As in
 	/// Base_Enum.cs, XmlSerializer writes the member name and numbers follow declaration order.
 	/// </summary>
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
@@ -41,26 +42,38 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipiProvvedimentiEmigrazione {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAIRECancellazioneIniziativa {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAIREIscrizioneIniziativa {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoANPRStatoInvio {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAccount {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAggiornamentoMotivo {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
@@ -83,10 +96,14 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAlloggioTipo {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAlloggioTitolo {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
@@ -103,42 +120,62 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAnnullo {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAssociazione {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAttivita {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAtto {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAttoAnagrafeCittadini {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAttoCittadinanza {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAttoCittadiniAnnotazione {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAttoDAT {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAutenticazione {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoBolloVirtuale {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
@@ -149,50 +186,74 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCadavere {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCambioStatoRichiesta {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCancellazione {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCancellazioneCittadinoAIRE {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCancellazioneIniziativaAIRE {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCancellazioneMotivo {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCartellino {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCasistica {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCaso {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCelebrante {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCensimento {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCertificato {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
@@ -203,6 +264,8 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCertificazione {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
@@ -213,6 +276,8 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoClient {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
@@ -235,10 +300,14 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCodiceFiscaleValidita {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCompartimento {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
@@ -267,18 +336,26 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoComuneIscrizione {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoComunicazione {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoComunicazioniSOAP {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoConfronto {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]

@@ -2,7 +2,8 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	/// <summary>
 	/// The enums of this namespace from TipiProcedimento to TipoContatto, which come before
 	/// Base_Enum.cs (TipoContattoCensimento onward). Each holds the members the code names; an
-	/// enum whose members the code never names holds none, so its values travel only as numbers.
+	/// enum whose members the code never names holds only NonDefinito (0): XmlSerializer refuses
+	/// an enum without members, and every contract that knows IData reflects these.
 	/// As in Base_Enum.cs, XmlSerializer writes the member name and numbers follow declaration
 	/// order.
 	/// </summary>
@@ -28,6 +29,8 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipiProvvedimentiEmigrazione {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
@@ -46,22 +49,32 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAIRECancellazioneIniziativa {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAIREIscrizioneIniziativa {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoANPRStatoInvio {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAccount {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAggiornamentoMotivo {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
@@ -84,10 +97,14 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAlloggioTipo {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAlloggioTitolo {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
@@ -104,42 +121,62 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAnnullo {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAssociazione {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAttivita {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAtto {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAttoAnagrafeCittadini {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAttoCittadinanza {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAttoCittadiniAnnotazione {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAttoDAT {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoAutenticazione {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoBolloVirtuale {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
@@ -150,50 +187,74 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCadavere {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCambioStatoRichiesta {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCancellazione {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCancellazioneCittadinoAIRE {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCancellazioneIniziativaAIRE {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCancellazioneMotivo {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCartellino {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCasistica {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCaso {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCelebrante {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCensimento {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCertificato {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
@@ -204,6 +265,8 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCertificazione {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
@@ -214,6 +277,8 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoClient {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
@@ -236,10 +301,14 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCodiceFiscaleValidita {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoCompartimento {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
@@ -268,18 +337,26 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoComuneIscrizione {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoComunicazione {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoComunicazioniSOAP {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipoConfronto {
+		
+		NonDefinito,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]

@@ -1,7 +1,4 @@
 using DevExpress.Blazor;
-using Torlanex.Blazor.Components.Common;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Helpers.Annotations;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;

@@ -1,8 +1,6 @@
 using DevExpress.Blazor;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.Common.Models.Residenza.Soggetto;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.ResponsabiliArea;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SearchFilters.AttiCircolazione.SAP;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SmallModals;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums.DynamicTable;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;

@@ -4,7 +4,6 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.DocumentiLotti;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SmallModals;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.TabelleComponents.Registro;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 using Microsoft.AspNetCore.Components;

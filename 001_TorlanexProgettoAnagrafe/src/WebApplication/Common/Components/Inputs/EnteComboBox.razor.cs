@@ -8,7 +8,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
     /// Picker for a civil-status record. It has no render method here, so its markup comes from
     /// elsewhere.
     /// </summary>
-    public class EnteComboBox : ComponentBase
+    public partial class EnteComboBox : ComponentBase
     {
         [Inject]
         private Services.RestAPI Apis { get; set; }

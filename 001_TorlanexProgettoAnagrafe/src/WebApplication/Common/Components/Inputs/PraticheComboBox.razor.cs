@@ -3,7 +3,6 @@ using DevExpress.Blazor;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.PraticheCertificazioni;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SmallModals;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Abstractions;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums.DynamicTable;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;

@@ -3,14 +3,11 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums.DynamicTable;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SmallModals;
-using Torlanex.ProgettoAnagrafe.SOAPServices.WSAnagrafe;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.JSInterop;
 using DevExpress.Blazor;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using SharedLibrary.Utils;
-using Torlanex.ProgettoAnagrafe.Common.Models.Base.Indirizzi;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
 {

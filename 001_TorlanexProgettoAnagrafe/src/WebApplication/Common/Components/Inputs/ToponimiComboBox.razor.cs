@@ -9,7 +9,6 @@ using Microsoft.JSInterop;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums.Resources;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
 {

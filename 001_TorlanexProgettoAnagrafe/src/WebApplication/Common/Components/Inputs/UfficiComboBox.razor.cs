@@ -1,14 +1,12 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums.Resources;
 using Microsoft.AspNetCore.Components;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 using Microsoft.AspNetCore.Components.Web;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SmallModals;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums.DynamicTable;
-using Torlanex.ProgettoAnagrafe.Common.Services.StatoCivile;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs

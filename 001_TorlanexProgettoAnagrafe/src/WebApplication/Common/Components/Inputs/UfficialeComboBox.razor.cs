@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
-using static Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums.Resources;
 using Microsoft.AspNetCore.Components;
 using Microsoft.JSInterop;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Toponimi;

@@ -1,5 +1,4 @@
 using DevExpress.Blazor;
-using Torlanex.ProgettoAnagrafe.Common.Models.Catasto.Tabelle.Consultazione;
 using Torlanex.ProgettoAnagrafe.Common.Models.Permessi.PermessiUtente;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SmallModals;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums.DynamicTable;

@@ -1,16 +1,8 @@
-using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafica.AssociazioniAnagrafiche;
-using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafica.CittadiniAnagrafe;
-using Torlanex.ProgettoAnagrafe.Common.Models.Autocertificazioni;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.Common.Models.Delibere;
-using Torlanex.ProgettoAnagrafe.Common.Models.Endpoint;
-using Torlanex.ProgettoAnagrafe.Common.Models.Endpoint.UI;
 using Torlanex.ProgettoAnagrafe.Common.Models.IstruttorieAmministrative;
-using Torlanex.ProgettoAnagrafe.Common.Models.Responses;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Procedimenti;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.ResponsabiliArea;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Uffici;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Loader;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Modal;

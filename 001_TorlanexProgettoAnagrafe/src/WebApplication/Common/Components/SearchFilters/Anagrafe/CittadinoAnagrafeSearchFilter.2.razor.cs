@@ -12,7 +12,6 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.CustomTextBox;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Popups;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe.FEModels;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Constants;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Elettorale;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;

@@ -1,24 +1,16 @@
 using DevExpress.XtraRichEdit.API.Word;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elettori;
-using Torlanex.ProgettoAnagrafe.Web.Common.Models.Anagrafe.Cittadini;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe.FEModels;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services.Anagrafe.BE;
 using Microsoft.AspNetCore.Components;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elettori;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services.Elettorale.BE;
 using BlazorBootstrap;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe;
 using DevExpress.XtraRichEdit.Model;
 using System.Linq.Expressions;
-using Torlanex.ProgettoAnagrafe.Common.Models.WebApi;
 using static DevExpress.XtraEditors.Mask.MaskSettings;
 using StatoCivileFE = Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe.FEModels.StatoCivileFE;
-using System.Security.Cryptography.Pkcs;
 using CittadinoAnagrafeDTO = Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.CittadinoAnagrafeDTO;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe.FEModels.Base;
-using Torlanex.WebApplication.Common.Models.Anagrafe.FEModels;
-using Torlanex.ProgettoAnagrafe.Web.Common.Models.Anagrafe;
 using Torlanex.Blazor.Components.Utils;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SearchFilters.Anagrafe

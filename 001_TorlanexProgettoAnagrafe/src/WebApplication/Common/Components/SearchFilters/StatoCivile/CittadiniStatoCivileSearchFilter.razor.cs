@@ -1,7 +1,5 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.Common.Models.RegistroTrasmissioni.GestioneTipologie;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.Cittadini;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Constants;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Interfaces;

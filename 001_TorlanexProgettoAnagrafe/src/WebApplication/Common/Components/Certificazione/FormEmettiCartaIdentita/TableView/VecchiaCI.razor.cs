@@ -1,17 +1,8 @@
 using Blazored.LocalStorage;
 using DevExpress.Blazor;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini;
-using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Residenze;
-using Torlanex.ProgettoAnagrafe.Common.Models.ANPR.Services;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.Common.Models.CittadiniNote;
-using Torlanex.ProgettoAnagrafe.Common.Models.Demografico;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.ANPR;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.CartaIdentita;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Luoghi;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Luoghi.Italia;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Professioni;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.ToponimoCivico;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Documenti;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;

@@ -1,6 +1,4 @@
 using BlazorBootstrap;
-using Torlanex.Blazor.Components.Components;
-using Torlanex.ProgettoAnagrafe.Common.Common;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.RegistriCertificati;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Wizard.Implementazioni;

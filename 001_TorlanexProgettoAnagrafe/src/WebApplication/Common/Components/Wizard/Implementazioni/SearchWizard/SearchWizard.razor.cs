@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe.Cittadino;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Wizard;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Interfaces;
@@ -9,12 +8,7 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Popups;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Wizard.Implementazioni;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Wizard.Implementazioni.CittadinoNewEditWizard;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Wizard.Implementazioni.CittadinoWizard;
-using Torlanex.ProgettoAnagrafe.Common.Models.Base.DatiAnalitici;
-using Torlanex.ProgettoAnagrafe.Common.Models.Base.DatiAnalitici.CodiceField;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Wizard.Implementazioni.SearchWizard;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.Implementazioni.SearchWizard.CittadinoNewEditWizard;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.Implementazioni.SearchWizard

@@ -1,7 +1,5 @@
 using System.Linq.Expressions;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.Implementazioni.CittadinoWizard.Steps;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Grid;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe.Cittadino;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Wizard.Implementazioni;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 using Microsoft.AspNetCore.Components;

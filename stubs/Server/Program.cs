@@ -1,5 +1,6 @@
 // Stand-in back end of Anagrafe (not the real server): serves the app's files on 127.0.0.1.
 using Server.Portal;
+using Server.Rest;
 
 var builder = WebApplication.CreateBuilder(args);
 // The app's files come from the 003 project's static web assets, in any environment.
@@ -11,6 +12,7 @@ app.UseBlazorFrameworkFiles();
 app.UseStaticFiles();
 
 app.MapGet("/health", () => Results.Text("ok"));
+app.MapRestStandIn();
 
 app.MapPortal();
 

@@ -2,7 +2,6 @@ using DevExpress.Blazor;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.IstruttorieAmministrative;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.Cittadini;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.AnagrafeNazionale;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Procedimenti;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Procedimenti.ProcedimentoDettaglio;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SmallModals;

@@ -1,5 +1,4 @@
 using DevExpress.Blazor;
-using DevExpress.XtraPrinting.Localization;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.GenericGridModels;
 using Blazored.LocalStorage;

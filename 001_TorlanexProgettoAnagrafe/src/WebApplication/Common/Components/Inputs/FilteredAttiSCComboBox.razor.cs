@@ -46,7 +46,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
         protected bool IsTableModalOpen { get; set; }
 
         [Parameter]
-        public Enums.DynamicTable.ListType ListType { get; set; }
+        public Models.Enums.DynamicTable.ListType ListType { get; set; }
 
 		[Parameter]
 		public bool IsAttoTypeFilterDisabled { get; set; }

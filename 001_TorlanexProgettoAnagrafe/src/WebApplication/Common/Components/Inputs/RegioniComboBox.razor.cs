@@ -1,7 +1,6 @@
 using DevExpress.Blazor;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Regioni;
-using Torlanex.ProgettoAnagrafe.Common.Utils;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SmallModals;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums.DynamicTable;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;

@@ -1,5 +1,4 @@
 using BlazorBootstrap;
-using DevExpress.XtraPrinting.Native;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;

@@ -1,4 +1,5 @@
 using DevExpress.Blazor;
+using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Microsoft.AspNetCore.Components;

@@ -5,7 +5,6 @@ using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.Cittadini;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Procedimenti.ProcedimentoDettaglio.TableView;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Procedimenti;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Riferimenti;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services.TabGenerator;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;

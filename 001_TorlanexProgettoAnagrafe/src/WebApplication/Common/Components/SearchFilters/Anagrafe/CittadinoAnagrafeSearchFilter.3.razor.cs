@@ -1,4 +1,3 @@
-using DevExpress.XtraRichEdit.API.Word;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elettori;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe.FEModels;
@@ -6,10 +5,7 @@ using Microsoft.AspNetCore.Components;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elettori;
 using BlazorBootstrap;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe;
-using DevExpress.XtraRichEdit.Model;
 using System.Linq.Expressions;
-using static DevExpress.XtraEditors.Mask.MaskSettings;
-using StatoCivileFE = Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe.FEModels.StatoCivileFE;
 using CittadinoAnagrafeDTO = Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.CittadinoAnagrafeDTO;
 using Torlanex.Blazor.Components.Utils;
 

@@ -1,5 +1,4 @@
 using DevExpress.Blazor;
-using DevExpress.Blazor.RichEdit.Internal;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.Cittadini;

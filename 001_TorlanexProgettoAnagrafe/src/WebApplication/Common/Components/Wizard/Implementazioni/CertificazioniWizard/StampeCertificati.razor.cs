@@ -17,7 +17,6 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Documenti;
 using DevExpress.XtraReports.Parameters;
 using Newtonsoft.Json;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using DevExpress.XtraPrinting.Native;
 using Microsoft.AspNetCore.Components.Forms;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.Implementazioni.CertificazioniWizard

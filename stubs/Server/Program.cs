@@ -13,7 +13,6 @@ app.UseStaticFiles();
 
 app.MapGet("/health", () => Results.Text("ok"));
 app.MapRestStandIn();
-
 app.MapPortal();
 
 app.MapFallbackToFile("index.html");

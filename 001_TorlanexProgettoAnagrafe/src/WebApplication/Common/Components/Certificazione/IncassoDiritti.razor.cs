@@ -229,7 +229,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
             if (Modulo == TipoModulo.CERTIFICAZIONE)
             {
                 CittadinoAnagrafeDTO cittadino = await Apis.Get<CittadinoAnagrafeDTO>($"/api/CittadiniAnagrafe/{IdCittadinoAnagrafe}");
-                Model.Richiedente = cittadino.InVita == TipoInVita.IN_VITA ? cittadino.Cognome + " " + cittadino.Nome : "";
+                Model.Richiedente = cittadino.InVita == TipoInVita.InVita ? cittadino.Cognome + " " + cittadino.Nome : "";
             }
             else
             {

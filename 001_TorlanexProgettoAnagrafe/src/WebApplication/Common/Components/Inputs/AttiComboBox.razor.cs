@@ -35,7 +35,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
             // it empty and triggers a new fetch next time.
             if (AttiList.Count == 0)
             {
-                AttiList = await Apis.Get<List<AttiStatoCivileSimpleRowDTO>>($"api/AttiStatoCivile/SimpleDescription?Tipo={MacroTipologiaAtto.Atti}");
+                AttiList = await Apis.Get<List<AttiStatoCivileSimpleRowDTO>>($"api/AttiStatoCivile/SimpleDescription?Tipo={MacroTipologiaAtto.Atto}");
             }
         }
 

@@ -68,11 +68,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
 
             var body = new CittadinoAnagrafeFiltroSimpleDTO
             {
-                Sesso = FiltroSesso.TUTTI,
+                Sesso = FiltroSesso.NonDefinito,
                 Residenza = HasFiltroResidenza ? FiltroResidenza : FiltroResidenza.TUTTI,
                 DatiConosciuti = filter,
-                FiltroStatoCivile = FiltroStatoCivile.TUTTI,
-                InVita = FiltroInVita.TUTTI
+                FiltroStatoCivile = FiltroStatoCivile.NonDefinito,
+                InVita = FiltroInVita.NonDefinito
             };
             // Replaces the list instance rather than filling it, so the Data parameter gets a new
             // reference on the next render.
@@ -190,7 +190,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
                     content.AddComponentParameter(46, "IsModal", true);
                     content.AddComponentParameter(47, "IsMultipleSelection", IsMultipleSelection);
                     content.AddComponentParameter(48, "Vincoli", Vincoli);
-                    content.AddComponentParameter(49, "Modulo", TipoModulo.ANAGRAFE);
+                    content.AddComponentParameter(49, "Modulo", TipoModulo.Anagrafe);
                     content.AddComponentParameter(50, "Flags", Flags);
                     content.CloseComponent();
                 }));

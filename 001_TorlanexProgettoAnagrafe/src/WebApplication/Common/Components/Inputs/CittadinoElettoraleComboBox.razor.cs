@@ -141,11 +141,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
 
             var request = new CittadinoAnagrafeFiltroSimpleDTO
             {
-                Sesso = FiltroSesso.ALL,
+                Sesso = FiltroSesso.NonDefinito,
                 Residenza = HasFiltroResidenza ? FiltroResidenza : FiltroResidenza.ITALIA,
                 DatiConosciuti = filter,
-                FiltroStatoCivile = FiltroStatoCivile.TUTTI,
-                InVita = FiltroInVita.TUTTI
+                FiltroStatoCivile = FiltroStatoCivile.NonDefinito,
+                InVita = FiltroInVita.NonDefinito
             };
 
             CittadiniSimpleList = await Apis.Post<CittadinoAnagrafeFiltroSimpleDTO, List<CittadinoAnagrafeSimpleRowDTO>>("/api/CittadiniAnagrafe/FiltroSimple", request);

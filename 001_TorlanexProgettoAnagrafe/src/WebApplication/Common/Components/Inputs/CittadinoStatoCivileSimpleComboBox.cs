@@ -58,7 +58,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
         {
             // Both sexes are always searched; the typed text goes into the query string as it
             // stands.
-            var cittadini = await Apis.Get<List<CittadinoStatoCivileSimpleRowDTO>>($"api/CittadiniStatoCivile/RicercaSimple/?Sesso={TipoSesso.ENTRAMBI}&DatiConosciuti={filter}");
+            var cittadini = await Apis.Get<List<CittadinoStatoCivileSimpleRowDTO>>($"api/CittadiniStatoCivile/RicercaSimple/?Sesso={TipoSesso.NonDefinito}&DatiConosciuti={filter}");
 
             CittadiniSimpleList = cittadini;
         }

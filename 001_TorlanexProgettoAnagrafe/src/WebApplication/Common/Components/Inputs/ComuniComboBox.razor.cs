@@ -102,7 +102,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs {
             // Clears the shown text before the modal opens. ComuniTipo picks foreign states or
             // Italian municipalities for the modal list.
             BindedText = string.Empty;
-            ComuniTipo = isEstero ? ListType.STATIESTERI : ListType.COMUNI;
+            ComuniTipo = isEstero ? ListType.COMUNI_ESTERI : ListType.COMUNI;
             IsTableModalOpen = true;
         }
 

@@ -46,7 +46,7 @@ public class DocumentiComboBox : ComponentBase
     {
         if (DocumentiList.Count == 0)
         {
-            var result = await Apis.Get<List<AttiStatoCivileSimpleRowDTO>>("api/AttiStatoCivile/SimpleDescription?Tipo=" + MacroTipologiaAtto.Documento);
+            var result = await Apis.Get<List<AttiStatoCivileSimpleRowDTO>>("api/AttiStatoCivile/SimpleDescription?Tipo=" + MacroTipologiaAtto.ProduzioneDocumenti);
             DocumentiList = result;
         }
     }
@@ -72,7 +72,7 @@ public class DocumentiComboBox : ComponentBase
         if (element is not null)
         {
             doc.Codice = element.ID;
-            doc.Descrizione = await Apis.GetString("api/AttiStatoCivile/SimpleDescription/" + element.ID + "?Tipo=" + MacroTipologiaAtto.Documento);
+            doc.Descrizione = await Apis.GetString("api/AttiStatoCivile/SimpleDescription/" + element.ID + "?Tipo=" + MacroTipologiaAtto.ProduzioneDocumenti);
         }
         await OnSelect(doc);
     }

@@ -30,7 +30,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
         /// has no effect until UpdateList runs.
         /// </summary>
         [Parameter]
-        public FiltroTipoElettorale FiltroTipo { get; set; } = FiltroTipoElettorale.AMBO;
+        public FiltroTipoElettorale FiltroTipo { get; set; } = FiltroTipoElettorale.Tutti;
         public List<AlbiMotiviRowDTO> MotiviAlbiList { get; set; } = new List<AlbiMotiviRowDTO>();
         [Parameter]
         public EventCallback<AlbiMotiviRowDTO> HandleSelect { get; set; }

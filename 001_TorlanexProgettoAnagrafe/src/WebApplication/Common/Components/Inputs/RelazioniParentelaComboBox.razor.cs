@@ -59,9 +59,9 @@ public class RelazioniParentelaComboBox : ComponentBase
 
     private async Task GetRelazioniParentela()
     {
-        // Only relationships for TipoSesso.Maschio are requested. The enum is written into the
+        // Only relationships for TipoSesso.Maschile are requested. The enum is written into the
         // query string by its member name.
-        var result = await Apis.Get<List<RelazioneParentelaSimpleRowDTO>>($"/api/RelazioniParentela/Simple?Sesso={TipoSesso.Maschio}");
+        var result = await Apis.Get<List<RelazioneParentelaSimpleRowDTO>>($"/api/RelazioniParentela/Simple?Sesso={TipoSesso.Maschile}");
 
         // Replaces the whole list reference, so the combo box receives the new Data on the next
         // render.

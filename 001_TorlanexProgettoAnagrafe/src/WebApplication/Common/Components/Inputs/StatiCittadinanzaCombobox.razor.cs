@@ -25,7 +25,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
         /// the text field and column; changing it later switches the labels but does not reload the
         /// list.
         /// </summary>
-        [Parameter] public TipoSesso CittadinanzaSesso { get; set; } = TipoSesso.F;
+        [Parameter] public TipoSesso CittadinanzaSesso { get; set; } = TipoSesso.Femminile;
         [Parameter] public bool IsEnabled { get; set; }
         /// <summary>
         /// Not a parameter: the displayed text is owned here and only set from a selection or from
@@ -58,7 +58,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
             // passed on to HandleSelect.
             if(stato != null)
             {
-                BindedText = this.CittadinanzaSesso == TipoSesso.F ? stato.Cittadinanza_Femminile : stato.Cittadinanza_Maschile;
+                BindedText = this.CittadinanzaSesso == TipoSesso.Femminile ? stato.Cittadinanza_Femminile : stato.Cittadinanza_Maschile;
             }
             await HandleSelect.InvokeAsync(stato);
         }
@@ -84,7 +84,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
             builder.AddComponentParameter(5, "Data", StatiList);
             // Must match the column chosen in Columns below, or the shown text and the dropdown
             // column disagree.
-            builder.AddComponentParameter(6, "TextFieldName", CittadinanzaSesso == TipoSesso.F ? "Cittadinanza_Femminile" : "Cittadinanza_Maschile");
+            builder.AddComponentParameter(6, "TextFieldName", CittadinanzaSesso == TipoSesso.Femminile ? "Cittadinanza_Femminile" : "Cittadinanza_Maschile");
             builder.AddComponentParameter(7, "ValueFieldName", "Stato");
             builder.AddComponentParameter(8, "EditFormat", "{0}");
             builder.AddComponentParameter(9, "DisplayFormat", "{0}");
@@ -105,7 +105,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
             builder.AddComponentParameter(22, "ValueExpression", (System.Linq.Expressions.Expression<Func<string>>)(() => BindedValue));
             builder.AddComponentParameter(23, "Columns", (RenderFragment)(columns =>
             {
-                if (CittadinanzaSesso == TipoSesso.F)
+                if (CittadinanzaSesso == TipoSesso.Femminile)
                 {
                     columns.OpenComponent<DxListEditorColumn>(24);
                     columns.AddComponentParameter(25, "FieldName", "Cittadinanza_Femminile");

@@ -754,7 +754,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Istruttorie
                 "Documenti Allegati" => new Dictionary<string, object?>
                     {
                         { "ID", Id },
-                        { "TipoRif", TipoRiferimento.IstruttoriaAmministrativa }
+                        { "TipoRif", TipoRiferimento.Istruttoria }
                     },
 
                 "Archivio Email" or "Nuovi Dati Rettificati" or "Vecchi Dati Rettificati" => new Dictionary<string, object?>

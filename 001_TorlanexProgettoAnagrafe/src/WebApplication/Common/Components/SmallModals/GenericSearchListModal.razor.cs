@@ -16,6 +16,7 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Interfaces;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.SearchFilter;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
+using TipoSesso = Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoSesso;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SmallModals;
 
@@ -661,11 +662,11 @@ public class GenericSearchListModal<T> : ComponentBase, IDisposable where T : cl
                 DynamicList = province ?? new List<T>();
                 break;
             case ListType.ARCHIVIOTESTI_DICHIARAZIONISOSTITUTIVE:
-                var droproptipo = await Apis.Get<List<T>>($"{"/api/ArchivioTesti"}/Ricerca/{TipoTesto.Esteso}");
+                var droproptipo = await Apis.Get<List<T>>($"{"/api/ArchivioTesti"}/Ricerca/{TipoTesto.DichiarazioneSostitutiva}");
                 DynamicList = droproptipo ?? new List<T>();
                 break;
             case ListType.ARCHIVIOTESTI_TESTISTATOCIVILE:
-                var testistatocivile = await Apis.Get<List<T>>($"{"/api/ArchivioTesti"}/Ricerca/{TipoTesto.Standard}");
+                var testistatocivile = await Apis.Get<List<T>>($"{"/api/ArchivioTesti"}/Ricerca/{TipoTesto.TestoStatoCivile}");
                 DynamicList = testistatocivile ?? new List<T>();
                 break;
             case ListType.STATO_CIVILE:
@@ -757,7 +758,7 @@ public class GenericSearchListModal<T> : ComponentBase, IDisposable where T : cl
                 DynamicList = users ?? new List<T>();
                 break;
             case ListType.RELAZIONI_PARENTELA:
-                var listaRelazioniParentela = await Apis.Get<List<T>>($"{"/api/RelazioniParentela"}/Simple/?Sesso={TipoSesso.Tutti}");
+                var listaRelazioniParentela = await Apis.Get<List<T>>($"{"/api/RelazioniParentela"}/Simple/?Sesso={TipoSesso.NonDefinito}");
                 DynamicList = listaRelazioniParentela ?? new List<T>();
                 break;
         }
@@ -1118,7 +1119,7 @@ public class GenericSearchListModal<T> : ComponentBase, IDisposable where T : cl
                 {
                     { "Selected", Element },
                     { "IsVisible", isNewEditVisible },
-                    { "TestoTipo", TipoTesto.Esteso },
+                    { "TestoTipo", TipoTesto.DichiarazioneSostitutiva },
                     {
                         "SaveData", EventCallback
                             .Factory
@@ -1131,7 +1132,7 @@ public class GenericSearchListModal<T> : ComponentBase, IDisposable where T : cl
                 {
                     { "Selected", Element },
                     { "IsVisible", isNewEditVisible },
-                    { "TestoTipo", TipoTesto.Standard },
+                    { "TestoTipo", TipoTesto.TestoStatoCivile },
                     {
                         "SaveData", EventCallback
                             .Factory

@@ -94,7 +94,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.CommonTable
         {
             // Opening is done only when Scartati is not Yes. For discarded listings a click on the
             // open button does nothing and shows no message.
-            if (Scartati != TriState.Yes)
+            if (Scartati != TriState.True)
             {
                 DocumentoDTO documentoDTO = await Apis.Get<DocumentoDTO>($"{"api/Documenti/ReadImage"}/{element.ID}");
 

@@ -124,7 +124,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.CommonTable
                 case "application/rtf":
                 case "application/msword":
                 case "application/vnd.openxmlformats-officedocument.wordprocessingml.document":
-                    return TipoFile.Testo;
+                    return TipoFile.RTF_DOC;
                 case "image/tiff":
                 case "image/jpeg":
                 case "image/bmp":
@@ -133,15 +133,15 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.CommonTable
                 case "image/png":
                     return TipoFile.Immagine;
                 case "application/pdf":
-                    return TipoFile.Pdf;
+                    return TipoFile.PDF;
                 case "application/pkcs7-mime":
-                    return TipoFile.Pkcs7Mime;
+                    return TipoFile.P7M;
                 // This label is an extension, not a MIME type, so it matches only if the content
                 // type string is literally ".eml".
                 case ".eml":
-                    return TipoFile.File;
+                    return TipoFile.EMail;
                 default:
-                    return TipoFile.Pdf;
+                    return TipoFile.PDF;
 
 
             }

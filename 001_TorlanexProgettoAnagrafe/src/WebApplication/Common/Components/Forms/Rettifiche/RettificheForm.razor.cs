@@ -74,9 +74,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Retti
         /// </summary>
         protected AttiStatoCivileRowDTOFiltro FiltroAtto { get; set; } = new AttiStatoCivileRowDTOFiltro()
         {
-            AttiConclusi = TriState.Si,
-            AttiStampati = TriState.No,
-            IterConcluso = TriState.No
+            AttiConclusi = TriState.True,
+            AttiStampati = TriState.False,
+            IterConcluso = TriState.False
         };
 
         /// <summary>
@@ -102,9 +102,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Retti
                     var modulo = Modulo;
                     switch (modulo)
                     {
-                        case TipoModulo.ELETTORALE:
+                        case TipoModulo.Elettorale:
                             return "Rettifiche di Elettorale";
-                        case TipoModulo.STATO_CIVILE:
+                        case TipoModulo.StatoCivile:
                             return "Rettifiche di Stato Civile";
                         default:
                             return null;
@@ -136,7 +136,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Retti
 
             // Sets the procedure's module on the model. With no Modulo parameter it defaults to
             // STATO_CIVILE, matching the default passed to the procedure combo box.
-            ModelAtto.Procedimento.Modulo = Modulo ?? TipoModulo.STATO_CIVILE;
+            ModelAtto.Procedimento.Modulo = Modulo ?? TipoModulo.StatoCivile;
 
             // Asks for the first free number of the current calendar year. A non-zero value from
             // the parent is kept as is.
@@ -160,7 +160,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Retti
             {
                 switch (Modulo)
                 {
-                    case TipoModulo.ELETTORALE:
+                    case TipoModulo.Elettorale:
                         {
                             // CustomUtils.OnItemUpdating returns the model that is stored back
                             // into ModelAtto. StateHasChanged re-renders with it.
@@ -168,7 +168,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Retti
                             StateHasChanged();
                             break;
                         }
-                    case TipoModulo.STATO_CIVILE:
+                    case TipoModulo.StatoCivile:
                         {
                             ModelAtto = CustomUtils.OnItemUpdating(ModelAtto, pair);
                             StateHasChanged();
@@ -212,7 +212,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Retti
                 // For the electoral module the method returns here. The procedure's validation
                 // message is not cleared, SelectedAtto and ModelAtto.ID are not reset, and
                 // IsLoading is left untouched.
-                if (Modulo == TipoModulo.ELETTORALE)
+                if (Modulo == TipoModulo.Elettorale)
                     return;
 
                 IsLoading = true;
@@ -221,16 +221,16 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Retti
                 // procedures AttiDataSource keeps whatever it held before.
                 if (
                     ProcedimentoFromPage is TipiProcedimento.ITER_DIVERSI_2 &&
-                    Modulo is TipoModulo.STATO_CIVILE)
+                    Modulo is TipoModulo.StatoCivile)
                 {
                     // A fresh filter each time, so Includi* flags set for a previous procedure do
                     // not add up. For example, choosing "solo morte" after "solo nascita" sends
                     // only IncludiMorte.
                     FiltroAtto = new AttiStatoCivileRowDTOFiltro()
                     {
-                        AttiConclusi = TriState.Si,
-                        AttiStampati = TriState.No,
-                        IterConcluso = TriState.No
+                        AttiConclusi = TriState.True,
+                        AttiStampati = TriState.False,
+                        IterConcluso = TriState.False
                     };
 
                     var procedimentoDettagli = await Apis.Get<ProcedimentoDTO>($"{"api/Procedimenti"}/{selectedProcedimento.ID}");
@@ -635,7 +635,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Retti
                                                 // Uses the same STATO_CIVILE default as
                                                 // OnInitializedAsync, so the list matches the module
                                                 // set on the model.
-                                                item.AddAttribute(98, "Modulo", Modulo ?? TipoModulo.STATO_CIVILE);
+                                                item.AddAttribute(98, "Modulo", Modulo ?? TipoModulo.StatoCivile);
                                                 item.AddAttribute(99, "SelectedProcedimento", SelectedProcedimento);
                                                 item.CloseComponent();
 
@@ -668,7 +668,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Retti
                                             // Stato civile asks for an official. The electoral
                                             // module asks for an electoral responsible in the
                                             // block below. Both write to the same model fields.
-                                            if (Modulo == TipoModulo.STATO_CIVILE)
+                                            if (Modulo == TipoModulo.StatoCivile)
                                             {
                                                 istruttoria.OpenComponent<DxFormLayoutItem>(119);
                                                 istruttoria.AddAttribute(120, "CssClass", "FormItemCaption");
@@ -688,7 +688,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Retti
                                                 istruttoria.CloseComponent();
                                             }
 
-                                            if (Modulo == TipoModulo.ELETTORALE)
+                                            if (Modulo == TipoModulo.Elettorale)
                                             {
                                                 istruttoria.OpenComponent<DxFormLayoutItem>(132);
                                                 istruttoria.AddAttribute(133, "CssClass", "FormItemCaption");
@@ -847,7 +847,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Retti
                                         }));
                                         layout.CloseComponent();
 
-                                        if (Modulo == TipoModulo.STATO_CIVILE)
+                                        if (Modulo == TipoModulo.StatoCivile)
                                         {
                                             layout.OpenComponent<DxFormLayoutItem>(256);
                                             layout.AddAttribute(257, "CssClass", "FormItemCaption");
@@ -871,7 +871,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Retti
                                             layout.CloseComponent();
                                         }
 
-                                        if (Modulo == TipoModulo.ELETTORALE)
+                                        if (Modulo == TipoModulo.Elettorale)
                                         {
                                             // This procedure ID shows a section picker; every
                                             // other electoral procedure shows a voter picker. Both

@@ -152,7 +152,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Procediment
             "Documenti Allegati" => new Dictionary<string, object?>
             {
                 { nameof(TabellaAllegatiBase.ID), IDIstruttoria },
-                { nameof(TabellaAllegatiBase.TipoRif), TipoRiferimento.ISTRUTTORIA },
+                { nameof(TabellaAllegatiBase.TipoRif), TipoRiferimento.Istruttoria },
                 { nameof(TabellaAllegatiBase.OnAdd), EventCallback.Factory.Create<int>(this, args => OnAddAllegato(args)) },
                 { nameof(TabellaAllegatiBase.IdTemporanei), IDAllegatiTemporanei.ToArray() }
             },
@@ -163,7 +163,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Procediment
             },
             _ => new Dictionary<string, object?> {
                 { nameof(TabellaAllegatiBase.ID), IDIstruttoria },
-                { nameof(TabellaAllegatiBase.TipoRif), TipoRiferimento.ISTRUTTORIA },
+                { nameof(TabellaAllegatiBase.TipoRif), TipoRiferimento.Istruttoria },
                 { nameof(TabellaAllegatiBase.OnAdd), EventCallback.Factory.Create<int>(this, args => OnAddAllegato(args)) }
             }
         };

@@ -24,6 +24,7 @@ using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
 using SearchWizardComponent = Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.Implementazioni.SearchWizard.SearchWizard;
+using TipoSesso = Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoSesso;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SearchFilters.Anagrafe
 {
@@ -337,9 +338,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SearchFilte
             {
                 AddFormItem(groupBuilder, 0, "IncludiAPR4", 12, null, itemBuilder =>
                 {
-                    AddInclusioneRadio(itemBuilder, 0, TipoInclusioneAPR4.NessunDato, "Nessun Dato");
-                    AddInclusioneRadio(itemBuilder, 1, TipoInclusioneAPR4.UltimaIscrizione, "Visualizza Data Ultima Iscrizione");
-                    AddInclusioneRadio(itemBuilder, 2, TipoInclusioneAPR4.UltimaCancellazione, "Visualizza Data Ultima Cancellazione");
+                    AddInclusioneRadio(itemBuilder, 0, TipoInclusioneAPR4.Nessuna, "Nessun Dato");
+                    AddInclusioneRadio(itemBuilder, 1, TipoInclusioneAPR4.Iscrizione, "Visualizza Data Ultima Iscrizione");
+                    AddInclusioneRadio(itemBuilder, 2, TipoInclusioneAPR4.Cancellazione, "Visualizza Data Ultima Cancellazione");
                 }, "FormItemCaption");
                 AddFormItem(groupBuilder, 1, "DataAPR4Dal", 6, CustomUtils.GetDisplayName<RicercheEsteseCittadinoDTO>("DataAPR4Dal"), itemBuilder =>
                     AddDateEdit(itemBuilder, 0, "cittadinoAPRDa", Model.DataAPR4Dal, value => Model.DataAPR4Dal = value, () => Model.DataAPR4Dal, IsDatiAPR4nabled));

@@ -32,8 +32,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SearchFilte
 
         [Parameter] public bool IsModal { get; set; } = false;
         [Parameter] public bool IsMultipleSelection { get; set; } = false;
-        [Parameter] public TipoModulo Modulo { get; set; } = TipoModulo.ANAGRAFE;
-        [Parameter] public TipoVisualizzazione Tipo { get; set; } = TipoVisualizzazione.STANDARD;
+        [Parameter] public TipoModulo Modulo { get; set; } = TipoModulo.Anagrafe;
+        [Parameter] public TipoVisualizzazione Tipo { get; set; } = TipoVisualizzazione.ElencoCompleto;
         [Parameter] public FlagRicercaCittadino Flags { get; set; }
         [Parameter] public RicercaCittadinoVincoli Vincoli { get; set; } = null;
 
@@ -357,8 +357,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SearchFilte
         {
             Model.IncludiAPR4 = tipoInclusione;
             // Any inclusion mode other than No enables the date range. No clears both range ends.
-            IsDatiAPR4nabled = tipoInclusione != TipoInclusioneAPR4.No;
-            if (tipoInclusione == TipoInclusioneAPR4.No)
+            IsDatiAPR4nabled = tipoInclusione != TipoInclusioneAPR4.Nessuna;
+            if (tipoInclusione == TipoInclusioneAPR4.Nessuna)
             {
                 Model.DataAPR4Dal = null;
                 Model.DataAPR4Al = null;
@@ -406,7 +406,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SearchFilte
             // The electoral search runs only when the module is ELETTORALE and the electoral tab
             // is active. In every other case the register search runs, even when the module is
             // ELETTORALE.
-            if (Modulo == TipoModulo.ELETTORALE && isElettorale)
+            if (Modulo == TipoModulo.Elettorale && isElettorale)
             {
                 CercaElettorale();
             }

@@ -708,9 +708,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SearchFilte
         private void BuildTriStateRadios(RenderTreeBuilder builder, int sequence, string groupName, TriState groupValue, Action<TriState> setGroupValue, Expression<Func<TriState>> groupValueExpression)
         {
             builder.OpenRegion(sequence);
-            BuildRadio(builder, 0, groupName, TriState.No, "No", groupValue, setGroupValue, groupValueExpression);
-            BuildRadio(builder, 1, groupName, TriState.Yes, "Si", groupValue, setGroupValue, groupValueExpression);
-            BuildRadio(builder, 2, groupName, TriState.Both, "Entrambi", groupValue, setGroupValue, groupValueExpression);
+            BuildRadio(builder, 0, groupName, TriState.False, "No", groupValue, setGroupValue, groupValueExpression);
+            BuildRadio(builder, 1, groupName, TriState.True, "Si", groupValue, setGroupValue, groupValueExpression);
+            BuildRadio(builder, 2, groupName, TriState.UseDefault, "Entrambi", groupValue, setGroupValue, groupValueExpression);
             builder.CloseRegion();
         }
 

@@ -3,8 +3,8 @@
 using System;
 using System.Xml.Serialization;
 using Torlanex.ProgettoAnagrafe.Common.Models;
+using Base = Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Pratiche;
-using Torlanex.ProgettoAnagrafe.SOAPServices.Commons;
 
 #endregion
 

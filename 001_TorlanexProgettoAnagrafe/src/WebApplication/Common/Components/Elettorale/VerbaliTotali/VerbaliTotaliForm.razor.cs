@@ -14,7 +14,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using DevExpress.Blazor;
-using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Configurazioni;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.CommonTableView.DocumentiAllegati;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Grid;

@@ -1,7 +1,5 @@
 using DevExpress.Blazor;
 using DevExpress.XtraRichEdit.Layout;
-using Torlanex.Blazor.Components.Components.StandardComponents;
-using Torlanex.Blazor.Components.StandardComponents.Labels;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;

@@ -4,7 +4,6 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Province;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Regioni;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Navigation;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 using Microsoft.AspNetCore.Components;

@@ -1,18 +1,6 @@
 using DevExpress.Blazor;
-using Torlanex.ProgettoAnagrafe.Common.Entities.Joins;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.AreeServizi;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.EntiEsterni;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Famiglie;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Notifiche;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Parametri;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Pensioni;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.ScadenzeControlli;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Scarpe;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.SchedeHome;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.StatoCivili;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Supernumerari;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.WorkFlows;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.DevExpress.Templates;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Loader;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;
@@ -22,7 +10,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.Extensions.Configuration;
-using static Torlanex.ProgettoAnagrafe.Common.Entities.Joins.Enums;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.ImpostazioniNewEdit.InformazioniFamiglieECittadini
 {

@@ -2,21 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
-using Torlanex.ProgettoAnagrafe.Common.Models.Helpers;
-using Torlanex.ProgettoAnagrafe.Common.Models.Impostazioni.Titoliscolastici;
-using Torlanex.ProgettoAnagrafe.Common.Models.Operations.Utenti;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Ricoveri;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.TitoliStudio;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 using Microsoft.AspNetCore.Components;
-using Common.Models.Operazioni;
 using Microsoft.AspNetCore.Components.Forms;
-using Torlanex.ProgettoAnagrafe.Common.Models.Operation;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.ImpostazioniNewEdit.ModuleRicoveriOspedalieri;
 using DevExpress.Blazor;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.ImpostazioniNewEdit.InformazioniFamiglieECittadini

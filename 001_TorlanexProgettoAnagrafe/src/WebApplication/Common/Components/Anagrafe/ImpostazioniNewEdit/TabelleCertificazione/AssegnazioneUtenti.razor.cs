@@ -1,5 +1,4 @@
 using DevExpress.Blazor;
-using Torlanex.Blazor.Components.Datagrid.Interfaces;
 using Torlanex.ProgettoAnagrafe.Common.Models;
 using Torlanex.ProgettoAnagrafe.Common.Models.Permessi.PermessiUtente;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.DocumentiLotti;

@@ -1,10 +1,8 @@
 using System.ComponentModel.DataAnnotations;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Localita;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Common;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Generics;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Modal.DetailViewHeader;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Modal.Navigation;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SimpleGrid;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;

@@ -10,11 +10,6 @@ using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using static Microsoft.AspNetCore.Components.Web.RenderMode;
-using Torlanex.ProgettoAnagrafe.Common.ApiModels;
-using Torlanex.ProgettoAnagrafe.Common.ApiSearchModels;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Elements;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Impostazioni.Tabelle.DefinizioneTerritorio.Elements;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.ImpostazioniNewEdit.Elements;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.ImpostazioniNewEdit.TabelleDefinizioneTerritorio;
 

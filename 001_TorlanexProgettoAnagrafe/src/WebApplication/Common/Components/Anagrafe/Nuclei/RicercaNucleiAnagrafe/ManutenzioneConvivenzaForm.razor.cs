@@ -1,4 +1,3 @@
-using Torlanex.ProgettoAnagrafe.Common.Models.ProgettoAnagrafe;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 using DevExpress.Blazor;
 using Microsoft.AspNetCore.Components;

@@ -1,7 +1,6 @@
 using DevExpress.Blazor;
 using Torlanex.ProgettoAnagrafe.Common.Models;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Nuclei;
-using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Persone;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Generics;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;

@@ -1,15 +1,12 @@
 using DevExpress.Blazor;
-using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Cittadini;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elettori;
 using Torlanex.ProgettoAnagrafe.Common.Models.Permessi.PermessiModello;
 using Torlanex.ProgettoAnagrafe.Common.Models.Permessi.PermessiUtente;
-using Torlanex.ProgettoAnagrafe.Common.Models.SC.Cittadini;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Modal.DetailViewHeader;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Modal.TablesDetailViewContent;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Popups;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services.Permessi;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services.TabGenerator;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;

@@ -1,8 +1,6 @@
 using DevExpress.Blazor;
 using DevExpress.Data;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elezioni;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.TipoSezioneNewEdit;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Modal.ContentBase;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Modal.Navigation;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Modal.TabsViewContent;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;

@@ -1,11 +1,9 @@
 using DevExpress.Blazor;
 using DevExpress.Office.History;
-using Torlanex.Blazor.Components.Modals;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.ElettoraliTessere;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.StatusTessere;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Base;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Generics;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Loader;

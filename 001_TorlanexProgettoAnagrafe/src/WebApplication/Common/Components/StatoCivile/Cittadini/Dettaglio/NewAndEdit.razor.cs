@@ -1,8 +1,6 @@
 using Blazored.LocalStorage;
 using BlazorBootstrap;
 using DevExpress.Data;
-using Torlanex.Blazor.Components.Button;
-using Torlanex.ProgettoAnagrafe.Common.DTOS.StatoCivile.Cittadini;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;

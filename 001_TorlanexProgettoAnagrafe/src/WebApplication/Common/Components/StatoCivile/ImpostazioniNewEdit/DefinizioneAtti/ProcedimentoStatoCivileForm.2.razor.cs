@@ -1,7 +1,5 @@
 using DevExpress.Blazor;
-using Torlanex.Blazor.Components.Meta;
 using Torlanex.ProgettoAnagrafe.Common.Models;
-using Torlanex.ProgettoAnagrafe.Common.Models.General.Gestione;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.StatoCivileProcedimenti;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivileProcedimenti;
 using Microsoft.AspNetCore.Components;
@@ -12,7 +10,6 @@ using System.ComponentModel.Design;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.PraticheCertificazioni;
-using Torlanex.ProgettoAnagrafe.Commons.Models.Tabelle;
 using Microsoft.JSInterop;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile.ImpostazioniNewEdit.DefinizioneAtti

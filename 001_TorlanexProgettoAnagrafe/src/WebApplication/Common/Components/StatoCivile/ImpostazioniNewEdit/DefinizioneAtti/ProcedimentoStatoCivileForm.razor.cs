@@ -4,11 +4,8 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.PraticheCertificazioni;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.StatoCivileProcedimenti;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivileProcedimenti;
-using Torlanex.ProgettoAnagrafe.SOAPServices.Clients;
 using DevExpress.Blazor;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Interfaces;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.GridUtils;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
@@ -17,7 +14,6 @@ using Microsoft.AspNetCore.Components.Web;
 using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Environment;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile.ImpostazioniNewEdit.DefinizioneAtti

@@ -3,7 +3,6 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Certificati;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Firme;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Vincoli;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;

@@ -1,11 +1,9 @@
 using DevExpress.Blazor;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini;
-using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Nucleo;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elettori;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.AreeCircolazione;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Toponomastiche;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe.FEModels;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;

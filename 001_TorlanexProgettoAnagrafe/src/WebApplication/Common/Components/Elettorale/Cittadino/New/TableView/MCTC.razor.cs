@@ -13,9 +13,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
     using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums.Cittadino;
     using Torlanex.ProgettoAnagrafe.Common.Models.Base;
     using DevExpress.Blazor;
-    using Torlanex.ProgettoAnagrafe.Common.Models.Base.GeoReport;
     using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
-    using static Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils.CustomUtils;
     public partial class MCTC : ComponentBase, IDisposable
     {
         [Parameter]

@@ -1,16 +1,10 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.Common.Models.Denunce;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Automatismi;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Atti;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Cittadini;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Procedimenti;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Loader;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Popups;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Procedimenti;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.StatoCivile.ImpostazioniNewEdit.Enti;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Vetro;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 using Microsoft.AspNetCore.Components;

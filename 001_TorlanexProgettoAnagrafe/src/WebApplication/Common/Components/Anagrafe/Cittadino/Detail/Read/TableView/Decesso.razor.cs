@@ -2,7 +2,6 @@ using DevExpress.Blazor;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.CittadiniAnnotazioni;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.Common.Models.Registrazioni;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Grid;

@@ -1,4 +1,3 @@
-using Torlanex.Blazor.Components.Extensions;
 using Torlanex.ProgettoAnagrafe.Common.Models;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;

@@ -13,7 +13,6 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
 
     #line default
     #line 2 "Components/Anagrafe/Cittadino/Detail/Read/TableView/NucleoAttuale.razor"
-    using Torlanex.ProgettoAnagrafe.Common.Extensions;
 
     #line default
     #line 3 "Components/Anagrafe/Cittadino/Detail/Read/TableView/NucleoAttuale.razor"
@@ -61,8 +60,6 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
     using global::DevExpress.Blazor.RichEdit;
     using global::Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Loader;
     using global::Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Tabelle.Helpers;
-    using Torlanex.Blazor.Components.Images;
-    using Torlanex.Blazor.Components.Interfaces.Grid;
     using global::Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Grid;
 #line hidden
 #nullable restore

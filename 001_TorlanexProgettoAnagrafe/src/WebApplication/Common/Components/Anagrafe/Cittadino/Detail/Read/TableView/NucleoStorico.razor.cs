@@ -2,12 +2,10 @@ using BlazorBootstrap;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Nuclei;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.AreeCircolazione;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Datasource.SeverSide.Models;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Grid;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe.FEModels;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Validations;
 using Microsoft.AspNetCore.Components;
 using Newtonsoft.Json;
 

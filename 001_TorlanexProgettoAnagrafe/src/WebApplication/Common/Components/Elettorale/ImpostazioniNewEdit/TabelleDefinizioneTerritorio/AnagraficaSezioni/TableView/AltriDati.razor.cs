@@ -1,6 +1,5 @@
 using DevExpress.Blazor;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.AnagraficaSezioni;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Layout;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
@@ -10,7 +9,6 @@ using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
-using static Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StoricoAnagrafiche.StoricoAnagrafiche;
 
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.ImpostazioniNewEdit.TabelleDefinizioneTerritorio.AnagraficaSezioni.TableView;

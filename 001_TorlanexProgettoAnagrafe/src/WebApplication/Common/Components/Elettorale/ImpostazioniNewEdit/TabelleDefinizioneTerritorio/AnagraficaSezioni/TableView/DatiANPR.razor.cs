@@ -1,11 +1,7 @@
 using DevExpress.Blazor;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.AnagraficaSezioni;
-using Torlanex.ProgettoAnagrafe.Common.Models.Gestione_Archivi;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Alert;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Alert.MessageBox;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Shared.App;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;

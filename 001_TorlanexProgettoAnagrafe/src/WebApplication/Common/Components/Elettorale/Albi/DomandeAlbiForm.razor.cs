@@ -14,8 +14,6 @@ using Microsoft.AspNetCore.Components.Forms;
 using Newtonsoft.Json;
 using Torlanex.Blazor.Components;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Generics;
-using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Scritture;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Helpers;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.Albi

@@ -3,7 +3,6 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.AlbiMotivo;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Albi;
-using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Cancellazioni;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 using Microsoft.AspNetCore.Components;

@@ -8,7 +8,6 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Albi;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.AlbiMotivo;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Professioni;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.TitoliStudio;
-using Torlanex.ProgettoAnagrafe.Common.Utils;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Generics;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Modal.DetailViewHeader;

@@ -22,8 +22,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
     public class ListeDettaglioForm : ComponentBase
     {
         [global::Microsoft.AspNetCore.Components.InjectAttribute] private Services.RestAPI Apis { get; set; }
-        [global::Microsoft.AspNetCore.Components.ParameterAttribute] public List<Common.Models.Elettorale.Elezioni.ListeRowDTO> OrderedData { get; set; } = new List<Common.Models.Elettorale.Elezioni.ListeRowDTO>();
-        [global::Microsoft.AspNetCore.Components.ParameterAttribute] public Common.Models.Elettorale.Elezioni.ListeRowDTO Selected { get; set; }
+        [global::Microsoft.AspNetCore.Components.ParameterAttribute] public List<global::Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elezioni.ListeRowDTO> OrderedData { get; set; } = new List<global::Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elezioni.ListeRowDTO>();
+        [global::Microsoft.AspNetCore.Components.ParameterAttribute] public global::Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elezioni.ListeRowDTO Selected { get; set; }
         [global::Microsoft.AspNetCore.Components.ParameterAttribute] public bool IsVisible { get; set; }
         [global::Microsoft.AspNetCore.Components.ParameterAttribute] public EventCallback SaveData { get; set; }
         [global::Microsoft.AspNetCore.Components.ParameterAttribute] public EventCallback Close { get; set; }
@@ -33,8 +33,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         /// from it on cancel, and Save reads its Codice to choose between POST (empty) and PUT
         /// (loaded).
         /// </summary>
-        private Common.Models.Elettorale.Elezioni.ListeDTO Element { get; set; } = new Common.Models.Elettorale.Elezioni.ListeDTO();
-        protected Common.Models.Elettorale.Elezioni.ListeDTO Model = new Common.Models.Elettorale.Elezioni.ListeDTO();
+        private global::Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elezioni.ListeDTO Element { get; set; } = new global::Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elezioni.ListeDTO();
+        protected global::Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elezioni.ListeDTO Model = new global::Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elezioni.ListeDTO();
         protected string Title { get; set; } = "Elezioni - Liste";
         protected bool IsPopUpVisible { get; set; }
         protected string PopUpMessage { get; set; }
@@ -66,9 +66,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         {
             IsLoading = true;
             // If the call throws, IsLoading stays true, because the reset below is never reached.
-            var data = await Apis.Get<Common.Models.Elettorale.Elezioni.ListeDTO>($"api/Elezioni/Liste/{IdElezione}/{Selected.Codice}");
+            var data = await Apis.Get<global::Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elezioni.ListeDTO>($"api/Elezioni/Liste/{IdElezione}/{Selected.Codice}");
 
-            Element = new Common.Models.Elettorale.Elezioni.ListeDTO
+            Element = new global::Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elezioni.ListeDTO
             {
                 Codice = data.Codice,
                 Descrizione = data.Descrizione,
@@ -89,7 +89,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         /// </summary>
         private void OnItemUpdating(KeyValuePair<string, object> pair)
         {
-            Model = Utils.CustomUtils.OnItemUpdating<Common.Models.Elettorale.Elezioni.ListeDTO>(Model, pair);
+            Model = Utils.CustomUtils.OnItemUpdating<global::Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elezioni.ListeDTO>(Model, pair);
             StateHasChanged();
         }
 
@@ -133,16 +133,16 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         {
             IsLoading = true;
             Model.IDElezione = IdElezione;
-            var result = new Common.Models.Base.ResponseInfoDTO();
+            var result = new global::Torlanex.ProgettoAnagrafe.Common.Models.Base.ResponseInfoDTO();
             // Element.Codice is empty only when nothing was loaded, so an empty value means create
             // (POST) and anything else means update (PUT) of the same endpoint.
             if (string.IsNullOrWhiteSpace(Element.Codice))
             {
-                result = await Apis.Post<Common.Models.Elettorale.Elezioni.ListeDTO, Common.Models.Base.ResponseInfoDTO>($"api/Elezioni/Liste", Model);
+                result = await Apis.Post<global::Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elezioni.ListeDTO, global::Torlanex.ProgettoAnagrafe.Common.Models.Base.ResponseInfoDTO>($"api/Elezioni/Liste", Model);
             }
             else
             {
-                result = await Apis.Put<Common.Models.Elettorale.Elezioni.ListeDTO, Common.Models.Base.ResponseInfoDTO>($"api/Elezioni/Liste", Model);
+                result = await Apis.Put<global::Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elezioni.ListeDTO, global::Torlanex.ProgettoAnagrafe.Common.Models.Base.ResponseInfoDTO>($"api/Elezioni/Liste", Model);
             }
             // IsLoading is reset only on normal completion; an exception from Post or Put leaves
             // the loader shown.

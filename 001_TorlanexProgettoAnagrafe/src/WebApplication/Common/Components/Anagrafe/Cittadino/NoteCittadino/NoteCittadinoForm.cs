@@ -1,5 +1,4 @@
 using DevExpress.Blazor;
-using DevExpress.XtraRichEdit.Layout;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;

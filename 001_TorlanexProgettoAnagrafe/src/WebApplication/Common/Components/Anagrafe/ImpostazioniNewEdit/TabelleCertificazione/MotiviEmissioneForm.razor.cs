@@ -1,7 +1,5 @@
 using DevExpress.Blazor.RichEdit;
 using DevExpress.Blazor;
-using DevExpress.Blazor.Menu;
-using DevExpress.Data.Internal;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Comuni;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.MotiviEmissione;

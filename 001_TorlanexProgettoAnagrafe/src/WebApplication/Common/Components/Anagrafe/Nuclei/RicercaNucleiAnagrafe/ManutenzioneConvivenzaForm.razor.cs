@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
+using DatiConvivenzeDTO = Torlanex.ProgettoAnagrafe.SOAPServices.DatiConvivenzeDTO;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Nuclei.RicercaNucleiAnagrafe
 {

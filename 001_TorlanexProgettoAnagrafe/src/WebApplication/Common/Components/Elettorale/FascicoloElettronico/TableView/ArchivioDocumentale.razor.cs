@@ -1,7 +1,6 @@
 using System.ComponentModel.Design;
 using Microsoft.AspNetCore.Components;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
-using AmbientContext = Torlanex.ProgettoAnagrafe.SOAPServices.AmbientContext;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elezioni;
 using DevExpress.Blazor;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.CommonTableView.DocumentiAllegati;

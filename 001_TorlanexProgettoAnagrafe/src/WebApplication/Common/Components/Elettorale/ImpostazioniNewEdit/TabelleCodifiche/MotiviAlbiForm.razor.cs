@@ -1,9 +1,6 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.AlbiMotivo;
-using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Nazione;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Consts;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Generics;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 using Microsoft.AspNetCore.Components;

@@ -1,5 +1,4 @@
 using DevExpress.Blazor;
-using DevExpress.Office.History;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.ElettoraliTessere;

@@ -3,6 +3,7 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
+using StatoCivileRegistri = Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.StatoCivileRegistri;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile.ImpostazioniNewEdit.DefinizioneAtti
 {

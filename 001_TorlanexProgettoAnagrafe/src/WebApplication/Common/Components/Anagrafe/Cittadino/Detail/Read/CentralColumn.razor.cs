@@ -14,6 +14,7 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
+using NucleoDTO = Torlanex.ProgettoAnagrafe.SOAPServices.NucleoDTO;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Cittadino.Detail.Read
 {

@@ -9,7 +9,6 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Permessi.PermessiModello;
 using Torlanex.ProgettoAnagrafe.Common.Models.Permessi.PermessiUtente;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.AreeCircolazione;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Cittadino.Detail.Tabs;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services.TabGenerator;
@@ -17,6 +16,7 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services.TabGenerator;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
+using NucleoDTO = Torlanex.ProgettoAnagrafe.SOAPServices.NucleoDTO;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Cittadino.Detail.Read
 {

@@ -18,7 +18,7 @@ public partial class CircoscrizioneECollegi
     /// <summary>
     /// Initialised to an empty instance so the form can bind before, or without, any lookup.
     /// </summary>
-    private Common.Models.Elettorale.AnagraficaSezioni.AnagraficaSezioneDTO AnagraficaSezione { get; set; } = new Common.Models.Elettorale.AnagraficaSezioni.AnagraficaSezioneDTO();
+    private global::Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.AnagraficaSezioni.AnagraficaSezioneDTO AnagraficaSezione { get; set; } = new global::Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.AnagraficaSezioni.AnagraficaSezioneDTO();
 
     #region [ Function and Events ]
     protected override async Task OnInitializedAsync()
@@ -40,16 +40,16 @@ public partial class CircoscrizioneECollegi
     /// </summary>
     private async Task GetData()
     {
-        var lastList = await Apis.Get<Common.Models.Elettorale.ElettoraliListeMotivi.ElettoraleListaMotiviDTO>($"/api/ElettoraliListeMotivi/Last/{Model.Codice}");
+        var lastList = await Apis.Get<global::Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.ElettoraliListeMotivi.ElettoraleListaMotiviDTO>($"/api/ElettoraliListeMotivi/Last/{Model.Codice}");
 
         // Each lookup depends on the previous one's id; a zero id stops the chain and leaves
         // AnagraficaSezione at its empty default.
         if (lastList.IDListaSezionale != 0)
         {
-            var listaSez = await Apis.Get<Common.Models.Elettorale.ElettoraliListaSezionale.ElettoraleListaSezionaleDTO>($"/api/ElettoraleListeSezionali/{lastList.IDListaSezionale}");
+            var listaSez = await Apis.Get<global::Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.ElettoraliListaSezionale.ElettoraleListaSezionaleDTO>($"/api/ElettoraleListeSezionali/{lastList.IDListaSezionale}");
             if (listaSez.IDSezione != 0)
             {
-                var sezione = await Apis.Get<Common.Models.Elettorale.AnagraficaSezioni.AnagraficaSezioneDTO>($"api/AnagraficaSezioni/{listaSez.IDSezione}");
+                var sezione = await Apis.Get<global::Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.AnagraficaSezioni.AnagraficaSezioneDTO>($"api/AnagraficaSezioni/{listaSez.IDSezione}");
                 AnagraficaSezione = sezione;
             }
         }

@@ -1,5 +1,4 @@
 using BlazorBootstrap;
-using DevExpress.Blazor.Reporting.Internal.PropertiesMVVM;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elettori;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.ElettoraliCittadinoPenale;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Grid;

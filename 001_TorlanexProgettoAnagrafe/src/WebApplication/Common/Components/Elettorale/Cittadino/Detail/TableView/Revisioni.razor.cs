@@ -1,5 +1,4 @@
 using BlazorBootstrap;
-using DevExpress.Blazor.Reporting.Internal.PropertiesMVVM;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elettori;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elettorali;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.ElettoraliCittadinoPenale;

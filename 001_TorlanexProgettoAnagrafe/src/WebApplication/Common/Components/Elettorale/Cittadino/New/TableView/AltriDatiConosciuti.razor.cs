@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Text.Json.Serialization;
 using System.Threading.Tasks;
 using DevExpress.Blazor;
-using DevExpress.Pdf;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Professioni;

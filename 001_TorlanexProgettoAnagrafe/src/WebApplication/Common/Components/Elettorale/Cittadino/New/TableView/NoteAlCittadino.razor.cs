@@ -5,7 +5,7 @@ using Microsoft.AspNetCore.Components.Rendering;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.Cittadino.New.TableView
 {
-    public partial class NoteAlCittadino
+    public partial class NoteAlCittadino : ComponentBase
     {
         /// <summary>
         /// Parent passes the citizen record being inserted. The default instance keeps Model

@@ -5,7 +5,7 @@ using Microsoft.AspNetCore.Components.Rendering;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.Cittadino.New.TableView
 {
-    public partial class NoteEsistenti
+    public partial class NoteEsistenti : ComponentBase
     {
         [Parameter]
         public CittadinoInsertDTO Model { get; set; } = new CittadinoInsertDTO();

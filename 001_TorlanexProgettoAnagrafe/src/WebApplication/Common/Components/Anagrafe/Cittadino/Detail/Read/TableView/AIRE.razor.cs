@@ -1,7 +1,5 @@
 using System.Linq.Expressions;
 using DevExpress.Blazor;
-using Torlanex.ProgettoAnagrafe.Common.Definitions.Database.AttivitaWorkflow;
-using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.AttivitaWorkflow;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Nuclei;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;

@@ -41,6 +41,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
     #line default
     #line 9 "Components/Anagrafe/Cittadino/Detail/Read/TableView/NucleoAttuale.razor"
     using Torlanex.ProgettoAnagrafe.Common.Models.Base;
+    using NucleoDTO = Torlanex.ProgettoAnagrafe.SOAPServices.NucleoDTO;
 
     #line default
     using global::Microsoft.AspNetCore.Components.Forms;
@@ -51,15 +52,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
     using global::BlazorBootstrap;
     using global::System.Threading;
     using global::DevExpress.Blazor.Reporting;
-    using global::DevExpress.Blazor.Reporting.JSBasedControls;
-    using global::DevExpress.Data.Linq;
-    using global::DevExpress.Data.Linq.Helpers;
     using global::DevExpress.XtraReports.UI;
     using global::DevExpress.Blazor.RichEdit;
     using global::DevExpress.Blazor;
     using global::DevExpress.Blazor.RichEdit;
     using global::Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Loader;
-    using global::Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Tabelle.Helpers;
     using global::Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Grid;
 #line hidden
 #nullable restore

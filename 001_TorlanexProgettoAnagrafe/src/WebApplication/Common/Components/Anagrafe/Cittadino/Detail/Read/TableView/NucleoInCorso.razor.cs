@@ -9,6 +9,7 @@ using Microsoft.AspNetCore.Components.Web;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using NucleoDTO = Torlanex.ProgettoAnagrafe.SOAPServices.NucleoDTO;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Cittadino.Detail.Read.TableView
 {

@@ -53,7 +53,10 @@ namespace DevExpress.Blazor
         private void RenderGrid(RenderTreeBuilder b)
         {
             _rows = BuildRows();
-            var columns = ShownColumns.ToList();
+            _rendered = true;
+            var groups = GroupColumns;
+            var columns = ShownColumns.Where(c => !groups.Contains(c)).ToList();
+            var lastGroup = new object[groups.Count];
             bool paged = !VirtualScrollingEnabled && PageSize > 0;
             int pageCount = paged ? Math.Max(1, (int)Math.Ceiling(_rows.Count / (double)PageSize)) : 1;
             _page = Math.Clamp(_page, 0, pageCount - 1);
@@ -66,7 +69,7 @@ namespace DevExpress.Blazor
                 b.OpenElement(0, "input");
                 b.AddAttribute(1, "type", "search");
                 b.AddAttribute(2, "class", "form-control form-control-sm dx-grid-search mb-1");
-                b.AddAttribute(3, "placeholder", "Cerca...");
+                b.AddAttribute(3, "placeholder", L("Grid_SearchBoxNullText", "Cerca..."));
                 b.AddAttribute(4, "value", _search);
                 b.AddAttribute(5, "oninput", EventCallback.Factory.Create<ChangeEventArgs>(this, e => { _search = e.Value?.ToString(); SearchText = _search; _page = 0; }));
                 b.CloseElement();
@@ -102,7 +105,17 @@ namespace DevExpress.Blazor
             for (int i = first; i < first + count; i++)
             {
                 var item = _rows[i];
-                if (_editing && !_editingNew && Equals(item, _editItem)) RenderEditRow(b, columns, i);
+                // A group row opens wherever a group value differs from the row before (and below that level).
+                bool changed = i == first;
+                for (int level = 0; level < groups.Count; level++)
+                {
+                    var key = Value(item, groups[level]);
+                    changed |= !Equals(key, lastGroup[level]);
+                    if (!changed) continue;
+                    lastGroup[level] = key;
+                    RenderGroupRow(b, groups[level], key, level, columns.Count, i);
+                }
+                if (_editing && !_editingNew && Same(item, _editItem)) RenderEditRow(b, columns, i);
                 else RenderRow(b, columns, item, i);
             }
             if (_rows.Count == 0 && !(_editing && _editingNew))
@@ -111,7 +124,7 @@ namespace DevExpress.Blazor
                 b.OpenElement(42, "td");
                 b.AddAttribute(43, "colspan", Math.Max(1, columns.Count));
                 b.AddAttribute(44, "class", "text-muted text-center dx-grid-empty");
-                if (EmptyDataAreaTemplate != null) b.AddContent(45, EmptyDataAreaTemplate); else b.AddContent(46, "Nessun dato da visualizzare");
+                if (EmptyDataAreaTemplate != null) b.AddContent(45, EmptyDataAreaTemplate); else b.AddContent(46, L("Grid_EmptyDataRow", "Nessun dato da visualizzare"));
                 b.CloseElement();
                 b.CloseElement();
             }
@@ -119,6 +132,57 @@ namespace DevExpress.Blazor
             b.CloseElement();
             b.CloseElement();
             if (pager && PagerPosition != GridPagerPosition.Top) RenderPager(b, 50, pageCount);
+        }
+
+        private void RenderFilterMenu(RenderTreeBuilder b, DxGridDataColumn column)
+        {
+            b.OpenElement(0, "span");
+            b.AddAttribute(1, "style", "position:relative;margin-left:.25rem");
+            b.OpenElement(2, "button");
+            b.AddAttribute(3, "type", "button");
+            b.AddAttribute(4, "class", Css("btn btn-link btn-sm p-0 dx-grid-filter-button", _filters.ContainsKey(column) ? "fw-bold" : "text-muted"));
+            b.AddAttribute(5, "onclick", EventCallback.Factory.Create(this, () => _filterMenu = _filterMenu == column ? null : column));
+            b.AddContent(6, "\u25BE");
+            b.CloseElement();
+            if (_filterMenu == column)
+            {
+                b.OpenElement(7, "div");
+                b.AddAttribute(8, "class", "dropdown-menu show dx-grid-filter-menu");
+                b.AddAttribute(9, "style", "position:absolute;top:100%;left:0;z-index:1001;max-height:40vh;overflow:auto;font-weight:normal");
+                b.OpenElement(10, "button");
+                b.AddAttribute(11, "type", "button");
+                b.AddAttribute(12, "class", "dropdown-item");
+                b.AddAttribute(13, "onclick", EventCallback.Factory.Create(this, () => SetFilter(column, null)));
+                b.AddContent(14, L("Grid_FilterMenu_ClearButton", "(Tutti)"));
+                b.CloseElement();
+                foreach (var value in FilterValues(column))
+                {
+                    b.OpenElement(15, "button");
+                    b.AddAttribute(16, "type", "button");
+                    b.AddAttribute(17, "class", Css("dropdown-item", _filters.TryGetValue(column, out var current) && current == value ? "active" : null));
+                    b.AddAttribute(18, "onclick", EventCallback.Factory.Create(this, () => SetFilter(column, value)));
+                    b.AddContent(19, value == "" ? L("Grid_FilterMenu_BlanksItem", "(Vuoti)") : value);
+                    b.CloseElement();
+                }
+                b.CloseElement();
+            }
+            b.CloseElement();
+        }
+
+        private void RenderGroupRow(RenderTreeBuilder b, DxGridDataColumn column, object value, int level, int colspan, int visibleIndex)
+        {
+            var text = DisplayText(value, column.DisplayFormat);
+            b.OpenElement(0, "tr");
+            b.AddAttribute(1, "class", "dx-grid-group-row table-light");
+            b.OpenElement(2, "td");
+            b.AddAttribute(3, "colspan", Math.Max(1, colspan));
+            b.AddAttribute(4, "style", $"padding-left:{0.5 + level * 1.25}rem");
+            if (column.GroupRowTemplate != null)
+                b.AddContent(5, column.GroupRowTemplate(new GridDataColumnGroupRowTemplateContext
+                { Grid = this, DataColumn = column, GroupValue = value, GroupText = text, VisibleIndex = visibleIndex }));
+            else b.AddContent(6, $"{column.HeaderText}: {text}");
+            b.CloseElement();
+            b.CloseElement();
         }
 
         private void RenderHeader(RenderTreeBuilder b, DxGridColumn column)
@@ -135,10 +199,11 @@ namespace DevExpress.Blazor
                     if (data.CurrentSortOrder != GridColumnSortOrder.None)
                         b.AddContent(5, data.CurrentSortOrder == GridColumnSortOrder.Ascending ? " \u25B2" : " \u25BC");
                     b.CloseElement();
+                    if (HasFilterMenu(data)) RenderFilterMenu(b, data);
                     break;
                 case DxGridCommandColumn command:
                     if (command.HeaderTemplate != null) b.AddContent(10, command.HeaderTemplate(new GridCommandColumnHeaderTemplateContext { Grid = this }));
-                    else if (command.NewButtonVisible) LinkButton(b, 11, "Nuovo", () => StartEditNewRowAsync());
+                    else if (command.NewButtonVisible) LinkButton(b, 11, L("Grid_Editing_NewButton", "Nuovo"), () => StartEditNewRowAsync());
                     break;
                 case DxGridSelectionColumn selection:
                     if (SelectionMode == GridSelectionMode.Multiple && selection.AllowSelectAll)
@@ -163,8 +228,8 @@ namespace DevExpress.Blazor
             var row = Customize(GridElementType.DataRow, visibleIndex);
             b.OpenElement(0, "tr");
             b.SetKey(item ?? visibleIndex);
-            b.AddAttribute(1, "class", Css(IsSelected(item) ? "table-active dx-grid-selected-row" : null, FocusedRowEnabled && Equals(_focused, item) ? "dx-grid-focused-row" : null, row.CssClass));
-            b.AddAttribute(2, "style", Css(FocusedRowEnabled && Equals(_focused, item) ? "outline:2px solid #0d6efd;outline-offset:-2px;" : null, row.Style));
+            b.AddAttribute(1, "class", Css(IsSelected(item) ? "table-active dx-grid-selected-row" : null, FocusedRowEnabled && Same(_focused, item) ? "dx-grid-focused-row" : null, row.CssClass));
+            b.AddAttribute(2, "style", Css(FocusedRowEnabled && Same(_focused, item) ? "outline:2px solid #0d6efd;outline-offset:-2px;" : null, row.Style));
             b.AddMultipleAttributes(3, row.Attributes);
             b.AddAttribute(4, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, e => OnRowClick(item, visibleIndex, e)));
             b.AddAttribute(5, "ondblclick", EventCallback.Factory.Create<MouseEventArgs>(this, e => OnRowDoubleClick(visibleIndex, e)));
@@ -199,8 +264,8 @@ namespace DevExpress.Blazor
                             b.AddContent(20, command.CellDisplayTemplate(new GridCommandColumnCellDisplayTemplateContext { Grid = this, DataItem = item, VisibleIndex = visibleIndex }));
                         else
                         {
-                            if (command.EditButtonVisible) LinkButton(b, 21, "Modifica", () => StartEditDataItemAsync(item));
-                            if (command.DeleteButtonVisible) LinkButton(b, 22, "Elimina", () => { ShowDataItemDeleteConfirmation(item); return Task.CompletedTask; });
+                            if (command.EditButtonVisible) LinkButton(b, 21, L("Grid_Editing_EditButton", "Modifica"), () => StartEditDataItemAsync(item));
+                            if (command.DeleteButtonVisible) LinkButton(b, 22, L("Grid_Editing_DeleteButton", "Elimina"), () => { ShowDataItemDeleteConfirmation(item); return Task.CompletedTask; });
                         }
                         break;
                     case DxGridSelectionColumn:
@@ -258,8 +323,8 @@ namespace DevExpress.Blazor
                             { Grid = this, DataItem = _editItem, EditModel = _editModel, VisibleIndex = visibleIndex, IsNew = _editingNew }));
                         else
                         {
-                            LinkButton(b, 21, "Salva", SaveChangesAsync);
-                            LinkButton(b, 22, "Annulla", CancelEditAsync);
+                            LinkButton(b, 21, L("Grid_Editing_SaveButton", "Salva"), SaveChangesAsync);
+                            LinkButton(b, 22, L("Grid_Editing_CancelButton", "Annulla"), CancelEditAsync);
                         }
                         break;
                 }
@@ -284,7 +349,7 @@ namespace DevExpress.Blazor
             b.OpenElement(seq, "div");
             b.AddAttribute(seq + 1, "class", "dx-grid-pager d-flex align-items-center gap-2 p-1");
             LinkButton(b, seq + 2, "\u00AB", () => GoToPage(0));
-            LinkButton(b, seq + 3, "\u2039", () => GoToPage(Math.Max(0, _page - 1)));
+            LinkButton(b, seq + 3, L("Pager_PrevButton", "\u2039"), () => GoToPage(Math.Max(0, _page - 1)));
             b.OpenElement(seq + 4, "span");
             b.AddContent(seq + 5, "Pagina ");
             b.OpenElement(seq + 6, "input");
@@ -298,7 +363,7 @@ namespace DevExpress.Blazor
             b.CloseElement();
             b.AddContent(seq + 13, $" di {pageCount}");
             b.CloseElement();
-            LinkButton(b, seq + 14, "\u203A", () => GoToPage(Math.Min(pageCount - 1, _page + 1)));
+            LinkButton(b, seq + 14, L("Pager_NextButton", "\u203A"), () => GoToPage(Math.Min(pageCount - 1, _page + 1)));
             LinkButton(b, seq + 15, "\u00BB", () => GoToPage(pageCount - 1));
             b.CloseElement();
         }
@@ -308,6 +373,10 @@ namespace DevExpress.Blazor
             b.OpenElement(0, "div");
             b.AddAttribute(1, "class", "dx-grid-column-chooser card p-2");
             b.AddAttribute(2, "style", "position:absolute;right:0;top:0;z-index:1000;max-height:60vh;overflow:auto");
+            b.OpenElement(16, "div");
+            b.AddAttribute(17, "class", "fw-bold mb-1");
+            b.AddContent(18, L("Grid_ColumnChooser_HeaderText", "Scegli colonne"));
+            b.CloseElement();
             foreach (var column in _columns.Where(c => c.Visible && !string.IsNullOrEmpty(c.HeaderText)))
             {
                 b.OpenElement(3, "label");
@@ -326,7 +395,7 @@ namespace DevExpress.Blazor
             b.AddAttribute(12, "type", "button");
             b.AddAttribute(13, "class", "btn btn-sm btn-secondary mt-1");
             b.AddAttribute(14, "onclick", EventCallback.Factory.Create(this, () => _chooserVisible = false));
-            b.AddContent(15, "Chiudi");
+            b.AddContent(15, L("Popup_CloseButton", "Chiudi"));
             b.CloseElement();
             b.CloseElement();
         }

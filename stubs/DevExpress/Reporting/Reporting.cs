@@ -26,9 +26,7 @@ namespace DevExpress.Blazor.Reporting.Models
         public string AdaptiveText { get; set; }
         public int AdaptivePriority { get; set; }
         public string IconCssClass { get; set; }
-        public string Tooltip { get; set; }
         public bool Visible { get; set; } = true;
-        public bool Disabled { get; set; }
         public Func<ToolbarItemClickEventArgs, Task> Click { get; set; }
     }
 
@@ -54,29 +52,27 @@ namespace DevExpress.Blazor.Reporting.Models
     public class ExportFormatItem
     {
         public string Name { get; set; }
-        public string Text { get; set; }
     }
 
     public class ExportModel
     {
-        public List<ExportFormatItem> AvailableFormats { get; } = new() { new ExportFormatItem { Name = "Pdf", Text = "PDF" }, new ExportFormatItem { Name = "Html", Text = "HTML" } };
+        public List<ExportFormatItem> AvailableFormats { get; } = new() { new ExportFormatItem { Name = "Pdf" }, new ExportFormatItem { Name = "Html" } };
     }
 }
 
 namespace DevExpress.Blazor.Reporting
 {
-    /// <summary>Shows a report: CreateDocument, then its HTML in a frame under a toolbar (print, export, and the items added in OnCustomizeToolbar).</summary>
+    /// <summary>Shows a report: its document (made by CreateDocument when there is none yet, or loaded with LoadDocument) as HTML in a frame under a toolbar (print, export, and the items added in OnCustomizeToolbar).</summary>
     public class DxReportViewer : ComponentBase, IDisposable
     {
         private readonly ToolbarModel _toolbar = new();
         private XtraReport _shown;
+        private string _pdfHref;
 
         [Inject] private IJSRuntime JS { get; set; }
 
         [Parameter] public IReport Report { get; set; }
         [Parameter] public EventCallback<ToolbarModel> OnCustomizeToolbar { get; set; }
-        [Parameter] public string Height { get; set; } = "800px";
-        [Parameter] public string Width { get; set; } = "100%";
         [Parameter(CaptureUnmatchedValues = true)] public Dictionary<string, object> AdditionalAttributes { get; set; }
 
         public bool LoadingPanelVisible { get; set; }
@@ -100,8 +96,8 @@ namespace DevExpress.Blazor.Reporting
                 if (_shown != null)
                 {
                     _shown.PrintingSystem.PrintRequested += OnPrintRequested;
-                    _shown.PrintingSystem.DocumentLoaded += OnDocumentLoaded;
-                    _shown.CreateDocument();
+                    _shown.PrintingSystem.DocumentChanged += OnDocumentChanged;
+                    _shown.EnsureDocument();
                 }
             }
         }
@@ -111,21 +107,17 @@ namespace DevExpress.Blazor.Reporting
             if (_shown == null)
                 return;
             _shown.PrintingSystem.PrintRequested -= OnPrintRequested;
-            _shown.PrintingSystem.DocumentLoaded -= OnDocumentLoaded;
+            _shown.PrintingSystem.DocumentChanged -= OnDocumentChanged;
         }
 
-        private void OnDocumentLoaded() => InvokeAsync(StateHasChanged);
+        private void OnDocumentChanged()
+        {
+            _pdfHref = null;
+            LoadingPanelVisible = false;
+            InvokeAsync(StateHasChanged);
+        }
 
         private void OnPrintRequested() => InvokeAsync(async () => await JS.InvokeVoidAsync("print"));
-
-        /// <summary>Renders the report again (after its controls have changed).</summary>
-        public Task OpenReportAsync(XtraReport report)
-        {
-            Report = report;
-            OnParametersSet();
-            StateHasChanged();
-            return Task.CompletedTask;
-        }
 
         public Task PrintAsync()
         {
@@ -133,13 +125,14 @@ namespace DevExpress.Blazor.Reporting
             return Task.CompletedTask;
         }
 
+        /// <summary>Makes the PDF of the document, offered as a download link beside the toolbar.</summary>
         private async Task ExportPdfAsync()
         {
             if (_shown == null || !ExportModel.AvailableFormats.Any(f => f.Name == "Pdf"))
                 return;
             using var ms = new MemoryStream();
             await _shown.ExportToPdfAsync(ms);
-            await JS.InvokeVoidAsync("open", "data:application/pdf;base64," + Convert.ToBase64String(ms.ToArray()), "_blank");
+            _pdfHref = "data:application/pdf;base64," + Convert.ToBase64String(ms.ToArray());
         }
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
@@ -155,8 +148,7 @@ namespace DevExpress.Blazor.Reporting
                 builder.SetKey(item);
                 builder.AddAttribute(6, "type", "button");
                 builder.AddAttribute(7, "class", "btn btn-sm btn-outline-secondary me-1");
-                builder.AddAttribute(8, "title", item.Tooltip ?? item.Text);
-                builder.AddAttribute(9, "disabled", item.Disabled);
+                builder.AddAttribute(8, "title", item.Text);
                 builder.AddAttribute(10, "onclick", EventCallback.Factory.Create(this, () => item.Click?.Invoke(new ToolbarItemClickEventArgs(null, null)) ?? Task.CompletedTask));
                 builder.OpenElement(11, "span");
                 builder.AddAttribute(12, "class", item.IconCssClass + " me-1");
@@ -164,12 +156,21 @@ namespace DevExpress.Blazor.Reporting
                 builder.AddContent(13, item.Text);
                 builder.CloseElement();
             }
+            if (_pdfHref != null)
+            {
+                builder.OpenElement(19, "a");
+                builder.AddAttribute(20, "class", "btn btn-sm btn-link");
+                builder.AddAttribute(21, "href", _pdfHref);
+                builder.AddAttribute(22, "download", (_shown?.Name ?? "report") + ".pdf");
+                builder.AddContent(23, "Scarica PDF");
+                builder.CloseElement();
+            }
             builder.CloseElement();
             if (LoadingPanelVisible)
                 builder.AddMarkupContent(14, "<div class=\"dxbrv-loading\">...</div>");
             builder.OpenElement(15, "iframe");
             builder.AddAttribute(16, "class", "dxbrv-document");
-            builder.AddAttribute(17, "style", $"width:{Width};height:{Height};border:1px solid #ccc;background:#eee");
+            builder.AddAttribute(17, "style", "width:100%;height:800px;border:1px solid #ccc;background:#eee");
             builder.AddAttribute(18, "srcdoc", _shown?.PrintingSystem.Document.Html ?? "");
             builder.CloseElement();
             builder.CloseElement();

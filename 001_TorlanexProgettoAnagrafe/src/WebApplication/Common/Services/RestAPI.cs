@@ -1,5 +1,4 @@
 using BlazorBootstrap;
-using DevExpress.Data.NetCompatibility.Extensions;
 using Torlanex.Blazor.Components.Services.Auth;
 using Torlanex.Core.Models;
 using Torlanex.ProgettoAnagrafe.Common.Models;

@@ -5,7 +5,6 @@ using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.Cittadini;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Procedimenti.ProcedimentoDettaglio.TableView;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Procedimenti;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Riferimenti;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services.TabGenerator;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
@@ -153,7 +152,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Procediment
             "Documenti Allegati" => new Dictionary<string, object?>
             {
                 { nameof(TabellaAllegatiBase.ID), IDIstruttoria },
-                { nameof(TabellaAllegatiBase.TipoRif), TipoRiferimento.ISTRUTTORIA },
+                { nameof(TabellaAllegatiBase.TipoRif), TipoRiferimento.Istruttoria },
                 { nameof(TabellaAllegatiBase.OnAdd), EventCallback.Factory.Create<int>(this, args => OnAddAllegato(args)) },
                 { nameof(TabellaAllegatiBase.IdTemporanei), IDAllegatiTemporanei.ToArray() }
             },
@@ -164,7 +163,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Procediment
             },
             _ => new Dictionary<string, object?> {
                 { nameof(TabellaAllegatiBase.ID), IDIstruttoria },
-                { nameof(TabellaAllegatiBase.TipoRif), TipoRiferimento.ISTRUTTORIA },
+                { nameof(TabellaAllegatiBase.TipoRif), TipoRiferimento.Istruttoria },
                 { nameof(TabellaAllegatiBase.OnAdd), EventCallback.Factory.Create<int>(this, args => OnAddAllegato(args)) }
             }
         };

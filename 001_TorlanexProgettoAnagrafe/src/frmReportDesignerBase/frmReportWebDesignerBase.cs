@@ -1,5 +1,3 @@
-using DevExpress.Printing;
-using DevExpress.XtraPrinting.HtmlExport.Native;
 using DevExpress.XtraReports.UI;
 using Torlanex.ProgettoAnagrafe.SOAPServices.Mapper;
 using Microsoft.AspNetCore.Components;

@@ -1,14 +1,10 @@
 using DevExpress.Blazor;
-using DevExpress.Pdf;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
-using Torlanex.ProgettoAnagrafe.Sessione.Models;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums.Stampe;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.StatoCivile;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.ViewModel;
 using Torlanex.ProgettoAnagrafe.WizardCore.Models;
 using Torlanex.ProgettoAnagrafe.WizardCore.Stampe;
 using Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine;
@@ -21,7 +17,6 @@ using System.Data;
 using DevExpress.Blazor.RichEdit;
 using DevExpress.Blazor.Office;
 using DevExpress.Blazor.Reporting;
-using Torlanex.ProgettoAnagrafe.Common.Chiamate;
 using System.Text.RegularExpressions;
 using Font = System.Drawing.Font;
 

@@ -7,10 +7,10 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.Cittadini;
-using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.Procedimenti;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.Tabelle;
-using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.Tabelle.Generazione;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.Tabelle.StatoCivileProcedimenti;
+using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.StatoCivileProcedimenti;
+using ProgettoAnagrafeOGS.DataContracts;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Consolati;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.NumeratoriProcedimenti;
@@ -30,7 +30,6 @@ using Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls;
 using System.Text.Json.Serialization;
 using System.Text.RegularExpressions;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums.StatoCivile.Archivio;
 
 
 namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine

@@ -3,8 +3,6 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using System;
 using DevExpress.Drawing;
-using DevExpress.Office.Utils;
-using DevExpress.Pdf.Native;
 using DevExpress.XtraRichEdit;
 using Microsoft.AspNetCore.Components;
 

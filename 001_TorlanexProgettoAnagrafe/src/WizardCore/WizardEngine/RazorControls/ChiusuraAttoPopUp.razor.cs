@@ -1,7 +1,5 @@
 using DevExpress.Blazor;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraRichEdit.Commands;
-using DevExpress.XtraRichEdit.Model;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;
@@ -15,6 +13,7 @@ using Microsoft.AspNetCore.Components.Web;
 using System.Data;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 
+using PredisposizioneStampaForm = Torlanex.ProgettoAnagrafe.WizardCore.Models.PredisposizioneStampaForm;
 namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
 {
     public partial class ChiusuraAttoPopUp
@@ -143,7 +142,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
         /// <param name="ForzaGiaSTampatoDefinitivo">Considera l'atto già stampato in definitivo</param>
         /// <returns></returns>
         public Task<StampaChiudiAttoReturnModel> Show(TipoFunzioni Funzione, bool AccettaConclusioneAtto, XtraReport? Report, string TextForm, DateTime DataRedazione, int Nr, string IDRegistro, int IDUfficio,
-                                                TipoFoglio ForzaFoglioSenzaRegistro = TipoFoglio.A, TipoPosizione ForzaPosizioneSenzaRegistro = TipoPosizione.Undefined, TipoOcchiello ForzaOcchielloSenzaRegistro = TipoOcchiello.Undefined,
+                                                TipoFoglio ForzaFoglioSenzaRegistro = TipoFoglio.AttoDimensionePiena, TipoPosizione ForzaPosizioneSenzaRegistro = TipoPosizione.NonDisponibile, TipoOcchiello ForzaOcchielloSenzaRegistro = TipoOcchiello.NonDispnibile,
                                                 bool ForzaGiaSTampatoDefinitivo = false,
                                                 TipoStampa TipoStampa = TipoStampa.ATTO,
                                                 bool A4 = false, InfoDocumentoA4? Documento = null,
@@ -268,11 +267,11 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                         {
                             // The last position only matters on sheet B; sheets A and B both take
                             // the last occhiello from the numerator.
-                            if (objReg.Foglio == TipoFoglio.B)
+                            if (objReg.Foglio == TipoFoglio.AttoMezzoFoglio)
                             {
                                 ForzaPosizioneSenzaRegistro = objNumReg.UltimaPosizione;
                             }
-                            if (objReg.Foglio == TipoFoglio.A || objReg.Foglio == TipoFoglio.B)
+                            if (objReg.Foglio == TipoFoglio.AttoDimensionePiena || objReg.Foglio == TipoFoglio.AttoMezzoFoglio)
                             {
                                 ForzaOcchielloSenzaRegistro = objNumReg.UltimoOcchiello;
                             }
@@ -287,9 +286,9 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                     // Basso position stays Basso.
                     _OcchielloOriginale = ForzaOcchielloSenzaRegistro;
                     _PosizioneOriginale = ForzaPosizioneSenzaRegistro;
-                    if (ForzaPosizioneSenzaRegistro == TipoPosizione.Alto)
+                    if (ForzaPosizioneSenzaRegistro == TipoPosizione.Superiore)
                     {
-                        ForzaPosizioneSenzaRegistro = TipoPosizione.Basso;
+                        ForzaPosizioneSenzaRegistro = TipoPosizione.Inferiore;
                     }
                     if (ForzaOcchielloSenzaRegistro == TipoOcchiello.Destro)
                     {
@@ -302,11 +301,11 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                 }
 
                 /// La posizione Alto adesso sarà sempre impostata da Default
-                Model.Posizione = TipoPosizione.Alto;
+                Model.Posizione = TipoPosizione.Superiore;
                 // On sheet A, or in A4 mode, the chosen occhiello is the opposite of the forced
                 // one, and the same value also becomes the base for A4 page alternation. Undefined
                 // and Destro both lead to Sinistro.
-                if (ForzaFoglioSenzaRegistro == TipoFoglio.A || _A4 == true)
+                if (ForzaFoglioSenzaRegistro == TipoFoglio.AttoDimensionePiena || _A4 == true)
                 {
                     OcchielloDxEnabled = true;
                     OcchielloSxEnabled = true;
@@ -323,7 +322,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                         Model.OcchielloA4 = TipoOcchiello.Sinistro;
                     }
                 }
-                else if (ForzaFoglioSenzaRegistro == TipoFoglio.B)
+                else if (ForzaFoglioSenzaRegistro == TipoFoglio.AttoMezzoFoglio)
                 {
                     OcchielloDxEnabled = true;
                     OcchielloSxEnabled = true;
@@ -331,9 +330,9 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                     PosizioneBassoEnabled = true;
                     // Sheet B: after an Alto act the next one goes Basso on the same side; after
                     // Basso or Undefined it goes Alto and the side is swapped.
-                    if (ForzaPosizioneSenzaRegistro == TipoPosizione.Alto)
+                    if (ForzaPosizioneSenzaRegistro == TipoPosizione.Superiore)
                     {
-                        Model.Posizione = TipoPosizione.Basso;
+                        Model.Posizione = TipoPosizione.Inferiore;
                         if (ForzaOcchielloSenzaRegistro == TipoOcchiello.Sinistro)
                         {
                             Model.Occhiello = TipoOcchiello.Sinistro;
@@ -345,7 +344,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                     }
                     else
                     {
-                        Model.Posizione = TipoPosizione.Alto;
+                        Model.Posizione = TipoPosizione.Superiore;
                         if (ForzaOcchielloSenzaRegistro == TipoOcchiello.Sinistro)
                         {
                             Model.Occhiello = TipoOcchiello.Destro;
@@ -604,7 +603,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                 }
             }
 
-            if (Model.Posizione == TipoPosizione.Alto)
+            if (Model.Posizione == TipoPosizione.Superiore)
             {
                 //Setta il Bordo Superiore
                 bndMargine.HeightF = (float)(_ObjParametri.MargineSuperioreStandard * 10);
@@ -700,7 +699,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                 //Visualizzazione per le stampe di prova
                 if (Model.Impostazioni == ImpostazioniStampa.A4)
                 {
-                    if (Model.Posizione == TipoPosizione.Alto)
+                    if (Model.Posizione == TipoPosizione.Superiore)
                     {
                         //Setta il Bordo Superiore se è standard o stamapa inferiore
                         bndMargine.HeightF = 100;
@@ -797,8 +796,8 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                 {
                     // Only Alto or Basso and Destro or Sinistro are passed on; any other value is
                     // sent as Undefined.
-                    TipoPosizione tipo = Model.Posizione == TipoPosizione.Alto || Model.Posizione == TipoPosizione.Basso ? Model.Posizione : TipoPosizione.Undefined;
-                    TipoOcchiello occhiello = Model.Occhiello == TipoOcchiello.Destro || Model.Occhiello == TipoOcchiello.Sinistro ? Model.Occhiello : TipoOcchiello.Undefined;
+                    TipoPosizione tipo = Model.Posizione == TipoPosizione.Superiore || Model.Posizione == TipoPosizione.Inferiore ? Model.Posizione : TipoPosizione.NonDisponibile;
+                    TipoOcchiello occhiello = Model.Occhiello == TipoOcchiello.Destro || Model.Occhiello == TipoOcchiello.Sinistro ? Model.Occhiello : TipoOcchiello.NonDispnibile;
                     await OnClick(new StampaChiudiAttoReturnModel() { TipoPredisposizioneChiusura = PredisposizioneChiusura.Stampa, Posizione = tipo, Occhiello = occhiello, Model = Model }, _objReport);
                 }
 

@@ -1,7 +1,6 @@
 using DevExpress.Blazor;
 using DevExpress.Blazor.Reporting;
 using DevExpress.Blazor.RichEdit;
-using DevExpress.CodeParser;
 using DevExpress.Export;
 using DevExpress.Utils;
 using DevExpress.XtraReports.UI;
@@ -26,6 +25,8 @@ using Newtonsoft.Json;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe;
 using Torlanex.Blazor.Components;
 using System.Data;
+using System.Drawing.Printing;
+using PredisposizioneStampaForm = Torlanex.ProgettoAnagrafe.WizardCore.Models.PredisposizioneStampaForm;
 namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
 {
     public class ChiusuraAttoPopUpAnnotazioni : ComponentBase

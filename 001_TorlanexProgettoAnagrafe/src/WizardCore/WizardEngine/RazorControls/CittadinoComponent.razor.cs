@@ -1,5 +1,3 @@
-using DevExpress.XtraPrinting.Native;
-using DevExpress.XtraRichEdit.Model;
 using Torlanex.ProgettoAnagrafe.Common.Models;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;

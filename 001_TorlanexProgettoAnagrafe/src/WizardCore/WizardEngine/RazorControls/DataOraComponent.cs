@@ -4,7 +4,6 @@ using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using Microsoft.VisualBasic;
-using static Torlanex.ProgettoAnagrafe.Common.StringExtensions;
 
 namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
 {

@@ -1,6 +1,5 @@
 using BlazorBootstrap;
 using DevExpress.Blazor;
-using DevExpress.CodeParser;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Loader;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SmallModals;

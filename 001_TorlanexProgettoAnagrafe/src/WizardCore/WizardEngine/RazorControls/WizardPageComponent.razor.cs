@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.VisualBasic;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common;
-using TipiControlli = Global.SharedLibrary.Wizard.TipiControlli;
 using Torlanex.ProgettoAnagrafe.Common;
 
 namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls

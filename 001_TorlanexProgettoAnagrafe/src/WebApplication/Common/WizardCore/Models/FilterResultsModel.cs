@@ -1,5 +1,6 @@
 using Torlanex.ProgettoAnagrafe.Common.Models.Report.Esportazioni;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Models;
+using Torlanex.ProgettoAnagrafe.Common.Models.Base.ServiceDTO;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Models
 {

@@ -3,7 +3,6 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Toast;
 using Torlanex.ProgettoAnagrafe.Common.Models.Report;
 using Torlanex.ProgettoAnagrafe.WizardCore.Models;
 using System.IO;
@@ -28,7 +27,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe
         private DataTable? dtEnteUtilizzatore;
 
         [Inject]
-        public Services.RestAPI? Apis { get; set; }
+        public Common.Services.RestAPI? Apis { get; set; }
 
         [Inject]
         Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.Funzione? Funzione { get; set; }

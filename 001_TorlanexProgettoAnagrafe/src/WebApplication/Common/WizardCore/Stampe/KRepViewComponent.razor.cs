@@ -17,6 +17,7 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Firme;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Models;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Interfaces;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
+using Torlanex.ProgettoAnagrafe.Common.Models.Base.ServiceDTO;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe
 {

@@ -1,5 +1,4 @@
 using DevExpress.Blazor;
-using DevExpress.XtraReports.Expressions;
 using DevExpress.XtraReports.UI;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Firme;

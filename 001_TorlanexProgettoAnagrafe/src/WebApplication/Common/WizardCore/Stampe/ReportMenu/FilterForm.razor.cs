@@ -12,6 +12,7 @@ using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Threading.Tasks;
+using Torlanex.ProgettoAnagrafe.Common.Models.Base.ServiceDTO;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe.ReportMenu
 {

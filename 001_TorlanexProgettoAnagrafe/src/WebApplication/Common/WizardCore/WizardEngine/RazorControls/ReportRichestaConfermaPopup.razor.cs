@@ -1,6 +1,5 @@
 using System.Linq.Expressions;
 using DevExpress.Blazor;
-using DevExpress.DataProcessing.InMemoryDataProcessor;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Popups;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;

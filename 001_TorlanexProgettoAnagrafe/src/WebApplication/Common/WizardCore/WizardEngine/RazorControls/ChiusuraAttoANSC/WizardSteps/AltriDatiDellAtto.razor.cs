@@ -1,5 +1,4 @@
 using Microsoft.AspNetCore.Components;
-using DevExpress.Blazor.Popup;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngine.RazorControls.ChiusuraAttoANSC.Models;
 using DevExpress.Blazor;

@@ -69,7 +69,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
             var body = new CittadinoAnagrafeFiltroSimpleDTO
             {
                 Sesso = FiltroSesso.NonDefinito,
-                Residenza = HasFiltroResidenza ? FiltroResidenza : FiltroResidenza.TUTTI,
+                Residenza = HasFiltroResidenza ? FiltroResidenza : FiltroResidenza.NonDefinito,
                 DatiConosciuti = filter,
                 FiltroStatoCivile = FiltroStatoCivile.NonDefinito,
                 InVita = FiltroInVita.NonDefinito

@@ -142,7 +142,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
             var request = new CittadinoAnagrafeFiltroSimpleDTO
             {
                 Sesso = FiltroSesso.NonDefinito,
-                Residenza = HasFiltroResidenza ? FiltroResidenza : FiltroResidenza.ITALIA,
+                Residenza = HasFiltroResidenza ? FiltroResidenza : FiltroResidenza.Residente,
                 DatiConosciuti = filter,
                 FiltroStatoCivile = FiltroStatoCivile.NonDefinito,
                 InVita = FiltroInVita.NonDefinito

@@ -646,7 +646,7 @@ public class GenericSearchListModal<T> : ComponentBase, IDisposable where T : cl
                 DynamicList = stati ?? new List<T>();
                 break;
             case ListType.STATUS_TESSERE_ELETTORALI:
-                var statusTessere = await Apis.Get<List<T>>($"{"api/StatusTessere"}?Tipologia={TipoStatusTessera.Ordinaria}");
+                var statusTessere = await Apis.Get<List<T>>($"{"api/StatusTessere"}?Tipologia={TipoStatusTessera.Valida}");
                 DynamicList = statusTessere ?? new List<T>();
                 break;
             case ListType.LOTTI_TESSERE_ELETTORALI:

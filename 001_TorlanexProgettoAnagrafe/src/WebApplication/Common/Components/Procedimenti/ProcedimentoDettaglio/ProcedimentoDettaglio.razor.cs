@@ -151,10 +151,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Procediment
         {
             "Documenti Allegati" => new Dictionary<string, object?>
             {
-                { nameof(TabellaAllegatiBase.ID), IDIstruttoria },
-                { nameof(TabellaAllegatiBase.TipoRif), TipoRiferimento.Istruttoria },
-                { nameof(TabellaAllegatiBase.OnAdd), EventCallback.Factory.Create<int>(this, args => OnAddAllegato(args)) },
-                { nameof(TabellaAllegatiBase.IdTemporanei), IDAllegatiTemporanei.ToArray() }
+                { nameof(DocumentiAllegatiProcedimento.ID), IDIstruttoria },
+                { nameof(DocumentiAllegatiProcedimento.TipoRif), TipoRiferimento.Istruttoria },
+                { nameof(DocumentiAllegatiProcedimento.OnAdd), EventCallback.Factory.Create<int>(this, args => OnAddAllegato(args)) },
+                { nameof(DocumentiAllegatiProcedimento.IdTemporanei), IDAllegatiTemporanei.ToArray() }
             },
             "Archivio Documentale" => new Dictionary<string, object?>
             {
@@ -162,9 +162,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Procediment
                 { nameof(ArchivioDocumentaleProcedimento.Modulo), Modulo }
             },
             _ => new Dictionary<string, object?> {
-                { nameof(TabellaAllegatiBase.ID), IDIstruttoria },
-                { nameof(TabellaAllegatiBase.TipoRif), TipoRiferimento.Istruttoria },
-                { nameof(TabellaAllegatiBase.OnAdd), EventCallback.Factory.Create<int>(this, args => OnAddAllegato(args)) }
+                { nameof(DocumentiAllegatiProcedimento.ID), IDIstruttoria },
+                { nameof(DocumentiAllegatiProcedimento.TipoRif), TipoRiferimento.Istruttoria },
+                { nameof(DocumentiAllegatiProcedimento.OnAdd), EventCallback.Factory.Create<int>(this, args => OnAddAllegato(args)) }
             }
         };
         protected async Task HandleClose()

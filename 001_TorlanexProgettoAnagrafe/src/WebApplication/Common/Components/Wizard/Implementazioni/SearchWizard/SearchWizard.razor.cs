@@ -191,20 +191,20 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.Impl
             var response = await Apis.Post<CercaSchedaDTO, RicercaSchedaIndividualeDTO>("/api/CittadiniAnagrafe/RicercaScheda", dto);
             switch (response.Risultato)
             {
-                case TipoRisultato.TROVATO:
+                case TipoRisultato.Puntuale:
                     // A found result with IdCittadino zero is ignored and shows no message.
                     if (response.IdCittadino != 0)
                     {
                         await GetCittadino(response.IdCittadino);
                     }
                     break;
-                case TipoRisultato.NON_TROVATO_ANPR:
+                case TipoRisultato.ConErrore:
                     OpenPopUp("Risultati ANPR: " + response.Messaggio);
                     break;
-                case TipoRisultato.NON_TROVATO:
+                case TipoRisultato.Nessuno:
                     OpenPopUp("Nessun cittadino trovato");
                     break;
-                case TipoRisultato.TROVATO_ANPR:
+                case TipoRisultato.Multiplo:
                     CittadiniList = response.CittadiniTrovati;
                     WizardModel.GoToStep(2);
                     break;

@@ -12,7 +12,6 @@ namespace DevExpress.Blazor
         [Parameter] public string IconCssClass { get; set; }
         [Parameter] public ButtonIconPosition IconPosition { get; set; }
         [Parameter] public string Tooltip { get; set; }
-        [Parameter] public string NavigateUrl { get; set; }
         [Parameter] public ButtonRenderStyle RenderStyle { get; set; } = ButtonRenderStyle.Primary;
         [Parameter] public ButtonRenderStyleMode RenderStyleMode { get; set; }
         [Parameter] public bool Enabled { get; set; } = true;
@@ -20,8 +19,6 @@ namespace DevExpress.Blazor
         [Parameter] public bool SubmitFormOnClick { get; set; }
         [Parameter] public EventCallback<MouseEventArgs> Click { get; set; }
         [Parameter] public RenderFragment<RenderFragment> ChildContent { get; set; }
-
-        [Inject] private NavigationManager Navigation { get; set; }
 
         internal static string StyleClass(ButtonRenderStyle style, ButtonRenderStyleMode mode)
         {
@@ -46,36 +43,22 @@ namespace DevExpress.Blazor
             b.AddMultipleAttributes(3, HtmlAttributes);
             b.AddAttribute(4, "class", Css(StyleClass(RenderStyle, RenderStyleMode), SizeMode == Blazor.SizeMode.Small ? "btn-sm" : SizeMode == Blazor.SizeMode.Large ? "btn-lg" : null, CssClass));
             b.AddAttribute(5, "disabled", !Enabled);
-            b.AddAttribute(6, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, OnClick));
+            b.AddAttribute(6, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, e => Click.InvokeAsync(e)));
             b.AddContent(7, ChildContent != null ? ChildContent(inner) : inner);
             b.CloseElement();
         }
 
-        private async Task OnClick(MouseEventArgs e)
-        {
-            await Click.InvokeAsync(e);
-            if (!string.IsNullOrEmpty(NavigateUrl)) Navigation.NavigateTo(NavigateUrl);
-        }
-    }
-
-    public interface IToolbarItemInfo
-    {
-        string Name { get; }
-        string Text { get; }
-        bool Enabled { get; }
     }
 
     public class ToolbarItemClickEventArgs : EventArgs
     {
-        public ToolbarItemClickEventArgs(IToolbarItemInfo info, MouseEventArgs mouse) { Info = info; MouseEventArgs = mouse; }
-        public IToolbarItemInfo Info { get; }
-        public string ItemName => Info?.Name;
+        public ToolbarItemClickEventArgs(string itemName, MouseEventArgs mouseEventArgs) { ItemName = itemName; MouseEventArgs = mouseEventArgs; }
+        public string ItemName { get; }
         public MouseEventArgs MouseEventArgs { get; }
     }
 
     public class DxToolbar : DxComponentBase
     {
-        [Parameter] public string Title { get; set; }
         [Parameter] public ToolbarRenderStyleMode ItemRenderStyleMode { get; set; }
         [Parameter] public EventCallback<ToolbarItemClickEventArgs> ItemClick { get; set; }
         [Parameter] public RenderFragment Items { get; set; }
@@ -88,7 +71,6 @@ namespace DevExpress.Blazor
             b.AddMultipleAttributes(2, HtmlAttributes);
             b.AddAttribute(3, "class", Css("dx-toolbar", CssClass));
             b.AddAttribute(4, "style", Css("display:flex;flex-wrap:wrap;align-items:center;gap:.25rem;", HtmlAttribute("style") as string));
-            if (!string.IsNullOrEmpty(Title)) { b.OpenElement(5, "span"); b.AddAttribute(6, "class", "dx-toolbar-title"); b.AddContent(7, Title); b.CloseElement(); }
             b.OpenComponent<CascadingValue<DxToolbar>>(8);
             b.AddComponentParameter(9, "Value", this);
             b.AddComponentParameter(10, "IsFixed", true);
@@ -98,7 +80,7 @@ namespace DevExpress.Blazor
         }
     }
 
-    public class DxToolbarItem : DxComponentBase, IToolbarItemInfo
+    public class DxToolbarItem : DxComponentBase
     {
         [CascadingParameter] public DxToolbar Toolbar { get; set; }
         [CascadingParameter] public DxToolbarItem ParentItem { get; set; }
@@ -106,7 +88,6 @@ namespace DevExpress.Blazor
         [Parameter] public string Text { get; set; }
         [Parameter] public string IconCssClass { get; set; }
         [Parameter] public string Tooltip { get; set; }
-        [Parameter] public string NavigateUrl { get; set; }
         [Parameter] public ToolbarItemAlignment Alignment { get; set; }
         [Parameter] public ButtonRenderStyle RenderStyle { get; set; } = ButtonRenderStyle.Secondary;
         [Parameter] public ToolbarItemRenderStyleMode? RenderStyleMode { get; set; }
@@ -116,9 +97,7 @@ namespace DevExpress.Blazor
         [Parameter] public bool BeginGroup { get; set; }
         [Parameter] public EventCallback<ToolbarItemClickEventArgs> Click { get; set; }
         [Parameter] public RenderFragment Items { get; set; }
-        [Parameter] public RenderFragment Template { get; set; }
 
-        [Inject] private NavigationManager Navigation { get; set; }
 
         private bool _expanded;
 
@@ -132,25 +111,21 @@ namespace DevExpress.Blazor
             b.OpenElement(0, "div");
             b.AddAttribute(1, "class", Css("dx-toolbar-item", BeginGroup && !nested ? "ms-2" : null, Alignment == ToolbarItemAlignment.Right && !nested ? "ms-auto" : null));
             b.AddAttribute(2, "style", "position:relative");
-            if (Template != null) b.AddContent(3, Template);
-            else
+            b.OpenElement(4, "button");
+            b.AddAttribute(5, "type", "button");
+            b.AddAttribute(6, "title", Tooltip);
+            b.AddMultipleAttributes(7, HtmlAttributes);
+            b.AddAttribute(8, "class", Css(nested ? "dropdown-item" : mode switch
             {
-                b.OpenElement(4, "button");
-                b.AddAttribute(5, "type", "button");
-                b.AddAttribute(6, "title", Tooltip);
-                b.AddMultipleAttributes(7, HtmlAttributes);
-                b.AddAttribute(8, "class", Css(nested ? "dropdown-item" : mode switch
-                {
-                    ToolbarItemRenderStyleMode.Plain or ToolbarItemRenderStyleMode.Text => "btn btn-light",
-                    ToolbarItemRenderStyleMode.Outline => DxButton.StyleClass(RenderStyle, ButtonRenderStyleMode.Outline),
-                    _ => DxButton.StyleClass(RenderStyle, ButtonRenderStyleMode.Contained)
-                }, Items != null && !nested ? "dropdown-toggle" : null, CssClass));
-                b.AddAttribute(9, "disabled", !Enabled);
-                b.AddAttribute(10, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, OnClick));
-                if (!string.IsNullOrEmpty(IconCssClass)) { b.OpenElement(11, "span"); b.AddAttribute(12, "class", IconCssClass); b.CloseElement(); }
-                if (!string.IsNullOrEmpty(Text)) { b.OpenElement(13, "span"); b.AddAttribute(14, "class", "dx-toolbar-item-text ms-1"); b.AddContent(15, Text); b.CloseElement(); }
-                b.CloseElement();
-            }
+                ToolbarItemRenderStyleMode.Plain or ToolbarItemRenderStyleMode.Text => "btn btn-light",
+                ToolbarItemRenderStyleMode.Outline => DxButton.StyleClass(RenderStyle, ButtonRenderStyleMode.Outline),
+                _ => DxButton.StyleClass(RenderStyle, ButtonRenderStyleMode.Contained)
+            }, Items != null && !nested ? "dropdown-toggle" : null, CssClass));
+            b.AddAttribute(9, "disabled", !Enabled);
+            b.AddAttribute(10, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, OnClick));
+            if (!string.IsNullOrEmpty(IconCssClass)) { b.OpenElement(11, "span"); b.AddAttribute(12, "class", IconCssClass); b.CloseElement(); }
+            if (!string.IsNullOrEmpty(Text)) { b.OpenElement(13, "span"); b.AddAttribute(14, "class", "dx-toolbar-item-text ms-1"); b.AddContent(15, Text); b.CloseElement(); }
+            b.CloseElement();
             if (Items != null && _expanded)
             {
                 b.OpenElement(16, "div");
@@ -169,11 +144,10 @@ namespace DevExpress.Blazor
         private async Task OnClick(MouseEventArgs e)
         {
             if (Items != null) { _expanded = !_expanded; return; }
-            var args = new ToolbarItemClickEventArgs(this, e);
+            var args = new ToolbarItemClickEventArgs(Name, e);
             ParentItem?.Collapse();
             await Click.InvokeAsync(args);
             if (Toolbar != null) await Toolbar.ItemClick.InvokeAsync(args);
-            if (!string.IsNullOrEmpty(NavigateUrl)) Navigation.NavigateTo(NavigateUrl);
         }
     }
 }

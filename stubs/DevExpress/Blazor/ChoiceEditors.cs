@@ -15,7 +15,6 @@ namespace DevExpress.Blazor
         [Parameter] public LabelPosition LabelPosition { get; set; } = LabelPosition.Right;
         [Parameter] public LabelWrapMode LabelWrapMode { get; set; }
         [Parameter] public CheckType CheckType { get; set; }
-        [Parameter] public CheckBoxContentAlignment Alignment { get; set; }
         [Parameter] public bool AllowIndeterminateState { get; set; }
         [Parameter] public RenderFragment ChildContent { get; set; }
 
@@ -109,7 +108,6 @@ namespace DevExpress.Blazor
         [Parameter] public LabelPosition LabelPosition { get; set; } = LabelPosition.Right;
         [Parameter] public LabelWrapMode LabelWrapMode { get; set; }
         [Parameter] public CheckBoxContentAlignment Alignment { get; set; }
-        [Parameter] public Orientation Layout { get; set; } = Orientation.Vertical;
 
         private readonly string _name = "dxradiogroup" + Guid.NewGuid().ToString("N");
 
@@ -125,7 +123,7 @@ namespace DevExpress.Blazor
                 bool itemEnabled = string.IsNullOrEmpty(EnabledFieldName) || DxValues.As<bool?>(DxValues.Field(item, EnabledFieldName)) != false;
                 b.OpenElement(4, "label");
                 b.SetKey(item);
-                b.AddAttribute(5, "style", Layout == Orientation.Vertical ? "display:flex;gap:.4em" : "display:inline-flex;gap:.4em;margin-right:1em");
+                b.AddAttribute(5, "style", "display:flex;gap:.4em");
                 b.OpenElement(6, "input");
                 b.AddAttribute(7, "type", "radio");
                 b.AddAttribute(8, "class", "form-check-input");

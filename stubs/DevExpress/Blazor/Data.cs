@@ -5,8 +5,8 @@ namespace DevExpress.Data.Filtering
     public class CriteriaOperator
     {
         private readonly string _text;
-        public CriteriaOperator(string text) { _text = text; }
+        private CriteriaOperator(string text) { _text = text; }
         public override string ToString() => _text;
-        public static CriteriaOperator Parse(string text) => string.IsNullOrWhiteSpace(text) ? null : new CriteriaOperator(text);
+        internal static CriteriaOperator Parse(string text) => string.IsNullOrWhiteSpace(text) ? null : new CriteriaOperator(text);
     }
 }

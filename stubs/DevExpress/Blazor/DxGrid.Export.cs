@@ -17,7 +17,7 @@ namespace DevExpress.Blazor
         private List<List<string>> ExportCells(GridExportOptions options)
         {
             var columns = ShownColumns.OfType<DxGridDataColumn>().Where(c => c.ExportEnabled).ToList();
-            var rows = options?.ExportSelectedRowsOnly == true ? BuildRows().Where(IsSelected).ToList() : BuildRows();
+            var rows = BuildRows();
             var sheet = new List<List<string>> { columns.Select(c => c.HeaderText ?? "").ToList() };
             for (int r = 0; r < rows.Count; r++)
             {
@@ -28,7 +28,7 @@ namespace DevExpress.Blazor
                     if (options?.CustomizeCell != null)
                     {
                         var args = new GridExportCustomizeCellEventArgs
-                        { AreaType = DevExpress.Export.SheetAreaType.DataArea, ColumnFieldName = column.FieldName, DataItem = rows[r], RowIndex = r, Value = value };
+                        { AreaType = DevExpress.Export.SheetAreaType.DataArea, ColumnFieldName = column.FieldName, Value = value };
                         options.CustomizeCell(args);
                         value = args.Value;
                     }
@@ -41,7 +41,7 @@ namespace DevExpress.Blazor
 
         public Task ExportToCsvAsync(string fileName, GridCsvExportOptions options = null)
         {
-            var separator = options?.Separator ?? ";";
+            const string separator = ";";
             string Quote(string s) => s.IndexOfAny(new[] { '"', '\n', '\r', separator[0] }) >= 0 ? "\"" + s.Replace("\"", "\"\"") + "\"" : s;
             var csv = string.Join("\r\n", ExportCells(options).Select(line => string.Join(separator, line.Select(Quote))));
             var bytes = Encoding.UTF8.GetPreamble().Concat(Encoding.UTF8.GetBytes(csv)).ToArray();
@@ -67,7 +67,7 @@ namespace DevExpress.Blazor
                 sheet.Append("</row>");
             }
             sheet.Append("</sheetData></worksheet>");
-            var sheetName = SecurityElement.Escape(options?.SheetName ?? "Foglio1");
+            const string sheetName = "Foglio1";
             var parts = new Dictionary<string, string>
             {
                 ["[Content_Types].xml"] = "<?xml version=\"1.0\" encoding=\"UTF-8\"?><Types xmlns=\"http://schemas.openxmlformats.org/package/2006/content-types\">"

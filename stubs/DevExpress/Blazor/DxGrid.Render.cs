@@ -9,12 +9,6 @@ namespace DevExpress.Blazor
     public partial class DxGrid
     {
         private string _search;
-        private string _lastSearchParam;
-
-        protected override void OnParametersSet()
-        {
-            if (SearchText != _lastSearchParam) { _lastSearchParam = SearchText; _search = SearchText; }
-        }
 
         private static string Size(string value) => string.IsNullOrEmpty(value) ? null : value.All(char.IsDigit) ? value + "px" : value;
 
@@ -26,9 +20,9 @@ namespace DevExpress.Blazor
             _ => ""
         };
 
-        private GridCustomizeElementEventArgs Customize(GridElementType type, int visibleIndex, IGridColumn column = null)
+        private GridCustomizeElementEventArgs Customize(GridElementType type, int visibleIndex)
         {
-            var args = new GridCustomizeElementEventArgs { Grid = this, ElementType = type, VisibleIndex = visibleIndex, Column = column };
+            var args = new GridCustomizeElementEventArgs { Grid = this, ElementType = type, VisibleIndex = visibleIndex };
             CustomizeElement?.Invoke(args);
             return args;
         }
@@ -71,7 +65,7 @@ namespace DevExpress.Blazor
                 b.AddAttribute(2, "class", "form-control form-control-sm dx-grid-search mb-1");
                 b.AddAttribute(3, "placeholder", L("Grid_SearchBoxNullText", "Cerca..."));
                 b.AddAttribute(4, "value", _search);
-                b.AddAttribute(5, "oninput", EventCallback.Factory.Create<ChangeEventArgs>(this, e => { _search = e.Value?.ToString(); SearchText = _search; _page = 0; }));
+                b.AddAttribute(5, "oninput", EventCallback.Factory.Create<ChangeEventArgs>(this, e => { _search = e.Value?.ToString(); _page = 0; }));
                 b.CloseElement();
             }
             if (_chooserVisible) RenderColumnChooser(b);
@@ -124,7 +118,7 @@ namespace DevExpress.Blazor
                 b.OpenElement(42, "td");
                 b.AddAttribute(43, "colspan", Math.Max(1, columns.Count));
                 b.AddAttribute(44, "class", "text-muted text-center dx-grid-empty");
-                if (EmptyDataAreaTemplate != null) b.AddContent(45, EmptyDataAreaTemplate); else b.AddContent(46, L("Grid_EmptyDataRow", "Nessun dato da visualizzare"));
+                b.AddContent(46, L("Grid_EmptyDataRow", "Nessun dato da visualizzare"));
                 b.CloseElement();
                 b.CloseElement();
             }
@@ -179,7 +173,7 @@ namespace DevExpress.Blazor
             b.AddAttribute(4, "style", $"padding-left:{0.5 + level * 1.25}rem");
             if (column.GroupRowTemplate != null)
                 b.AddContent(5, column.GroupRowTemplate(new GridDataColumnGroupRowTemplateContext
-                { Grid = this, DataColumn = column, GroupValue = value, GroupText = text, VisibleIndex = visibleIndex }));
+                { Grid = this, DataColumn = column, GroupValue = value }));
             else b.AddContent(6, $"{column.HeaderText}: {text}");
             b.CloseElement();
             b.CloseElement();
@@ -194,8 +188,7 @@ namespace DevExpress.Blazor
                     b.OpenElement(0, "span");
                     b.AddAttribute(1, "style", sortable ? "cursor:pointer;user-select:none" : null);
                     if (sortable) b.AddAttribute(2, "onclick", EventCallback.Factory.Create(this, () => OnHeaderClick(data)));
-                    if (data.HeaderCaptionTemplate != null) b.AddContent(3, data.HeaderCaptionTemplate(new GridColumnHeaderCaptionTemplateContext { Grid = this, Column = data }));
-                    else b.AddContent(4, data.HeaderText);
+                    b.AddContent(4, data.HeaderText);
                     if (data.CurrentSortOrder != GridColumnSortOrder.None)
                         b.AddContent(5, data.CurrentSortOrder == GridColumnSortOrder.Ascending ? " \u25B2" : " \u25BC");
                     b.CloseElement();
@@ -230,12 +223,11 @@ namespace DevExpress.Blazor
             b.SetKey(item ?? visibleIndex);
             b.AddAttribute(1, "class", Css(IsSelected(item) ? "table-active dx-grid-selected-row" : null, FocusedRowEnabled && Same(_focused, item) ? "dx-grid-focused-row" : null, row.CssClass));
             b.AddAttribute(2, "style", Css(FocusedRowEnabled && Same(_focused, item) ? "outline:2px solid #0d6efd;outline-offset:-2px;" : null, row.Style));
-            b.AddMultipleAttributes(3, row.Attributes);
             b.AddAttribute(4, "onclick", EventCallback.Factory.Create<MouseEventArgs>(this, e => OnRowClick(item, visibleIndex, e)));
             b.AddAttribute(5, "ondblclick", EventCallback.Factory.Create<MouseEventArgs>(this, e => OnRowDoubleClick(visibleIndex, e)));
             foreach (var column in columns)
             {
-                var cell = Customize(GridElementType.DataCell, visibleIndex, column);
+                var cell = Customize(GridElementType.DataCell, visibleIndex);
                 b.OpenElement(6, "td");
                 b.SetKey(column);
                 b.AddAttribute(7, "class", cell.CssClass);
@@ -247,7 +239,7 @@ namespace DevExpress.Blazor
                         var text = DisplayText(value, data.DisplayFormat);
                         if (data.CellDisplayTemplate != null)
                             b.AddContent(9, data.CellDisplayTemplate(new GridDataColumnCellDisplayTemplateContext
-                            { Grid = this, DataItem = item, VisibleIndex = visibleIndex, DataColumn = data, Value = value, DisplayText = text }));
+                            { Grid = this, DataItem = item, VisibleIndex = visibleIndex, DataColumn = data, Value = value }));
                         else if (value is bool flag)
                         {
                             b.OpenElement(10, "input");
@@ -264,8 +256,8 @@ namespace DevExpress.Blazor
                             b.AddContent(20, command.CellDisplayTemplate(new GridCommandColumnCellDisplayTemplateContext { Grid = this, DataItem = item, VisibleIndex = visibleIndex }));
                         else
                         {
-                            if (command.EditButtonVisible) LinkButton(b, 21, L("Grid_Editing_EditButton", "Modifica"), () => StartEditDataItemAsync(item));
-                            if (command.DeleteButtonVisible) LinkButton(b, 22, L("Grid_Editing_DeleteButton", "Elimina"), () => { ShowDataItemDeleteConfirmation(item); return Task.CompletedTask; });
+                            LinkButton(b, 21, L("Grid_Editing_EditButton", "Modifica"), () => StartEditDataItemAsync(item));
+                            LinkButton(b, 22, L("Grid_Editing_DeleteButton", "Elimina"), () => { ShowDataItemDeleteConfirmation(item); return Task.CompletedTask; });
                         }
                         break;
                     case DxGridSelectionColumn:

@@ -40,9 +40,7 @@ namespace DevExpress.Blazor
         [Parameter] public bool ShowGroupPanel { get; set; }
         [Parameter] public bool AutoExpandAllGroupRows { get; set; }
         [Parameter] public bool ShowSearchBox { get; set; }
-        [Parameter] public string SearchText { get; set; }
         [Parameter] public GridSearchTextParseMode SearchTextParseMode { get; set; }
-        [Parameter] public bool ShowFilterRow { get; set; }
         [Parameter] public GridFilterMenuButtonDisplayMode FilterMenuButtonDisplayMode { get; set; }
         [Parameter] public EventCallback<GridFilterCriteriaChangedEventArgs> FilterCriteriaChanged { get; set; }
         [Parameter] public GridColumnResizeMode ColumnResizeMode { get; set; }
@@ -50,7 +48,6 @@ namespace DevExpress.Blazor
         [Parameter] public bool KeyboardNavigationEnabled { get; set; }
         [Parameter] public bool VirtualScrollingEnabled { get; set; }
         [Parameter] public int PageSize { get; set; } = 10;
-        [Parameter] public int PageIndex { get; set; }
         [Parameter] public bool PagerVisible { get; set; } = true;
         [Parameter] public GridPagerPosition PagerPosition { get; set; }
         [Parameter] public PagerNavigationMode PagerNavigationMode { get; set; }
@@ -68,7 +65,6 @@ namespace DevExpress.Blazor
         [Parameter] public Action<GridUnboundColumnDataEventArgs> UnboundColumnData { get; set; }
         [Parameter] public EventCallback<GridPersistentLayoutEventArgs> LayoutAutoLoading { get; set; }
         [Parameter] public EventCallback<GridPersistentLayoutEventArgs> LayoutAutoSaving { get; set; }
-        [Parameter] public RenderFragment EmptyDataAreaTemplate { get; set; }
 
         private readonly List<DxGridColumn> _columns = new();
         // Filter menu: the value (display text) each filtered column must show, and the column whose menu is open.
@@ -117,7 +113,7 @@ namespace DevExpress.Blazor
             {
                 if (UnboundColumnData != null)
                 {
-                    var args = new GridUnboundColumnDataEventArgs { Grid = this, DataItem = item, FieldName = column.FieldName, ListSourceRowIndex = _rows.IndexOf(item) };
+                    var args = new GridUnboundColumnDataEventArgs { Grid = this, DataItem = item, FieldName = column.FieldName };
                     UnboundColumnData(args);
                     return args.Value;
                 }
@@ -145,9 +141,9 @@ namespace DevExpress.Blazor
         private List<object> BuildRows()
         {
             IEnumerable<object> rows = Items(Data);
-            if (!string.IsNullOrWhiteSpace(SearchText))
+            if (!string.IsNullOrWhiteSpace(_search))
             {
-                var words = SearchText.Split(' ', StringSplitOptions.RemoveEmptyEntries);
+                var words = _search.Split(' ', StringSplitOptions.RemoveEmptyEntries);
                 rows = rows.Where(r => words.All(w => DataColumns.Any(c => DisplayText(Value(r, c), c.DisplayFormat).Contains(w, StringComparison.CurrentCultureIgnoreCase))));
             }
             foreach (var filter in _filters)
@@ -169,7 +165,6 @@ namespace DevExpress.Blazor
         #endregion
 
         #region IGrid
-        IReadOnlyList<object> IGrid.SelectedDataItems => SelectedDataItems ?? Array.Empty<object>();
         public IReadOnlyList<IGridColumn> GetColumns() => _columns.Cast<IGridColumn>().ToList();
         public IReadOnlyList<IGridDataColumn> GetDataColumns() => DataColumns.Cast<IGridDataColumn>().ToList();
         public IReadOnlyList<IGridDataColumn> GetSortedColumns() => DataColumns.Where(c => c.CurrentSortOrder != GridColumnSortOrder.None)
@@ -189,7 +184,6 @@ namespace DevExpress.Blazor
         public void SelectDataItems(IEnumerable<object> dataItems, bool selected = true) => InvokeAsync(() => ChangeSelection(dataItems, selected, false));
         public void DeselectDataItem(object dataItem) => SelectDataItem(dataItem, false);
         public Task DeselectAllAsync() => InvokeAsync(() => ChangeSelection(Enumerable.Empty<object>(), true, true));
-        public void ClearSelection() => DeselectAllAsync();
 
         public void ShowColumnChooser() { _chooserVisible = true; Refresh(); }
         public void BeginUpdate() => _updateLevel++;
@@ -198,13 +192,12 @@ namespace DevExpress.Blazor
         public void RefreshSummary() => Refresh();
         public void ExpandAllGroupRows() { }
 
-        public GridPersistentLayout SaveLayout() => new()
+        private GridPersistentLayout SaveLayout() => new()
         {
             PageIndex = _page,
-            PageSize = PageSize,
             Columns = DataColumns.Select(c => new GridPersistentLayoutColumn
             {
-                FieldName = c.FieldName, Caption = c.Caption, Visible = c.Shown, Width = c.Width, SortOrder = c.CurrentSortOrder, SortIndex = c.CurrentSortIndex
+                FieldName = c.FieldName, Visible = c.Shown, SortOrder = c.CurrentSortOrder, SortIndex = c.CurrentSortIndex
             }).ToList()
         };
 
@@ -222,10 +215,6 @@ namespace DevExpress.Blazor
             }
             Refresh();
         }
-
-        public bool IsEditing() => _editing;
-
-        public Task StartEditRowAsync(int visibleIndex, string fieldName = null) => StartEditDataItemAsync(GetDataItem(visibleIndex), fieldName);
 
         public Task StartEditDataItemAsync(object dataItem, string fieldName = null) => InvokeAsync(async () =>
         {
@@ -252,7 +241,6 @@ namespace DevExpress.Blazor
             if (!_editing) return;
             var args = new GridEditModelSavingEventArgs { Grid = this, EditModel = _editModel, DataItem = _editItem, IsNew = _editingNew };
             await EditModelSaving.InvokeAsync(args);
-            if (args.Cancel) return;
             EndEdit();
         });
 
@@ -263,7 +251,6 @@ namespace DevExpress.Blazor
             if (dataItem == null || !await JS.InvokeAsync<bool>("confirm", L("Grid_Editing_DeleteConfirmationText", "Eliminare il record selezionato?"))) return;
             var args = new GridDataItemDeletingEventArgs { Grid = this, DataItem = dataItem };
             await DataItemDeleting.InvokeAsync(args);
-            if (args.Cancel) return;
             if (Same(_focused, dataItem)) _focused = null;
             StateHasChanged();
         });
@@ -324,11 +311,11 @@ namespace DevExpress.Blazor
                 if (toggle) await ChangeSelection(new[] { item }, !IsSelected(item), false);
                 else await ChangeSelection(new[] { item }, true, true);
             }
-            await RowClick.InvokeAsync(new GridRowClickEventArgs { Grid = this, VisibleIndex = visibleIndex, MouseEventArgs = e });
+            await RowClick.InvokeAsync(new GridRowClickEventArgs { Grid = this, VisibleIndex = visibleIndex });
         }
 
         private Task OnRowDoubleClick(int visibleIndex, MouseEventArgs e) =>
-            RowDoubleClick.InvokeAsync(new GridRowClickEventArgs { Grid = this, VisibleIndex = visibleIndex, MouseEventArgs = e });
+            RowDoubleClick.InvokeAsync(new GridRowClickEventArgs { Grid = this, VisibleIndex = visibleIndex });
 
         private async Task OnHeaderClick(DxGridDataColumn column)
         {

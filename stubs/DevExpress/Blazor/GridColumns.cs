@@ -15,23 +15,15 @@ namespace DevExpress.Blazor
         [Parameter] public int VisibleIndex { get; set; } = -1;
         [Parameter] public GridColumnFixedPosition FixedPosition { get; set; }
         [Parameter] public GridTextAlignment TextAlignment { get; set; }
-        [Parameter] public string HeaderCaption { get; set; }
-        [Parameter] public RenderFragment<GridColumnHeaderCaptionTemplateContext> HeaderCaptionTemplate { get; set; }
         [Parameter(CaptureUnmatchedValues = true)] public Dictionary<string, object> AdditionalAttributes { get; set; }
 
         /// <summary>Hidden by the user through the column chooser.</summary>
         internal bool HiddenByUser { get; set; }
         internal bool Shown => Visible && !HiddenByUser;
-        internal virtual string HeaderText => HeaderCaption ?? Caption;
+        internal virtual string HeaderText => Caption;
 
         protected override void OnInitialized() => Grid?.AddColumn(this);
         public void Dispose() => Grid?.RemoveColumn(this);
-    }
-
-    public class GridColumnHeaderCaptionTemplateContext
-    {
-        public IGrid Grid { get; init; }
-        public IGridColumn Column { get; init; }
     }
 
     public class DxGridDataColumn : DxGridColumn, IGridDataColumn
@@ -44,37 +36,30 @@ namespace DevExpress.Blazor
         [Parameter] public bool FilterRowEditorVisible { get; set; } = true;
         [Parameter] public GridFilterMenuButtonDisplayMode FilterMenuButtonDisplayMode { get; set; }
         [Parameter] public bool ExportEnabled { get; set; } = true;
-        [Parameter] public GridColumnSortOrder SortOrder { get; set; }
         [Parameter] public int SortIndex { get; set; } = -1;
         [Parameter] public EventCallback<GridColumnSortOrder> SortOrderChanged { get; set; }
         [Parameter] public int GroupIndex { get; set; } = -1;
         [Parameter] public GridColumnGroupInterval GroupInterval { get; set; }
         [Parameter] public GridUnboundColumnType UnboundType { get; set; }
-        [Parameter] public string UnboundExpression { get; set; }
         [Parameter] public RenderFragment<GridDataColumnCellDisplayTemplateContext> CellDisplayTemplate { get; set; }
         [Parameter] public RenderFragment<GridDataColumnCellEditTemplateContext> CellEditTemplate { get; set; }
         [Parameter] public RenderFragment<GridDataColumnGroupRowTemplateContext> GroupRowTemplate { get; set; }
         [Parameter] public RenderFragment EditSettings { get; set; }
 
-        internal override string HeaderText => HeaderCaption ?? Caption ?? FieldName;
+        internal override string HeaderText => Caption ?? FieldName;
 
-        // The sort the user chose by clicking the header; a changed SortOrder/SortIndex parameter replaces it.
-        private GridColumnSortOrder _paramOrder;
+        // The sort the user chose by clicking the header; a changed SortIndex parameter replaces it.
         private int _paramIndex = int.MinValue;
         internal GridColumnSortOrder CurrentSortOrder { get; set; }
         internal int CurrentSortIndex { get; set; } = -1;
 
-        GridColumnSortOrder IGridDataColumn.SortOrder => CurrentSortOrder;
-        int IGridDataColumn.SortIndex => CurrentSortIndex;
-
         protected override void OnParametersSet()
         {
-            if (SortOrder != _paramOrder || SortIndex != _paramIndex)
+            if (SortIndex != _paramIndex)
             {
-                _paramOrder = SortOrder;
                 _paramIndex = SortIndex;
                 CurrentSortIndex = SortIndex;
-                CurrentSortOrder = SortOrder != GridColumnSortOrder.None ? SortOrder : SortIndex >= 0 ? GridColumnSortOrder.Ascending : GridColumnSortOrder.None;
+                CurrentSortOrder = SortIndex >= 0 ? GridColumnSortOrder.Ascending : GridColumnSortOrder.None;
             }
         }
     }
@@ -82,8 +67,6 @@ namespace DevExpress.Blazor
     public class DxGridCommandColumn : DxGridColumn
     {
         [Parameter] public bool NewButtonVisible { get; set; } = true;
-        [Parameter] public bool EditButtonVisible { get; set; } = true;
-        [Parameter] public bool DeleteButtonVisible { get; set; } = true;
         [Parameter] public RenderFragment<GridCommandColumnHeaderTemplateContext> HeaderTemplate { get; set; }
         [Parameter] public RenderFragment<GridCommandColumnCellDisplayTemplateContext> CellDisplayTemplate { get; set; }
         [Parameter] public RenderFragment<GridCommandColumnCellEditTemplateContext> CellEditTemplate { get; set; }

@@ -1,31 +1,20 @@
 // Stand-in for DevExpress Blazor: grid interfaces, event arguments, template contexts, layout and export option types.
-using Microsoft.AspNetCore.Components.Web;
-
 namespace DevExpress.Blazor
 {
     public interface IGridColumn
     {
-        string Name { get; }
         string Caption { get; }
-        bool Visible { get; set; }
-        int VisibleIndex { get; set; }
-        string Width { get; }
     }
 
     public interface IGridDataColumn : IGridColumn
     {
         string FieldName { get; }
-        string DisplayFormat { get; }
         bool ExportEnabled { get; set; }
-        GridColumnSortOrder SortOrder { get; }
-        int SortIndex { get; }
     }
 
     public interface IGrid
     {
-        object Data { get; }
         object SelectedDataItem { get; }
-        IReadOnlyList<object> SelectedDataItems { get; }
         IReadOnlyList<IGridColumn> GetColumns();
         IReadOnlyList<IGridDataColumn> GetDataColumns();
         IReadOnlyList<IGridDataColumn> GetSortedColumns();
@@ -36,21 +25,17 @@ namespace DevExpress.Blazor
         void SelectDataItems(IEnumerable<object> dataItems, bool selected = true);
         void DeselectDataItem(object dataItem);
         Task DeselectAllAsync();
-        void ClearSelection();
         void ShowColumnChooser();
         void BeginUpdate();
         void EndUpdate();
         void Reload();
         void RefreshSummary();
         void ExpandAllGroupRows();
-        GridPersistentLayout SaveLayout();
         void LoadLayout(GridPersistentLayout layout);
         Task StartEditDataItemAsync(object dataItem, string fieldName = null);
         Task StartEditNewRowAsync(string fieldName = null);
-        Task StartEditRowAsync(int visibleIndex, string fieldName = null);
         Task SaveChangesAsync();
         Task CancelEditAsync();
-        bool IsEditing();
         void ShowDataItemDeleteConfirmation(object dataItem);
         Task ExportToCsvAsync(string fileName, GridCsvExportOptions options = null);
         Task ExportToXlsAsync(string fileName, GridXlExportOptions options = null);
@@ -61,8 +46,6 @@ namespace DevExpress.Blazor
     {
         public IGrid Grid { get; init; }
         public int VisibleIndex { get; init; }
-        public IGridColumn Column { get; init; }
-        public MouseEventArgs MouseEventArgs { get; init; }
     }
 
     public class GridCustomizeElementEventArgs : EventArgs
@@ -70,10 +53,8 @@ namespace DevExpress.Blazor
         public IGrid Grid { get; init; }
         public GridElementType ElementType { get; init; }
         public int VisibleIndex { get; init; }
-        public IGridColumn Column { get; init; }
         public string CssClass { get; set; }
         public string Style { get; set; }
-        public Dictionary<string, object> Attributes { get; } = new();
     }
 
     public class GridEditModelSavingEventArgs : EventArgs
@@ -82,15 +63,12 @@ namespace DevExpress.Blazor
         public object EditModel { get; init; }
         public object DataItem { get; init; }
         public bool IsNew { get; init; }
-        public Microsoft.AspNetCore.Components.Forms.EditContext EditContext { get; init; }
-        public bool Cancel { get; set; }
     }
 
     public class GridDataItemDeletingEventArgs : EventArgs
     {
         public IGrid Grid { get; init; }
         public object DataItem { get; init; }
-        public bool Cancel { get; set; }
     }
 
     public class GridCustomizeEditModelEventArgs : EventArgs
@@ -112,9 +90,7 @@ namespace DevExpress.Blazor
         public IGrid Grid { get; init; }
         public object DataItem { get; init; }
         public string FieldName { get; init; }
-        public int ListSourceRowIndex { get; init; }
         public object Value { get; set; }
-        public object GetRowValue(string fieldName) => Internal.DxValues.Field(DataItem, fieldName);
     }
 
     public class GridColumnCellDisplayTemplateContext
@@ -122,14 +98,12 @@ namespace DevExpress.Blazor
         public IGrid Grid { get; init; }
         public object DataItem { get; init; }
         public int VisibleIndex { get; init; }
-        public bool Highlighted { get; init; }
     }
 
     public class GridDataColumnCellDisplayTemplateContext : GridColumnCellDisplayTemplateContext
     {
         public IGridDataColumn DataColumn { get; init; }
         public object Value { get; init; }
-        public string DisplayText { get; init; }
     }
 
     public class GridCommandColumnCellDisplayTemplateContext : GridColumnCellDisplayTemplateContext { }
@@ -163,8 +137,6 @@ namespace DevExpress.Blazor
         public IGrid Grid { get; init; }
         public IGridDataColumn DataColumn { get; init; }
         public object GroupValue { get; init; }
-        public string GroupText { get; init; }
-        public int VisibleIndex { get; init; }
     }
 
     /// <summary>What a grid layout holds (serializable, so callers keep it in browser storage).</summary>
@@ -172,15 +144,12 @@ namespace DevExpress.Blazor
     {
         public List<GridPersistentLayoutColumn> Columns { get; set; } = new();
         public int PageIndex { get; set; }
-        public int PageSize { get; set; }
     }
 
     public class GridPersistentLayoutColumn
     {
         public string FieldName { get; set; }
-        public string Caption { get; set; }
         public bool Visible { get; set; } = true;
-        public string Width { get; set; }
         public GridColumnSortOrder SortOrder { get; set; }
         public int SortIndex { get; set; } = -1;
     }
@@ -194,8 +163,6 @@ namespace DevExpress.Blazor
     {
         public DevExpress.Export.SheetAreaType AreaType { get; init; }
         public string ColumnFieldName { get; init; }
-        public object DataItem { get; init; }
-        public int RowIndex { get; init; }
         public object Value { get; set; }
         public bool Handled { get; set; }
     }
@@ -203,22 +170,15 @@ namespace DevExpress.Blazor
     public abstract class GridExportOptions
     {
         public Action<GridExportCustomizeCellEventArgs> CustomizeCell { get; set; }
-        public bool ExportSelectedRowsOnly { get; set; }
     }
 
-    public class GridCsvExportOptions : GridExportOptions
-    {
-        public string Separator { get; set; } = ";";
-    }
+    public class GridCsvExportOptions : GridExportOptions { }
 
-    public class GridXlExportOptions : GridExportOptions
-    {
-        public string SheetName { get; set; } = "Foglio1";
-    }
+    public class GridXlExportOptions : GridExportOptions { }
 }
 
 namespace DevExpress.Export
 {
     /// <summary>Which part of the exported sheet a cell belongs to.</summary>
-    public enum SheetAreaType { DataArea, Header, GroupHeader, GroupFooter, TotalFooter }
+    public enum SheetAreaType { DataArea, Header }
 }

@@ -10,7 +10,6 @@ namespace DevExpress.Blazor
         [Parameter] public CaptionPosition CaptionPosition { get; set; } = CaptionPosition.Horizontal;
         [Parameter] public object Data { get; set; }
         [Parameter] public EventCallback<KeyValuePair<string, object>> ItemUpdating { get; set; }
-        [Parameter] public bool ReadOnly { get; set; }
         [Parameter] public RenderFragment ChildContent { get; set; }
 
         protected override void BuildRenderTree(RenderTreeBuilder b)
@@ -70,27 +69,21 @@ namespace DevExpress.Blazor
         [Parameter] public string CaptionCssClass { get; set; }
         [Parameter] public CaptionPosition? CaptionPosition { get; set; }
         [Parameter] public string Field { get; set; }
-        [Parameter] public int ColSpanXs { get; set; }
         [Parameter] public int ColSpanSm { get; set; }
         [Parameter] public int ColSpanMd { get; set; }
-        [Parameter] public int ColSpanLg { get; set; }
-        [Parameter] public int ColSpanXl { get; set; }
         [Parameter] public bool BeginRow { get; set; }
         [Parameter] public bool Visible { get; set; } = true;
         [Parameter] public bool Enabled { get; set; } = true;
-        [Parameter] public bool ReadOnly { get; set; }
         [Parameter] public RenderFragment<object> ChildContent { get; set; }
-        [Parameter] public RenderFragment<object> Template { get; set; }
 
         protected override void BuildRenderTree(RenderTreeBuilder b)
         {
             if (!Visible) return;
             var context = string.IsNullOrEmpty(Field) ? Layout?.Data : DxValues.Field(Layout?.Data, Field);
-            var fragment = ChildContent ?? Template;
             var position = CaptionPosition ?? Group?.CaptionPosition ?? Layout?.CaptionPosition ?? Blazor.CaptionPosition.Horizontal;
-            int span = ColSpanMd > 0 ? ColSpanMd : ColSpanLg > 0 ? ColSpanLg : ColSpanSm > 0 ? ColSpanSm : ColSpanXl > 0 ? ColSpanXl : ColSpanXs;
+            int span = ColSpanMd > 0 ? ColSpanMd : ColSpanSm;
             DxFormLayout.RenderCell(b, CssClass, HtmlAttribute("style") as string, span, BeginRow, Enabled, Caption, CaptionCssClass, position, null,
-                fragment?.Invoke(context), HtmlAttributes.Where(a => a.Key != "style"));
+                ChildContent?.Invoke(context), HtmlAttributes.Where(a => a.Key != "style"));
         }
     }
 
@@ -100,30 +93,24 @@ namespace DevExpress.Blazor
         [Parameter] public string Caption { get; set; }
         [Parameter] public string CaptionCssClass { get; set; }
         [Parameter] public CaptionPosition? CaptionPosition { get; set; }
-        [Parameter] public int ColSpanSm { get; set; }
         [Parameter] public int ColSpanMd { get; set; }
-        [Parameter] public int ColSpanLg { get; set; }
         [Parameter] public bool BeginRow { get; set; }
-        [Parameter] public bool Visible { get; set; } = true;
         [Parameter] public bool Enabled { get; set; } = true;
         [Parameter] public FormLayoutGroupDecoration Decoration { get; set; }
         [Parameter] public RenderFragment ChildContent { get; set; }
-        [Parameter] public RenderFragment HeaderContentTemplate { get; set; }
 
         protected override void BuildRenderTree(RenderTreeBuilder b)
         {
-            if (!Visible) return;
-            int span = ColSpanMd > 0 ? ColSpanMd : ColSpanLg > 0 ? ColSpanLg : ColSpanSm;
+            int span = ColSpanMd;
             RenderFragment content = c =>
             {
                 c.OpenElement(0, "div");
                 c.AddAttribute(1, "class", Decoration == FormLayoutGroupDecoration.None ? "dx-fl-group" : "dx-fl-group card");
-                if (!string.IsNullOrEmpty(Caption) || HeaderContentTemplate != null)
+                if (!string.IsNullOrEmpty(Caption))
                 {
                     c.OpenElement(2, "div");
                     c.AddAttribute(3, "class", Css("dx-fl-group-header", Decoration == FormLayoutGroupDecoration.None ? null : "card-header", CaptionCssClass));
                     c.AddContent(4, Caption);
-                    c.AddContent(5, HeaderContentTemplate);
                     c.CloseElement();
                 }
                 c.OpenElement(6, "div");

@@ -89,7 +89,7 @@ namespace DevExpress.Blazor
         [Parameter] public string Text { get; set; }
         [Parameter] public EventCallback<string> TextChanged { get; set; }
         [Parameter] public Expression<Func<string>> TextExpression { get; set; }
-        [Parameter] public TData SelectedItem { get; set; }
+        public TData SelectedItem { get; private set; }
         [Parameter] public EventCallback<TData> SelectedItemChanged { get; set; }
         [Parameter] public bool AllowUserInput { get; set; }
         [Parameter] public bool AllowCustomText { get; set; }
@@ -227,7 +227,6 @@ namespace DevExpress.Blazor
         [Parameter] public Expression<Func<IEnumerable<TValue>>> ValuesExpression { get; set; }
         [Parameter] public ListBoxSelectionMode SelectionMode { get; set; } = ListBoxSelectionMode.Single;
         [Parameter] public bool ShowCheckboxes { get; set; }
-        [Parameter] public ListRenderMode ListRenderMode { get; set; }
 
         protected override void BuildRenderTree(RenderTreeBuilder b)
         {
@@ -281,7 +280,6 @@ namespace DevExpress.Blazor
         [Parameter] public string FieldName { get; set; }
         [Parameter] public string Caption { get; set; }
         [Parameter] public string Width { get; set; }
-        [Parameter] public bool Visible { get; set; } = true;
 
         protected override void OnInitialized() => Owner?.AddColumn(this);
         public void Dispose() => Owner?.RemoveColumn(this);

@@ -19,20 +19,11 @@ namespace DevExpress.Blazor.Localization
 
 namespace DevExpress.Blazor
 {
-    public class GlobalOptions
-    {
-        public SizeMode SizeMode { get; set; } = SizeMode.Medium;
-        public bool BootstrapVersion5 { get; set; } = true;
-    }
-
     public static class ServiceCollectionExtensions
     {
         /// <summary>Registers what the stand-in components use; an IDxLocalizationService registered before is kept.</summary>
-        public static IServiceCollection AddDevExpressBlazor(this IServiceCollection services, Action<GlobalOptions> configure = null)
+        public static IServiceCollection AddDevExpressBlazor(this IServiceCollection services)
         {
-            var options = new GlobalOptions();
-            configure?.Invoke(options);
-            services.TryAddSingleton(options);
             services.TryAddSingleton<IDxLocalizationService, DxLocalizationService>();
             return services;
         }

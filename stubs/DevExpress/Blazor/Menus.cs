@@ -8,18 +8,13 @@ namespace DevExpress.Blazor
 {
     public interface IMenuItemInfo
     {
-        string Name { get; }
         string Text { get; }
-        string NavigateUrl { get; }
-        string IconCssClass { get; }
-        bool Enabled { get; }
     }
 
     public class MenuItemClickEventArgs : EventArgs
     {
-        public MenuItemClickEventArgs(IMenuItemInfo info, MouseEventArgs mouse) { ItemInfo = info; MouseEventArgs = mouse; }
+        public MenuItemClickEventArgs(IMenuItemInfo info) { ItemInfo = info; }
         public IMenuItemInfo ItemInfo { get; }
-        public MouseEventArgs MouseEventArgs { get; }
     }
 
     public class DxMenu : DxComponentBase
@@ -61,13 +56,10 @@ namespace DevExpress.Blazor
     {
         [CascadingParameter] public DxMenu Menu { get; set; }
         [CascadingParameter] public DxMenuItem ParentItem { get; set; }
-        [Parameter] public string Name { get; set; }
         [Parameter] public string Text { get; set; }
         [Parameter] public string NavigateUrl { get; set; }
-        [Parameter] public string Target { get; set; }
         [Parameter] public string IconCssClass { get; set; }
         [Parameter] public bool Enabled { get; set; } = true;
-        [Parameter] public bool Visible { get; set; } = true;
         [Parameter] public bool BeginGroup { get; set; }
         [Parameter] public bool Expanded { get; set; }
         [Parameter] public ItemPosition Position { get; set; }
@@ -88,7 +80,6 @@ namespace DevExpress.Blazor
 
         protected override void BuildRenderTree(RenderTreeBuilder b)
         {
-            if (!Visible) return;
             b.OpenElement(0, "li");
             b.AddAttribute(1, "class", Css("dx-menu-item", BeginGroup ? "border-start ps-1" : null, Position == ItemPosition.End ? "ms-auto" : null, CssClass));
             b.AddAttribute(2, "style", "position:relative");
@@ -104,7 +95,7 @@ namespace DevExpress.Blazor
                 bool link = !string.IsNullOrEmpty(NavigateUrl) && Enabled;
                 b.OpenElement(6, link ? "a" : "button");
                 if (!link) b.AddAttribute(7, "type", "button");
-                else { b.AddAttribute(8, "href", NavigateUrl); b.AddAttribute(9, "target", Target ?? Menu?.Target); }
+                else { b.AddAttribute(8, "href", NavigateUrl); b.AddAttribute(9, "target", Menu?.Target); }
                 b.AddMultipleAttributes(10, HtmlAttributes);
                 b.AddAttribute(11, "class", Css("dx-menu-item-link btn btn-link text-decoration-none", Enabled ? null : "disabled", HtmlAttribute("class") as string));
                 b.AddAttribute(12, "disabled", !Enabled);
@@ -136,7 +127,7 @@ namespace DevExpress.Blazor
             if (!Enabled) return;
             if (HasChildren) { _expanded = !IsExpanded; if (!Click.HasDelegate) return; }
             else ParentItem?.Collapse();
-            var args = new MenuItemClickEventArgs(this, e);
+            var args = new MenuItemClickEventArgs(this);
             await Click.InvokeAsync(args);
             if (Menu != null) await Menu.ItemClick.InvokeAsync(args);
         }

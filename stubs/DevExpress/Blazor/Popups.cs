@@ -6,18 +6,10 @@ using Microsoft.AspNetCore.Components.Web;
 
 namespace DevExpress.Blazor
 {
-    public interface IPopupElementInfo
-    {
-        EventCallback CloseCallback { get; }
-    }
+    /// <summary>The context of the popup's templates (the popup itself).</summary>
+    public interface IPopupElementInfo { }
 
-    public class PopupClosedEventArgs : EventArgs
-    {
-        public PopupClosedEventArgs(bool closedByUser) { CloseReason = closedByUser ? PopupCloseReason.CloseButtonClick : PopupCloseReason.Programmatically; }
-        public PopupCloseReason CloseReason { get; }
-    }
-
-    public enum PopupCloseReason { Programmatically, CloseButtonClick, EscapePress, OutsideClick }
+    public class PopupClosedEventArgs : EventArgs { }
 
     public class PopupDragCompletedEventArgs : EventArgs
     {
@@ -41,47 +33,39 @@ namespace DevExpress.Blazor
         [Parameter] public string Height { get; set; }
         [Parameter] public string MinWidth { get; set; }
         [Parameter] public string MinHeight { get; set; }
-        [Parameter] public string MaxWidth { get; set; }
         [Parameter] public string MaxHeight { get; set; }
         [Parameter] public int? ZIndex { get; set; }
-        [Parameter] public int? PositionX { get; set; }
         [Parameter] public int? PositionY { get; set; }
         [Parameter] public HorizontalAlignment? HorizontalAlignment { get; set; }
         [Parameter] public VerticalAlignment? VerticalAlignment { get; set; }
         [Parameter] public bool AllowDrag { get; set; }
         [Parameter] public bool ApplyBackgroundShading { get; set; } = true;
         [Parameter] public RenderFragment ChildContent { get; set; }
-        [Parameter] public RenderFragment<IPopupElementInfo> HeaderTemplate { get; set; }
-        [Parameter] public RenderFragment<IPopupElementInfo> HeaderContentTemplate { get; set; }
         [Parameter] public RenderFragment<IPopupElementInfo> BodyTemplate { get; set; }
         [Parameter] public RenderFragment<IPopupElementInfo> BodyContentTemplate { get; set; }
-        [Parameter] public RenderFragment<IPopupElementInfo> FooterTemplate { get; set; }
         [Parameter] public RenderFragment<IPopupElementInfo> FooterContentTemplate { get; set; }
-        [Parameter] public RenderFragment<IPopupElementInfo> FooterTextTemplate { get; set; }
         [Parameter] public EventCallback<PopupClosedEventArgs> Closed { get; set; }
         [Parameter] public EventCallback CloseButtonClick { get; set; }
 
         protected abstract bool Modal { get; }
         private bool _shown;
 
-        public EventCallback CloseCallback => EventCallback.Factory.Create(this, () => Hide(true));
-
         protected override async Task OnParametersSetAsync()
         {
-            if (_shown && !Visible) { _shown = false; await Closed.InvokeAsync(new PopupClosedEventArgs(false)); }
+            if (_shown && !Visible) { _shown = false; await Closed.InvokeAsync(new PopupClosedEventArgs()); }
             _shown = Visible;
         }
 
         public Task ShowAsync() => InvokeAsync(async () => { Visible = _shown = true; StateHasChanged(); await VisibleChanged.InvokeAsync(true); });
-        public Task CloseAsync() => InvokeAsync(() => Hide(false));
+        public Task CloseAsync() => InvokeAsync(Hide);
 
-        private async Task Hide(bool byUser)
+        private async Task Hide()
         {
             if (!Visible && !_shown) return;
             Visible = _shown = false;
             StateHasChanged();
             await VisibleChanged.InvokeAsync(false);
-            await Closed.InvokeAsync(new PopupClosedEventArgs(byUser));
+            await Closed.InvokeAsync(new PopupClosedEventArgs());
         }
 
         private static string Size(string value) => string.IsNullOrEmpty(value) ? null : value.All(char.IsDigit) ? value + "px" : value;
@@ -96,7 +80,7 @@ namespace DevExpress.Blazor
             b.AddAttribute(2, "style", $"position:fixed;inset:0;display:flex;justify-content:{justify};align-items:{align};z-index:{ZIndex ?? 1050};"
                 + (Modal && ApplyBackgroundShading ? "background:rgba(0,0,0,.35);" : "pointer-events:none;")
                 + (PositionY.HasValue ? $"padding-top:{PositionY}px;align-items:flex-start;" : ""));
-            if (Modal && CloseOnOutsideClick) b.AddAttribute(3, "onclick", EventCallback.Factory.Create(this, () => Hide(true)));
+            if (Modal && CloseOnOutsideClick) b.AddAttribute(3, "onclick", EventCallback.Factory.Create(this, () => Hide()));
             b.OpenElement(4, "div");
             b.AddMultipleAttributes(5, HtmlAttributes);
             b.AddAttribute(6, "class", Css("dx-popup", CssClass));
@@ -106,32 +90,27 @@ namespace DevExpress.Blazor
                 + "display:flex;flex-direction:column;overflow:auto;max-height:100vh;max-width:100vw;"
                 + (Size(Width) is string w ? $"width:{w};" : "") + (Size(Height) is string h ? $"height:{h};" : "")
                 + (Size(MinWidth) is string mw ? $"min-width:{mw};" : "") + (Size(MinHeight) is string mh ? $"min-height:{mh};" : "")
-                + (Size(MaxWidth) is string xw ? $"max-width:{xw};" : "") + (Size(MaxHeight) is string xh ? $"max-height:{xh};" : ""),
+                + (Size(MaxHeight) is string xh ? $"max-height:{xh};" : ""),
                 HtmlAttribute("style") as string));
             b.AddEventStopPropagationAttribute(10, "onclick", true);
             if (CloseOnEscape)
-                b.AddAttribute(11, "onkeydown", EventCallback.Factory.Create<KeyboardEventArgs>(this, e => e.Key == "Escape" ? Hide(true) : Task.CompletedTask));
-            if (ShowHeader && (HeaderText != null || HeaderTemplate != null || HeaderContentTemplate != null || ShowCloseButton))
+                b.AddAttribute(11, "onkeydown", EventCallback.Factory.Create<KeyboardEventArgs>(this, e => e.Key == "Escape" ? Hide() : Task.CompletedTask));
+            if (ShowHeader && (HeaderText != null || ShowCloseButton))
             {
                 b.OpenElement(12, "div");
                 b.AddAttribute(13, "class", "dx-popup-header");
                 b.AddAttribute(14, "style", "display:flex;align-items:center;padding:.5rem 1rem;border-bottom:1px solid #ddd;font-weight:bold");
-                if (HeaderTemplate != null) b.AddContent(15, HeaderTemplate(this));
-                else
-                {
-                    b.OpenElement(16, "span");
-                    b.AddAttribute(17, "style", "flex:1 1 auto");
-                    b.AddContent(18, HeaderText);
-                    if (HeaderContentTemplate != null) b.AddContent(19, HeaderContentTemplate(this));
-                    b.CloseElement();
-                }
+                b.OpenElement(16, "span");
+                b.AddAttribute(17, "style", "flex:1 1 auto");
+                b.AddContent(18, HeaderText);
+                b.CloseElement();
                 if (ShowCloseButton)
                 {
                     b.OpenElement(20, "button");
                     b.AddAttribute(21, "type", "button");
                     b.AddAttribute(22, "class", "btn-close");
                     b.AddAttribute(23, "aria-label", L("Popup_CloseButton", "Chiudi"));
-                    b.AddAttribute(24, "onclick", EventCallback.Factory.Create(this, async () => { await CloseButtonClick.InvokeAsync(); await Hide(true); }));
+                    b.AddAttribute(24, "onclick", EventCallback.Factory.Create(this, async () => { await CloseButtonClick.InvokeAsync(); await Hide(); }));
                     b.CloseElement();
                 }
                 b.CloseElement();
@@ -143,13 +122,12 @@ namespace DevExpress.Blazor
             else if (BodyContentTemplate != null) b.AddContent(29, BodyContentTemplate(this));
             b.AddContent(30, ChildContent);
             b.CloseElement();
-            if (ShowFooter && (FooterTemplate != null || FooterContentTemplate != null || FooterTextTemplate != null))
+            if (ShowFooter && FooterContentTemplate != null)
             {
                 b.OpenElement(31, "div");
                 b.AddAttribute(32, "class", "dx-popup-footer");
                 b.AddAttribute(33, "style", "display:flex;justify-content:flex-end;gap:.5rem;padding:.5rem 1rem;border-top:1px solid #ddd");
-                var footer = FooterTemplate ?? FooterContentTemplate ?? FooterTextTemplate;
-                b.AddContent(34, footer(this));
+                b.AddContent(34, FooterContentTemplate(this));
                 b.CloseElement();
             }
             b.CloseElement();
@@ -167,7 +145,6 @@ namespace DevExpress.Blazor
     public class DxWindow : DxPopupBase
     {
         [Parameter] public EventCallback<WindowDragCompletedEventArgs> DragCompleted { get; set; }
-        [Parameter] public bool Scrollable { get; set; }
         protected override bool Modal => false;
     }
 

@@ -107,15 +107,11 @@ namespace DevExpress.Blazor
         internal override string Title => Text;
     }
 
-    public class DxFormLayoutTabPages : DxTabsBase
-    {
-        [Parameter] public int ColSpanMd { get; set; }
-    }
+    public class DxFormLayoutTabPages : DxTabsBase { }
 
     public class DxFormLayoutTabPage : DxTabPageBase
     {
         [Parameter] public string Caption { get; set; }
-        [Parameter] public string Text { get; set; }
-        internal override string Title => Caption ?? Text;
+        internal override string Title => Caption;
     }
 }

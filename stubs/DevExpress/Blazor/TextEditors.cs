@@ -13,10 +13,9 @@ namespace DevExpress.Blazor
         [Parameter] public string Text { get; set; }
         [Parameter] public EventCallback<string> TextChanged { get; set; }
         [Parameter] public Expression<Func<string>> TextExpression { get; set; }
-        [Parameter] public bool Password { get; set; }
 
         protected override void BuildRenderTree(RenderTreeBuilder builder) =>
-            RenderInput(builder, Password ? "password" : "text", Text, SetText, TextExpression);
+            RenderInput(builder, "text", Text, SetText, TextExpression);
 
         protected async Task SetText(string value)
         {
@@ -30,7 +29,6 @@ namespace DevExpress.Blazor
     {
         [Parameter] public int Rows { get; set; } = 2;
         [Parameter] public MemoResizeMode ResizeMode { get; set; }
-        [Parameter] public int Columns { get; set; }
 
         protected override void BuildRenderTree(RenderTreeBuilder builder) =>
             RenderInput(builder, null, Text, SetText, TextExpression, Math.Max(Rows, 1));
@@ -65,9 +63,6 @@ namespace DevExpress.Blazor
     public class DxSpinEdit<T> : DxMaskedInput<T>
     {
         [Parameter] public bool ShowSpinButtons { get; set; } = true;
-        [Parameter] public T MinValue { get; set; }
-        [Parameter] public T MaxValue { get; set; }
-        [Parameter] public T Increment { get; set; }
     }
 
     public class DxDateEdit<T> : DxEditorBase
@@ -90,7 +85,6 @@ namespace DevExpress.Blazor
         [Parameter] public DateFilteringMode DateFilteringMode { get; set; }
         [Parameter] public Func<KeyboardEventArgs, Task> OnKeyUp { get; set; }
         [Parameter] public Action OnFocus { get; set; }
-        [Parameter] public RenderFragment ChildContent { get; set; }
 
         private bool WithTime => TimeSectionVisible || Mask == DateTimeMask.ShortDateTime;
         private string HtmlFormat => WithTime ? "yyyy-MM-ddTHH:mm" : "yyyy-MM-dd";
@@ -105,7 +99,6 @@ namespace DevExpress.Blazor
             if (MaxDate < DateTime.MaxValue) attrs["max"] = MaxDate.ToString(HtmlFormat, CultureInfo.InvariantCulture);
             RenderInput(builder, WithTime ? "datetime-local" : "date",
                 date?.ToString(HtmlFormat, CultureInfo.InvariantCulture), SetText, (LambdaExpression)DateExpression ?? ValueExpression, 0, attrs);
-            builder.AddContent(30, ChildContent);
         }
 
         private async Task SetText(string text)
@@ -179,7 +172,6 @@ namespace DevExpress.Blazor
     public class DxEditorButton : DxComponentBase
     {
         [Parameter] public string IconCssClass { get; set; }
-        [Parameter] public string Text { get; set; }
         [Parameter] public string Tooltip { get; set; }
         [Parameter] public bool Enabled { get; set; } = true;
         [Parameter] public bool Visible { get; set; } = true;
@@ -193,7 +185,6 @@ namespace DevExpress.Blazor
             RenderFragment icon = b =>
             {
                 if (!string.IsNullOrEmpty(IconCssClass)) { b.OpenElement(0, "span"); b.AddAttribute(1, "class", IconCssClass); b.CloseElement(); }
-                b.AddContent(2, Text);
             };
             builder.OpenElement(0, "button");
             builder.AddAttribute(1, "type", "button");

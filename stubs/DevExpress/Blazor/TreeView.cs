@@ -8,10 +8,8 @@ namespace DevExpress.Blazor
 {
     public interface ITreeViewNodeInfo
     {
-        string Text { get; }
         object DataItem { get; }
         bool IsLeaf { get; }
-        int Level { get; }
     }
 
     public class TreeViewNodeClickEventArgs : EventArgs
@@ -25,9 +23,6 @@ namespace DevExpress.Blazor
         [Parameter] public string Text { get; set; }
         [Parameter] public string Children { get; set; }
         [Parameter] public string HasChildren { get; set; }
-        [Parameter] public string Key { get; set; }
-        [Parameter] public string IconCssClass { get; set; }
-        [Parameter] public int Level { get; set; } = -1;
 
         protected override void OnInitialized() => TreeView?.SetMapping(this);
     }
@@ -36,7 +31,6 @@ namespace DevExpress.Blazor
     {
         [Parameter] public IEnumerable Data { get; set; }
         [Parameter] public RenderFragment DataMappings { get; set; }
-        [Parameter] public RenderFragment Nodes { get; set; }
         [Parameter] public EventCallback<TreeViewNodeClickEventArgs> NodeClick { get; set; }
         [Parameter] public bool LoadChildNodesOnDemand { get; set; }
         [Parameter] public bool AllowSelectNodes { get; set; }
@@ -51,7 +45,6 @@ namespace DevExpress.Blazor
             public string Text { get; init; }
             public object DataItem { get; init; }
             public bool IsLeaf { get; init; }
-            public int Level { get; init; }
         }
 
         private IEnumerable<object> ChildrenOf(object item) =>
@@ -80,7 +73,7 @@ namespace DevExpress.Blazor
             foreach (var item in items)
             {
                 bool leaf = !HasChildNodes(item);
-                var info = new NodeInfo { DataItem = item, IsLeaf = leaf, Level = level, Text = DxValues.Format(DxValues.Field(item, _mapping?.Text ?? "Text")) };
+                var info = new NodeInfo { DataItem = item, IsLeaf = leaf, Text = DxValues.Format(DxValues.Field(item, _mapping?.Text ?? "Text")) };
                 b.OpenElement(2, "li");
                 b.SetKey(item);
                 b.OpenElement(3, "button");

@@ -44,13 +44,15 @@ namespace DevExpress.Blazor.Internal
             {
                 var values = ColumnList.Select(c => DxValues.Field(item, c.FieldName)).ToArray();
                 var format = EditFormat ?? DisplayFormat;
-                return string.IsNullOrEmpty(format) ? string.Join(" ", values.Select(v => DxValues.Format(v)).Where(v => v != ""))
-                    : string.Format(format, values);
+                // A format naming a column the combo does not have shows the columns joined instead.
+                if (!string.IsNullOrEmpty(format) && System.Text.RegularExpressions.Regex.Matches(format, @"\{(\d+)").All(m => int.Parse(m.Groups[1].Value) < values.Length))
+                    return string.Format(format, values);
+                return string.Join(" ", values.Select(v => DxValues.Format(v)).Where(v => v != ""));
             }
             return item.ToString();
         }
 
-        protected string RowText(TData item) => ColumnList.Count > 0 && string.IsNullOrEmpty(TextFieldName)
+        protected string RowText(TData item) => ColumnList.Count > 0
             ? string.Join(" | ", ColumnList.Select(c => DxValues.Format(DxValues.Field(item, c.FieldName))))
             : TextOf(item);
 
@@ -157,17 +159,18 @@ namespace DevExpress.Blazor
             }
             else
             {
-                b.AddAttribute(28, "onchange", EventCallback.Factory.Create<ChangeEventArgs>(this, e => OnIndexChosen(e.Value?.ToString(), items)));
-                b.OpenElement(29, "option");
-                b.AddAttribute(30, "value", "-1");
-                b.AddAttribute(31, "selected", selected < 0);
+                // The options are the item indexes; the select's value is the chosen one (-1: none).
+                b.AddAttribute(28, "value", selected.ToString());
+                b.AddAttribute(29, "onchange", EventCallback.Factory.Create<ChangeEventArgs>(this, e => OnIndexChosen(e.Value?.ToString(), items)));
+                b.SetUpdatesAttributeName("value");
+                b.OpenElement(30, "option");
+                b.AddAttribute(31, "value", "-1");
                 b.AddContent(32, NullText);
                 b.CloseElement();
                 for (int i = 0; i < items.Count; i++)
                 {
                     b.OpenElement(33, "option");
                     b.AddAttribute(34, "value", i.ToString());
-                    b.AddAttribute(35, "selected", i == selected);
                     b.AddContent(36, RowText(items[i]));
                     b.CloseElement();
                 }

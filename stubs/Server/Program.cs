@@ -1,4 +1,5 @@
 // Stand-in back end of Anagrafe (not the real server): serves the app's files on 127.0.0.1.
+using Server.Portal;
 using Server.Rest;
 
 var builder = WebApplication.CreateBuilder(args);
@@ -12,6 +13,7 @@ app.UseStaticFiles();
 
 app.MapGet("/health", () => Results.Text("ok"));
 app.MapRestStandIn();
+app.MapPortal();
 
 app.MapFallbackToFile("index.html");
 

@@ -1,4 +1,3 @@
-using Torlanex.ProgettoAnagrafe.Common.Models.ProgettoAnagrafe;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 using DevExpress.Blazor;
 using Microsoft.AspNetCore.Components;
@@ -9,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
+using DatiConvivenzeDTO = Torlanex.ProgettoAnagrafe.SOAPServices.DatiConvivenzeDTO;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Nuclei.RicercaNucleiAnagrafe
 {

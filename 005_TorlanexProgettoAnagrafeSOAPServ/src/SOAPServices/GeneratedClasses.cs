@@ -1,3 +1,4 @@
+using Torlanex.ProgettoAnagrafe.SOAPServices;
 namespace SOAPServices
 {
     using System.Xml.Serialization;
@@ -213,7 +214,7 @@ namespace SOAPServices
                 TipoDocumentazione = d.TipoDocumentazione,
                 StatusDocumentazione = d.StatusDocumentazione,
                 Descrizione = d.Descrizione,
-                Dettagli = Torlanex.ProgettoAnagrafe.SOAPServices.Mapper.SOAPMapper.Map<Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.PermessiSoggiornoDocumentazione.DettaglioPermessoSoggiornoDocumentazioneDTO>(d.Dettagli ?? [], "Table", fill: true, useAnyNameSpace: false),
+                Dettagli = Torlanex.ProgettoAnagrafe.SOAPServices.Mapper.SOAPMapper.Map<Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.PermessiSoggiornoDocumentazione.DettaglioPermessoSoggiornoDocumentazioneDTO>(d.Dettagli ?? [], "Table", useDisplayName: true, useRowState: false),
             };
         }
     }
@@ -442,7 +443,7 @@ namespace SOAPServices
                 CertificazionePreferiti = d.CertificazionePreferiti,
                 CertificazioneRaggruppamento2 = d.CertificazioneRaggruppamento2,
                 CertificazioneRaggruppamento1 = d.CertificazioneRaggruppamento1,
-                Dettagli = Torlanex.ProgettoAnagrafe.SOAPServices.Mapper.SOAPMapper.Map<Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.PraticheCertificazioni.PraticheCertificazioniDettagliDTO>(d.Dettagli, "Dati", fill: true, useAnyNameSpace: false),
+                Dettagli = Torlanex.ProgettoAnagrafe.SOAPServices.Mapper.SOAPMapper.Map<Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.PraticheCertificazioni.PraticheCertificazioniDettagliDTO>(d.Dettagli, "Dati", useDisplayName: true, useRowState: false),
                 Codice = d.Codice,
                 Descrizione = d.Descrizione,
                 Tipo = d.Tipo,
@@ -958,11 +959,11 @@ namespace SOAPServices
         /// <summary>
         /// A null contract gives default.
         /// </summary>
-        public static implicit operator Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.RelazioniParentele.RelazioneParentelaDTO(RelazioneParentela d)
+        public static implicit operator Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.RelazioniParentela.RelazioneParentelaDTO(RelazioneParentela d)
         {
             if (d == null) return default;
 
-            return new Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.RelazioniParentele.RelazioneParentelaDTO
+            return new Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.RelazioniParentela.RelazioneParentelaDTO
             {
                 LAC = d.LAC == "" ? null : d.LAC,
                 Codice = d.Codice,
@@ -981,7 +982,7 @@ namespace SOAPServices
         /// <summary>
         /// A null DTO becomes an empty relation, never null.
         /// </summary>
-        public static implicit operator RelazioneParentela(Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.RelazioniParentele.RelazioneParentelaDTO d)
+        public static implicit operator RelazioneParentela(Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.RelazioniParentela.RelazioneParentelaDTO d)
         {
             if (d == null) return new RelazioneParentela();
 

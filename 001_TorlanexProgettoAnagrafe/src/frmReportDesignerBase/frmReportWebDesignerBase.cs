@@ -8,6 +8,7 @@ using System.IO;
 using System.Linq;
 using System.Net.NetworkInformation;
 
+using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 namespace Torlanex.ProgettoAnagrafe.frmReportDesignerBase
 {
     /// <summary>

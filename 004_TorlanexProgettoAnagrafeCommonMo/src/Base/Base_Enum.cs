@@ -613,6 +613,12 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 		
 		[global::System.ComponentModel.DataAnnotations.Display(Name="Annotazione Etichette Carta A4")]
 		AnnotazioneEtichetteCartaA4,
+		// Members the wizard engine (part 001) compares with; they have no counterpart above.
+		A4SenzaOccioello,
+		A4MezzaPagina,
+		SecondoFoglio,
+		UnicoDatiAnagrafici,
+		Nessuno,
 	}
 	
 	/// <summary>
@@ -1211,5 +1217,10 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 		
 		[global::System.ComponentModel.DataAnnotations.Display(Name="Destro")]
 		Destro,
+		// Members the wizard engine (part 001) compares with; they have no counterpart above.
+		MarcaDaBollo,
+		normale,
+		UtilizzaOccioello,
+		NonUtilizzaOccioello,
 	}
 }

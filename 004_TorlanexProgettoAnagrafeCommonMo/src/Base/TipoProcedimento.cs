@@ -36,4 +36,11 @@ public enum TipoProcedimento
 	/// </summary>
 	[Display(Name = "Produzione Documenti senza Dichiarazione")]
 	ProduzioneDocumenti_SenzaDichiarazione,
+	// Members the wizard engine (part 001) compares with; they have no counterpart above.
+	Nascita,
+	Matrimonio,
+	Morte,
+	Cittadinanza,
+	UnioneCivile,
+	DAT,
 }

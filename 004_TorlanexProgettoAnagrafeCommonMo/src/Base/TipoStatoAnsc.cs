@@ -41,5 +41,13 @@ public enum TipoStatoAnsc
 	/// This is the last member, value 6.
 	/// </summary>
 	[Display(Name = "Annullato")]
-	AnnullatoSuANSC
+	AnnullatoSuANSC,
+	// Members the wizard engine (part 001) compares with; they have no counterpart above.
+	Redatto,
+	Presenza,
+	ProntaPerFirma,
+	Invio,
+	InvioRidisposizione,
+	InviaConservazione,
+	SoloMemorizzazione,
 }

@@ -42,4 +42,10 @@ public enum TipologiaAtto
 	/// </summary>
 	[Display(Name = "Dichiarazioni Anticipate di Trattamento")]
 	DichiarazioneAnticipateTrattamento,
+	// Members the wizard engine (part 001) compares with; they have no counterpart above.
+	NascitaAnnotazione,
+	MatrimonioAnnotazione,
+	MorteAnnotazione,
+	CittadinanzaAnnotazione,
+	DatiSanitari,
 }

@@ -11,6 +11,8 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base
     {
         No,
         PeA,
-        Maggioli
+        Maggioli,
+        // Members the wizard engine (part 001) compares with; they have no counterpart above.
+        BuongiornoComune,
     }
 }

@@ -56,8 +56,20 @@ namespace DevExpress.Blazor
             _shown = Visible;
         }
 
-        public Task ShowAsync() => InvokeAsync(async () => { Visible = _shown = true; StateHasChanged(); await VisibleChanged.InvokeAsync(true); });
-        public Task CloseAsync() => InvokeAsync(Hide);
+        /// <summary>Shows the popup; true once it is shown.</summary>
+        public Task<bool> ShowAsync() => ShowAsync(CancellationToken.None);
+        public async Task<bool> ShowAsync(CancellationToken token)
+        {
+            await InvokeAsync(async () => { Visible = _shown = true; StateHasChanged(); await VisibleChanged.InvokeAsync(true); });
+            return true;
+        }
+        /// <summary>Closes the popup; true once it is closed.</summary>
+        public Task<bool> CloseAsync() => CloseAsync(CancellationToken.None);
+        public async Task<bool> CloseAsync(CancellationToken token)
+        {
+            await InvokeAsync(Hide);
+            return true;
+        }
 
         private async Task Hide()
         {

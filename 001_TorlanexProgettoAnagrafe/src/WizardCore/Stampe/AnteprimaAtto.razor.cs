@@ -26,6 +26,7 @@ using DevExpress.Drawing;
 using Font = System.Drawing.Font;
 using Microsoft.AspNetCore.Components.Rendering;
 
+using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 namespace Torlanex.ProgettoAnagrafe.WizardCore.Stampe
 {
     public class AnteprimaAtto : ComponentBase
@@ -228,7 +229,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.Stampe
             Document? document = richEdit.DocumentAPI;
             await richEdit.LoadDocumentAsync(InfoA4.Buffer);
 
-            if(StampaForm.OcchielloA4 == Common.Models.Base.TipoOcchiello.Nessuno)
+            if(StampaForm.OcchielloA4 == Common.Models.Base.TipoOcchiello.NonDispnibile)
             {
                 return;
             }

@@ -707,7 +707,7 @@ public class Cittadino : Controllo
     {
         _CittadinoNascitaComuneVisibile = true;
         _CittadinoSessoVisibile = true;
-        _CittadinoSesso = TipoSesso.Generico;
+        _CittadinoSesso = TipoSesso.NonDefinito;
 
         Tipo = TipoControllo.Cittadino;
     }
@@ -717,7 +717,7 @@ public class Cittadino : Controllo
     {
         _CittadinoNascitaComuneVisibile = true;
         _CittadinoSessoVisibile = true;
-        _CittadinoSesso = TipoSesso.Generico;
+        _CittadinoSesso = TipoSesso.NonDefinito;
 
         Tipo = TipoControllo.Cittadino;
     }

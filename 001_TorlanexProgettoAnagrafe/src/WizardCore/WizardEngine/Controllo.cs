@@ -428,7 +428,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                 {
                     // The final false asks Evaluate to run the resolved text for its effects.
                     // Formula.GetValore passes true for the same call when it wants a value back.
-                    await FunctionManager.Evaluate(this._Wizard, this, FunctionManager.RisolviFunzione(this._Wizard, Funzione), false, nomeOggetto: this._Nome);
+                    await FunctionManager.Evaluate(this._Wizard, this, FunctionManager.RisolviFunzione(this._Wizard, Funzione), false, this._Nome);
                 }
                 catch (Exception ex)
                 {

@@ -90,7 +90,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
             // An empty expression yields null without calling the evaluator. Only the exact empty
             // string is skipped, so whitespace is still evaluated.
             if(_Espressione != "")
-                return await FunctionManager.Evaluate(this._Wizard, this, FunctionManager.RisolviFunzione(this._Wizard, this._Espressione), true, nomeOggetto: this._Nome);
+                return await FunctionManager.Evaluate(this._Wizard, this, FunctionManager.RisolviFunzione(this._Wizard, this._Espressione), true, this._Nome);
 
 			return null;
 		}
@@ -105,7 +105,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
             }
 
             if (_Espressione != "")
-				return await FunctionManager.Evaluate(this._Wizard, this, FunctionManager.RisolviFunzione(this._Wizard, this._Espressione), false, nomeOggetto: this._Nome);
+				return await FunctionManager.Evaluate(this._Wizard, this, FunctionManager.RisolviFunzione(this._Wizard, this._Espressione), false, this._Nome);
 
             return null;
         }

@@ -592,7 +592,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                 ComuniDTO? comune = null;
                 // Both residents and non-residents take the residence commune from the ente
                 // utilizzatore, not from the citizen record.
-                if (cittadino.Risiede == TipoResidenza.InComune | cittadino.Risiede == TipoResidenza.NonResidente)
+                if (cittadino.Risiede == TipoResidenza.Residente | cittadino.Risiede == TipoResidenza.NonResidente)
                 {
                     var ente = await _webServerLink.GetObjectEnte();
                     comune = await _webServerLink.TabelleComuniRead(ente.IDComune);
@@ -659,9 +659,9 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                 modelSoggetto.Cognome = cittadino.Cognome;
 
                 // Any sex other than male or female leaves Sesso unset.
-                if (cittadino.Sesso == TipoSesso.Maschio)
+                if (cittadino.Sesso == TipoSesso.Maschile)
                     modelSoggetto.Sesso = "M";
-                else if (cittadino.Sesso == TipoSesso.Femmina)
+                else if (cittadino.Sesso == TipoSesso.Femminile)
                     modelSoggetto.Sesso = "F";
 
                 if (!string.IsNullOrEmpty(cittadino.CodiceFiscale))
@@ -760,9 +760,9 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                 modelSoggetto.Nome = cittadinoStatoCivile.Nome;
                 modelSoggetto.Cognome = cittadinoStatoCivile.Cognome;
 
-                if (cittadinoStatoCivile.Sesso == TipoSesso.Maschio)
+                if (cittadinoStatoCivile.Sesso == TipoSesso.Maschile)
                     modelSoggetto.Sesso = "M";
-                else if (cittadinoStatoCivile.Sesso == TipoSesso.Femmina)
+                else if (cittadinoStatoCivile.Sesso == TipoSesso.Femminile)
                     modelSoggetto.Sesso = "F";
                 if (!string.IsNullOrEmpty(cittadinoStatoCivile.ResidenzaIndirizzo))
                 {
@@ -777,9 +777,9 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                         if (retValue.IdANPR != null)
                             if (retValue.IdANPR != 0)
                                 modelSoggetto.IdStatoCivile = retValue.IdANPR?.ToString() ?? "";
-                        if (cittadinoStatoCivile.Sesso == TipoSesso.Maschio)
+                        if (cittadinoStatoCivile.Sesso == TipoSesso.Maschile)
                             modelSoggetto.Descrizionestatocivile = retValue.Maschio ?? "";
-                        else if (cittadinoStatoCivile.Sesso == TipoSesso.Femmina)
+                        else if (cittadinoStatoCivile.Sesso == TipoSesso.Femminile)
                             modelSoggetto.Descrizionestatocivile = retValue.Femmina ?? "";
                     }
                 }
@@ -1474,7 +1474,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                 }
                 else
                 {
-                    TipoOcchiello tipo = TipoOcchiello.Nessuno;
+                    TipoOcchiello tipo = TipoOcchiello.NonDispnibile;
                     TipoPosizione posizione = TipoPosizione.Intestazione;
 
                     // A reserved act skips the closing popup entirely. stampaAttoResult then stays
@@ -1529,7 +1529,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                         if ((ProcedimentoInCorso.Tipo == TipoProcedimento.Nascita || ProcedimentoInCorso.Tipo == TipoProcedimento.Matrimonio) && !ProcedimentoInCorso.Storico && ProcedimentoInCorso.TipoAtto != TipologiaAtto.DatiSanitari)
                         {
                             var parametri = await _webServerLink.GetObjectParametriStatoCivile();
-                            ProduzioneANSC = parametri.ANSCAmbiente == Ambiente.Produzione;
+                            ProduzioneANSC = parametri.ANSCAmbiente == Ambiente.SUBENTRO;
                         }
                         if (ProduzioneANSC)
                         {
@@ -1612,7 +1612,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                             var preview = Report;
                             string descrizioneAtto = await _webServerLink.StatoCivileAttiProcedimentoGetDescrizioneAtto(ProcedimentoInCorso);
 
-                            stampaAtto = await chiudiAttoPopup.Show(TipoFunzioni.Predisponi, true, preview, descrizioneAtto, ProcedimentoInCorso.DataRedazione ?? DateTime.Now, (int)(ProcedimentoInCorso.NrAtto ?? 0), ProcedimentoInCorso.IDRegistro, (int)(ProcedimentoInCorso.IDUfficio ?? 0), TipoFoglio.A4SenzaOccioello, TipoPosizione.Intestazione, TipoOcchiello.Nessuno, ProcedimentoInCorso.StampaDefinitiva, TipoStampa.ATTO, ModificaDocAPartireDaA4, Infodoc, HomeWizard.ReportViewer, true, dtSource);
+                            stampaAtto = await chiudiAttoPopup.Show(TipoFunzioni.Entrambi, true, preview, descrizioneAtto, ProcedimentoInCorso.DataRedazione ?? DateTime.Now, (int)(ProcedimentoInCorso.NrAtto ?? 0), ProcedimentoInCorso.IDRegistro, (int)(ProcedimentoInCorso.IDUfficio ?? 0), TipoFoglio.A4SenzaOccioello, TipoPosizione.Intestazione, TipoOcchiello.NonDispnibile, ProcedimentoInCorso.StampaDefinitiva, TipoStampa.ATTO, ModificaDocAPartireDaA4, Infodoc, HomeWizard.ReportViewer, true, dtSource);
                             chiudiAttoPopup = null;
                             preview = null;
                             stampaAttoResult = stampaAtto;
@@ -1703,7 +1703,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                         if (!StampaA4 && ProcedimentoInCorso.Tipo == TipoProcedimento.Nascita)
                         {
                             var parametri = await _webServerLink.GetObjectParametriStatoCivile();
-                            StampaA4 = parametri.UsaStampaAttiA4 && (ProcedimentoInCorso.Foglio == TipoFoglio.A4ConOccioello | ProcedimentoInCorso.Foglio == TipoFoglio.A4SenzaOccioello | ProcedimentoInCorso.Foglio == TipoFoglio.A4MezzaPagina);
+                            StampaA4 = parametri.UsaStampaAttiA4 && (ProcedimentoInCorso.Foglio == TipoFoglio.CartaSempliceA4 | ProcedimentoInCorso.Foglio == TipoFoglio.A4SenzaOccioello | ProcedimentoInCorso.Foglio == TipoFoglio.A4MezzaPagina);
                         }
                         if (StampaA4)
                         {
@@ -1866,7 +1866,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                         #endregion
 
                         #region "Invio al Database"
-                        objRI = await _webServerLink.StatoCivileAttiInsertAtto(AttoDTO: ProcedimentoInCorso, JSONFormsStream: json, stream: BufferReport, ds: ds, TipoOcchiello: tipo, TipoPosizione: posizione, NrPagCollegate: NrCopieCollegate, ClonaA4: BufferDocA4, ModificaDocAPartireDaA4: ModificaDocAPartireDaA4, EditazioneManuale: InEditazioneManuale, OTP: HomeWizard.Otp.Otp);
+                        objRI = await _webServerLink.StatoCivileAttiInsertAtto(ProcedimentoInCorso, json, BufferReport, ds, tipo, posizione, NrCopieCollegate, BufferDocA4, ModificaDocAPartireDaA4, InEditazioneManuale, HomeWizard.Otp.Otp);
                         if (objRI.Eseguito)
                         {
                             int.TryParse(objRI.ReturnCode.ToString(), out IDAttoGenerato);
@@ -2194,7 +2194,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
 
             string json = System.Text.Json.JsonSerializer.Serialize(opFunzione);
 
-            await WebServerLink.StatoCivileAttiInsertAtto(AttoDTO: opProcedimento, JSONFormsStream: json, stream: BufferReport, ds: Intestazione, TipoOcchiello: TipoOcchiello.Nessuno, TipoPosizione: TipoPosizione.Intestazione, NrPagCollegate: 0, ClonaA4: BufferA4, ModificaDocAPartireDaA4: StampaAttoCollegato, EditazioneManuale: false, OTP: HomeWizard.Otp.Otp);
+            await WebServerLink.StatoCivileAttiInsertAtto(opProcedimento, json, BufferReport, Intestazione, TipoOcchiello.NonDispnibile, TipoPosizione.Intestazione, 0, BufferA4, StampaAttoCollegato, false, HomeWizard.Otp.Otp);
         }
 
         /// <summary>
@@ -2203,7 +2203,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
         private async Task<bool> VerificaCollegati(string procedimento)
         {
             // Verifichiamo se esistono Procedimenti Collegati
-            ProcedimentiCompletoResponse? ds = await _webServerLink.ReadProcedimento(procedimento);
+            Torlanex.ProgettoAnagrafe.Common.Models.StatoCivileProcedimenti.StatoCivileProcedimentoDTO? ds = await _webServerLink.ReadProcedimento(procedimento);
             // Procedimenti con Atto
             List<ProcedimentiCollegatiDTO> ListAtti = ds.ProcedimentiCollegati ?? [];
             // True when at least one linked procedure has a satisfied constraint. Example: 3
@@ -2512,14 +2512,14 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
         {
             try
             {
-                // Male is accepted as int 0, "M" in any case, or TipoSesso.Maschio. Female is int
+                // Male is accepted as int 0, "M" in any case, or TipoSesso.Maschile. Female is int
                 // 1, "F" or Femmina. Anything else gives "".
-                if (((Sesso is int) && ((int)Sesso) == 0) || ((Sesso is string) && Convert.ToString(Sesso).Equals("M", StringComparison.CurrentCultureIgnoreCase)) || ((Sesso is TipoSesso) && ((TipoSesso)Sesso) == TipoSesso.Maschio))
+                if (((Sesso is int) && ((int)Sesso) == 0) || ((Sesso is string) && Convert.ToString(Sesso).Equals("M", StringComparison.CurrentCultureIgnoreCase)) || ((Sesso is TipoSesso) && ((TipoSesso)Sesso) == TipoSesso.Maschile))
                 {
                     return "o";
                 }
 
-                if (((Sesso is int) && (int)Sesso == 1) || ((Sesso is string) && Convert.ToString(Sesso).Equals("F", StringComparison.CurrentCultureIgnoreCase)) || ((Sesso is TipoSesso) && (TipoSesso)Sesso == TipoSesso.Femmina))
+                if (((Sesso is int) && (int)Sesso == 1) || ((Sesso is string) && Convert.ToString(Sesso).Equals("F", StringComparison.CurrentCultureIgnoreCase)) || ((Sesso is TipoSesso) && (TipoSesso)Sesso == TipoSesso.Femminile))
                 {
                     return "a";
                 }
@@ -2541,12 +2541,12 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
             try
             {
                 // Same sex mapping as SessoO_A, returning the article instead of the ending.
-                if (((Sesso is int) && (int)Sesso == 0) || ((Sesso is string) && Convert.ToString(Sesso).Equals("M", StringComparison.CurrentCultureIgnoreCase)) || ((Sesso is TipoSesso) && (TipoSesso)Sesso == TipoSesso.Maschio))
+                if (((Sesso is int) && (int)Sesso == 0) || ((Sesso is string) && Convert.ToString(Sesso).Equals("M", StringComparison.CurrentCultureIgnoreCase)) || ((Sesso is TipoSesso) && (TipoSesso)Sesso == TipoSesso.Maschile))
                 {
                     return "il";
                 }
 
-                if (((Sesso is int) && (int)Sesso == 1) || ((Sesso is string) && Convert.ToString(Sesso).Equals("F", StringComparison.CurrentCultureIgnoreCase)) || ((Sesso is TipoSesso) && (TipoSesso)Sesso == TipoSesso.Femmina))
+                if (((Sesso is int) && (int)Sesso == 1) || ((Sesso is string) && Convert.ToString(Sesso).Equals("F", StringComparison.CurrentCultureIgnoreCase)) || ((Sesso is TipoSesso) && (TipoSesso)Sesso == TipoSesso.Femminile))
                 {
                     return "la";
                 }

@@ -559,7 +559,7 @@ public class Wizard
     {
         try
         {
-            sender.CittadinoSesso = TipoSesso.Indifferente;
+            sender.CittadinoSesso = TipoSesso.NonDefinito;
             sender.Valore = 0;
         }
         catch { }

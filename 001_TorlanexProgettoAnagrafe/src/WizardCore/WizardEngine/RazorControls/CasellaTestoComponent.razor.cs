@@ -254,7 +254,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
 
             Console.WriteLine("Apetura From ElencoDati per Archivio Testi");
 
-            if (_ArchivioTestiUsa == Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoTesto.Testo)
+            if (_ArchivioTestiUsa == Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoTesto.TestoStatoCivile)
             {
                 TipoTestoListType = ListType.ARCHIVIOTESTI_DICHIARAZIONISOSTITUTIVE;
             }

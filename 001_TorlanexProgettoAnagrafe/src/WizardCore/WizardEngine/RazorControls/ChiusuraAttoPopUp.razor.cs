@@ -14,6 +14,7 @@ using System.Data;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 
 using PredisposizioneStampaForm = Torlanex.ProgettoAnagrafe.WizardCore.Models.PredisposizioneStampaForm;
+using StatoCivileRegistri = Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.StatoCivileRegistri;
 namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
 {
     public partial class ChiusuraAttoPopUp
@@ -355,7 +356,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                         }
                     }
                 }
-                else if (ForzaFoglioSenzaRegistro == TipoFoglio.C)
+                else if (ForzaFoglioSenzaRegistro == TipoFoglio.CartaSempliceA4)
                 {
                     // Sheet C disables only the A4 draft option; occhiello and position keep their
                     // current enabled state.

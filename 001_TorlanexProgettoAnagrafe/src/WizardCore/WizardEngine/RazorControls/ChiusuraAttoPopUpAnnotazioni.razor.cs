@@ -123,7 +123,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
 
                 // Margin annotations count as already printed, so ValutaFlagConferma preselects
                 // final confirmation and leaves the print suffix empty.
-                if (_Procedimento == TipoProcedimento.AnnotazioneMarginale)
+                if (_Procedimento == TipoProcedimento.AnnotazioneAtto)
                 {
                     _Stampato = true;
                     _Testo = "";

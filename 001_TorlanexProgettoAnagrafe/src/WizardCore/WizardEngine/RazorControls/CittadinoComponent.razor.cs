@@ -92,7 +92,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
         {
             get { return rsCognomeNome?.Obbligatorio ?? false; }
         }
-        public TipoSesso _CittadinoSesso { get; set; } = TipoSesso.Generica;
+        public TipoSesso _CittadinoSesso { get; set; } = TipoSesso.NonDefinito;
         public SessoStyle CittadinoSesso { get; set; }
 
         private void CodiceImpostato(string? codice, TipoSesso sesso)
@@ -232,15 +232,15 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
             {
                 // The combo type decides which citizens can be chosen: all of them, only males or
                 // only females. Any other sex value keeps the previous type.
-                if (_Sesso.Enumerativo == TipoSesso.Generica)
+                if (_Sesso.Enumerativo == TipoSesso.NonDefinito)
                 {
                     _rsCognomeNomeTipo = TipoGestione.StatoCivile_Cittadini;
                 }
-                else if (_Sesso.Enumerativo == TipoSesso.Maschio)
+                else if (_Sesso.Enumerativo == TipoSesso.Maschile)
                 {
                     _rsCognomeNomeTipo = TipoGestione.StatoCivile_CittadiniMaschio;
                 }
-                else if (_Sesso.Enumerativo == TipoSesso.Femmina)
+                else if (_Sesso.Enumerativo == TipoSesso.Femminile)
                 {
                     _rsCognomeNomeTipo = TipoGestione.StatoCivile_CittadiniFemmina;
                 }
@@ -288,7 +288,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
             try
             {
                 _Codice = 0;
-                _sessoText = new SessoStyle(TipoSesso.Generica).Sesso;
+                _sessoText = new SessoStyle(TipoSesso.NonDefinito).Sesso;
                 if (rsCittadinanza != null)
                 {
                     await rsCittadinanza.Seleziona("", false);
@@ -476,11 +476,11 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                     StatoDTO? Cittadinanza = await Apis.Get<StatoDTO>($"api/Stati/{Cittadino.Cittadinanza}");
                     if (Cittadinanza != null)
                     {
-                        if (Cittadino.Sesso == TipoSesso.Maschio)
+                        if (Cittadino.Sesso == TipoSesso.Maschile)
                         {
                             _Cittadinanza = Cittadinanza.Cittadinanza_Maschile ?? "";
                         }
-                        else if (Cittadino.Sesso == TipoSesso.Femmina)
+                        else if (Cittadino.Sesso == TipoSesso.Femminile)
                         {
                             _Cittadinanza = Cittadinanza.Cittadinanza_Femminile ?? "";
                         }
@@ -490,17 +490,17 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                         }
                     }
                 }
-                if (Cittadino.Sesso == TipoSesso.Maschio)
+                if (Cittadino.Sesso == TipoSesso.Maschile)
                 {
-                    CittadinoSesso = new SessoStyle(TipoSesso.Maschio);
+                    CittadinoSesso = new SessoStyle(TipoSesso.Maschile);
                 }
-                else if (Cittadino.Sesso == TipoSesso.Femmina)
+                else if (Cittadino.Sesso == TipoSesso.Femminile)
                 {
-                    CittadinoSesso = new SessoStyle(TipoSesso.Femmina);
+                    CittadinoSesso = new SessoStyle(TipoSesso.Femminile);
                 }
                 else
                 {
-                    CittadinoSesso = new SessoStyle(TipoSesso.Generica);
+                    CittadinoSesso = new SessoStyle(TipoSesso.NonDefinito);
                 }
                 _sessoText = CittadinoSesso.Sesso;
                 if (rsComuneResidenza != null)

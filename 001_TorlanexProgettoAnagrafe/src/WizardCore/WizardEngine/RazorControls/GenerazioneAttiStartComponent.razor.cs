@@ -12,6 +12,7 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.VisualBasic;
+using TriState = Torlanex.ProgettoAnagrafe.Common.Models.Base.TriState;
 
 namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
 {
@@ -270,14 +271,14 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
             {
                 Filtro = SelectedTipologiaAtto switch
                 {
-                    TipologiaAtto.Nascita => new AttiStatoCivileRowDTOFiltro() { AttiConclusi = TriState.Si, AttiStampati = TriState.NoOrNull, IterConcluso = TriState.NoOrNull, IncludiNascita = true },
-                    TipologiaAtto.Morte => new AttiStatoCivileRowDTOFiltro() { AttiConclusi = TriState.Si, AttiStampati = TriState.NoOrNull, IterConcluso = TriState.NoOrNull, IncludiMorte = true },
-                    TipologiaAtto.Matrimonio => new AttiStatoCivileRowDTOFiltro() { AttiConclusi = TriState.Si, AttiStampati = TriState.NoOrNull, IterConcluso = TriState.NoOrNull, IncludiMatrimonio = true },
-                    TipologiaAtto.UnioneCivile => new AttiStatoCivileRowDTOFiltro() { AttiConclusi = TriState.Si, AttiStampati = TriState.NoOrNull, IterConcluso = TriState.NoOrNull, IncludiUnioniCivili = true },
-                    TipologiaAtto.AcquisizioneCittadinanza => new AttiStatoCivileRowDTOFiltro() { AttiConclusi = TriState.Si, AttiStampati = TriState.NoOrNull, IterConcluso = TriState.NoOrNull, IncludiCittadinanza = true },
-                    TipologiaAtto.PubblicazioneMatrimonio => new AttiStatoCivileRowDTOFiltro() { AttiConclusi = TriState.Si, AttiStampati = TriState.NoOrNull, IterConcluso = TriState.NoOrNull, IncludiPubblicazioniMatrimonio = true },
-                    TipologiaAtto.DisposizioneAnticipataTrattamento => new AttiStatoCivileRowDTOFiltro() { AttiConclusi = TriState.Si, AttiStampati = TriState.NoOrNull, IterConcluso = TriState.NoOrNull, IncludiDAT = true },
-                    _ => new AttiStatoCivileRowDTOFiltro() { AttiConclusi = TriState.Si, AttiStampati = TriState.NoOrNull, IterConcluso = TriState.NoOrNull }
+                    TipologiaAtto.Nascita => new AttiStatoCivileRowDTOFiltro() { AttiConclusi = TriState.True, AttiStampati = TriState.False, IterConcluso = TriState.False, IncludiNascita = true },
+                    TipologiaAtto.Morte => new AttiStatoCivileRowDTOFiltro() { AttiConclusi = TriState.True, AttiStampati = TriState.False, IterConcluso = TriState.False, IncludiMorte = true },
+                    TipologiaAtto.Matrimonio => new AttiStatoCivileRowDTOFiltro() { AttiConclusi = TriState.True, AttiStampati = TriState.False, IterConcluso = TriState.False, IncludiMatrimonio = true },
+                    TipologiaAtto.UnioniCivili => new AttiStatoCivileRowDTOFiltro() { AttiConclusi = TriState.True, AttiStampati = TriState.False, IterConcluso = TriState.False, IncludiUnioniCivili = true },
+                    TipologiaAtto.Cittadinanza => new AttiStatoCivileRowDTOFiltro() { AttiConclusi = TriState.True, AttiStampati = TriState.False, IterConcluso = TriState.False, IncludiCittadinanza = true },
+                    TipologiaAtto.PubblicazioniMatrimonio => new AttiStatoCivileRowDTOFiltro() { AttiConclusi = TriState.True, AttiStampati = TriState.False, IterConcluso = TriState.False, IncludiPubblicazioniMatrimonio = true },
+                    TipologiaAtto.DichiarazioneAnticipateTrattamento => new AttiStatoCivileRowDTOFiltro() { AttiConclusi = TriState.True, AttiStampati = TriState.False, IterConcluso = TriState.False, IncludiDAT = true },
+                    _ => new AttiStatoCivileRowDTOFiltro() { AttiConclusi = TriState.True, AttiStampati = TriState.False, IterConcluso = TriState.False }
                 };
 
                 // A null reply becomes an empty list so the combo box always has a source.
@@ -296,7 +297,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
         private void OnItemUpdating(KeyValuePair<string, object> pair)
         {
             // Replaces the model with the instance OnItemUpdating returns.
-            SelectedProcedimento = SelectedProcedimento.OnItemUpdating(pair);
+            SelectedProcedimento = CustomUtils.OnItemUpdating(SelectedProcedimento, pair);
             StateHasChanged();
         }
 
@@ -452,7 +453,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                 // In production, a new act of IDTipo 0 that is not a DAT and is not loaded from an
                 // act reserves no number here. NrAtto stays as it was and Submit is enabled
                 // anyway. The markup shows only Descrizione in this case.
-                if (parametri?.ANSCAmbiente == Ambiente.Produzione && SelectedTipologiaAtto!= TipologiaAtto.DisposizioneAnticipataTrattamento && SelectedProcedimento.IDTipo == 0 && caricamentoDaAtto == false)
+                if (parametri?.ANSCAmbiente == Ambiente.SUBENTRO && SelectedTipologiaAtto!= TipologiaAtto.DichiarazioneAnticipateTrattamento && SelectedProcedimento.IDTipo == 0 && caricamentoDaAtto == false)
                 {
                     SubmitEnabled = true;
                     return;

@@ -527,9 +527,9 @@ public class HomeWizardComponent : ComponentBase
 
                 // Birth, citizenship and civil-union acts also carry the A4 presentation file, so
                 // the A4 preview can find its template.
-                if (_procedimento.Tipo == TipoProcedimento.NASCITA
-                    || _procedimento.Tipo == TipoProcedimento.CITTAD
-                    || _procedimento.Tipo == TipoProcedimento.UNICIV)
+                if (_procedimento.Tipo == TipoProcedimento.Nascita
+                    || _procedimento.Tipo == TipoProcedimento.Cittadinanza
+                    || _procedimento.Tipo == TipoProcedimento.UnioneCivile)
                 {
                     if (_DRProcedimento == null)
                     {
@@ -555,7 +555,7 @@ public class HomeWizardComponent : ComponentBase
                 // IsDocument, so only the last assignment counts. In effect IsDocument stays true
                 // only for a birth act on a single or half sheet with A4 printing enabled.
                 // Otherwise isReport ends true.
-                if (_DRProcedimento.Foglio == (int)TipoFoglio.SINGOLO || _DRProcedimento.Foglio == (int)TipoFoglio.MEZZO)
+                if (_DRProcedimento.Foglio == (int)TipoFoglio.AttoDimensionePiena || _DRProcedimento.Foglio == (int)TipoFoglio.AttoMezzoFoglio)
                 {
                     if (objParametri.UsaStampaAttiA4)
                     {
@@ -573,7 +573,7 @@ public class HomeWizardComponent : ComponentBase
                     isReport = true;
                     StateHasChanged();
                 }
-                if (_DRProcedimento.Foglio == (int)TipoFoglio.SINGOLO || _DRProcedimento.Foglio == (int)TipoFoglio.MEZZO)
+                if (_DRProcedimento.Foglio == (int)TipoFoglio.AttoDimensionePiena || _DRProcedimento.Foglio == (int)TipoFoglio.AttoMezzoFoglio)
                 {
                     IsDocument = true;
                     StateHasChanged();
@@ -583,7 +583,7 @@ public class HomeWizardComponent : ComponentBase
                     IsDocument = false;
                     StateHasChanged();
                 }
-                if ((objProc.Foglio == TipoFoglio.SINGOLO || objProc.Foglio == TipoFoglio.MEZZO) && objProc.Tipo == TipoProcedimento.NASCITA && objParametri.UsaStampaAttiA4)
+                if ((objProc.Foglio == TipoFoglio.AttoDimensionePiena || objProc.Foglio == TipoFoglio.AttoMezzoFoglio) && objProc.Tipo == TipoProcedimento.Nascita && objParametri.UsaStampaAttiA4)
                 {
                     IsDocument = true;
                     isReport = false;
@@ -594,9 +594,9 @@ public class HomeWizardComponent : ComponentBase
                     isReport = true;
                     StateHasChanged();
                 }
-                if (_procedimento.Tipo == TipoProcedimento.NASCITA)
+                if (_procedimento.Tipo == TipoProcedimento.Nascita)
                 {
-                    if (objProc.Foglio == TipoFoglio.SINGOLO || objProc.Foglio == TipoFoglio.MEZZO)
+                    if (objProc.Foglio == TipoFoglio.AttoDimensionePiena || objProc.Foglio == TipoFoglio.AttoMezzoFoglio)
                     {
                     }
                     else
@@ -654,11 +654,11 @@ public class HomeWizardComponent : ComponentBase
                 if (objParametri.UsaStampaAttiA3)
                 {
                     var tipoProc = await Apis.Get<StatoCivileRegistroDTO>("api/Registri/RegistriStatoCivile/" + objProc.IDRegistro);
-                    if (tipoProc.Foglio == TipoFoglio.SINGOLO || tipoProc.Foglio == TipoFoglio.MEZZO)
+                    if (tipoProc.Foglio == TipoFoglio.AttoDimensionePiena || tipoProc.Foglio == TipoFoglio.AttoMezzoFoglio)
                     {
                         // A half sheet ends the frame on the next top margin and reserves 300
                         // units at the bottom (see CaricaBordi).
-                        CaricaBordi(Report, _DRProcedimento.Foglio == (int)TipoFoglio.MEZZO);
+                        CaricaBordi(Report, _DRProcedimento.Foglio == (int)TipoFoglio.AttoMezzoFoglio);
 
                         // The heading spans the printable width. Example: page 850 with margins 50
                         // and 50 gives 750.
@@ -672,19 +672,19 @@ public class HomeWizardComponent : ComponentBase
                         // the listed cases leaves only "ATTI DI".
                         switch (_DRProcedimento.Tipo)
                         {
-                            case (int)TipoProcedimento.NASCITA:
+                            case (int)TipoProcedimento.Nascita:
                                 Etichetta.Text += " NASCITA";
                                 break;
-                            case (int)TipoProcedimento.MATRIM:
+                            case (int)TipoProcedimento.Matrimonio:
                                 Etichetta.Text += " MATRIMONIO";
                                 break;
-                            case (int)TipoProcedimento.MORTE:
+                            case (int)TipoProcedimento.Morte:
                                 Etichetta.Text += " MORTE";
                                 break;
-                            case (int)TipoProcedimento.CITTAD:
+                            case (int)TipoProcedimento.Cittadinanza:
                                 Etichetta.Text += " CITTADINANZA";
                                 break;
-                            case (int)TipoProcedimento.UNICIV:
+                            case (int)TipoProcedimento.UnioneCivile:
                                 Etichetta.Text += " UNIONE CIVILE";
                                 break;
                             case (int)TipoProcedimento.DAT:
@@ -727,8 +727,8 @@ public class HomeWizardComponent : ComponentBase
                 {
                     StepNumber = i + 1,
                     StepState = i == 0 ?
-                        WizardStepState.Enabled :
-                        WizardStepState.Incomplete,
+                        WizardStepState.Active :
+                        WizardStepState.Disabled,
                     Description = p.Titolo,
                     StepTitle = p.Descrizione,
                     ControlName = p.Nome
@@ -775,7 +775,7 @@ public class HomeWizardComponent : ComponentBase
                 // The second check overwrites IsDocument, so a single or half sheet always means
                 // document mode. isReport is set only when A4 printing is off or the sheet is of
                 // another kind.
-                if (_DRProcedimento.Foglio == (int)TipoFoglio.SINGOLO || _DRProcedimento.Foglio == (int)TipoFoglio.MEZZO)
+                if (_DRProcedimento.Foglio == (int)TipoFoglio.AttoDimensionePiena || _DRProcedimento.Foglio == (int)TipoFoglio.AttoMezzoFoglio)
                 {
                     if (objParametri.UsaStampaAttiA4)
                     {
@@ -793,7 +793,7 @@ public class HomeWizardComponent : ComponentBase
                     isReport = true;
                     StateHasChanged();
                 }
-                if (_DRProcedimento.Foglio == (int)TipoFoglio.SINGOLO || _DRProcedimento.Foglio == (int)TipoFoglio.MEZZO)
+                if (_DRProcedimento.Foglio == (int)TipoFoglio.AttoDimensionePiena || _DRProcedimento.Foglio == (int)TipoFoglio.AttoMezzoFoglio)
                 {
                     IsDocument = true;
                     StateHasChanged();
@@ -832,17 +832,17 @@ public class HomeWizardComponent : ComponentBase
                 //carica bordi se A3
                 if (objParametri.UsaStampaAttiA3 && _DRProcedimento != null)
                 {
-                    if (_DRProcedimento.Foglio == (int)TipoFoglio.SINGOLO || _DRProcedimento.Foglio == (int)TipoFoglio.MEZZO)
+                    if (_DRProcedimento.Foglio == (int)TipoFoglio.AttoDimensionePiena || _DRProcedimento.Foglio == (int)TipoFoglio.AttoMezzoFoglio)
                     {
                         // Only these five act types get the A3 frame here. DAT acts do not, even
                         // though the heading handles them.
-                        if (_DRProcedimento.Tipo == (int)TipoProcedimento.NASCITA
-                            || _DRProcedimento.Tipo == (int)TipoProcedimento.MATRIM
-                            || _DRProcedimento.Tipo == (int)TipoProcedimento.MORTE
-                            || _DRProcedimento.Tipo == (int)TipoProcedimento.CITTAD
-                            || _DRProcedimento.Tipo == (int)TipoProcedimento.UNICIV)
+                        if (_DRProcedimento.Tipo == (int)TipoProcedimento.Nascita
+                            || _DRProcedimento.Tipo == (int)TipoProcedimento.Matrimonio
+                            || _DRProcedimento.Tipo == (int)TipoProcedimento.Morte
+                            || _DRProcedimento.Tipo == (int)TipoProcedimento.Cittadinanza
+                            || _DRProcedimento.Tipo == (int)TipoProcedimento.UnioneCivile)
                         {
-                            CaricaBordi(Report, _DRProcedimento.Foglio == (int)TipoFoglio.MEZZO);
+                            CaricaBordi(Report, _DRProcedimento.Foglio == (int)TipoFoglio.AttoMezzoFoglio);
 
                             XRLabel Etichetta = new XRLabel();
                             Etichetta.Name = "A3_Etichetta";
@@ -850,23 +850,23 @@ public class HomeWizardComponent : ComponentBase
                             Etichetta.WidthF = Report.PageWidth - Report.Margins.Left - Report.Margins.Right;
                             Etichetta.LocationF = new System.Drawing.PointF(0, 0);
                             Etichetta.Text = "ATTI DI";
-                            if (_DRProcedimento.Tipo == (int)TipoProcedimento.NASCITA)
+                            if (_DRProcedimento.Tipo == (int)TipoProcedimento.Nascita)
                             {
                                 Etichetta.Text += " NASCITA";
                             }
-                            else if (_DRProcedimento.Tipo == (int)TipoProcedimento.MATRIM)
+                            else if (_DRProcedimento.Tipo == (int)TipoProcedimento.Matrimonio)
                             {
                                 Etichetta.Text += " MATRIMONIO";
                             }
-                            else if (_DRProcedimento.Tipo == (int)TipoProcedimento.MORTE)
+                            else if (_DRProcedimento.Tipo == (int)TipoProcedimento.Morte)
                             {
                                 Etichetta.Text += " MORTE";
                             }
-                            else if (_DRProcedimento.Tipo == (int)TipoProcedimento.CITTAD)
+                            else if (_DRProcedimento.Tipo == (int)TipoProcedimento.Cittadinanza)
                             {
                                 Etichetta.Text += " CITTADINANZA";
                             }
-                            else if (_DRProcedimento.Tipo == (int)TipoProcedimento.UNICIV)
+                            else if (_DRProcedimento.Tipo == (int)TipoProcedimento.UnioneCivile)
                             {
                                 Etichetta.Text += " UNIONE CIVILE";
                             }
@@ -930,8 +930,8 @@ public class HomeWizardComponent : ComponentBase
                 {
                     StepNumber = i + 1,
                     StepState = i == 0 ?
-                    WizardStepState.Enabled :
-                    WizardStepState.Incomplete,
+                    WizardStepState.Active :
+                    WizardStepState.Disabled,
                     Description = p.Titolo,
                     StepTitle = p.Descrizione,
                     ControlName = p.Nome
@@ -1095,10 +1095,10 @@ public class HomeWizardComponent : ComponentBase
             {
                 // Marriages and transcriptions use the annotation closing popup. Its Annulla keeps
                 // the wizard open and InviaANSC opens the submission dialog.
-                if (Wizard.Funzione.DatiProcedimentoInCorso.Tipo == TipoProcedimento.MATRIM
-                || Wizard.Funzione.DatiProcedimentoInCorso.Tipo == TipoProcedimento.TRASCRIZIONE)
+                if (Wizard.Funzione.DatiProcedimentoInCorso.Tipo == TipoProcedimento.Matrimonio
+                || Wizard.Funzione.DatiProcedimentoInCorso.Tipo == TipoProcedimento.AvvenutaTrascrizione)
                 {
-                    Torlanex.ProgettoAnagrafe.WizardCore.Models.StampaChiudiAttoReturnModel result = await ChiusuraAttoPopUpAnnotazioni.Show(TipoFunzioni.Anteprima, true, Report, this._WizardTitle, Wizard.Funzione.DatiProcedimentoInCorso.Tipo ?? TipoProcedimento.MATRIM, ReportViewer);
+                    Torlanex.ProgettoAnagrafe.WizardCore.Models.StampaChiudiAttoReturnModel result = await ChiusuraAttoPopUpAnnotazioni.Show(TipoFunzioni.Stampa, true, Report, this._WizardTitle, Wizard.Funzione.DatiProcedimentoInCorso.Tipo ?? TipoProcedimento.Matrimonio, ReportViewer);
 
                     if (result.TipoPredisposizioneChiusura == PredisposizioneChiusura.Annulla) {
                         redirect = false;
@@ -1114,7 +1114,7 @@ public class HomeWizardComponent : ComponentBase
                 {
                     // Other acts use the standard popup, which offers store-only, cancel, no
                     // storing, or submission.
-                    Torlanex.ProgettoAnagrafe.WizardCore.Models.StampaChiudiAttoReturnModel result = await ChiusuraAttoPopUp.Show(TipoFunzioni.Memorizza, false, Report, _WizardTitle, DateTime.Now, 0, "", 0, TipoFoglio.SINGOLO, TipoPosizione.NonSpecificata, TipoOcchiello.MarcaDaBollo, false, TipoStampa.ATTO, false);
+                    Torlanex.ProgettoAnagrafe.WizardCore.Models.StampaChiudiAttoReturnModel result = await ChiusuraAttoPopUp.Show(TipoFunzioni.Memorizza, false, Report, _WizardTitle, DateTime.Now, 0, "", 0, TipoFoglio.AttoDimensionePiena, TipoPosizione.NonDisponibile, TipoOcchiello.MarcaDaBollo, false, TipoStampa.ATTO, false);
 
                     if (result.TipoPredisposizioneChiusura == PredisposizioneChiusura.SoloMemorizzazione)
                     {
@@ -1152,7 +1152,7 @@ public class HomeWizardComponent : ComponentBase
                 var s =  new ReportsByIdTipiRequestDTO() { 
                     Tutti = false, 
                     IDTipi = new int[] { (int)IdAttoGenerato }, 
-                    Tipo = TipoProc == TipoProcedimento.MATRIM ? TipoDocumento.NASCITA : TipoDocumento.ATTI
+                    Tipo = TipoProc == TipoProcedimento.Matrimonio ? TipoDocumento.PraticaStatoCivile : TipoDocumento.PraticaStatoCivile
                 };
                 var reports = await Apis.Post<ReportsByIdTipiRequestDTO, List<ReportsByIDTipoRowDTO>>($"api/Documenti/ReportsByIdTipi", s);
                 var reps = await VerificaReportOpzionali(reports);

@@ -112,7 +112,7 @@ public partial class ProgettazioneRichieste : ComponentBase
             case WizardPage pagina:
                 // Index is a position in the list matching TipoOggetto; HandleEdit uses it with
                 // that list, and FindIndex returns -1 when no name matches.
-                this.Index = this.WizardObj.Pagine.FindIndex(x => x.Nome.Equals(pagina.Nome, StringComparison.CurrentCultureIgnoreCase));
+                this.Index = Array.FindIndex(this.WizardObj.Pagine, x => x.Nome.Equals(pagina.Nome, StringComparison.CurrentCultureIgnoreCase));
                 this.TipoOggetto = TipoOggetto.Pagina;
                 if (isChanged)
                 {
@@ -124,21 +124,21 @@ public partial class ProgettazioneRichieste : ComponentBase
                 // Index then points into Contenitori rather than Controlli.
                 if (this.WizardObj.Contenitori.Any(x => x.Nome.Equals(name, StringComparison.CurrentCultureIgnoreCase)))
                 {
-                    this.Index = this.WizardObj.Contenitori.FindIndex(x => x.Nome.Equals(controllo.Nome, StringComparison.CurrentCultureIgnoreCase));
+                    this.Index = Array.FindIndex(this.WizardObj.Contenitori, x => x.Nome.Equals(controllo.Nome, StringComparison.CurrentCultureIgnoreCase));
                     this.TipoOggetto = TipoOggetto.Contenitore;
                 }
                 else
                 {
-                    this.Index = this.WizardObj.Controlli.FindIndex(x => x.Nome.Equals(controllo.Nome, StringComparison.CurrentCultureIgnoreCase));
+                    this.Index = Array.FindIndex(this.WizardObj.Controlli, x => x.Nome.Equals(controllo.Nome, StringComparison.CurrentCultureIgnoreCase));
                     this.TipoOggetto = TipoOggetto.Controllo;
                 }
                 break;
             case Formula formula:
-                this.Index = this.WizardObj.Formule.FindIndex(x => x.Nome.Equals(formula.Nome, StringComparison.CurrentCultureIgnoreCase));
+                this.Index = Array.FindIndex(this.WizardObj.Formule, x => x.Nome.Equals(formula.Nome, StringComparison.CurrentCultureIgnoreCase));
                 this.TipoOggetto = TipoOggetto.Formula;
                 break;
             case Variabile variabile:
-                this.Index = this.WizardObj.Variabili.FindIndex(x => x.Nome.Equals(variabile.Nome, StringComparison.CurrentCultureIgnoreCase));
+                this.Index = Array.FindIndex(this.WizardObj.Variabili, x => x.Nome.Equals(variabile.Nome, StringComparison.CurrentCultureIgnoreCase));
                 this.TipoOggetto = TipoOggetto.Variabile;
                 break;
             default:
@@ -206,7 +206,7 @@ public partial class ProgettazioneRichieste : ComponentBase
                 if (value is bool isAbilitato)
                 {
                     // A selected name not present in Controlli leaves the value unchanged.
-                    int indice = this.WizardObj.Controlli.FindIndex(x => x.Nome == this.SelectedInnerObject);
+                    int indice = Array.FindIndex(this.WizardObj.Controlli, x => x.Nome == this.SelectedInnerObject);
                     if (indice == -1) break;
                     this.WizardObj.Controlli[indice].Abilitato = isAbilitato;
                 }
@@ -214,7 +214,7 @@ public partial class ProgettazioneRichieste : ComponentBase
             case "Obbligatorio":
                 if (value is bool isObbligatorio)
                 {
-                    int indice = this.WizardObj.Controlli.FindIndex(x => x.Nome == this.SelectedInnerObject);
+                    int indice = Array.FindIndex(this.WizardObj.Controlli, x => x.Nome == this.SelectedInnerObject);
                     if (indice == -1) break;
 
                     // Obbligatorio is set through the concrete control type; a control type not
@@ -251,7 +251,7 @@ public partial class ProgettazioneRichieste : ComponentBase
             case "TipoDato":
                 if (value is TipoGestione tipoGestione)
                 {
-                    int indice = this.WizardObj.Controlli.FindIndex(x => x.Nome == this.SelectedInnerObject);
+                    int indice = Array.FindIndex(this.WizardObj.Controlli, x => x.Nome == this.SelectedInnerObject);
                     if (indice == -1) break;
 
                     // Only a RichiestaDato carries TipoDato; other controls keep their value.

@@ -11,12 +11,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Models
         public string Oggetto { get; set; }
 
         //Dati del destinatario nella pagine di protocollazione
-        public TipoElementoRubrica TipoDestinatario1 { get; set; }
+        public Torlanex.ProgettoAnagrafe.frmReportDesignerBase.TipoDestinatario TipoDestinatario1 { get; set; }
         /// <summary>
         /// Each recipient is given either by an address-book ID with its type, or by free-text name
         /// and address.
         /// </summary>
-        public TipoElementoRubrica TipoDestinatario2 { get; set; }
+        public Torlanex.ProgettoAnagrafe.frmReportDesignerBase.TipoDestinatario TipoDestinatario2 { get; set; }
         public int _IDDestinatario1 { get; set; }
         public int _IDDestinatario2 { get; set; }
         public string _Destinatario1CognomeNomeLibero { get; set; }

@@ -175,7 +175,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe
             // The dialog always receives the report object, even in A4 mode. The
             // IsAttoCollegatoDocument flag tells it which of report and InfoA4 applies. The office
             // ID is read with .Value, so a null IDUfficio throws here.
-            var response = await this.ChiusuraAttoPopUp.Show(Models.Enums.Stampe.TipoFunzioni.Stampa, 
+            var response = await this.ChiusuraAttoPopUp.Show(Common.Models.Enums.Stampe.TipoFunzioni.Stampa, 
                                                                           false, 
                                                                           this.AttoCollegatoReport, 
                                                                           this.Text, 
@@ -184,17 +184,17 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe
                                                                           this.Funzione.DatiProcedimentoInCorso.IDRegistro, 
                                                                           this.Funzione.DatiProcedimentoInCorso.IDUfficio.Value, 
                                                                           TipoFoglio.Nessuno, 
-                                                                          TipoPosizione.Nessuno, 
-                                                                          TipoOcchiello.Nessuno, 
+                                                                          TipoPosizione.NonDisponibile, 
+                                                                          TipoOcchiello.NonDispnibile, 
                                                                           false, 
-                                                                          Models.Enums.Stampe.TipoStampa.ATTO,
+                                                                          Common.Models.Enums.Stampe.TipoStampa.ATTO,
                                                                           this.IsAttoCollegatoDocument,
                                                                           this.InfoA4);
                                                                           
             this.StampaForm = response.Model;
             // Only the Stampa choice triggers printing. Any other outcome just keeps the model
             // returned by the dialog.
-            if (response.TipoPredisposizioneChiusura == Models.Enums.PredisposizioneChiusura.Stampa)
+            if (response.TipoPredisposizioneChiusura == Common.Models.Enums.PredisposizioneChiusura.Stampa)
                 await AfterPrint(response);
         }
 

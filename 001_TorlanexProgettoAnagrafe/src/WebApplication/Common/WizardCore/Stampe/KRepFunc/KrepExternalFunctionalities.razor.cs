@@ -136,7 +136,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe.KRep
             var Parameters = await Apis.Get<Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.NumeratoriProcedimenti.ParametroDTO>("/api/TabelleParametri");
             // The internal ProtocollaForm is used only when the KSD link is on and no external
             // service is configured. Every other combination goes through the script portal.
-            if (Parameters.UsaCollegamentoKSD && Parameters.ServizioProtocollazioneEsterna == UsaServizioProtocollazioneEsterna.NonUsato)
+            if (Parameters.UsaCollegamentoKSD && Parameters.ServizioProtocollazioneEsterna == UsaServizioProtocollazioneEsterna.No)
             {
                 // The report is searched recursively for this exact control name. A report without
                 // it cannot be registered.

@@ -109,13 +109,13 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe.KRep
                 // Destinatario and Indirizzo stay empty.
                 if (DataFromControl._IDDestinatario1 > 0)
                 {
-                    var cittadino = await Apis.Get<CittadinoAnagrafeDTO>($"{Routes.CittadiniAnagrafe}/{DataFromControl._IDDestinatario1}");
+                    var cittadino = await Apis.Get<CittadinoAnagrafeDTO>($"{CommonEndpoints.CittadinoAnagrafe}/{DataFromControl._IDDestinatario1}");
                     // A Codice of 0 or below is treated as "citizen not found", so the address
                     // lookup is skipped.
                     if(cittadino.Codice > 0)
                     {
                         Model.Destinatario = cittadino.Cognome + " " + cittadino.Nome;
-                        var indirizzo = await Apis.Get<AreaCircolazioneDefinizioneDTO>($"{Routes.Nuclei}/IndirizzoUltimo/{DataFromControl._IDDestinatario1}");
+                        var indirizzo = await Apis.Get<AreaCircolazioneDefinizioneDTO>($"{CommonEndpoints.NucleiIndirizzoUltimo}/{DataFromControl._IDDestinatario1}");
                         var itemIndi = indirizzo;
                         // The address parts are sent to the server, which composes the single
                         // descriptive line shown in Indirizzo.
@@ -130,7 +130,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe.KRep
                             Tipo = itemIndi.Tipologia,
                             DescrizioneResidenza = itemIndi.ResidenzaDescrizione
                         };
-                        Model.Indirizzo = await Apis.PostAndGetString($"{Routes.AreeCircoazioni}/{Routes.ComponiDescrizione}", req);
+                        Model.Indirizzo = await Apis.PostAndGetString(CommonEndpoints.AreaCircolazioneComponiDescrizione, req);
                     }
                 }
 

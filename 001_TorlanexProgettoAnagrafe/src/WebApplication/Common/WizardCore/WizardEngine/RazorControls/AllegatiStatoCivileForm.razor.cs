@@ -330,7 +330,7 @@ public class AllegatiStatoCivileForm : ComponentBase
             case "application/rtf":
             case "application/msword":
             case "application/vnd.openxmlformats-officedocument.wordprocessingml.document":
-                return TipoFile.Testo;
+                return TipoFile.RTF_DOC;
 
             case "image/tiff":
             case "image/jpeg":
@@ -345,12 +345,12 @@ public class AllegatiStatoCivileForm : ComponentBase
                 return TipoFile.PDF;
 
             case "application/pkcs7-mime":
-                return TipoFile.PKCS7;
+                return TipoFile.P7M;
 
             // This is compared against a MIME content type, so it matches only if the browser
             // reports ".eml" literally.
             case ".eml":
-                return TipoFile.EML;
+                return TipoFile.EMail;
 
             // Unknown or empty content types are recorded as PDF.
             default:

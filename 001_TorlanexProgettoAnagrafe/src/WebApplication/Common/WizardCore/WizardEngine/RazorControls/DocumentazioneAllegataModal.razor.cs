@@ -220,7 +220,7 @@ public class DocumentazioneAllegataModal : ComponentBase
                     header.AddAttribute(34, "Click", EventCallback.Factory.Create<MouseEventArgs>(this, OnClose));
                     header.AddAttribute(35, "Attributes", new Dictionary<string, object> { ["title"] = "Indietro" });
                     header.CloseComponent();
-                    header.OpenComponent<DetailViewHeader.DetailViewHeader>(37);
+                    header.OpenComponent<Components.Modal.DetailViewHeader.DetailViewHeader>(37);
                     header.AddAttribute(38, "Title", "Documentazione Allegata");
                     header.AddAttribute(39, "IsNew", true);
                     header.CloseComponent();

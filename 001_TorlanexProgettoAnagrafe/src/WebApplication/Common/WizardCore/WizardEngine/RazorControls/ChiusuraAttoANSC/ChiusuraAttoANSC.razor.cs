@@ -95,7 +95,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
                 // Without parameters, outside the Valida environment, or with this specific
                 // operator tax code, both signature credential sets are filled with fixed test
                 // values.
-                if (statoCivileParam is null || statoCivileParam.ANSCAmbiente != Ambiente.Valida || statoCivileParam.ANSCCertificatoCFOperatore == "TSTOPR00A01H501X")
+                if (statoCivileParam is null || statoCivileParam.ANSCAmbiente != Ambiente.TEST || statoCivileParam.ANSCCertificatoCFOperatore == "TSTOPR00A01H501X")
                 {
                     ChiusuraObj.Utente = "TestUser";
                     ChiusuraObj.Password = "TestPassword";
@@ -110,7 +110,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
                 // Only in the Valida environment, and only when the user has both a subscription
                 // user and password, are the test values replaced; the OTP fields are then left
                 // empty. The condition assumes the permissions call returned a user.
-                if (statoCivileParam?.ANSCAmbiente == Ambiente.Valida && !string.IsNullOrEmpty(userInfo!.UtenteSottoscrizioneANSC) && !string.IsNullOrEmpty(userInfo!.PasswordSottoscrizioneANSC))
+                if (statoCivileParam?.ANSCAmbiente == Ambiente.TEST && !string.IsNullOrEmpty(userInfo!.UtenteSottoscrizioneANSC) && !string.IsNullOrEmpty(userInfo!.PasswordSottoscrizioneANSC))
                 {
                     ChiusuraObj.Utente = userInfo.UtenteSottoscrizioneANSC;
                     ChiusuraObj.Password = userInfo.PasswordSottoscrizioneANSC;
@@ -145,7 +145,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
                             StateHasChanged();
                             break;
                         }
-                        case TipoStatoAnsc.FirmatoAttestazioneDichiarante:
+                        case TipoStatoAnsc.FirmatoAttestazione:
                         {
                             BackButtonCss = "hold-atto-button";
                             Model = new StampaChiudiAttoReturnModel()
@@ -157,7 +157,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
                             StateHasChanged();
                             break;
                         }
-                        case TipoStatoAnsc.DaConfermare:
+                        case TipoStatoAnsc.DaInviare:
                         {
                             WizardModel.GoToStep(7);
                             BackButtonCss = "hold-atto-button";
@@ -600,12 +600,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
                             WizardModel.GoToStep(5);
                             break;
                         }
-                        case TipoStatoAnsc.FirmatoAttestazioneDichiarante:
+                        case TipoStatoAnsc.FirmatoAttestazione:
                         {
                             WizardModel.GoToStep(6);
                             break;
                         }
-                        case TipoStatoAnsc.DaConfermare:
+                        case TipoStatoAnsc.DaInviare:
                         {
                             WizardModel.GoToStep(7);
                             break;
@@ -713,7 +713,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
                 {
                     // On step 7 the popup closes and the wizard completes only once the record is
                     // Convalidato; otherwise it stays open.
-                    if (FunzioneObj?.DatiProcedimentoInCorso?.StatoAnsc is TipoStatoAnsc.Convalidato)
+                    if (FunzioneObj?.DatiProcedimentoInCorso?.StatoAnsc is TipoStatoAnsc.Completo)
                     {
                         IsPopUpVisible = false;
                         StateHasChanged();
@@ -737,7 +737,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
         {
             // When the result asks for a preview print, the wizard is reset first so reopening
             // does not run validation again, and the callback gets a null result.
-            if (OnClick is not null && Model.TipoPredisposizioneChiusura == WebApplication.Common.Models.Enums.PredisposizioneChiusura.StampaAnteprima)
+            if (OnClick is not null && Model.TipoPredisposizioneChiusura == WebApplication.Common.Models.Enums.PredisposizioneChiusura.Stampa)
             {
                 // Resetto il wizard per non richiamare nuovamente la validazione dell'atto
                 WizardModel.Reset();

@@ -126,7 +126,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
                             {
                                 Allegato = new AllegatoDTO
                                 {
-                                    Riferimento = TipoRiferimento.StatoCivile,
+                                    Riferimento = TipoRiferimento.StatoCivileAttoANSC,
                                     IDRiferimento = 0,
                                     FileNome = allegato.FileNome,
                                     Oggetto = anscresp.idAnsc,
@@ -151,7 +151,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
                         throw new Exception("IdComunale non valido");
                     FunzioneObj.DatiProcedimentoInCorso.NrAtto = nratto;
                     FunzioneObj.DatiProcedimentoInCorso.IdAnsc = anscresp.idAnsc;
-                    FunzioneObj.DatiProcedimentoInCorso.StatoAnsc = TipoStatoAnsc.Chiuso;
+                    FunzioneObj.DatiProcedimentoInCorso.StatoAnsc = TipoStatoAnsc.Completo;
                     await ValidatedCallback.InvokeAsync();
                 }
 

@@ -153,20 +153,20 @@ public class DocumentoAllegatoDatiUpload : ComponentBase
 	{
 		return contentType switch
 		{
-			"text/plain" => TipoFile.Text, 
-			"application/rtf" => TipoFile.Text, 
-			"application/msword" => TipoFile.Text, 
-			"application/vnd.openxmlformats-officedocument.wordprocessingml.document" => TipoFile.Text, 
+			"text/plain" => TipoFile.RTF_DOC, 
+			"application/rtf" => TipoFile.RTF_DOC, 
+			"application/msword" => TipoFile.RTF_DOC, 
+			"application/vnd.openxmlformats-officedocument.wordprocessingml.document" => TipoFile.RTF_DOC, 
 			"image/tiff" => TipoFile.Immagine, 
 			"image/jpeg" => TipoFile.Immagine, 
 			"image/bmp" => TipoFile.Immagine, 
 			"image/jpg" => TipoFile.Immagine, 
 			"image/gif" => TipoFile.Immagine, 
 			"image/png" => TipoFile.Immagine, 
-			"application/pdf" => TipoFile.Pdf, 
-			"application/pkcs7-mime" => TipoFile.P7m, 
-			".eml" => TipoFile.Email, 
-			_ => TipoFile.Pdf, 
+			"application/pdf" => TipoFile.PDF, 
+			"application/pkcs7-mime" => TipoFile.P7M, 
+			".eml" => TipoFile.EMail, 
+			_ => TipoFile.PDF, 
 		};
 	}
 

@@ -264,7 +264,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
                 {
                     await PopUpInvoke.InvokeAsync("Attestazione sottoscritta con successo");
 
-                    DatiProcedimentoInCorso.StatoAnsc = TipoStatoAnsc.ATTESTAZIONE_SOTTOSCRITTA;
+                    DatiProcedimentoInCorso.StatoAnsc = TipoStatoAnsc.FirmatoAttestazione;
 
                     _canProgress = true;
                 }

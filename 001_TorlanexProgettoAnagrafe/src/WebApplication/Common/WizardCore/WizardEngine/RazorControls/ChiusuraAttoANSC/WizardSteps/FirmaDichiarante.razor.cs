@@ -139,7 +139,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
                 // check and moves straight to the next step.
                 if (ChiusuraObj._HasFirmaConvalidata)
                 {
-                    DatiProcedimentoInCorso.StatoAnsc = TipoStatoAnsc.StatoFirmatoDichiarati;
+                    DatiProcedimentoInCorso.StatoAnsc = TipoStatoAnsc.FirmatoSoloDichiaranti;
                     await OnForward.InvokeAsync();
                     return;
                 }
@@ -160,7 +160,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
                     {
                         DatiProcedimentoInCorso.DatiANSC.Firmato = true;
                         ChiusuraObj._HasFirmaConvalidata = true;
-                        DatiProcedimentoInCorso.StatoAnsc = TipoStatoAnsc.StatoFirmatoDichiarati;
+                        DatiProcedimentoInCorso.StatoAnsc = TipoStatoAnsc.FirmatoSoloDichiaranti;
                         await OnForward.InvokeAsync();
                     }
                     else
@@ -268,7 +268,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
                 {
                     ChiusuraObj._HasFirmaConvalidata = true;
                     DatiProcedimentoInCorso.DatiANSC.Firmato = true;
-                    DatiProcedimentoInCorso.StatoAnsc = TipoStatoAnsc.StatoFirmatoDichiarati;
+                    DatiProcedimentoInCorso.StatoAnsc = TipoStatoAnsc.FirmatoSoloDichiaranti;
                 }
                 // Reached after the digital requests. It moves forward without setting StatoAnsc
                 // or Firmato.

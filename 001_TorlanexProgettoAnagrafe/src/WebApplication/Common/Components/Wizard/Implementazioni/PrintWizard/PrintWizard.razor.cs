@@ -7,6 +7,7 @@ using DevExpress.Blazor;
 using DevExpress.Blazor.Reporting;
 using DevExpress.XtraReports.UI;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
+using Torlanex.ProgettoAnagrafe.Common.Models.Base.ServiceDTO;
 using Torlanex.ProgettoAnagrafe.Common.Models.Report.Esportazioni;
 using Torlanex.ProgettoAnagrafe.Common.Models.Report.ReportXML;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.Implementazioni.PrintWizard;

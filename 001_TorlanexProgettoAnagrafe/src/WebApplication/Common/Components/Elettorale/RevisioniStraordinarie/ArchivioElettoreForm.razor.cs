@@ -121,7 +121,7 @@ public class ArchivioElettoreForm : ComponentBase
         switch (SelectedLista.ID)
         {
             case 0:
-                Model.Lista = TipoLista.Nessuna;
+                Model.Lista = TipoLista.ListaNormale;
                 break;
             case 1:
                 Model.Lista = TipoLista.AELettoriITA;
@@ -139,7 +139,7 @@ public class ArchivioElettoreForm : ComponentBase
                 Model.Lista = TipoLista.AETraIscrittiAIRE;
                 break;
             default:
-                Model.Lista = TipoLista.Nessuna;
+                Model.Lista = TipoLista.ListaNormale;
                 break;
         }
     }
@@ -204,7 +204,7 @@ public class ArchivioElettoreForm : ComponentBase
 
         // Both the enum and the combo's Tipo text must be set. A selection that maps to Nessuna,
         // or that has an empty Tipo, counts as missing.
-        if (Model.Lista == TipoLista.Nessuna || string.IsNullOrEmpty(SelectedLista.Tipo))
+        if (Model.Lista == TipoLista.ListaNormale || string.IsNullOrEmpty(SelectedLista.Tipo))
         {
             missingField = "Liste Aggiunte";
         }

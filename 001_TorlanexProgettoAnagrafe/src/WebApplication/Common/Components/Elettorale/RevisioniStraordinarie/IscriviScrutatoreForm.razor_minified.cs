@@ -78,7 +78,7 @@ public class IscriviScrutatoreForm : ComponentBase
             {
                 IDCittadino = cittadino.Codice,
                 QualsiasiLista = true,
-                SingolaLista = TipoLista.Nessuna
+                SingolaLista = TipoLista.ListaNormale
             };
             // Asks the server whether the resident appears on any section list (QualsiasiLista
             // true, no single list type). A false answer rejects the choice, so only registered

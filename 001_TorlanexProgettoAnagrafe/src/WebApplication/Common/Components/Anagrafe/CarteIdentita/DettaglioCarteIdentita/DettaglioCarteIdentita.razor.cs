@@ -66,7 +66,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ca
             if (WsCI is not null)
             {
                 //ABILITO BTN RINNOVA SE (STATO == "IN VALIDITA")
-                if (WsCI.Stato == StatusCarta.InValidita && WsCI.DataScadenza <= DateTime.Now && WsCI.DataScadenza >= new DateTime(2008, 06, 26))
+                if (WsCI.Stato == StatusCarta.StatusValido && WsCI.DataScadenza <= DateTime.Now && WsCI.DataScadenza >= new DateTime(2008, 06, 26))
                 {
                     // Renew needs three things: the card is in validity, the expiry date is now or
                     // past, and that date is not before 26 June 2008. An in-validity card that has
@@ -78,7 +78,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ca
                     btnRinnovaEnabled = false;
                 }
                 //ABILITO BTN REVOCA SE (STATO == "IN VALIDITA" || STATO == "RINNOVATA")
-                if (WsCI.Stato == StatusCarta.InValidita || WsCI.Stato == StatusCarta.Rinnovata)
+                if (WsCI.Stato == StatusCarta.StatusValido || WsCI.Stato == StatusCarta.Rinnovata)
                 {
                     // Revoke needs no date check. A renewed card can be revoked, and so can an
                     // expired card that is still marked in validity.
@@ -165,11 +165,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ca
                     Firma = string.Format("data:image/jpeg;base64,{0}", firmaBase64);
                 }
                 //DICHIARAZIONE DONAZIONE ORGANI
-                if (WsCI.DichiarazioneDonazioneOrgani == TipoDichiarazioneDonazioneOrgani.Consentita)
+                if (WsCI.DichiarazioneDonazioneOrgani == TipoDichiarazioneDonazioneOrgani.Consenso)
                 {
                     DichiarazioneDonazioneOrgani = "Dichiarato il Consenso";
                 }
-                else if (WsCI.DichiarazioneDonazioneOrgani == TipoDichiarazioneDonazioneOrgani.Negata)
+                else if (WsCI.DichiarazioneDonazioneOrgani == TipoDichiarazioneDonazioneOrgani.Negazione)
                 {
                     DichiarazioneDonazioneOrgani = "Dichiarata la Negazione";
                 }

@@ -66,7 +66,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
         /// </summary>
         private async Task CaricaDati()
         {
-            var nota = await Apis.Get<NoteDTO>($"{CustomUtils.CITTADINIANAGRAFE_APIS_READNOTE}/{IdNota}");
+            var nota = await Apis.Get<NoteDTO>($"{CommonEndpoints.ReadNota}/{IdNota}");
             if(nota.ID == 0)
             {
                 Model.ID = 0;                
@@ -82,7 +82,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
         /// </summary>
         private async Task GetCittadino(int id)
         {
-            var descrizione = await Apis.GetString($"{CustomUtils.CITTADINIANAGRAFE_APIS_DESCRIZIONE}{id}");
+            var descrizione = await Apis.GetString($"{CommonEndpoints.CittadinoAnagrafeDescrizione}{id}");
             // Codice holds the resident id, and the combo box binds it as its value.
             SelectedCittadino = new CittadinoAnagrafeSimpleRowDTO()
             {

@@ -221,7 +221,7 @@ public class ComuniForm : ComponentBase
                 // none to list.
                 if (Element.Codice != 0)
                 {
-                    DataSourceRubriche = await Apis.Get<List<RubricaRowDTO>>($"{ApiResource.Rubriche}/{Element.Codice}/?Tipo={TipoElementoRubrica.Comune}");
+                    DataSourceRubriche = await Apis.Get<List<RubricaRowDTO>>($"{CommonEndpoints.Rubriche}/{Element.Codice}/?Tipo={TipoElementoRubrica.Comune}");
 
                     // Copied into its own list so that the grid's data and the list handed to
                     // RubricheForm stay distinct objects.
@@ -345,7 +345,7 @@ public class ComuniForm : ComponentBase
     private async Task GetComune()
     {
         IsLoading = true;
-        var resp = await Apis.Get<ComuniDTO>($"{ApiResource.Comuni}/Wizard/{Selected.Codice}");
+        var resp = await Apis.Get<ComuniDTO>($"{CommonEndpoints.Comuni}/Wizard/{Selected.Codice}");
         // Same field-by-field deep copy as in HandleEdit. Element must not share objects with
         // resp, because resp itself becomes Model and is edited by the form.
         Element = new ComuniDTO()
@@ -430,7 +430,7 @@ public class ComuniForm : ComponentBase
 
         if (Element.Codice != 0)
         {
-            DataSourceRubriche = await Apis.Get<List<RubricaRowDTO>>($"{ApiResource.Rubriche}/{Element.Codice}/?Tipo={TipoElementoRubrica.Comune}");
+            DataSourceRubriche = await Apis.Get<List<RubricaRowDTO>>($"{CommonEndpoints.Rubriche}/{Element.Codice}/?Tipo={TipoElementoRubrica.Comune}");
             
             OrderedDataRubriche = [.. DataSourceRubriche];
         }
@@ -439,7 +439,7 @@ public class ComuniForm : ComponentBase
         // the full records. A null response leaves the copied values in place.
         if (Element.ComuneAttuale != null)
         {
-            var respComuneAttuale = await Apis.Get<ComuniDTO>($"{ApiResource.Comuni}/{Element.ComuneAttuale.Codice}");
+            var respComuneAttuale = await Apis.Get<ComuniDTO>($"{CommonEndpoints.Comuni}/{Element.ComuneAttuale.Codice}");
             if (respComuneAttuale != null)
             {
                 Element.ComuneAttuale = respComuneAttuale;
@@ -449,7 +449,7 @@ public class ComuniForm : ComponentBase
 
         if (Element.Tribunale != null)
         {
-            var respTribunale = await Apis.Get<ComuniDTO>($"{ApiResource.Comuni}/{Element.Tribunale.Codice}");
+            var respTribunale = await Apis.Get<ComuniDTO>($"{CommonEndpoints.Comuni}/{Element.Tribunale.Codice}");
             if (respTribunale != null)
             {
                 Element.Tribunale = respTribunale;
@@ -543,7 +543,7 @@ public class ComuniForm : ComponentBase
     {
         IsLoading = true;
 
-        await Apis.Delete(ApiResource.Rubriche, rubrica?.ID.ToString()??string.Empty);
+        await Apis.Delete(CommonEndpoints.Rubriche, rubrica?.ID.ToString()??string.Empty);
         
         IsLoading = false;
         

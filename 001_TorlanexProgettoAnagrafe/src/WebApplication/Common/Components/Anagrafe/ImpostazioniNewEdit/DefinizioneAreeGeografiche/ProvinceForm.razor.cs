@@ -33,10 +33,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
 
         private ProvinceDTO Element { get; set; } = new ProvinceDTO()
         {
-            ElettoraleListaAggiuntaUsa = TipoLista.Nessuna
+            ElettoraleListaAggiuntaUsa = TipoLista.ListaNormale
         };
 
-        protected ProvinceDTO Model = new() { ElettoraleListaAggiuntaUsa = TipoLista.Nessuna };
+        protected ProvinceDTO Model = new() { ElettoraleListaAggiuntaUsa = TipoLista.ListaNormale };
 
         protected string Title { get; set; } = "Province";
 
@@ -54,10 +54,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         /// </summary>
         private Dictionary<TipoLista, string> EnumSoloElettorale = new Dictionary<TipoLista, string>()
         {
-            { TipoLista.Nessuna, "No" },
-            { TipoLista.Trento, "Trento" },
-            { TipoLista.BolzanoAltoAdige, "Bolzano" },
-            { TipoLista.ValleAosta, "Valle d'Aosta" }
+            { TipoLista.ListaNormale, "No" },
+            { TipoLista.ListaElettoraleAggiunteTrento, "Trento" },
+            { TipoLista.ListaElettoraleAggiunteBolzano, "Bolzano" },
+            { TipoLista.ListaElettoraleAggiunteValleAosta, "Valle d'Aosta" }
         };
 
         protected override async Task OnInitializedAsync()
@@ -79,7 +79,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         {
             // OnItemUpdating returns a model that replaces the current one, so later bindings use
             // that returned instance.
-            Model = Model.OnItemUpdating(pair);
+            Model = CustomUtils.OnItemUpdating(Model, pair);
             StateHasChanged();
         }
 

@@ -227,19 +227,19 @@ public partial class DocumentazionePermessiDiSoggiornoForm : ComponentBase
 		Model.TipoDocumentazione = tipo;
 
 		// Clearing the type also clears and locks the status; any other type unlocks the status
-		// and defaults an unset status to da_mostrare.
+		// and defaults an unset status to NoPermessoSoggiorno.
 		if(tipo == Tipo.none)
 		{
 			IsEditingStatus = false;
-			Model.StatusDocumentazione = StatusPermessiSoggiorno.none;
+			Model.StatusDocumentazione = StatusPermessiSoggiorno.NonApplicabile;
 			return;
 		}
 
 		IsEditingStatus = true;
 
-		if(Model.StatusDocumentazione == StatusPermessiSoggiorno.none)
+		if(Model.StatusDocumentazione == StatusPermessiSoggiorno.NonApplicabile)
 		{
-			Model.StatusDocumentazione = StatusPermessiSoggiorno.da_mostrare;
+			Model.StatusDocumentazione = StatusPermessiSoggiorno.NoPermessoSoggiorno;
 		}
 	}
 
@@ -247,7 +247,7 @@ public partial class DocumentazionePermessiDiSoggiornoForm : ComponentBase
 	{
 		Model.StatusDocumentazione = status;
 		// Clearing the status clears the type too, keeping both either set or none.
-		if(status == StatusPermessiSoggiorno.none)
+		if(status == StatusPermessiSoggiorno.NonApplicabile)
 		{
 			Model.TipoDocumentazione = Tipo.none;
 			IsEditingStatus = false;

@@ -96,7 +96,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
 				IsLoading = true;
 				Model.NrIniziale = NumeroIniziale.ToString() ?? string.Empty;
 				Model.NrFinale = NumeroFinale.ToString() ?? string.Empty;
-				Model.Tipo = IsCIE ? TipoDocumentoRiconoscimento.CIE : TipoDocumentoRiconoscimento.CARTA_IDENTITA;
+				Model.Tipo = IsCIE ? TipoDocumentoRiconoscimento.CIE : TipoDocumentoRiconoscimento.CartaIdentita;
 				await Apis.Post<DocumentiLottoDTO, DocumentiLottoDTO>("/api/DocumentiLotti", Model);
 				IsLoading = false;
 				// The window is closed first, then the parent is told to reload its data.

@@ -162,7 +162,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
             // Only DISEGNO_LEGGE allows a virtual stamp duty; any other kind of right clears the
             // flag and sets the amount to 0, matching the checkbox and amount inputs, which are
             // enabled only for that kind.
-            if (diritto != TipoDiritto.DISEGNO_LEGGE)
+            if (diritto != TipoDiritto.ValoreBollo)
             {
                 Model.BolloVirtuale = false;
                 Model.BolloVirtualeValore = 0;

@@ -208,7 +208,7 @@ public partial class EnteEsternoForm : ComponentBase
     
         public async Task CaricaRubrica(int value)
     {
-	    var res = await Apis.Get<List<RubricaRowDTO>>($"{URIService.Rubriche}/{value}?Tipo={TipoElementoRubrica.Enti_Esterni}");
+	    var res = await Apis.Get<List<RubricaRowDTO>>($"{URIService.Rubriche}/{value}?Tipo={TipoElementoRubrica.EnteEsterno}");
 	    Rubriche = res!;
     }
     

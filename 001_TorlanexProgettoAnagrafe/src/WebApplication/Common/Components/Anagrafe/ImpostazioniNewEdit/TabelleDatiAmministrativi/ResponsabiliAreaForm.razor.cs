@@ -56,7 +56,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         {
             // Only managers of type Procedimenti show the tab of linked procedures, and only they
             // load that list in CaricaProcedimenti.
-            if (Tipologia == TipologiaResponsabile.Procedimenti)
+            if (Tipologia == TipologiaResponsabile.ResponsabileArea)
             {
                 ViewProcedimentiTab = true;
             }
@@ -254,7 +254,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         /// </summary>
         public async Task CaricaProcedimenti()
         {
-            if (Tipologia == TipologiaResponsabile.Procedimenti)
+            if (Tipologia == TipologiaResponsabile.ResponsabileArea)
             {
                 List<ProcedimentoByResponsabileRowDTO> data = await Apis!.Get<List<ProcedimentoByResponsabileRowDTO>>(
                 $"api/Procedimenti/ByResponsabile/{Model!.ID}");

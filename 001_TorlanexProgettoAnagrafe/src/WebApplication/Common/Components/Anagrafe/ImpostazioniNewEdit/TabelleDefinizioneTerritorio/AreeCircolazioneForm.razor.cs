@@ -238,7 +238,7 @@ public class AreeCircolazioneForm : ComponentBase
         // or empty so that only the area itself is described.
         if (Element.VecchiaAreaCircolazione != 0)
         {
-            AreaCircolazioneDefinizioneRequestDTO arc = new() { Codice = Element.VecchiaAreaCircolazione, Civico = 0, Barrato = "", Scala = "", Piano = "", CivicoInterno = "", Tipologia = TipologiaResidenza.RESIDENTE, ResidenzaDescrizione = "" };
+            AreaCircolazioneDefinizioneRequestDTO arc = new() { Codice = Element.VecchiaAreaCircolazione, Civico = 0, Barrato = "", Scala = "", Piano = "", CivicoInterno = "", Tipologia = TipologiaResidenza.Normale, ResidenzaDescrizione = "" };
             Sostituisce = await Apis.PostAndGetString<AreaCircolazioneDefinizioneRequestDTO>("/api/AreeCircolazioni/ComponiDescrizione", arc);
         }
 

@@ -347,7 +347,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
 
     private void RenderHeader(RenderTreeBuilder header)
     {
-      header.OpenComponent<Loader>(28);
+      header.OpenComponent<Components.Loader.Loader>(28);
       header.AddAttribute(29, "IsLoading", IsLoading);
       header.CloseComponent();
 

@@ -63,7 +63,7 @@ public class
     {
         // Model is replaced with the instance returned by OnItemUpdating, so the form layout is
         // rebound to that result on the next render.
-        Model = Model.OnItemUpdating(pair);
+        Model = CustomUtils.OnItemUpdating(Model, pair);
         StateHasChanged();
     }
 

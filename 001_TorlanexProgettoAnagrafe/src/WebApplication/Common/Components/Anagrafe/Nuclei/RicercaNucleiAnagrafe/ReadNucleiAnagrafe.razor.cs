@@ -51,7 +51,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Nu
 			// A filter left at Nessuno keeps whatever value Model already holds and stays
 			// editable. Any other value writes the filter into Model and locks its control. Only
 			// Si gives true; every other non-Nessuno value gives false.
-			if (NucleoGenerico != NucleoGenerico.Nessuno)
+			if (NucleoGenerico != NucleoGenerico.Libero)
 			{
 				TipoGenericoEnabled = false;
 				if (NucleoGenerico == NucleoGenerico.Si)
@@ -59,7 +59,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Nu
 				else
 					Model.NucleoGenerico = false;
 			}
-			if (NucleoAIRE != NucleoAIRE.Nessuno)
+			if (NucleoAIRE != NucleoAIRE.Libero)
 			{
 				TipoAireEnabled = false;
 				if (NucleoAIRE == NucleoAIRE.Si)
@@ -67,7 +67,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Nu
 				else
 					Model.NucleoAire = false;
 			}
-			if (NucleoConvivenza != NucleoConvivenza.Nessuno)
+			if (NucleoConvivenza != NucleoConvivenza.Libero)
 			{
 				TipoConvivenzaEnabled = false;
 				if (NucleoConvivenza == NucleoConvivenza.Si)
@@ -75,7 +75,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Nu
 				else
 					Model.Convivenza = false;
 			}
-			if (NucleoTemporaneo != NucleoTemporaneo.Nessuno)
+			if (NucleoTemporaneo != NucleoTemporaneo.Libero)
 			{
 				TipoTemporaneoEnabled = false;
 				if (NucleoTemporaneo == NucleoTemporaneo.Si)
@@ -85,7 +85,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Nu
 			}
 			// Stato only locks its control and never writes into Model, so the caller must set the
 			// status on Model itself.
-			if(Stato != StatoNucleo.Nessuno)
+			if(Stato != StatoNucleo.Libero)
 			{
 				StatoEnabled = false;
 			}

@@ -58,7 +58,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
         {
             // OnItemUpdating returns the model to keep, so the result is reassigned rather than
             // relying on in-place mutation.
-            Model = Model.OnItemUpdating(pair);
+            Model = CustomUtils.OnItemUpdating(Model, pair);
             StateHasChanged();
         }
         public void CloseModal()

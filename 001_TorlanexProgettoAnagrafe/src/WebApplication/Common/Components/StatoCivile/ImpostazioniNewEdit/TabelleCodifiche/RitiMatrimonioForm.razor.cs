@@ -166,9 +166,9 @@ public class RitiMatrimonioForm : ComponentBase
         // A Catholic rite forces a Catholic worship. The worship combo is also disabled for a
         // Catholic rite, so the two fields cannot disagree. Choosing another rite type leaves the
         // worship value as it was.
-        if (tipoRito.Value == TipoRito.CATTOLICO)
+        if (tipoRito.Value == TipoRito.Religioso)
         {
-            Model.Culto = TipoCulto.CATTOLICO;
+            Model.Culto = TipoCulto.Cattolico;
         }
     }
     protected async Task Navigate(NavigationEnum nav)
@@ -437,7 +437,7 @@ public class RitiMatrimonioForm : ComponentBase
         builder.AddAttribute(159, "ChildContent", (RenderFragment<object>)(context => editor =>
         {
             // Stays disabled while the rite type is Catholic, because HandleCulto sets this value.
-            AddEnumComboBox(editor, 160, IsEditing && Model.Tipologia != TipoRito.CATTOLICO, "Scegli Tipologia di Rito", "ritoTipoCulto",
+            AddEnumComboBox(editor, 160, IsEditing && Model.Tipologia != TipoRito.Religioso, "Scegli Tipologia di Rito", "ritoTipoCulto",
                 Model.Culto, value => Model.Culto = value, () => Model.Culto);
             editor.AddMarkupContent(172, "\n");
             AddValidationMessage(editor, 173, () => Model.Culto);

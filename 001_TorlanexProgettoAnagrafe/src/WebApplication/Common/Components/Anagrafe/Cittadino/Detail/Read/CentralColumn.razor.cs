@@ -130,7 +130,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
 
             // The caption depends on the household type: "Convivenza" for that type, otherwise the
             // family code label.
-            AddFormItem(builder, 11, null, 3, Nucleo.Tipo == TipoNucleo.Convivenza ? "Convivenza" : "Cod. Famiglia",
+            AddFormItem(builder, 11, null, 3, Nucleo.Tipo == TipoNucleo.NucleoConvivenza ? "Convivenza" : "Cod. Famiglia",
                 ReadOnlyMaskedInput("cittadinoCodiceFamiglia", () => Nucleo.CodiceFamiglia, value => Nucleo.CodiceFamiglia = value, () => Nucleo.CodiceFamiglia),
                 beginRow: true);
 

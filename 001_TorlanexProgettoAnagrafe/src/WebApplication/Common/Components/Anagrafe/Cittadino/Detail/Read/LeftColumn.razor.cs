@@ -32,7 +32,7 @@ public class LeftColumn : ComponentBase
         // Only the most recent card whose status is active is requested, keyed by the citizen
         // code.
         DatiCartaIdentitaDTO? carta = await Apis.Get<DatiCartaIdentitaDTO>(
-            $"/api/CittadiniAnagrafe/LastCartaIdentita/{Model.Codice}?StatusCarta={StatusCarta.Attiva}"
+            $"/api/CittadiniAnagrafe/LastCartaIdentita/{Model.Codice}?StatusCarta={StatusCarta.StatusValido}"
         );
 
         // A missing card and a card without photo bytes both fall back to the placeholder, so the

@@ -162,7 +162,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
 
                 // The label changes only for someone who neither resides here nor is in one of
                 // these three AIRE states. In every other case it keeps its earlier value.
-                if (Model.Risiede != TipoResidenza.Si && Model.AIRE != TipoAIRE.Si && Model.AIRE != TipoAIRE.PossibileEmigrazioneAperta && Model.AIRE != TipoAIRE.ComunicatoEmigrazione)
+                if (Model.Risiede != TipoResidenza.Residente && Model.AIRE != TipoAIRE.Si && Model.AIRE != TipoAIRE.PossibileEmigrazioneAperta && Model.AIRE != TipoAIRE.ComunicatoEmigrazione)
                 {
                     IndirizzoLabel = "Indirizzo Ultimo Dichiarato fuori dal Comune";
                 }
@@ -259,7 +259,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                         CivicoInterno = Indirizzo.CivicoInterno,
                         Tipo = Indirizzo.Tipologia,
                         DescrizioneResidenza = Indirizzo.ResidenzaDescrizione,
-                        StileEsposizioneFrazione = TipoEsposizioneFrazione.IndirizzoSintetico,
+                        StileEsposizioneFrazione = TipoEsposizioneFrazione.UsaDefault,
                         IDNucleo = Nucleo.Codice
                     };
 
@@ -291,7 +291,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                         CivicoInterno = Indirizzo.CivicoInterno,
                         Tipo = Indirizzo.Tipologia,
                         DescrizioneResidenza = Indirizzo.ResidenzaDescrizione,
-                        StileEsposizioneFrazione = TipoEsposizioneFrazione.IndirizzoSintetico
+                        StileEsposizioneFrazione = TipoEsposizioneFrazione.UsaDefault
                     };
 
                     string composizione = await Apis.PostAndGetString<AreaCircolazioneComponiDescrizioneRequestDTO>("/api/AreeCircolazioni/ComoponiDescrizioneAreaCircolazioneEx", reqComponiStradarioEx);
@@ -326,7 +326,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                         CivicoInterno = nucleoInCorsoResponse.CivicoInterno,
                         Tipo = nucleoInCorsoResponse.Tipologia,
                         DescrizioneResidenza = nucleoInCorsoResponse.ResidenzaDescrizione,
-                        StileEsposizioneFrazione = TipoEsposizioneFrazione.IndirizzoSintetico
+                        StileEsposizioneFrazione = TipoEsposizioneFrazione.UsaDefault
                     };
 
                     string composizione = await Apis.PostAndGetString<AreaCircolazioneComponiDescrizioneRequestDTO>("/api/AreeCircolazioni/ComoponiDescrizioneAreaCircolazioneEx", reqComponiStradarioEx);

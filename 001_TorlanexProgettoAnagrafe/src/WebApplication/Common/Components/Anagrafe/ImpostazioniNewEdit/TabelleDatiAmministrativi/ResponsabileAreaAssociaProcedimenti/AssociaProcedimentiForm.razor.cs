@@ -432,7 +432,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
             // Disabled so the manager cannot be changed. HandleSelectedResponsabile is still wired
             // up in case the combo box raises a selection.
             builder.AddComponentParameter(2, "IsEnabled", false);
-            builder.AddComponentParameter(3, "TipoResponsabile", TipologiaResponsabile.Tutti);
+            builder.AddComponentParameter(3, "TipoResponsabile", TipologiaResponsabile.ResponsabileArea);
             builder.AddComponentParameter(4, "HandleSelect", EventCallback.Factory.Create<TipoResponsabileSimpleRowDTO>(this, HandleSelectedResponsabile));
             builder.CloseComponent();
         }

@@ -78,7 +78,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Nu
 		public void StatoValueChanged(TriState stato)
 		{
 			Model.Chiuso = stato;
-			EscludiCreazioneEnabled = !(stato == TriState.Chiuso);
+			EscludiCreazioneEnabled = !(stato == TriState.True);
 
 			if (!EscludiCreazioneEnabled)
 			{
@@ -303,9 +303,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Nu
 						// All three radios share Model.Chiuso as group value and route changes
 						// through StatoValueChanged, so the exclusion checkbox is updated
 						// whichever option is picked.
-						AddRadioStato(item, 203, TriState.Aperto, "Aperto");
-						AddRadioStato(item, 213, TriState.Chiuso, "Chiuso");
-						AddRadioStato(item, 223, TriState.Entrambi, "Entrambi");
+						AddRadioStato(item, 203, TriState.False, "Aperto");
+						AddRadioStato(item, 213, TriState.True, "Chiuso");
+						AddRadioStato(item, 223, TriState.UseDefault, "Entrambi");
 					}));
 					stato.CloseComponent();
 

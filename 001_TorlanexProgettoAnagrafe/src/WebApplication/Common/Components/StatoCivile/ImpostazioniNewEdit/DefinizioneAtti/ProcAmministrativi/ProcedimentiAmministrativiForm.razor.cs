@@ -67,7 +67,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
                 // matches the module, dated today for both start and end. The other list is left
                 // empty.
                 IsEditing = true;
-                if (Modulo == TipoModulo.Stato_Civile)
+                if (Modulo == TipoModulo.StatoCivile)
                 {
                     Model.DettagliUfficialiStatoCivile = new List<DettaglioUfficialeStatoCivileDTO>() { new DettaglioUfficialeStatoCivileDTO() { DataInizioValidita = DateTime.Now, DataFineValidita = DateTime.Now } };
                     Model.DettagliResponsabili = new List<DettaglioResponsabileDTO>();
@@ -83,7 +83,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
 
             TipiProcedimentoDataSource = tipiDataSource;
 
-            if (Modulo == TipoModulo.Stato_Civile)
+            if (Modulo == TipoModulo.StatoCivile)
             {
                 Tabs.Add(1, "Ufficiali Stato Civile");
             }
@@ -312,14 +312,14 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
         {
             Model.Modulo = Modulo;
 
-            if (Modulo == TipoModulo.Stato_Civile && !HasUfficiali())
+            if (Modulo == TipoModulo.StatoCivile && !HasUfficiali())
             {
                 PopUpText = "E' necessario indicare almeno un Ufficiale di Stato Civile";
                 IsInfoPopUpVisible = true;
                 return;
             }
 
-            if (Modulo != TipoModulo.Stato_Civile && !HasResponsabili())
+            if (Modulo != TipoModulo.StatoCivile && !HasResponsabili())
             {
                 PopUpText = "E' necessario indicare almeno un Responsabile";
                 IsInfoPopUpVisible = true;
@@ -360,7 +360,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
         /// </summary>
         private bool HasUfficiali()
         {
-            if (Modulo == TipoModulo.Stato_Civile)
+            if (Modulo == TipoModulo.StatoCivile)
             {
                 if (Model.DettagliUfficialiStatoCivile == null || Model.DettagliUfficialiStatoCivile.Count == 0)
                 {
@@ -390,7 +390,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
         /// </summary>
         private bool HasResponsabili()
         {
-            if (Modulo != TipoModulo.Stato_Civile)
+            if (Modulo != TipoModulo.StatoCivile)
             {
                 if (Model.DettagliResponsabili == null || Model.DettagliResponsabili.Count == 0)
                 {
@@ -454,7 +454,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
             {
                 {"ProcedimentoModel", Model },
                 {"IsEditing", IsEditing },
-                { "Modulo", Modulo == TipoModulo.Stato_Civile ? Modulo : TipoModulo.Anagrafe },
+                { "Modulo", Modulo == TipoModulo.StatoCivile ? Modulo : TipoModulo.Anagrafe },
                 { "Fasi", Fasi },
                 { "FasiTitles", FasiTitles },
             };

@@ -65,7 +65,7 @@ public partial class DatiNascita : ComponentBase
             ComuneAttoOriginale = AttoModel?.ComuneOriginale != null ? await GetComuneByID(AttoModel.ComuneOriginale!.Codice) : new ComuniRowDTOFiltro();
             ComuneAttoTrascritto = AttoModel?.ComuneTrascritto != null ? await GetComuneByID(AttoModel.ComuneTrascritto!.Codice) : new ComuniRowDTOFiltro();
 
-            var annotazioni = await Apis.Get<List<CittadiniAnnotazioniRowDTO>>($"/api/CittadiniAnnotazioni?{nameof(CittadiniAnnotazioniRowDTOFiltro.IDCittadino)}={Model.Codice}&{nameof(CittadiniAnnotazioniRowDTOFiltro.Tipo)}={TipoAnnotazioni.Cittadino}");
+            var annotazioni = await Apis.Get<List<CittadiniAnnotazioniRowDTO>>($"/api/CittadiniAnnotazioni?{nameof(AnnotazioneAttiDTO.IDCittadino)}={Model.Codice}&{nameof(AnnotazioneAttiDTO.Tipo)}={TipoAnnotazioni.Cittadino}");
             Annotazioni = annotazioni;
         }
         StateHasChanged();

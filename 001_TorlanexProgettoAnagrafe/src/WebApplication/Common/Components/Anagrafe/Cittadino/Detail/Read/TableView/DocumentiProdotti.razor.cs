@@ -29,7 +29,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
 
             // Loads once at initialization; a later change to IdCittadino does not reload the
             // list, because OnParametersSet is not overridden.
-            var docs = await Apis.Get<List<DocumentiCittadinoRowDTO>>($"{"api/Documenti/byCittadino"}/{this.IdCittadino}?tipo={TipoDocumento.PRODOTTO}&modulo={TipoModulo.Anagrafe}");
+            var docs = await Apis.Get<List<DocumentiCittadinoRowDTO>>($"{"api/Documenti/byCittadino"}/{this.IdCittadino}?tipo={TipoDocumento.Tutti}&modulo={TipoModulo.Anagrafe}");
             this.Documenti = docs;
         }
         /// <summary>

@@ -42,6 +42,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
     #line 9 "Components/Anagrafe/Cittadino/Detail/Read/TableView/NucleoAttuale.razor"
     using Torlanex.ProgettoAnagrafe.Common.Models.Base;
     using NucleoDTO = Torlanex.ProgettoAnagrafe.SOAPServices.NucleoDTO;
+    using DatiConvivenzeDTO = Torlanex.ProgettoAnagrafe.SOAPServices.DatiConvivenzeDTO;
 
     #line default
     using global::Microsoft.AspNetCore.Components.Forms;
@@ -697,7 +698,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
 
         Model.CodiceFamiglia = Nucleo.CodiceFamiglia;
         Model.IDNucleo = Nucleo.Codice;
-        if(Nucleo.Tipo == TipoNucleo.Convivente)
+        if(Nucleo.Tipo == TipoNucleo.NucleoConvivenza)
         {
             IsConvivente = true;
             var datiConvivenze = await Apis.Get<DatiConvivenzeDTO>($"{"/api/Nuclei/Convivenza"}/{Nucleo.Codice}");

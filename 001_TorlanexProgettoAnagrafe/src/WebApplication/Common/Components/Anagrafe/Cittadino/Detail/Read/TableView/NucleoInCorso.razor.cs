@@ -67,7 +67,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
             // previous value, which starts empty on a new model.
             switch (Indirizzo.Tipologia)
             {
-                case TipologiaResidenza.NoFissaDimora:
+                case TipologiaResidenza.SenzaFissaDimora:
                     Model.TipologiaResidenza = "Sensa Fissa Dimora";
                     break;
                 case TipologiaResidenza.PressoAgglomerati:

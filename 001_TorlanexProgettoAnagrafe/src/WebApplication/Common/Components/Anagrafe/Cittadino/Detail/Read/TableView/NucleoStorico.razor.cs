@@ -100,7 +100,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                     CivicoInterno = scheda.Row.CivicoInterno,
                     Tipo = (TipologiaResidenza)(int)scheda.Row.ResidenzaTipologia,
                     DescrizioneResidenza = scheda.Row.ResidenzaDescrizione,
-                    StileEsposizioneFrazione = TipoEsposizioneFrazione.Abbreviata
+                    StileEsposizioneFrazione = TipoEsposizioneFrazione.UsaDefault
                 };
                 Model.Indirizzo = await Apis.PostAndGetString("/api/AreeCircolazioni/ComoponiDescrizioneAreaCircolazioneEx", req);
 
@@ -121,7 +121,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                 case TipologiaResidenza.SenzaFissaDimora:
                     Model.TipologiaResidenza = "Sensa Fissa Dimora";
                     break;
-                case TipologiaResidenza.PressoAgglomerato:
+                case TipologiaResidenza.PressoAgglomerati:
                     Model.TipologiaResidenza = "Presso Agglomerati";
                     break;
             }

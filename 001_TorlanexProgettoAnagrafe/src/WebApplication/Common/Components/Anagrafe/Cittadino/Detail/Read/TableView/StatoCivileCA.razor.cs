@@ -499,13 +499,13 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                     // empty default and leaves DivorzioTipo at its previous value.
                     switch (div.Tipo)
                     {
-                        case TipoDivorzio.UnioneCivileSentenza:
+                        case TipoDivorzio.AccordoUC:
                             DivorzioTipo = "Accordo di scioglimento";
                             break;
-                        case TipoDivorzio.UnioneCivileAccordo:
+                        case TipoDivorzio.Convenzione:
                             DivorzioTipo = "Convenzione di negoziazione";
                             break;
-                        case TipoDivorzio.UnioneCivile:
+                        case TipoDivorzio.Sentenza:
                             DivorzioTipo = "Sentenza";
                             break;
                         default:

@@ -26,7 +26,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         /// </summary>
         public async Task GetData()
         {
-            List<RubricaRowDTO> temp = await Apis.Get<List<RubricaRowDTO>>($"{"api/Rubriche"}/{Selected.Codice}/?Tipo={TipoElementoRubrica.Consolati}");
+            List<RubricaRowDTO> temp = await Apis.Get<List<RubricaRowDTO>>($"{"api/Rubriche"}/{Selected.Codice}/?Tipo={TipoElementoRubrica.Consolato}");
             DataSource = temp;
             // OrderedData gets its own list holding the same row objects, so reordering through
             // the grid does not reorder DataSource.

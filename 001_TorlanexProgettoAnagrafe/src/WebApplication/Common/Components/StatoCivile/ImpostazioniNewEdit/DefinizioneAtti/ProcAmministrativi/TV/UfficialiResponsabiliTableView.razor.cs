@@ -39,7 +39,7 @@ public partial class UfficialiResponsabiliTableView : ComponentBase
     {
         // Only the list for the current module is loaded; the other stays empty, and the grid then
         // shows blank names for it.
-        if (Modulo == TipoModulo.STATOCIVILE)
+        if (Modulo == TipoModulo.StatoCivile)
         {
             UfficialiList = await Apis.Get<List<UfficialeDTORow>>("/api/Ufficiali");
         }
@@ -47,7 +47,7 @@ public partial class UfficialiResponsabiliTableView : ComponentBase
         {
             // Limited to the population-registry official type so the names match the combo box
             // used when editing.
-            var responsabili = await Apis.Get<List<TipoResponsabileSimpleRowDTO>>($"api/ResponsabiliArea/Simple?Tipologia={TipologiaResponsabile.RESPONSABILE_UFFICIALE_ANAGRAFICA}");
+            var responsabili = await Apis.Get<List<TipoResponsabileSimpleRowDTO>>($"api/ResponsabiliArea/Simple?Tipologia={TipologiaResponsabile.ANAGRAFE}");
             ResponsabiliList = responsabili;
         }
     }
@@ -60,7 +60,7 @@ public partial class UfficialiResponsabiliTableView : ComponentBase
 
     private void HandleGridEdit(DevExpress.Blazor.GridEditModelSavingEventArgs args)
     {
-        if (Modulo == TipoModulo.STATOCIVILE)
+        if (Modulo == TipoModulo.StatoCivile)
         {
             if (ProcedimentoModel.DettagliUfficialiStatoCivile == null)
                 return;
@@ -115,7 +115,7 @@ public partial class UfficialiResponsabiliTableView : ComponentBase
     }
     private void HandleGridDelete(DevExpress.Blazor.GridDataItemDeletingEventArgs args)
     {
-        if (Modulo == TipoModulo.STATOCIVILE)
+        if (Modulo == TipoModulo.StatoCivile)
         {
             if (args.DataItem is DettaglioUfficialeStatoCivileDTO data)
             {

@@ -96,6 +96,8 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 		/// </summary>
 		[global::System.ComponentModel.DataAnnotations.Display(Name="Data Sconosciuta")]
 		DataInvalida,
+		// Members part 001 compares with; they have no counterpart above.
+		Sconosciuta,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]

@@ -226,7 +226,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
 
             // The ANSC id is checked only in the production ANSC environment and only when one was
             // typed. A blank id saves without a lookup.
-            if (param.ANSCAmbiente == Ambiente.ANSC_PROD)
+            if (param.ANSCAmbiente == Ambiente.SUBENTRO)
             {
 
                 criteriRicercaIntestatarioResponseDTO resultRicercaResult = new criteriRicercaIntestatarioResponseDTO();
@@ -355,7 +355,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
 
                     var param = await Apis.Get<StatoCivileParametroDTO>("/api/Parametri");
 
-                    if (param.ANSCAmbiente == Ambiente.ANSC_PROD)
+                    if (param.ANSCAmbiente == Ambiente.SUBENTRO)
                     {
 
                         criteriRicercaIntestatarioResponseDTO resultRicercaResult = new criteriRicercaIntestatarioResponseDTO();
@@ -385,7 +385,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
                             if (!string.IsNullOrEmpty(AnagrafeModel.Nome)
                             && !string.IsNullOrEmpty(AnagrafeModel.Cognome)
                             && AnagrafeModel.NascitaData > new DateTime(1799, 12, 31)
-                            && AnagrafeModel.Sesso != Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoSesso.Indefinito
+                            && AnagrafeModel.Sesso != Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoSesso.NonDefinito
                             && AnagrafeModel.NascitaComune.Codice != 0)
                             {
 
@@ -491,7 +491,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
 
                 // For AIRE registrations the ANPR comune becomes the AIRE comune. Residence is
                 // then replaced with the non-resident data, when a record for the citizen exists.
-                if (raccordo.ResidenzaTipoIndirizzo == TipoResidenzaIndirizzo.AIRE)
+                if (raccordo.ResidenzaTipoIndirizzo == TipoResidenzaIndirizzo.Residenza_Estera)
                 {
                     Model.AIREIscrizioneComune = raccordo.ResidenzaIdComune;
                     ComuneAIRE = await GetComuneByID(raccordo.ResidenzaIdComune);
@@ -510,7 +510,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
         {
             var param = await Apis.Get<StatoCivileParametroDTO>("/api/Parametri");
 
-            if (param.ANSCAmbiente == Ambiente.ANSC_PROD)
+            if (param.ANSCAmbiente == Ambiente.SUBENTRO)
             {
                 criteriRicercaIntestatarioResponseDTO resultRicercaResult = new criteriRicercaIntestatarioResponseDTO();
                if (resultRicercaResult.soggetti is not null && resultRicercaResult.soggetti.Count() == 0)
@@ -530,7 +530,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
                     if (!string.IsNullOrEmpty(Model.Nome)
                     && !string.IsNullOrEmpty(Model.Cognome)
                     && Model.NascitaData > new DateTime(1799, 12, 31)
-                    && Model.Sesso != Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoSesso.Indefinito
+                    && Model.Sesso != Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoSesso.NonDefinito
                     && Model.NascitaComune != 0)
                     {
 

@@ -159,7 +159,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.Impl
             CittadinoAnagrafeDTO outCittadino = await Apis.Get<CittadinoAnagrafeDTO>($"{"/api/CittadiniAnagrafe"}/{id}");
             // Cittadino is assigned only in the else branch. The comparison path therefore leaves
             // the previously shown resident in Cittadino.
-            if (outCittadino.AIRE == TipoAIRE.VALORE || (outCittadino.Risiede == TipoResidenza.REGOLARE || outCittadino.Risiede == TipoResidenza.FITTIZIA))
+            if (outCittadino.AIRE == TipoAIRE.VALORE || (outCittadino.Risiede == TipoResidenza.Residente || outCittadino.Risiede == TipoResidenza.FITTIZIA))
             {
                 RaccordoANPRDatiDTO raccordoANPRDatiDTO = await Apis.Get<RaccordoANPRDatiDTO>($"/api/CittadiniAnagrafe/EstraiDatiRaccordoANPR/{id}");
                 // A zero id means there is no national register record. In that case the wizard

@@ -206,7 +206,7 @@ public class DetailedCittadinoForm : ComponentBase
         {
             // A comune code of 0 counts as missing, just like null.
             if (Model.NascitaComune != null && Model.NascitaComune != 0
-                && Model.Sesso != TipoSesso.Sconosciuto)
+                && Model.Sesso != TipoSesso.NonDefinito)
             {
                 if (Model.NascitaData != null)
                 {

@@ -126,7 +126,7 @@ public class DatiCittadino : ComponentBase
 
                     // A street-directory address type overrides whatever caption the reason code
                     // chose, so this check must run after the switch.
-                    if (raccordo.ResidenzaTipoIndirizzo == TipoResidenzaIndirizzo.TipoResidenzaIndirizzo_STRADARIO)
+                    if (raccordo.ResidenzaTipoIndirizzo == TipoResidenzaIndirizzo.Residenza)
                         GroupTitle = "Ultima Residenza conosciuta in Italia";
 
 
@@ -139,7 +139,7 @@ public class DatiCittadino : ComponentBase
                     // Without a cancellation, only a street-directory address moves the residence
                     // to the linked data and shows the origin group; other address types leave the
                     // residence and caption as loaded earlier.
-                    if (raccordo.ResidenzaTipoIndirizzo == TipoResidenzaIndirizzo.TipoResidenzaIndirizzo_STRADARIO)
+                    if (raccordo.ResidenzaTipoIndirizzo == TipoResidenzaIndirizzo.Residenza)
                     {
                         GroupTitle = "Ultima Residenza conosciuta in Italia";
                         this.IsGruppoProvenientedaVisible = true;

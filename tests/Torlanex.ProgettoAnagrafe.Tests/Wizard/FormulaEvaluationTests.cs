@@ -1,0 +1,51 @@
+using BlazorWASMScriptLoader;
+using Microsoft.AspNetCore.Components;
+using Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine;
+using WizardEngine = Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.Wizard;
+
+namespace Torlanex.ProgettoAnagrafe.Tests.Wizard;
+
+public class FormulaEvaluationTests
+{
+    private sealed class TestNavigationManager : NavigationManager
+    {
+        public TestNavigationManager() => Initialize("http://localhost/", "http://localhost/");
+    }
+
+    private static async Task<WizardEngine> WizardWith(params (string Nome, string Espressione)[] formule)
+    {
+        var loader = new ScriptLoaderService(new LoaderHttpClient(new TestNavigationManager()));
+        await loader.InitAsync();
+        var wizard = new WizardEngine { ScriptLoader = loader };
+        wizard.Formule = formule.Select(f => new Formula(wizard) { Nome = f.Nome, Espressione = f.Espressione }).ToArray();
+        wizard.ContatoreFormule = wizard.Formule.Length - 1;
+        return wizard;
+    }
+
+    /// <summary>
+    /// A formula names another one as [Nome].GetValore: the engine turns the reference into a
+    /// linked function of the VB evaluator, compiles it with Roslyn and runs it, so the value of
+    /// the referenced formula takes part in the expression.
+    /// </summary>
+    [Fact]
+    public async Task GetValore_compiles_the_VB_expression_and_resolves_a_referenced_formula()
+    {
+        var wizard = await WizardWith(("Base", "Return 20"), ("Totale", "Return [Base].GetValore * 2 + 1"));
+
+        var totale = (Formula)wizard.GetOggettoInterno("totale");
+
+        Assert.Equal(41, Convert.ToInt32(await totale.GetValore()));
+    }
+
+    /// <summary>
+    /// A formula that does not compile gives no value: the evaluator is not built and GetValore
+    /// returns null instead of failing the wizard.
+    /// </summary>
+    [Fact]
+    public async Task GetValore_of_an_expression_that_does_not_compile_is_null()
+    {
+        var wizard = await WizardWith(("Rotta", "Return 1 +"));
+
+        Assert.Null(await wizard.Formule[0].GetValore());
+    }
+}

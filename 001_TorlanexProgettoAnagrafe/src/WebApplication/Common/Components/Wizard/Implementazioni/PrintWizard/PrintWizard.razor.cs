@@ -244,7 +244,7 @@ public class PrintWizard : ComponentBase
         builder.OpenElement(0, "div");
         if (WizardModel != null)
         {
-            builder.OpenComponent<global::Wizard>(1);
+            builder.OpenComponent<global::Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.Wizard>(1);
             builder.AddComponentParameter(2, "OnStepClick", EventCallback.Factory.Create<WizardStepModel>(this, HandleLateralStepClick));
             builder.AddComponentParameter(3, "StepTitle", Title);
             builder.AddComponentParameter(4, "HasButtons", false);

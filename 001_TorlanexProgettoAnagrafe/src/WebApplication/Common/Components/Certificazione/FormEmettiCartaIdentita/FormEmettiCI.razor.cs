@@ -341,11 +341,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
                         IsOldCartaStatoVisible = true;
                     }
                     Model.DichiarazioneDonazioneOrgani = old.DichiarazioneDonazioneOrgani;
-                    if (old.DichiarazioneDonazioneOrgani == TipoDichiarazioneDonazioneOrgani.ConsensoDato)
+                    if (old.DichiarazioneDonazioneOrgani == TipoDichiarazioneDonazioneOrgani.Consenso)
                     {
                         OldDichiarazioneOrgani = "Dichiarato il Consenso";
                     }
-                    else if (old.DichiarazioneDonazioneOrgani == TipoDichiarazioneDonazioneOrgani.ConsensoNegato)
+                    else if (old.DichiarazioneDonazioneOrgani == TipoDichiarazioneDonazioneOrgani.Negazione)
                     {
                         OldDichiarazioneOrgani = "Dichiarata la Negazione";
                     }
@@ -369,11 +369,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
         {
             PraticheByIdCittadinoRequestDTO body = new PraticheByIdCittadinoRequestDTO
             {
-                Fase = FiltroFasePratiche.Tutti,
+                Fase = FiltroFasePratiche.ElencoCompleto,
                 FiltroPratica = FiltroTipoPratiche.Certificazione,
                 IDCittadino = IdCittadino,
                 IncludiDisattivi = false,
-                Stato = FiltroCompletamentoPratiche.Tutti
+                Stato = FiltroCompletamentoPratiche.ElencoCompleto
             };
             var list = await Apis.Post<PraticheByIdCittadinoRequestDTO, List<PraticheByIdCittadinoRowDTO>>
                 ("/api/Pratiche/PraticheByIdCittadino", body);
@@ -569,7 +569,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
                         Model.ValidaEspatrio = false;
                     }
 
-                    if (CittadinoAnagrafe.Sesso == TipoSesso.Femmina)
+                    if (CittadinoAnagrafe.Sesso == TipoSesso.Femminile)
                     {
                         var result = await Apis.Get<StatiCiviliAttualeDTO>($"{"/api/CittadiniAnagrafe/StatoCivileAttuale"}/{CittadinoAnagrafe.Codice}");
                         // The married-surname option is enabled only for women whose current civil

@@ -240,8 +240,8 @@ public class NuovaCI : ComponentBase
     {
         Model.DichiarazioneDonazioneOrgani = value;
 
-        CheckRiportaDichiarazioneOrgani = Model.DichiarazioneDonazioneOrgani != TipoDichiarazioneDonazioneOrgani.NonDichirato;
-        isDonazioneOrganiEnabled = Model.DichiarazioneDonazioneOrgani != TipoDichiarazioneDonazioneOrgani.NonDichirato;
+        CheckRiportaDichiarazioneOrgani = Model.DichiarazioneDonazioneOrgani != TipoDichiarazioneDonazioneOrgani.NonDichiarato;
+        isDonazioneOrganiEnabled = Model.DichiarazioneDonazioneOrgani != TipoDichiarazioneDonazioneOrgani.NonDichiarato;
 
         // This must run after the two flags are set, because it reads
         // CheckRiportaDichiarazioneOrgani to decide which phrase, if any, to append.
@@ -277,12 +277,12 @@ public class NuovaCI : ComponentBase
         var textToAppend = "";
 
         // A null declaration is treated like NonDichirato: nothing is appended.
-        if (CheckRiportaDichiarazioneOrgani && Model.DichiarazioneDonazioneOrgani != null && Model.DichiarazioneDonazioneOrgani != TipoDichiarazioneDonazioneOrgani.NonDichirato)
+        if (CheckRiportaDichiarazioneOrgani && Model.DichiarazioneDonazioneOrgani != null && Model.DichiarazioneDonazioneOrgani != TipoDichiarazioneDonazioneOrgani.NonDichiarato)
         {
             textToAppend = Model.DichiarazioneDonazioneOrgani switch
             {
-                TipoDichiarazioneDonazioneOrgani.Assenso => assensoTesto,
-                TipoDichiarazioneDonazioneOrgani.Diniego => dinegoTesto,
+                TipoDichiarazioneDonazioneOrgani.Consenso => assensoTesto,
+                TipoDichiarazioneDonazioneOrgani.Negazione => dinegoTesto,
                 _ => textToAppend,
             };
         }
@@ -794,9 +794,9 @@ public class NuovaCI : ComponentBase
                     // The three radios share one group bound to DichiarazioneDonazioneOrgani.
                     // Their sequences are 10 apart because AddDonazioneRadio uses offsets up to
                     // +6.
-                    AddDonazioneRadio(content, 0, TipoDichiarazioneDonazioneOrgani.NonDichirato, "Non Dichiarato");
-                    AddDonazioneRadio(content, 10, TipoDichiarazioneDonazioneOrgani.Diniego, "Negazione");
-                    AddDonazioneRadio(content, 20, TipoDichiarazioneDonazioneOrgani.Assenso, "Consenso");
+                    AddDonazioneRadio(content, 0, TipoDichiarazioneDonazioneOrgani.NonDichiarato, "Non Dichiarato");
+                    AddDonazioneRadio(content, 10, TipoDichiarazioneDonazioneOrgani.Negazione, "Negazione");
+                    AddDonazioneRadio(content, 20, TipoDichiarazioneDonazioneOrgani.Consenso, "Consenso");
                 }, field: "DichiarazioneDonazioneOrgani", cssClass: "FormItemCaption");
 
                 AddFormItem(group, 10, 12, "Riporta Dichiarazione sulla Carta d'Identità'", content =>

@@ -23,11 +23,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
             // All phases and statuses, identity card requests only, inactive ones excluded.
             PraticheByIdCittadinoRequestDTO req = new PraticheByIdCittadinoRequestDTO()
             {
-                Fase = FiltroFasePratiche.TUTTI,
+                Fase = FiltroFasePratiche.ElencoCompleto,
                 FiltroPratica = FiltroTipoPratiche.Ci,
                 IDCittadino = IdCittadino,
                 IncludiDisattivi = false,
-                Stato = FiltroCompletamentoPratiche.TUTTI,
+                Stato = FiltroCompletamentoPratiche.ElencoCompleto,
             };
             // The grid renders only while Pratiche is non-null; it starts as an empty list, so an
             // empty grid shows during loading, and a null result from Post hides it entirely.

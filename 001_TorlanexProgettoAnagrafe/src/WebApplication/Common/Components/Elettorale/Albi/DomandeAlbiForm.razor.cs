@@ -47,11 +47,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             Model = new InsertDomandeRequestDTO()
             {
                 Tipo = Albo.Value,
-                GiudicePopolare = TipoGiudicePopolare.NONRICHIESTO,
+                GiudicePopolare = TipoGiudicePopolare.NonApplicabile,
                 IDCittadino = -1,
                 Data = null,
                 Protocollo = "",
-                Status = TipoStatusDomandeAlbo.INESAME,
+                Status = TipoStatusDomandeAlbo.DaIscrivere,
             };
         }
 
@@ -75,17 +75,17 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             IsGiudice = newValue; 
             if (newValue == "Corte di Assise")
             {
-                Model.GiudicePopolare = TipoGiudicePopolare.CDA;
+                Model.GiudicePopolare = TipoGiudicePopolare.CorteAssise;
                 StateHasChanged();
             }
             else if(newValue == "Corte di Assise di Appello")
             {
-                Model.GiudicePopolare = TipoGiudicePopolare.CDAA;
+                Model.GiudicePopolare = TipoGiudicePopolare.CorteAssiseAppello;
                 StateHasChanged();
             }
             else if (newValue == "Entrambe")
             {
-                Model.GiudicePopolare = TipoGiudicePopolare.ENTRAMBE;
+                Model.GiudicePopolare = TipoGiudicePopolare.Entrambi;
                 StateHasChanged();
             }
 

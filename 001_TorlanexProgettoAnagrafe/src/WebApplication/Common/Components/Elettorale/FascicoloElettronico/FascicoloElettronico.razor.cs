@@ -109,7 +109,7 @@ public class FascicoloElettronico : ComponentBase
 
 			switch(Model.Stato)
 			{
-				case StatusFascicolo.InCorsoDiRevisione:
+				case StatusFascicolo.InFormazione:
 					StatusText = "In Corso di Formazione";
 					ApertoText = "In Corso di Formazione con";
 					break;
@@ -410,7 +410,7 @@ public class FascicoloElettronico : ComponentBase
 
 		// The record number and date of the opening are hidden while the file is still under
 		// review.
-		if(Model.Stato != StatusFascicolo.InCorsoDiRevisione)
+		if(Model.Stato != StatusFascicolo.InFormazione)
 		{
 			AddFormItem(builder, "FormazioneVerbaleNr", 4, CustomUtils.GetDisplayName<FascicoloDTO>("FormazioneVerbaleNr") ?? "",
 				WholeNumberInput("formazioneVerbaleNR", Model.FormazioneVerbaleNr, value => Model.FormazioneVerbaleNr = value, () => Model.FormazioneVerbaleNr));

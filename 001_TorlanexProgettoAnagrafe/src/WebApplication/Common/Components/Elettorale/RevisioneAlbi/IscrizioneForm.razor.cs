@@ -691,7 +691,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             {
                 AddGiudicePopolareRadio(radios, 0, TipoGiudicePopolare.CorteAssise, "d'Assise");
                 AddGiudicePopolareRadio(radios, 1, TipoGiudicePopolare.CorteAssiseAppello, "d'Assise d'Appello");
-                AddGiudicePopolareRadio(radios, 2, TipoGiudicePopolare.Entrambe, "Entrambe");
+                AddGiudicePopolareRadio(radios, 2, TipoGiudicePopolare.Entrambi, "Entrambe");
             }));
             builder.CloseComponent();
         }

@@ -396,7 +396,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                     group.AddComponentParameter(4, "ChildContent", (RenderFragment<object>)(context => item =>
                     {
                         BuildRadio(item, 0, TipoRinunciatario.Rinuncia, "Rinuncia");
-                        BuildRadio(item, 1, TipoRinunciatario.MancataPresentazione, "Mancata Presentazione al Seggio");
+                        BuildRadio(item, 1, TipoRinunciatario.MancantaPresentazione, "Mancata Presentazione al Seggio");
                     }));
                     group.CloseComponent();
                 }));

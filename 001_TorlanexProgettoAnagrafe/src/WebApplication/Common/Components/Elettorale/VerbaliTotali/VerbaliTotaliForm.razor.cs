@@ -86,7 +86,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             // DocumentiAllegati footer always gets the attachments of the report currently shown,
             // including after navigation. A value the parent passes in for either one is
             // overwritten.
-            TipoRif = TipoRiferimento.VERBALI_TOTALI;
+            TipoRif = TipoRiferimento.VerbaleElettorale;
             ID = Selected.ID;
             // When the API returns null the result becomes an empty list. The grid then shows no
             // rows, and DataSourceTotali stays non-null, so the grid is still rendered.

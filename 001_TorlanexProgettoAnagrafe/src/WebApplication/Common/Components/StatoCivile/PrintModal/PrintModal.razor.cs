@@ -7,6 +7,7 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Stampe;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 using Microsoft.AspNetCore.Components;
+using StatoCivileRegistri = Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.StatoCivileRegistri;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile.PrintModal;
 
@@ -39,9 +40,9 @@ public partial class PrintModal
     protected bool Stampato { get; set; }
     private System.Drawing.Printing.PrinterSettings _printerSettings { get; set; }
 
-    [Parameter] public TipoFoglio? ForzaFoglioSenzaRegistro { get; set; } = TipoFoglio.Neutro;
-    [Parameter] public TipoPosizione? ForzaPosizioneSenzaRegistro { get; set; } = TipoPosizione.Neutro;
-    [Parameter] public TipoOcchiello? ForzaOcchielloSenzaRegistro { get; set; } = TipoOcchiello.Neutro;
+    [Parameter] public TipoFoglio? ForzaFoglioSenzaRegistro { get; set; } = TipoFoglio.AttoDimensionePiena;
+    [Parameter] public TipoPosizione? ForzaPosizioneSenzaRegistro { get; set; } = TipoPosizione.NonDisponibile;
+    [Parameter] public TipoOcchiello? ForzaOcchielloSenzaRegistro { get; set; } = TipoOcchiello.NonDispnibile;
     [Parameter] public TipoStampa? Stampa { get; set; } = TipoStampa.ATTO;
 
     private bool IsBozzaA4Enabled { get; set; } = true;
@@ -54,7 +55,7 @@ public partial class PrintModal
     private StatoCivileParametroDTO Parametri { get; set; } = new StatoCivileParametroDTO();
     protected string Title { get; set; } = "";
     private List<int> Pagine = new List<int>();
-    private TipoPosizione? PosizioneOriginale { get; set; } = TipoPosizione.Neutro;
+    private TipoPosizione? PosizioneOriginale { get; set; } = TipoPosizione.NonDisponibile;
 
     private TipoOcchiello? OcchielloOriginale { get; set; } = TipoOcchiello.Destro;
 
@@ -76,7 +77,7 @@ public partial class PrintModal
         }
         Parametri = await Apis.Get<StatoCivileParametroDTO>("/api/Parametri");
 
-        if (Funzione == TipoFunzioni.STAMPA)
+        if (Funzione == TipoFunzioni.Stampa)
         {
             Title = Stampa == TipoStampa.INDICI ? "Stampa Indici" : "Stampa Atto";
             if (AccettaConclusioneAtto)
@@ -117,11 +118,11 @@ public partial class PrintModal
             // parameters are kept.
             if (result.CodiceRegistro != null)
             {
-                if (registro.Foglio == TipoFoglio.StatoCivile)
+                if (registro.Foglio == TipoFoglio.AttoMezzoFoglio)
                 {
                     this.ForzaPosizioneSenzaRegistro = result.UltimaPosizione;
                 }
-                if (registro.Foglio == TipoFoglio.Neutro || registro.Foglio == TipoFoglio.StatoCivile)
+                if (registro.Foglio == TipoFoglio.AttoDimensionePiena || registro.Foglio == TipoFoglio.AttoMezzoFoglio)
                 {
                     this.ForzaOcchielloSenzaRegistro = result.UltimoOcchiello;
                 }
@@ -137,7 +138,7 @@ public partial class PrintModal
             // With no registry the next print goes in the slot after the given one. Standard
             // becomes Inferiore, and the margin side is mirrored (Destro becomes Sinistro and the
             // other way round). Neutro is left as is.
-            if (this.ForzaPosizioneSenzaRegistro == TipoPosizione.Standard)
+            if (this.ForzaPosizioneSenzaRegistro == TipoPosizione.Superiore)
             {
                 this.ForzaPosizioneSenzaRegistro = TipoPosizione.Inferiore;
             }
@@ -151,10 +152,10 @@ public partial class PrintModal
             }
         }
         // Default position. Only the StatoCivile branch below can move it to Inferiore.
-        Model.Posizione = TipoPosizione.Standard;
+        Model.Posizione = TipoPosizione.Superiore;
         // A neutral sheet or an A4 document only needs the side opposite to the last one.
         // OcchielloBaseA4 keeps it as the reference for the page combo.
-        if (this.ForzaFoglioSenzaRegistro == TipoFoglio.Neutro || IsA4)
+        if (this.ForzaFoglioSenzaRegistro == TipoFoglio.AttoDimensionePiena || IsA4)
         {
             IsOcchielloSxEnabled = true;
             IsOcchielloDxEnabled = true;
@@ -170,7 +171,7 @@ public partial class PrintModal
                 this.OcchielloBaseA4 = TipoOcchiello.Sinistro;
             }
         }
-        else if (this.ForzaFoglioSenzaRegistro == TipoFoglio.StatoCivile)
+        else if (this.ForzaFoglioSenzaRegistro == TipoFoglio.AttoMezzoFoglio)
         {
             IsOcchielloSxEnabled = true;
             IsOcchielloDxEnabled = true;
@@ -180,7 +181,7 @@ public partial class PrintModal
             // side. A bottom print moves on to the next sheet at top, with the side mirrored.
             // Example: last Standard/Sinistro gives Inferiore/Sinistro, and last
             // Inferiore/Sinistro gives Standard/Destro.
-            if (this.ForzaPosizioneSenzaRegistro == TipoPosizione.Standard)
+            if (this.ForzaPosizioneSenzaRegistro == TipoPosizione.Superiore)
             {
                 Model.Posizione = TipoPosizione.Inferiore;
                 if (this.ForzaOcchielloSenzaRegistro == TipoOcchiello.Sinistro)
@@ -194,7 +195,7 @@ public partial class PrintModal
             }
             else
             {
-                Model.Posizione = TipoPosizione.Standard;
+                Model.Posizione = TipoPosizione.Superiore;
                 if (this.ForzaOcchielloSenzaRegistro == TipoOcchiello.Sinistro)
                 {
                     Model.Occhiello = TipoOcchiello.Destro;
@@ -205,7 +206,7 @@ public partial class PrintModal
                 }
             }
         }
-        else if (this.ForzaFoglioSenzaRegistro == TipoFoglio.Bianco)
+        else if (this.ForzaFoglioSenzaRegistro == TipoFoglio.CartaSempliceA4)
         {
             // A blank sheet cannot be printed as an A4 draft, so only the official option stays
             // enabled.
@@ -345,7 +346,7 @@ public partial class PrintModal
             Report.Margins = myMargins;
         }
         //Sostituzione dei margini
-        if (Model.Posizione == TipoPosizione.Standard)
+        if (Model.Posizione == TipoPosizione.Superiore)
         {
             // In a top print only the frame is removed, and only when A3EscludiStampaCornice is
             // set. In a bottom print it is always removed on A3.
@@ -460,7 +461,7 @@ public partial class PrintModal
             // scale is reset to 1 so the on-screen document keeps its size.
             if (Model.Impostazioni == ImpostazioniStampa.A4)
             {
-                if (Model.Posizione == TipoPosizione.Standard)
+                if (Model.Posizione == TipoPosizione.Superiore)
                     MargineSuperiore.HeightF = 100;
 
                 else

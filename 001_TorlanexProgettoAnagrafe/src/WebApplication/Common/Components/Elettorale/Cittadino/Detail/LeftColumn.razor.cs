@@ -55,7 +55,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
 
             // Runs on every parameter update, not only on first render, so each change of Model
             // triggers a fresh request for the latest definitive card.
-            DatiCartaIdentitaDTO carta = await Apis.Get<DatiCartaIdentitaDTO>($"/api/CittadiniAnagrafe/LastCartaIdentita/{Model.Codice}?StatusCarta={StatusCarta.DEFINITIVA}");
+            DatiCartaIdentitaDTO carta = await Apis.Get<DatiCartaIdentitaDTO>($"/api/CittadiniAnagrafe/LastCartaIdentita/{Model.Codice}?StatusCarta={StatusCarta.StatusValido}");
             if (carta.Foto is not null)
             {
                 // The photo bytes are embedded inline as a JPEG data URI, so no separate image

@@ -124,7 +124,7 @@ public class ComponentiCommissioneForm : ComponentBase
         {
             // The type is set only on creation. Updates send whatever Tipologia was loaded with
             // the record.
-            Model.Tipologia = Torlanex.ProgettoAnagrafe.Common.Models.Base.TipologiaResponsabile.AreaElettorale;
+            Model.Tipologia = Torlanex.ProgettoAnagrafe.Common.Models.Base.TipologiaResponsabile.CommissioneElettorale;
             await Apis.Post<ResponsabileAreaDTO, ResponsabileAreaDTO>($"api/ResponsabiliArea",
                 Model);
         } else

@@ -263,7 +263,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             // the flag is set.
             if (IsFascicoloVisible && FascicoloNr.HasValue && FascicoloNr.Value != 0)
             {
-                builder.OpenComponent<FascicoloElettronico.FascicoloElettronico>(193);
+                builder.OpenComponent<Elettorale.FascicoloElettronico.FascicoloElettronico>(193);
                 builder.AddComponentParameter(194, "ID", FascicoloNr.Value);
                 builder.AddComponentParameter(195, "IsVisible", IsFascicoloVisible);
                 builder.AddComponentParameter(196, "IdCittadino", Model.Codice);

@@ -87,10 +87,10 @@ public partial class DatiRevisione : ComponentBase
         // revision type, or a phase not listed here, leaves RevisioneFase empty.
         switch(Elettorale.Fase)
         {
-            case TipoFase.Diciottenni:
+            case TipoFase.DinamicaDiciottenni:
                 RevisioneFase = "Diciottenni";
                 break;
-            case TipoFase.Iniziativa:
+            case TipoFase.SemestraleIniziativaDinamicaITornata:
                 if (Elettorale.Revisione == TipoRevisione.Semestrale)
                 {
                     RevisioneFase = "Iniziativa";
@@ -100,7 +100,7 @@ public partial class DatiRevisione : ComponentBase
                     RevisioneFase = "I Tornata";
                 }
                 break;
-            case TipoFase.ProposteRevisione:
+            case TipoFase.SemestralePropositivaDinamicaIITornata:
                 if (Elettorale.Revisione == TipoRevisione.Semestrale)
                 {
                     RevisioneFase = "Propositiva";
@@ -110,10 +110,10 @@ public partial class DatiRevisione : ComponentBase
                     RevisioneFase = "II Tornata";
                 }
                 break;
-            case TipoFase.BloccoCancellazioneIscrizione:
+            case TipoFase.BloccoListe:
                 RevisioneFase = "Blocco Liste";
                 break;
-            case TipoFase.Deliberativa:
+            case TipoFase.SemestraleDeliberativaDinamicaIIITornata:
                 if (Elettorale.Revisione == TipoRevisione.Semestrale)
                 {
                     RevisioneFase = "Deliberativa";

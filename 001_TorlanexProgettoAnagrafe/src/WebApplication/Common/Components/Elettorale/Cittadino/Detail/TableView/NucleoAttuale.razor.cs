@@ -57,7 +57,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             {
                 NucleiDettaglio.CodiceFamiglia = Nucleo.CodiceFamiglia;
                 NucleiDettaglio.IDNucleo = Nucleo.Codice;
-                if (Nucleo.Tipo == TipoNucleo.CONVIVENZA)
+                if (Nucleo.Tipo == TipoNucleo.NucleoConvivenza)
                 {
                     IsConvivente = true;
                     var convivenza = await this.Apis.Get<DatiConvivenzeDTO>($"{"/api/Nuclei/Convivenza"}/{Nucleo.Codice}");
@@ -85,7 +85,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                         CivicoInterno = Indirizzo.CivicoInterno,
                         Tipo = Indirizzo.Tipologia,
                         DescrizioneResidenza = Indirizzo.ResidenzaDescrizione,
-                        StileEsposizioneFrazione = TipoEsposizioneFrazione.SOLO_SE_ESISTE,
+                        StileEsposizioneFrazione = TipoEsposizioneFrazione.UsaDefault,
                         IDNucleo = Nucleo.Codice
                     };
 
@@ -112,7 +112,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                             NucleiDettaglio.TipologiaResidenza = "Sensa Fissa Dimora";
                             break;
                         }
-                    case TipologiaResidenza.PressoAggregazioni:
+                    case TipologiaResidenza.PressoAgglomerati:
                         {
                             NucleiDettaglio.TipologiaResidenza = "Presso Agglomerati";
                             break;

@@ -67,7 +67,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                 _Cittadinanza = Model.Cittadinanza;
                 Dettagli.Clear();
                 await SendDetails.InvokeAsync(Dettagli);
-                Model.PermessoSoggiornoStatus = (int)StatusPermessiSoggiorno.NonSpecificato;
+                Model.PermessoSoggiornoStatus = (int)StatusPermessiSoggiorno.NonApplicabile;
                 Model.PermessoSoggiornoDescrizioneTipologia = null;
                 Model.PermessoSoggiornoTipo = (int)Tipo.ExtraComunitario;
                 Title = "Permesso di Soggiorno";
@@ -176,13 +176,13 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             {
                 Dettagli.Clear();
                 await SendDetails.InvokeAsync(Dettagli);
-                Model.PermessoSoggiornoStatus = (int)StatusPermessiSoggiorno.NonSpecificato;
+                Model.PermessoSoggiornoStatus = (int)StatusPermessiSoggiorno.NonApplicabile;
                 Model.PermessoSoggiornoDescrizioneTipologia = null;
                 Model.PermessoSoggiornoTipo = (int)Tipo.ExtraComunitario;
                 Title = "Permesso di Soggiorno";
                 // Passing true hides both panels after clearing. This differs from a citizenship
                 // change, which leaves no panel chosen until a type is picked.
-                PsGestisciCampi(true, Tipo.ExtraComunitario, StatusPermessiSoggiorno.NonSpecificato);
+                PsGestisciCampi(true, Tipo.ExtraComunitario, StatusPermessiSoggiorno.NonApplicabile);
             }
             StateHasChanged();
         }
@@ -234,7 +234,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             PermessoSoggiornoDefinizione = tipo;
             // A Carta di Soggiorno has no expiry. The field is hidden and any date already entered
             // is dropped, so a stale value is not saved.
-            if (tipo == TipoDefinizione.Carta_di_Soggiorno)
+            if (tipo == TipoDefinizione.CartaSoggiorno)
             {
                 isScadenzaVisible = false;
                 Model.PermessoSoggiornoDataScadenza = null;
@@ -258,7 +258,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             // ExtraComunitario or FamiliareDiComunitarioDLG30.
             if (TipoPS == Tipo.ExtraComunitario ||
                 TipoPS == Tipo.FamiliareDiComunitarioDLG30 ||
-                status == StatusPermessiSoggiorno.NonSpecificato)
+                status == StatusPermessiSoggiorno.NonApplicabile)
             {
                 IsExtraUEPanelVisible = true;
             }
@@ -435,9 +435,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             builder.AddComponentParameter(2, "ColSpanMd", 12);
             builder.AddComponentParameter(3, "ChildContent", (RenderFragment<object>)(context => radios =>
             {
-                radios.AddContent(0, DefinizioneRadio(TipoDefinizione.Permesso_di_Soggiorno, "Permesso di Soggiorno"));
-                radios.AddContent(1, DefinizioneRadio(TipoDefinizione.Carta_di_Soggiorno, "Carta di Soggiorno"));
-                radios.AddContent(2, DefinizioneRadio(TipoDefinizione.Soggiorno_a_Lungo_Periodo, "Soggiorno a Lungo Periodo"));
+                radios.AddContent(0, DefinizioneRadio(TipoDefinizione.PermessoSoggiorno, "Permesso di Soggiorno"));
+                radios.AddContent(1, DefinizioneRadio(TipoDefinizione.CartaSoggiorno, "Carta di Soggiorno"));
+                radios.AddContent(2, DefinizioneRadio(TipoDefinizione.PermessoSoggiornoLungoPeriodo, "Soggiorno a Lungo Periodo"));
             }));
             builder.CloseComponent();
 

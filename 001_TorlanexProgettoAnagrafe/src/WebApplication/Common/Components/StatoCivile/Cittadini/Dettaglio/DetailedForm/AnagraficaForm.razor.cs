@@ -47,7 +47,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
         protected bool IsDataSconosciuta { get; set; } = false;
         public StatiCiviliDTO StatoCivile { get; set; } = new();
         public string Indirizzo { get; set; } = "";
-        public string DateTimeMask { get; set; } = CustomUtils.GetDateTimeMaskName(TipoData.Completa);
+        public string DateTimeMask { get; set; } = CustomUtils.GetDateTimeMaskName(TipoData.Data);
 
         #region Methods
 

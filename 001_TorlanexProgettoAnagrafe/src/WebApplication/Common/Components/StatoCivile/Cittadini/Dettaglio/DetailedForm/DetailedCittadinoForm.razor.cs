@@ -175,12 +175,12 @@ public class DetailedCittadinoForm : ComponentBase
     #region FormInfo
 
     /// <summary>
-    /// Picking TipoData.Sconosciuta clears the birth date and disables the date editor. The early
+    /// Picking TipoData.DataInvalida clears the birth date and disables the date editor. The early
     /// return keeps the previous mask in that case.
     /// </summary>
     public void OnDateTypeSelected(EnumMapper<TipoData> selected)
     {
-        if (selected.Value == TipoData.Sconosciuta)
+        if (selected.Value == TipoData.DataInvalida)
         {
             IsDataSconosciuta = true;
             Model.NascitaData = null;
@@ -206,7 +206,7 @@ public class DetailedCittadinoForm : ComponentBase
         {
             // A comune code of 0 counts as missing, just like null.
             if (Model.NascitaComune != null && Model.NascitaComune != 0
-                && Model.Sesso != TipoSesso.Sconosciuto)
+                && Model.Sesso != TipoSesso.NonDefinito)
             {
                 if (Model.NascitaData != null)
                 {

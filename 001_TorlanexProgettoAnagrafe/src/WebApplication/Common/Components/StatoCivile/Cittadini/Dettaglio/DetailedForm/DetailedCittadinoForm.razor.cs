@@ -175,12 +175,12 @@ public class DetailedCittadinoForm : ComponentBase
     #region FormInfo
 
     /// <summary>
-    /// Picking TipoData.Sconosciuta clears the birth date and disables the date editor. The early
+    /// Picking TipoData.DataInvalida clears the birth date and disables the date editor. The early
     /// return keeps the previous mask in that case.
     /// </summary>
     public void OnDateTypeSelected(EnumMapper<TipoData> selected)
     {
-        if (selected.Value == TipoData.Sconosciuta)
+        if (selected.Value == TipoData.DataInvalida)
         {
             IsDataSconosciuta = true;
             Model.NascitaData = null;

@@ -6,13 +6,11 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.JSInterop;
-using Torlanex.ProgettoAnagrafe.SOAPServices.WSAnagrafe;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe;
 using DevExpress.Blazor;
 using DevExpress.Data.Filtering;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using System.Text.Json;
-using SharedLibrary.Utils;
 using Blazored.LocalStorage;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe.FEModels;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.SearchFilter;
@@ -70,11 +68,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
 
             var body = new CittadinoAnagrafeFiltroSimpleDTO
             {
-                Sesso = FiltroSesso.TUTTI,
-                Residenza = HasFiltroResidenza ? FiltroResidenza : FiltroResidenza.TUTTI,
+                Sesso = FiltroSesso.NonDefinito,
+                Residenza = HasFiltroResidenza ? FiltroResidenza : FiltroResidenza.NonDefinito,
                 DatiConosciuti = filter,
-                FiltroStatoCivile = FiltroStatoCivile.TUTTI,
-                InVita = FiltroInVita.TUTTI
+                FiltroStatoCivile = FiltroStatoCivile.NonDefinito,
+                InVita = FiltroInVita.NonDefinito
             };
             // Replaces the list instance rather than filling it, so the Data parameter gets a new
             // reference on the next render.
@@ -192,7 +190,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
                     content.AddComponentParameter(46, "IsModal", true);
                     content.AddComponentParameter(47, "IsMultipleSelection", IsMultipleSelection);
                     content.AddComponentParameter(48, "Vincoli", Vincoli);
-                    content.AddComponentParameter(49, "Modulo", TipoModulo.ANAGRAFE);
+                    content.AddComponentParameter(49, "Modulo", TipoModulo.Anagrafe);
                     content.AddComponentParameter(50, "Flags", Flags);
                     content.CloseComponent();
                 }));

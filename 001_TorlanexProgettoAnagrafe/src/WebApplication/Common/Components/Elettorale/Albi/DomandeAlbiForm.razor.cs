@@ -14,8 +14,6 @@ using Microsoft.AspNetCore.Components.Forms;
 using Newtonsoft.Json;
 using Torlanex.Blazor.Components;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Generics;
-using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Scritture;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Helpers;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.Albi
@@ -49,11 +47,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             Model = new InsertDomandeRequestDTO()
             {
                 Tipo = Albo.Value,
-                GiudicePopolare = TipoGiudicePopolare.NONRICHIESTO,
+                GiudicePopolare = TipoGiudicePopolare.NonApplicabile,
                 IDCittadino = -1,
                 Data = null,
                 Protocollo = "",
-                Status = TipoStatusDomandeAlbo.INESAME,
+                Status = TipoStatusDomandeAlbo.DaIscrivere,
             };
         }
 
@@ -77,17 +75,17 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             IsGiudice = newValue; 
             if (newValue == "Corte di Assise")
             {
-                Model.GiudicePopolare = TipoGiudicePopolare.CDA;
+                Model.GiudicePopolare = TipoGiudicePopolare.CorteAssise;
                 StateHasChanged();
             }
             else if(newValue == "Corte di Assise di Appello")
             {
-                Model.GiudicePopolare = TipoGiudicePopolare.CDAA;
+                Model.GiudicePopolare = TipoGiudicePopolare.CorteAssiseAppello;
                 StateHasChanged();
             }
             else if (newValue == "Entrambe")
             {
-                Model.GiudicePopolare = TipoGiudicePopolare.ENTRAMBE;
+                Model.GiudicePopolare = TipoGiudicePopolare.Entrambi;
                 StateHasChanged();
             }
 

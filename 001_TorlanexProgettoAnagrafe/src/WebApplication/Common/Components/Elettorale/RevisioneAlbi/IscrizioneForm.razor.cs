@@ -8,7 +8,6 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Albi;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.AlbiMotivo;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Professioni;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.TitoliStudio;
-using Torlanex.ProgettoAnagrafe.Common.Utils;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Generics;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Modal.DetailViewHeader;
@@ -692,7 +691,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             {
                 AddGiudicePopolareRadio(radios, 0, TipoGiudicePopolare.CorteAssise, "d'Assise");
                 AddGiudicePopolareRadio(radios, 1, TipoGiudicePopolare.CorteAssiseAppello, "d'Assise d'Appello");
-                AddGiudicePopolareRadio(radios, 2, TipoGiudicePopolare.Entrambe, "Entrambe");
+                AddGiudicePopolareRadio(radios, 2, TipoGiudicePopolare.Entrambi, "Entrambe");
             }));
             builder.CloseComponent();
         }

@@ -1,6 +1,5 @@
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe.Cittadino;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Wizard;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Interfaces;
@@ -9,12 +8,7 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Popups;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Wizard.Implementazioni;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Wizard.Implementazioni.CittadinoNewEditWizard;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Wizard.Implementazioni.CittadinoWizard;
-using Torlanex.ProgettoAnagrafe.Common.Models.Base.DatiAnalitici;
-using Torlanex.ProgettoAnagrafe.Common.Models.Base.DatiAnalitici.CodiceField;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Wizard.Implementazioni.SearchWizard;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.Implementazioni.SearchWizard.CittadinoNewEditWizard;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.Implementazioni.SearchWizard
@@ -197,20 +191,20 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.Impl
             var response = await Apis.Post<CercaSchedaDTO, RicercaSchedaIndividualeDTO>("/api/CittadiniAnagrafe/RicercaScheda", dto);
             switch (response.Risultato)
             {
-                case TipoRisultato.TROVATO:
+                case TipoRisultato.Puntuale:
                     // A found result with IdCittadino zero is ignored and shows no message.
                     if (response.IdCittadino != 0)
                     {
                         await GetCittadino(response.IdCittadino);
                     }
                     break;
-                case TipoRisultato.NON_TROVATO_ANPR:
+                case TipoRisultato.ConErrore:
                     OpenPopUp("Risultati ANPR: " + response.Messaggio);
                     break;
-                case TipoRisultato.NON_TROVATO:
+                case TipoRisultato.Nessuno:
                     OpenPopUp("Nessun cittadino trovato");
                     break;
-                case TipoRisultato.TROVATO_ANPR:
+                case TipoRisultato.Multiplo:
                     CittadiniList = response.CittadiniTrovati;
                     WizardModel.GoToStep(2);
                     break;

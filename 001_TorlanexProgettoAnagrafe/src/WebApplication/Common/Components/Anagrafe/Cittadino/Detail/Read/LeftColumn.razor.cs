@@ -3,7 +3,6 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Cittadino.Confronto;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.ANPR;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 using Microsoft.AspNetCore.Components;
@@ -33,7 +32,7 @@ public class LeftColumn : ComponentBase
         // Only the most recent card whose status is active is requested, keyed by the citizen
         // code.
         DatiCartaIdentitaDTO? carta = await Apis.Get<DatiCartaIdentitaDTO>(
-            $"/api/CittadiniAnagrafe/LastCartaIdentita/{Model.Codice}?StatusCarta={StatusCarta.Attiva}"
+            $"/api/CittadiniAnagrafe/LastCartaIdentita/{Model.Codice}?StatusCarta={StatusCarta.StatusValido}"
         );
 
         // A missing card and a card without photo bytes both fall back to the placeholder, so the

@@ -1,11 +1,9 @@
 using DevExpress.Blazor;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini;
-using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Nucleo;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.Elettori;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.AreeCircolazione;
-using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Toponomastiche;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe.FEModels;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
@@ -16,6 +14,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Threading.Tasks;
+using NucleoDTO = Torlanex.ProgettoAnagrafe.SOAPServices.NucleoDTO;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.Cittadino.Detail.TableView
 {
@@ -58,7 +57,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             {
                 NucleiDettaglio.CodiceFamiglia = Nucleo.CodiceFamiglia;
                 NucleiDettaglio.IDNucleo = Nucleo.Codice;
-                if (Nucleo.Tipo == TipoNucleo.CONVIVENZA)
+                if (Nucleo.Tipo == TipoNucleo.NucleoConvivenza)
                 {
                     IsConvivente = true;
                     var convivenza = await this.Apis.Get<DatiConvivenzeDTO>($"{"/api/Nuclei/Convivenza"}/{Nucleo.Codice}");
@@ -86,7 +85,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                         CivicoInterno = Indirizzo.CivicoInterno,
                         Tipo = Indirizzo.Tipologia,
                         DescrizioneResidenza = Indirizzo.ResidenzaDescrizione,
-                        StileEsposizioneFrazione = TipoEsposizioneFrazione.SOLO_SE_ESISTE,
+                        StileEsposizioneFrazione = TipoEsposizioneFrazione.UsaDefault,
                         IDNucleo = Nucleo.Codice
                     };
 
@@ -113,7 +112,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                             NucleiDettaglio.TipologiaResidenza = "Sensa Fissa Dimora";
                             break;
                         }
-                    case TipologiaResidenza.PressoAggregazioni:
+                    case TipologiaResidenza.PressoAgglomerati:
                         {
                             NucleiDettaglio.TipologiaResidenza = "Presso Agglomerati";
                             break;

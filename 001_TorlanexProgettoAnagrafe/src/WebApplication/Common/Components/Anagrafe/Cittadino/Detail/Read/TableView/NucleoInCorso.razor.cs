@@ -9,6 +9,7 @@ using Microsoft.AspNetCore.Components.Web;
 using System;
 using System.Collections.Generic;
 using System.Threading.Tasks;
+using NucleoDTO = Torlanex.ProgettoAnagrafe.SOAPServices.NucleoDTO;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Cittadino.Detail.Read.TableView
 {
@@ -66,7 +67,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
             // previous value, which starts empty on a new model.
             switch (Indirizzo.Tipologia)
             {
-                case TipologiaResidenza.NoFissaDimora:
+                case TipologiaResidenza.SenzaFissaDimora:
                     Model.TipologiaResidenza = "Sensa Fissa Dimora";
                     break;
                 case TipologiaResidenza.PressoAgglomerati:

@@ -2,12 +2,10 @@ using BlazorBootstrap;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Nuclei;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.AreeCircolazione;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Datasource.SeverSide.Models;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Grid;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe.FEModels;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Validations;
 using Microsoft.AspNetCore.Components;
 using Newtonsoft.Json;
 
@@ -102,7 +100,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                     CivicoInterno = scheda.Row.CivicoInterno,
                     Tipo = (TipologiaResidenza)(int)scheda.Row.ResidenzaTipologia,
                     DescrizioneResidenza = scheda.Row.ResidenzaDescrizione,
-                    StileEsposizioneFrazione = TipoEsposizioneFrazione.Abbreviata
+                    StileEsposizioneFrazione = TipoEsposizioneFrazione.UsaDefault
                 };
                 Model.Indirizzo = await Apis.PostAndGetString("/api/AreeCircolazioni/ComoponiDescrizioneAreaCircolazioneEx", req);
 
@@ -123,7 +121,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                 case TipologiaResidenza.SenzaFissaDimora:
                     Model.TipologiaResidenza = "Sensa Fissa Dimora";
                     break;
-                case TipologiaResidenza.PressoAgglomerato:
+                case TipologiaResidenza.PressoAgglomerati:
                     Model.TipologiaResidenza = "Presso Agglomerati";
                     break;
             }

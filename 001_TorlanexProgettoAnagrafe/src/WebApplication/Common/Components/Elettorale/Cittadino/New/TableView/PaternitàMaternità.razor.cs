@@ -4,6 +4,7 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe.FEModels;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Microsoft.AspNetCore.Components;
 using System.Threading.Tasks;
+using TipoSesso = Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe.FEModels.TipoSesso;
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.Cittadino.New.TableView
 {
     public partial class PaternitàMaternità : ComponentBase

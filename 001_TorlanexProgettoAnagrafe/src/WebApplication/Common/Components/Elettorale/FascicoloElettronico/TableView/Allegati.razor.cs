@@ -23,7 +23,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             __builder.AddComponentParameter(1, nameof(global::Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.CommonTableView.DocumentiAllegati.DocumentiAllegati.ID), ID);
             // The reference type together with ID selects which attachments are shown, so changing
             // ALM points the tab at a different set of records.
-            __builder.AddComponentParameter(2, nameof(global::Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.CommonTableView.DocumentiAllegati.DocumentiAllegati.TipoRif), TipoRiferimento.ALM);
+            __builder.AddComponentParameter(2, nameof(global::Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.CommonTableView.DocumentiAllegati.DocumentiAllegati.TipoRif), TipoRiferimento.FascicoloElettorale);
             __builder.CloseComponent();
         }
     }

@@ -39,7 +39,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         {
             // Only certificates of the registry module are requested, filtered server-side by the
             // tipo and modulo query values.
-            List<DocumentiCittadinoRowDTO> response = await Apis.Get<List<DocumentiCittadinoRowDTO>>($"api/Documenti/byCittadino/{Model.Codice}?tipo={TipoDocumento.CERTIFICATO}&modulo={TipoModulo.Anagrafe}");
+            List<DocumentiCittadinoRowDTO> response = await Apis.Get<List<DocumentiCittadinoRowDTO>>($"api/Documenti/byCittadino/{Model.Codice}?tipo={TipoDocumento.PraticaSportello}&modulo={TipoModulo.Anagrafe}");
 
             Documenti = response;
         }

@@ -340,6 +340,9 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 		DocumentazioneLibera,
 		
 		PraticaStatoCivileAnnotazione,
+		
+		// Members part 001 compares with; they have no counterpart above.
+		Certificato,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
@@ -991,6 +994,15 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 		ATTI,
 		
 		AnagrafeENA,
+		
+		// Members part 001 compares with; they have no counterpart above.
+		CERTIFICAZIONE,
+		
+		VERTICALE,
+		
+		RegistroAtto,
+		
+		ElettoraleUnificato,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]

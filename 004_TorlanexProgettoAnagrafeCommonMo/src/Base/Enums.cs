@@ -36,6 +36,9 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base
         /// for that.
         /// </summary>
         ElencoCompleto,
+        // Members part 001 compares with; they have no counterpart above.
+        Ci,
+        Certificazione,
     }
 
     /// <summary>
@@ -143,6 +146,8 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base
     {
         Atto,
         ProduzioneDocumenti,
+        // Members part 001 compares with; they have no counterpart above.
+        Stato_Civile_Interno,
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.vendor.example/webservice/progettoanagrafe")]
@@ -688,6 +693,15 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base
         NonDefinito,
         [Display(Name = "Status Valido")]
         StatusValido,
+        // Members part 001 compares with; they have no counterpart above.
+        [Display(Name = "Revocabile")]
+        Revocabile,
+        [Display(Name = "Non Revocabile")]
+        NonRevocabile,
+        [Display(Name = "Riprodotta CODA")]
+        RiprodottaCODA,
+        [Display(Name = "Cancellata Distrutta")]
+        CancellataDistrutta,
     }
 
     [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.vendor.example/webservice/progettoanagrafe")]

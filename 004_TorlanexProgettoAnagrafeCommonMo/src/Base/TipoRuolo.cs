@@ -80,5 +80,9 @@ public enum TipoRuolo
 	/// This is the last member, value 18. Add new roles after it.
 	/// </summary>
 	[Display(Name = "Fiduciario Supplente")]
-	FiduciarioSupplente
+	FiduciarioSupplente,
+
+	// Members part 001 compares with; they have no counterpart above.
+	[Display(Name = "Libero Firmatario")]
+	LiberoFirmatario
 }

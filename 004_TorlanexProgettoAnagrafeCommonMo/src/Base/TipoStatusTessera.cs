@@ -13,5 +13,9 @@ public enum TipoStatusTessera
     /// </summary>
     Valida,
     NonValida,
-    Tutti
+    Tutti,
+    // Members part 001 compares with; they have no counterpart above.
+    Empty,
+    EmissioneTessere,
+    MotivoAnnullo
 }

@@ -15,5 +15,7 @@ public enum TipologiaResponsabile
     CommissioneElettorale,
     AgenteAccertatore,
     RilevatoreCensimento,
-    ANAGRAFE
+    ANAGRAFE,
+    // Members part 001 compares with; they have no counterpart above.
+    ELETTORALE
 }

@@ -13,7 +13,7 @@ namespace DevExpress.Blazor.Internal
         [Parameter] public SizeMode? SizeMode { get; set; }
 
         /// <summary>HTML attributes given as one dictionary.</summary>
-        [Parameter] public IReadOnlyDictionary<string, object> Attributes { get; set; }
+        [Parameter] public Dictionary<string, object> Attributes { get; set; }
 
         /// <summary>Every other attribute; the lower-case ones are HTML attributes, the rest are accepted and ignored.</summary>
         [Parameter(CaptureUnmatchedValues = true)] public Dictionary<string, object> AdditionalAttributes { get; set; }

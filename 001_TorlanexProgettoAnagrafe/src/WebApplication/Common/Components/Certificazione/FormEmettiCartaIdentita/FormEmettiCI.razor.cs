@@ -295,7 +295,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
                         Model.RiportaStatoCivile = OldModel.RiportaStatoCivile;
                     }
 
-                    if (old.DataScadenza >= DateTime.Now && (old.Stato == StatusCarta.Attiva || old.Stato == StatusCarta.RiprodottaCODA))
+                    if (old.DataScadenza >= DateTime.Now && (old.Stato == StatusCarta.Emessa || old.Stato == StatusCarta.RiprodottaCODA))
                     {
                         IsMessageRevocaVisible = true;
                         IsVecchiaCartaDaRevocare = true;
@@ -305,7 +305,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
                             MessageRevoca = $"Attenzione, Carta d'Identità non Scaduta: procedere alla Revoca";
                             Model.Duplicato = true;
                             IsDuplicatoDisponibile = true;
-                            if (old.Stato == StatusCarta.Attiva && old.DataScadenza >= new DateTime(2008,6,26))
+                            if (old.Stato == StatusCarta.Emessa && old.DataScadenza >= new DateTime(2008,6,26))
                             {
                                 MessageRevoca += " oppure prorogarla";
                                 IsRinnovaEnabled = true;
@@ -314,7 +314,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
                         else
                         {
                             MessageRevoca = $"Attenzione, Carta d'Identità entro i 180 giorni della Scadenza";
-                            if (old.Stato == StatusCarta.Attiva && old.DataScadenza >= new DateTime(2008, 6, 26))
+                            if (old.Stato == StatusCarta.Emessa && old.DataScadenza >= new DateTime(2008, 6, 26))
                             {
                                 MessageRevoca += " con possibilità di proroga";
                                 IsRinnovaEnabled = true;
@@ -328,7 +328,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
                     }
                     else
                     {
-                        if(old.Stato == StatusCarta.Attiva && old.DataScadenza > new DateTime(2008, 6, 26))
+                        if(old.Stato == StatusCarta.Emessa && old.DataScadenza > new DateTime(2008, 6, 26))
                         {
                             MessageRevoca = $"Attenzione, Carta d'Identità scaduta dopo il 26 giugno 2008 con possibilità di proroga";
                             IsMessageRevocaVisible = true;

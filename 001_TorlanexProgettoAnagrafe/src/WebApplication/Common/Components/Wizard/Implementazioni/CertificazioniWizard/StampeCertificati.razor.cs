@@ -17,6 +17,7 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Documenti;
 using DevExpress.XtraReports.Parameters;
 using Newtonsoft.Json;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
+using Torlanex.ProgettoAnagrafe.Common.Models.Base.ServiceDTO;
 using Microsoft.AspNetCore.Components.Forms;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.Implementazioni.CertificazioniWizard

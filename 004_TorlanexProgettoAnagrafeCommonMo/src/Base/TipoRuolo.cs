@@ -77,7 +77,7 @@ public enum TipoRuolo
 	Fiduciario,
 
 	/// <summary>
-	/// This is the last member, value 18. Add new roles after it.
+	/// Value 18.
 	/// </summary>
 	[Display(Name = "Fiduciario Supplente")]
 	FiduciarioSupplente,

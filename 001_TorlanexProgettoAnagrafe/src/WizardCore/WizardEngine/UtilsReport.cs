@@ -3,12 +3,8 @@ using DevExpress.XtraReports.UI;
 using DevExpress.XtraPrinting;
 using System;
 using DevExpress.Drawing;
-using DevExpress.Office.Utils;
-using DevExpress.Pdf.Native;
 using DevExpress.XtraRichEdit;
 using Microsoft.AspNetCore.Components;
-using SQLServices.Query;
-using SQLServices;
 
 namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
 {

@@ -1,22 +1,20 @@
 using DevExpress.Blazor;
 using DevExpress.XtraReports.UI;
-using DevExpress.XtraRichEdit.Commands;
-using DevExpress.XtraRichEdit.Model;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums.Stampe;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Interfaces;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.ReportModels;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Stampe;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils.WizardExtensions;
 using Torlanex.ProgettoAnagrafe.WizardCore.Models;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Web;
 using System.Data;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 
+using PredisposizioneStampaForm = Torlanex.ProgettoAnagrafe.WizardCore.Models.PredisposizioneStampaForm;
+using StatoCivileRegistri = Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.StatoCivileRegistri;
 namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
 {
     public partial class ChiusuraAttoPopUp
@@ -145,7 +143,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
         /// <param name="ForzaGiaSTampatoDefinitivo">Considera l'atto già stampato in definitivo</param>
         /// <returns></returns>
         public Task<StampaChiudiAttoReturnModel> Show(TipoFunzioni Funzione, bool AccettaConclusioneAtto, XtraReport? Report, string TextForm, DateTime DataRedazione, int Nr, string IDRegistro, int IDUfficio,
-                                                TipoFoglio ForzaFoglioSenzaRegistro = TipoFoglio.A, TipoPosizione ForzaPosizioneSenzaRegistro = TipoPosizione.Undefined, TipoOcchiello ForzaOcchielloSenzaRegistro = TipoOcchiello.Undefined,
+                                                TipoFoglio ForzaFoglioSenzaRegistro = TipoFoglio.AttoDimensionePiena, TipoPosizione ForzaPosizioneSenzaRegistro = TipoPosizione.NonDisponibile, TipoOcchiello ForzaOcchielloSenzaRegistro = TipoOcchiello.NonDispnibile,
                                                 bool ForzaGiaSTampatoDefinitivo = false,
                                                 TipoStampa TipoStampa = TipoStampa.ATTO,
                                                 bool A4 = false, InfoDocumentoA4? Documento = null,
@@ -270,11 +268,11 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                         {
                             // The last position only matters on sheet B; sheets A and B both take
                             // the last occhiello from the numerator.
-                            if (objReg.Foglio == TipoFoglio.B)
+                            if (objReg.Foglio == TipoFoglio.AttoMezzoFoglio)
                             {
                                 ForzaPosizioneSenzaRegistro = objNumReg.UltimaPosizione;
                             }
-                            if (objReg.Foglio == TipoFoglio.A || objReg.Foglio == TipoFoglio.B)
+                            if (objReg.Foglio == TipoFoglio.AttoDimensionePiena || objReg.Foglio == TipoFoglio.AttoMezzoFoglio)
                             {
                                 ForzaOcchielloSenzaRegistro = objNumReg.UltimoOcchiello;
                             }
@@ -289,9 +287,9 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                     // Basso position stays Basso.
                     _OcchielloOriginale = ForzaOcchielloSenzaRegistro;
                     _PosizioneOriginale = ForzaPosizioneSenzaRegistro;
-                    if (ForzaPosizioneSenzaRegistro == TipoPosizione.Alto)
+                    if (ForzaPosizioneSenzaRegistro == TipoPosizione.Superiore)
                     {
-                        ForzaPosizioneSenzaRegistro = TipoPosizione.Basso;
+                        ForzaPosizioneSenzaRegistro = TipoPosizione.Inferiore;
                     }
                     if (ForzaOcchielloSenzaRegistro == TipoOcchiello.Destro)
                     {
@@ -304,11 +302,11 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                 }
 
                 /// La posizione Alto adesso sarà sempre impostata da Default
-                Model.Posizione = TipoPosizione.Alto;
+                Model.Posizione = TipoPosizione.Superiore;
                 // On sheet A, or in A4 mode, the chosen occhiello is the opposite of the forced
                 // one, and the same value also becomes the base for A4 page alternation. Undefined
                 // and Destro both lead to Sinistro.
-                if (ForzaFoglioSenzaRegistro == TipoFoglio.A || _A4 == true)
+                if (ForzaFoglioSenzaRegistro == TipoFoglio.AttoDimensionePiena || _A4 == true)
                 {
                     OcchielloDxEnabled = true;
                     OcchielloSxEnabled = true;
@@ -325,7 +323,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                         Model.OcchielloA4 = TipoOcchiello.Sinistro;
                     }
                 }
-                else if (ForzaFoglioSenzaRegistro == TipoFoglio.B)
+                else if (ForzaFoglioSenzaRegistro == TipoFoglio.AttoMezzoFoglio)
                 {
                     OcchielloDxEnabled = true;
                     OcchielloSxEnabled = true;
@@ -333,9 +331,9 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                     PosizioneBassoEnabled = true;
                     // Sheet B: after an Alto act the next one goes Basso on the same side; after
                     // Basso or Undefined it goes Alto and the side is swapped.
-                    if (ForzaPosizioneSenzaRegistro == TipoPosizione.Alto)
+                    if (ForzaPosizioneSenzaRegistro == TipoPosizione.Superiore)
                     {
-                        Model.Posizione = TipoPosizione.Basso;
+                        Model.Posizione = TipoPosizione.Inferiore;
                         if (ForzaOcchielloSenzaRegistro == TipoOcchiello.Sinistro)
                         {
                             Model.Occhiello = TipoOcchiello.Sinistro;
@@ -347,7 +345,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                     }
                     else
                     {
-                        Model.Posizione = TipoPosizione.Alto;
+                        Model.Posizione = TipoPosizione.Superiore;
                         if (ForzaOcchielloSenzaRegistro == TipoOcchiello.Sinistro)
                         {
                             Model.Occhiello = TipoOcchiello.Destro;
@@ -358,7 +356,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                         }
                     }
                 }
-                else if (ForzaFoglioSenzaRegistro == TipoFoglio.C)
+                else if (ForzaFoglioSenzaRegistro == TipoFoglio.CartaSempliceA4)
                 {
                     // Sheet C disables only the A4 draft option; occhiello and position keep their
                     // current enabled state.
@@ -606,7 +604,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                 }
             }
 
-            if (Model.Posizione == TipoPosizione.Alto)
+            if (Model.Posizione == TipoPosizione.Superiore)
             {
                 //Setta il Bordo Superiore
                 bndMargine.HeightF = (float)(_ObjParametri.MargineSuperioreStandard * 10);
@@ -702,7 +700,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                 //Visualizzazione per le stampe di prova
                 if (Model.Impostazioni == ImpostazioniStampa.A4)
                 {
-                    if (Model.Posizione == TipoPosizione.Alto)
+                    if (Model.Posizione == TipoPosizione.Superiore)
                     {
                         //Setta il Bordo Superiore se è standard o stamapa inferiore
                         bndMargine.HeightF = 100;
@@ -799,8 +797,8 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                 {
                     // Only Alto or Basso and Destro or Sinistro are passed on; any other value is
                     // sent as Undefined.
-                    TipoPosizione tipo = Model.Posizione == TipoPosizione.Alto || Model.Posizione == TipoPosizione.Basso ? Model.Posizione : TipoPosizione.Undefined;
-                    TipoOcchiello occhiello = Model.Occhiello == TipoOcchiello.Destro || Model.Occhiello == TipoOcchiello.Sinistro ? Model.Occhiello : TipoOcchiello.Undefined;
+                    TipoPosizione tipo = Model.Posizione == TipoPosizione.Superiore || Model.Posizione == TipoPosizione.Inferiore ? Model.Posizione : TipoPosizione.NonDisponibile;
+                    TipoOcchiello occhiello = Model.Occhiello == TipoOcchiello.Destro || Model.Occhiello == TipoOcchiello.Sinistro ? Model.Occhiello : TipoOcchiello.NonDispnibile;
                     await OnClick(new StampaChiudiAttoReturnModel() { TipoPredisposizioneChiusura = PredisposizioneChiusura.Stampa, Posizione = tipo, Occhiello = occhiello, Model = Model }, _objReport);
                 }
 

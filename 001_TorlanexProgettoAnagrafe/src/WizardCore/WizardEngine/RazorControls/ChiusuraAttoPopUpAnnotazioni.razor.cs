@@ -1,37 +1,32 @@
 using DevExpress.Blazor;
 using DevExpress.Blazor.Reporting;
 using DevExpress.Blazor.RichEdit;
-using DevExpress.CodeParser;
 using DevExpress.Export;
 using DevExpress.Utils;
 using DevExpress.XtraReports.UI;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums.Stampe;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums.StatoCivile;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Interfaces;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Responses.Common;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Responses.Giuridico;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Stampe;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Rendering;
 using Microsoft.AspNetCore.Components.Web;
-using SharedLibrary.Models;
 using Torlanex.ProgettoAnagrafe.WizardCore.Models;
-using Torlanex.ProgettoAnagrafe.WizardCore.Services;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;
 using Blazored.LocalStorage;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Loader;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Popups;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
-using System.Drawing.Printing;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 using Microsoft.AspNetCore.Components.Sections;
 using Newtonsoft.Json;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe;
 using Torlanex.Blazor.Components;
 using System.Data;
+using System.Drawing.Printing;
+using PredisposizioneStampaForm = Torlanex.ProgettoAnagrafe.WizardCore.Models.PredisposizioneStampaForm;
 namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
 {
     public class ChiusuraAttoPopUpAnnotazioni : ComponentBase
@@ -128,7 +123,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
 
                 // Margin annotations count as already printed, so ValutaFlagConferma preselects
                 // final confirmation and leaves the print suffix empty.
-                if (_Procedimento == TipoProcedimento.AnnotazioneMarginale)
+                if (_Procedimento == TipoProcedimento.AnnotazioneAtto)
                 {
                     _Stampato = true;
                     _Testo = "";

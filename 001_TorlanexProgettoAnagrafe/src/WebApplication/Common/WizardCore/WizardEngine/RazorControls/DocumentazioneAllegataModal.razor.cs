@@ -13,10 +13,8 @@ using System.Linq;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Torlanex.Blazor.Components;
 using DevExpress.Blazor.RichEdit;
-using Torlanex.ProgettoAnagrafe.WizardCore.CommonTypes;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Grid;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Modal;
-using Torlanex.ProgettoAnagrafe.WizardCore.Entities.Anagrafe;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Loader;
 
@@ -222,7 +220,7 @@ public class DocumentazioneAllegataModal : ComponentBase
                     header.AddAttribute(34, "Click", EventCallback.Factory.Create<MouseEventArgs>(this, OnClose));
                     header.AddAttribute(35, "Attributes", new Dictionary<string, object> { ["title"] = "Indietro" });
                     header.CloseComponent();
-                    header.OpenComponent<DetailViewHeader.DetailViewHeader>(37);
+                    header.OpenComponent<Components.Modal.DetailViewHeader.DetailViewHeader>(37);
                     header.AddAttribute(38, "Title", "Documentazione Allegata");
                     header.AddAttribute(39, "IsNew", true);
                     header.CloseComponent();

@@ -509,4 +509,91 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
 #nullable disable
     }
 }
+namespace __Blazor.Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.Cittadino.New.TableView.Contatti
+{
+    #line hidden
+    internal static class TypeInference
+    {
+        public static void CreateDxCheckBox_0<T>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Boolean __arg0, int __seq1, global::System.String __arg1, int __seq2, T __arg2, int __seq3, global::Microsoft.AspNetCore.Components.EventCallback<T> __arg3, int __seq4, global::System.Linq.Expressions.Expression<global::System.Func<T>> __arg4)
+        {
+        __builder.OpenComponent<global::DevExpress.Blazor.DxCheckBox<T>>(seq);
+        __builder.AddAttribute(__seq0, "Enabled", __arg0);
+        __builder.AddAttribute(__seq1, "InputId", __arg1);
+        __builder.AddAttribute(__seq2, "Checked", __arg2);
+        __builder.AddAttribute(__seq3, "CheckedChanged", __arg3);
+        __builder.AddAttribute(__seq4, "CheckedExpression", __arg4);
+        __builder.CloseComponent();
+        }
+        public static void CreateDxComboBox_1<TData, TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Collections.Generic.IEnumerable<TData> __arg0, int __seq1, global::System.Boolean __arg1, int __seq2, global::System.String __arg2, int __seq3, global::System.String __arg3, int __seq4, global::System.Boolean __arg4, int __seq5, global::System.String __arg5, int __seq6, global::DevExpress.Blazor.DataEditorClearButtonDisplayMode __arg6, int __seq7, global::System.String __arg7, int __seq8, TValue __arg8, int __seq9, global::Microsoft.AspNetCore.Components.EventCallback<TValue> __arg9, int __seq10, global::System.Linq.Expressions.Expression<global::System.Func<TValue>> __arg10)
+        {
+        __builder.OpenComponent<global::DevExpress.Blazor.DxComboBox<TData, TValue>>(seq);
+        __builder.AddAttribute(__seq0, "Data", __arg0);
+        __builder.AddAttribute(__seq1, "Enabled", __arg1);
+        __builder.AddAttribute(__seq2, "TextFieldName", __arg2);
+        __builder.AddAttribute(__seq3, "ValueFieldName", __arg3);
+        __builder.AddAttribute(__seq4, "AllowUserInput", __arg4);
+        __builder.AddAttribute(__seq5, "NullText", __arg5);
+        __builder.AddAttribute(__seq6, "ClearButtonDisplayMode", __arg6);
+        __builder.AddAttribute(__seq7, "InputId", __arg7);
+        __builder.AddAttribute(__seq8, "Value", __arg8);
+        __builder.AddAttribute(__seq9, "ValueChanged", __arg9);
+        __builder.AddAttribute(__seq10, "ValueExpression", __arg10);
+        __builder.CloseComponent();
+        }
+        public static void CreateDxDateEdit_3<T>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Action<global::DevExpress.Blazor.CalendarCustomDisabledDateEventArgs> __arg0, int __seq1, global::DevExpress.Blazor.DataEditorClearButtonDisplayMode __arg1, int __seq2, global::System.String __arg2, int __seq3, global::System.String __arg3, int __seq4, T __arg4, int __seq5, global::Microsoft.AspNetCore.Components.EventCallback<T> __arg5, int __seq6, global::System.Linq.Expressions.Expression<global::System.Func<T>> __arg6)
+        {
+        __builder.OpenComponent<global::DevExpress.Blazor.DxDateEdit<T>>(seq);
+        __builder.AddAttribute(__seq0, "CustomDisabledDate", __arg0);
+        __builder.AddAttribute(__seq1, "ClearButtonDisplayMode", __arg1);
+        __builder.AddAttribute(__seq2, "NullText", __arg2);
+        __builder.AddAttribute(__seq3, "InputId", __arg3);
+        __builder.AddAttribute(__seq4, "Date", __arg4);
+        __builder.AddAttribute(__seq5, "DateChanged", __arg5);
+        __builder.AddAttribute(__seq6, "DateExpression", __arg6);
+        __builder.CloseComponent();
+        }
+        public static void CreateValidationMessage_2<TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Linq.Expressions.Expression<global::System.Func<TValue>> __arg0)
+        {
+        __builder.OpenComponent<global::Microsoft.AspNetCore.Components.Forms.ValidationMessage<TValue>>(seq);
+        __builder.AddAttribute(__seq0, "For", __arg0);
+        __builder.CloseComponent();
+        }
+        public static void CreateValidationMessage_4<TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Linq.Expressions.Expression<global::System.Func<TValue>> __arg0)
+        {
+        __builder.OpenComponent<global::Microsoft.AspNetCore.Components.Forms.ValidationMessage<TValue>>(seq);
+        __builder.AddAttribute(__seq0, "For", __arg0);
+        __builder.CloseComponent();
+        }
+        public static void CreateValidationMessage_5<TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Linq.Expressions.Expression<global::System.Func<TValue>> __arg0)
+        {
+        __builder.OpenComponent<global::Microsoft.AspNetCore.Components.Forms.ValidationMessage<TValue>>(seq);
+        __builder.AddAttribute(__seq0, "For", __arg0);
+        __builder.CloseComponent();
+        }
+        public static void CreateValidationMessage_6<TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Linq.Expressions.Expression<global::System.Func<TValue>> __arg0)
+        {
+        __builder.OpenComponent<global::Microsoft.AspNetCore.Components.Forms.ValidationMessage<TValue>>(seq);
+        __builder.AddAttribute(__seq0, "For", __arg0);
+        __builder.CloseComponent();
+        }
+        public static void CreateValidationMessage_7<TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Linq.Expressions.Expression<global::System.Func<TValue>> __arg0)
+        {
+        __builder.OpenComponent<global::Microsoft.AspNetCore.Components.Forms.ValidationMessage<TValue>>(seq);
+        __builder.AddAttribute(__seq0, "For", __arg0);
+        __builder.CloseComponent();
+        }
+        public static void CreateValidationMessage_8<TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Linq.Expressions.Expression<global::System.Func<TValue>> __arg0)
+        {
+        __builder.OpenComponent<global::Microsoft.AspNetCore.Components.Forms.ValidationMessage<TValue>>(seq);
+        __builder.AddAttribute(__seq0, "For", __arg0);
+        __builder.CloseComponent();
+        }
+        public static void CreateValidationMessage_9<TValue>(global::Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder, int seq, int __seq0, global::System.Linq.Expressions.Expression<global::System.Func<TValue>> __arg0)
+        {
+        __builder.OpenComponent<global::Microsoft.AspNetCore.Components.Forms.ValidationMessage<TValue>>(seq);
+        __builder.AddAttribute(__seq0, "For", __arg0);
+        __builder.CloseComponent();
+        }
+    }
+}
 #pragma warning restore 1591

@@ -76,7 +76,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             ConiugeTipo = (TipoCodiceCittadino)Model.MatrimonioConiugeCodiceTipo;
             // The spouse search is limited to the opposite sex. Any value of CittadinoSesso other
             // than Uomo makes the filter Uomo.
-            ConiugeFlags.FiltroSesso = CittadinoSesso == TipoSesso.Uomo ? FETipoSesso.Donna : FETipoSesso.Uomo;
+            ConiugeFlags.FiltroSesso = CittadinoSesso == TipoSesso.Maschile ? FETipoSesso.Femminile : FETipoSesso.Maschile;
 
             StateHasChanged();
         }
@@ -194,7 +194,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             if (Coniuge.Codice != 0)
             {
                 var matrimonioId = await Apis.GetNumber<int>($"/api/CittadiniAnagrafe/MatrimonioLast/{Coniuge.Codice}");
-                var matrimonio = await Apis.Get<DatiMatrimonio>($"/api/CittadiniAnagrafe/Matrimonio/{matrimonioId}");
+                var matrimonio = await Apis.Get<DatiMatrimonioDTO>($"/api/CittadiniAnagrafe/Matrimonio/{matrimonioId}");
 
                 // An ID of zero or missing certificate data means there is nothing to copy, so the
                 // form is left unchanged.

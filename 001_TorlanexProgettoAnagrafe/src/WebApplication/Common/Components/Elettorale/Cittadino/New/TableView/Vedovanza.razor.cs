@@ -11,6 +11,7 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Rendering;
+using FETipoSesso = Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe.FEModels.TipoSesso;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.Cittadino.New.TableView
 {
@@ -85,7 +86,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             // Sex 0 searches for MASCHIO and any other value searches for FEMMINA. The flags
             // object is passed by reference to the combo box, so a change made here after the
             // first render reaches the search without re-creating the combo.
-            ConiugeFlags.FiltroSesso = Model.Sesso == 0 ? TipoSesso.MASCHIO : TipoSesso.FEMMINA;
+            ConiugeFlags.FiltroSesso = Model.Sesso == 0 ? FETipoSesso.Maschile : FETipoSesso.Femminile;
 
             // The properties above change after awaits, so the form renders again with the loaded
             // descriptions.

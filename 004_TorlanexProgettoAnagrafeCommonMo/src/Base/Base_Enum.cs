@@ -938,6 +938,17 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 		
 		[global::System.ComponentModel.DataAnnotations.Display(Name = "Bolzano")]
 		ListaElettoraleAggiunteBolzano,
+		
+		// Members part 001 compares with; they have no counterpart above.
+		AELettoriITA,
+		
+		AELettoriRICS,
+		
+		AELettoriCICS,
+		
+		AETirocinantiAstensi,
+		
+		AETraIscrittiAIRE,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]

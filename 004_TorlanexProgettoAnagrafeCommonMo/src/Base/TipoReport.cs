@@ -32,5 +32,8 @@ public enum TipoReport
     /// <summary>
     /// Elenco dei report
     /// </summary>
-    DefinizioniXML
+    DefinizioniXML,
+
+    // Members part 001 compares with; they have no counterpart above.
+    StatoCivileLayoutPresentazioneA4
 }

@@ -285,13 +285,13 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
         {
             switch (TipologiaReport)
             {
-                case TipoReport.RICHIESTA:
+                case TipoReport.StatoCivileLayoutRichieste:
                     Model.FileRichieste = selectedRecord;
                     break;
-                case TipoReport.PRESENTAZIONE:
+                case TipoReport.StatoCivileLayoutPresentazione:
                     Model.FilePresentazione = selectedRecord;
                     break;
-                case TipoReport.PRESENTAZIONE_A4:
+                case TipoReport.StatoCivileLayoutPresentazioneA4:
                     Model.FilePresentazioneA4 = selectedRecord;
                     break;
                 default:
@@ -362,7 +362,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
                     // New rows get the last row's Ordine plus one, or 1 for an empty grid; e.g.
                     // rows ordered 1, 2, 5 give 6. It uses the last row, not the maximum, so order
                     // depends on list position.
-                    model.Ordine = (short?)((GridModel.LastOrDefault() == null) ? 1 : (GridModel.LastOrDefault()?.Ordine + 1))!;
+                    model.Ordine = (short)((GridModel.LastOrDefault() == null) ? 1 : (GridModel.LastOrDefault()?.Ordine + 1))!;
                     // Links the new row to this procedure; on a new record Codice may still be
                     // empty.
                     model.Procedimento = Model.Codice ?? string.Empty;

@@ -403,9 +403,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
                                                                 builder14.AddAttribute(225, "IconCssClass", "galvitra-button detail");
                                                                 builder14.AddAttribute(226, "CssClass", "TitleButton");
                                                                 // Each button opens the tree for its own field.
-                                                                // TipoReport.FileRichieste here means the selection
+                                                                // TipoReport.StatoCivileLayoutRichieste here means the selection
                                                                 // is meant for Model.FileRichieste.
-                                                                builder14.AddAttribute(227, "Click", EventCallback.Factory.Create<MouseEventArgs>(this, () => OpenTreeView(TipoReport.FileRichieste)));
+                                                                builder14.AddAttribute(227, "Click", EventCallback.Factory.Create<MouseEventArgs>(this, () => OpenTreeView(TipoReport.StatoCivileLayoutRichieste)));
                                                                 builder14.AddAttribute(228, "Attributes", new Dictionary<string, object> { ["title"] = "Seleziona Report" });
                                                                 builder14.CloseComponent();
                                                             }));
@@ -439,7 +439,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
                                                                 builder14.AddAttribute(251, "Visible", IsEditing);
                                                                 builder14.AddAttribute(252, "IconCssClass", "galvitra-button detail");
                                                                 builder14.AddAttribute(253, "CssClass", "TitleButton");
-                                                                builder14.AddAttribute(254, "Click", EventCallback.Factory.Create<MouseEventArgs>(this, () => OpenTreeView(TipoReport.FilePresentazione)));
+                                                                builder14.AddAttribute(254, "Click", EventCallback.Factory.Create<MouseEventArgs>(this, () => OpenTreeView(TipoReport.StatoCivileLayoutPresentazione)));
                                                                 builder14.AddAttribute(255, "Attributes", new Dictionary<string, object> { ["title"] = "Seleziona Report" });
                                                                 builder14.CloseComponent();
                                                             }));
@@ -477,7 +477,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
                                                                 builder14.AddAttribute(278, "Visible", IsEditing);
                                                                 builder14.AddAttribute(279, "IconCssClass", "galvitra-button detail");
                                                                 builder14.AddAttribute(280, "CssClass", "TitleButton");
-                                                                builder14.AddAttribute(281, "Click", EventCallback.Factory.Create<MouseEventArgs>(this, () => OpenTreeView(TipoReport.FilePresentazioneA4)));
+                                                                builder14.AddAttribute(281, "Click", EventCallback.Factory.Create<MouseEventArgs>(this, () => OpenTreeView(TipoReport.StatoCivileLayoutPresentazioneA4)));
                                                                 builder14.AddAttribute(282, "Attributes", new Dictionary<string, object> { ["title"] = "Seleziona Report" });
                                                                 builder14.CloseComponent();
                                                             }));

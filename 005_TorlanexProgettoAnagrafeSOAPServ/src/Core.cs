@@ -2,8 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.Common.Models.Core;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
+using Torlanex.ProgettoAnagrafe.Common.Models.Base.ServiceDTO;
 
 namespace Torlanex.ProgettoAnagrafe.SOAPServices
 {

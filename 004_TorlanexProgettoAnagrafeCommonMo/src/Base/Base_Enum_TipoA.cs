@@ -1,18 +1,10 @@
 namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	/// <summary>
-<<<<<<< HEAD
-	/// The enums of this namespace from TipiProcedimento to TipoContatto, which come before
-	/// Base_Enum.cs (TipoContattoCensimento onward). Each holds the members the code names; an
-	/// enum whose members the code never names holds none, so its values travel only as numbers.
-	/// As in Base_Enum.cs, XmlSerializer writes the member name and numbers follow declaration
-	/// order.
-=======
-	/// The enums of this namespace from Tipo to TipoContatto, which come before Base_Enum.cs
+	/// The enums of this namespace from TipiProcedimento to TipoContatto, which come before Base_Enum.cs
 	/// (TipoContattoCensimento onward). Each holds the members the code names; an enum whose
 	/// members the code never names holds only NonDefinito (0): XmlSerializer refuses an enum
 	/// without members, and every contract that knows IData reflects these. As in
 	/// Base_Enum.cs, XmlSerializer writes the member name and numbers follow declaration order.
->>>>>>> h005
 	/// </summary>
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipiProcedimento {

@@ -1,10 +1,11 @@
 namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 	/// <summary>
-	/// The enums of this namespace from TipiProcedimento to TipoContatto, which come before Base_Enum.cs
-	/// (TipoContattoCensimento onward). Each holds the members the code names; an enum whose
-	/// members the code never names holds only NonDefinito (0): XmlSerializer refuses an enum
-	/// without members, and every contract that knows IData reflects these. As in
-	/// Base_Enum.cs, XmlSerializer writes the member name and numbers follow declaration order.
+	/// The enums of this namespace from TipiProcedimento to TipoContatto, which come before
+	/// Base_Enum.cs (TipoContattoCensimento onward). Each holds the members the code names; an
+	/// enum whose members the code never names holds only NonDefinito (0): XmlSerializer refuses
+	/// an enum without members, and every contract that knows IData reflects these.
+	/// As in Base_Enum.cs, XmlSerializer writes the member name and numbers follow declaration
+	/// order.
 	/// </summary>
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
 	public enum TipiProcedimento {

@@ -1,10 +1,8 @@
 using DevExpress.Blazor;
 
-using Global.SharedLibrary.Utils;
 
 using Torlanex.Blazor.Components.Services.Auth;
 
-using Torlanex.ProgettoAnagrafe.Common.Extensions;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Interfaces;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;

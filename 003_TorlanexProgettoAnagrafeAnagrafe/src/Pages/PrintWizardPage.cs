@@ -2,9 +2,7 @@ using DevExpress.XtraReports.UI;
 
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Report.ReportXML;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.StaticWizard;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.Implementazioni.PrintWizard;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.LookupElement;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 
 using Microsoft.AspNetCore.Components;

@@ -16,4 +16,6 @@ public enum TipoVisualizzazioneNuclei
 	RicercaMirata,
 
 	Manutenzione,
+
+	Generico, RevisioneLevaMilitare, Seleziona, Anagrafe, Convivenze,
 }

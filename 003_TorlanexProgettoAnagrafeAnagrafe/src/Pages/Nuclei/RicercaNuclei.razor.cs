@@ -6,7 +6,6 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Interfaces;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Microsoft.JSInterop;
 using DevExpress.Blazor;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Configuration;
 using Microsoft.Extensions.Options;
 
 namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Nuclei

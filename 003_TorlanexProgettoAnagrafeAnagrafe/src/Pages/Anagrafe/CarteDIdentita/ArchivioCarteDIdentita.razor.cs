@@ -1,8 +1,6 @@
 using DevExpress.Blazor;
-using Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Anagrafe.PermessiDiSoggiorno;
 using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Interfaces;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
 using Microsoft.AspNetCore.Components;
@@ -54,7 +52,7 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Anagrafe.CarteDIdentita
 		{
 			await PageState.Set("Archivio Carte d'Identità");
             // Default status applied before the first search.
-            SelectedStatus = StatusCarta.HasStato;
+            SelectedStatus = StatusCarta.NonDefinito;
             await base.OnInitializedAsync();
 		}
 

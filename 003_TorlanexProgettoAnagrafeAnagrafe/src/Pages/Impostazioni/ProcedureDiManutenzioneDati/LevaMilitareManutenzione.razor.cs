@@ -6,7 +6,6 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Loader;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Interfaces;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Template.Pages.Base;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.AspNetCore.Components.Rendering;

@@ -4,7 +4,6 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Grid;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Loader;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Interfaces;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Services;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.Template.Pages.Base;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Authorization;
 using Microsoft.AspNetCore.Components.Rendering;

@@ -108,13 +108,13 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Layout
         {
             // Opens the citizen search filter only on the "RicercaCittadini" page, and only when
             // the current filter type is not already Anagrafe, so repeated calls do not reset it.
-            if ((NavManager.ToBaseRelativePath(NavManager.Uri) == "RicercaCittadini") && !IsStateAlreadyOpen(SearchFilterType.Anagrafe))
+            if ((NavManager.ToBaseRelativePath(NavManager.Uri) == "RicercaCittadini") && !IsStateAlreadyOpen(SearchFilterType.CITTADINIANAGRAFE))
             {
                 await SearchComponentState.Set(new SearchComponentStateModel()
                 {
                     IsOpen = true,
                     IsVisible = true,
-                    Type = SearchFilterType.Anagrafe
+                    Type = SearchFilterType.CITTADINIANAGRAFE
                 });
 
                 return;

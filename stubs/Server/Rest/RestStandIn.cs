@@ -84,6 +84,9 @@ public static class RestStandIn
         // api/X/<name>/{key} (Wizard, Read ...): the row of X whose key the last segment names.
         if (store.Find(resource, last) is JsonObject named)
             return Ok(named.DeepClone());
+        // api/X/<name>/{word} (Ricerca/DichiarazioneSostitutiva ...): a view of the list, as api/X/{word}.
+        if (!last.All(char.IsAsciiDigit))
+            return Ok(List(store.Rows(resource).Where(r => MatchesQuery(r, query))));
         return Fail(501, $"GET api/{resource}/{string.Join('/', rest)} non è gestito dallo stand-in");
     }
 
@@ -98,14 +101,15 @@ public static class RestStandIn
             return string.Equals(RestStore.Text(value), q.Value.ToString(), StringComparison.OrdinalIgnoreCase);
         });
 
-    /// <summary>Rows as the app's RowDTOs hold them: an object-valued property shows its description.</summary>
+    /// <summary>Rows as the app's RowDTOs hold them: an object-valued property shows its description ("" when it has none yet).</summary>
     private static JsonArray List(IEnumerable<JsonObject> rows) =>
         new(rows.Select(r =>
         {
             var copy = (JsonObject)r.DeepClone();
             foreach (var (name, value) in copy.ToList())
                 if (value is JsonObject inner)
-                    copy[name] = RestStore.Describe(inner) ?? RestStore.Get(inner, RestStore.KeyName(inner) ?? "")?.DeepClone();
+                    copy[name] = RestStore.Describe(inner) ?? (inner.ContainsKey("Descrizione") ? ""
+                        : RestStore.Get(inner, RestStore.KeyName(inner) ?? "")?.DeepClone());
             return (JsonNode)copy;
         }).ToArray());
     #endregion

@@ -1,0 +1,40 @@
+using Bunit;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Impostazioni.TabelleDefinizioneAreeGeografiche.Continenti;
+
+namespace Torlanex.ProgettoAnagrafe.Tests.Pages;
+
+/// <summary>Job 6: a table page of the gear menu lists its rows, inserts one through its form and deletes it.</summary>
+public class TablePageTests(WebApplicationFactory<Program> server) : PageTest(server)
+{
+    private static string Rows(IRenderedComponent<Continenti> page) =>
+        string.Join("|", page.FindAll("tbody tr").Select(r => r.TextContent.Trim()));
+
+    [Fact]
+    public void Continenti_lists_inserts_through_the_form_and_deletes()
+    {
+        SignIn();
+        var page = Render<Continenti>();
+        page.WaitForAssertion(() => Assert.Contains("Europa", Rows(page)), TimeSpan.FromSeconds(10));
+        var before = page.FindAll("tbody tr").Count;
+
+        page.FindAll("button").Single(b => b.TextContent.Trim() == "Nuovo").Click();
+        page.WaitForElement("#continenteCodice").Change("K");
+        page.Find("#continenteDescrizione").Change("Kontinente di prova");
+        page.Find("#continenteDescrizione").ParentElement.Closest("form").Submit();
+
+        page.WaitForAssertion(() =>
+        {
+            Assert.Contains("Kontinente di prova", Rows(page));
+            Assert.Empty(page.FindAll("#continenteCodice"));
+        }, TimeSpan.FromSeconds(10));
+        Assert.Equal(before + 1, page.FindAll("tbody tr").Count);
+
+        page.FindAll("tbody tr").Single(r => r.TextContent.Contains("Kontinente di prova")).Click();
+        page.FindAll("button").Single(b => b.TextContent.Trim() == "Elimina").Click();
+        page.FindAll("button").Single(b => b.TextContent.Trim() == "OK").Click();
+
+        page.WaitForAssertion(() => Assert.DoesNotContain("Kontinente di prova", Rows(page)), TimeSpan.FromSeconds(10));
+        Assert.Equal(before, page.FindAll("tbody tr").Count);
+    }
+}

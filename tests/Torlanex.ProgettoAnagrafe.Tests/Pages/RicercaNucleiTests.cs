@@ -1,0 +1,33 @@
+using Bunit;
+using Microsoft.AspNetCore.Mvc.Testing;
+using Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Nuclei;
+using Torlanex.ProgettoAnagrafe.Common.Models.Base;
+
+namespace Torlanex.ProgettoAnagrafe.Tests.Pages;
+
+/// <summary>Job 3: the household search of the Anagrafe menu finds the households the filter matches.</summary>
+public class RicercaNucleiTests(WebApplicationFactory<Program> server) : PageTest(server)
+{
+    [Fact]
+    public void Search_by_surname_lists_the_matching_households()
+    {
+        SignIn();
+        var page = Render<RicercaNuclei>(p => p
+            .Add(x => x.Tipo, (int)TipoVisualizzazioneNuclei.Generico)
+            .Add(x => x.VincoloStato, (int)StatoNucleo.Libero));
+
+        page.WaitForElement("input[id]");
+        var cognome = page.FindAll("label, .dx-fl-caption").First(l => l.TextContent.Trim() == "Cognome")
+            .ParentElement.QuerySelector("input");
+        cognome.Input("ross");
+        page.FindAll("button").First(b => b.TextContent.Trim() == "Cerca").Click();
+
+        page.WaitForAssertion(() =>
+        {
+            var rows = page.FindAll("tbody tr").Select(r => r.TextContent).ToList();
+            Assert.Single(rows);
+            Assert.Contains("Rossi", rows[0]);
+            Assert.Contains("Totale Risultati: 1", page.Markup);
+        }, TimeSpan.FromSeconds(10));
+    }
+}

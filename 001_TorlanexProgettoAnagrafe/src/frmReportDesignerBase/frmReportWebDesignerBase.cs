@@ -1,5 +1,3 @@
-using DevExpress.Printing;
-using DevExpress.XtraPrinting.HtmlExport.Native;
 using DevExpress.XtraReports.UI;
 using Torlanex.ProgettoAnagrafe.SOAPServices.Mapper;
 using Microsoft.AspNetCore.Components;
@@ -9,8 +7,8 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Net.NetworkInformation;
-using static Torlanex.ProgettoAnagrafe.frmReportDesignerBase.IntestazioneEnte;
 
+using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 namespace Torlanex.ProgettoAnagrafe.frmReportDesignerBase
 {
     /// <summary>

@@ -96,6 +96,8 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 		/// </summary>
 		[global::System.ComponentModel.DataAnnotations.Display(Name="Data Sconosciuta")]
 		DataInvalida,
+		// Members part 001 compares with; they have no counterpart above.
+		Sconosciuta,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
@@ -338,6 +340,9 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 		DocumentazioneLibera,
 		
 		PraticaStatoCivileAnnotazione,
+		
+		// Members part 001 compares with; they have no counterpart above.
+		Certificato,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
@@ -613,6 +618,12 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 		
 		[global::System.ComponentModel.DataAnnotations.Display(Name="Annotazione Etichette Carta A4")]
 		AnnotazioneEtichetteCartaA4,
+		// Members the wizard engine (part 001) compares with; they have no counterpart above.
+		A4SenzaOccioello,
+		A4MezzaPagina,
+		SecondoFoglio,
+		UnicoDatiAnagrafici,
+		Nessuno,
 	}
 	
 	/// <summary>
@@ -983,6 +994,15 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 		ATTI,
 		
 		AnagrafeENA,
+		
+		// Members part 001 compares with; they have no counterpart above.
+		CERTIFICAZIONE,
+		
+		VERTICALE,
+		
+		RegistroAtto,
+		
+		ElettoraleUnificato,
 	}
 	
 	[System.Xml.Serialization.XmlType(Namespace="http://www.vendor.example/webservice/progettoanagrafe")]
@@ -1211,5 +1231,10 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 		
 		[global::System.ComponentModel.DataAnnotations.Display(Name="Destro")]
 		Destro,
+		// Members the wizard engine (part 001) compares with; they have no counterpart above.
+		MarcaDaBollo,
+		normale,
+		UtilizzaOccioello,
+		NonUtilizzaOccioello,
 	}
 }

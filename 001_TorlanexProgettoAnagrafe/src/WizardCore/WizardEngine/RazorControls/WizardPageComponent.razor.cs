@@ -1,5 +1,3 @@
-using Torlanex.ProgettoAnagrafe.WizardCore.PopUp;
-using Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls.ResultControls;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using System;
@@ -8,7 +6,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Microsoft.VisualBasic;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common;
-using TipiControlli = Global.SharedLibrary.Wizard.TipiControlli;
 using Torlanex.ProgettoAnagrafe.Common;
 
 namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls

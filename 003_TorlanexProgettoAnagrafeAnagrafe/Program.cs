@@ -76,6 +76,8 @@ public static class AppServices
         services.AddScoped<CittadinoElettoraleTabGenerator>();
         services.AddScoped<IstruttorieAmministrativeTabGenerator>();
         services.AddScoped<ProcedimentoDettaglioTabGenerator>();
+        services.AddScoped<WebServerManager>();
+        services.AddScoped<Funzione>();
         services.AddScoped<LoaderHttpClient>();
         services.AddScoped<ScriptLoaderService>();
     }

@@ -103,7 +103,7 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Cittadini
                 IsArchivioAPEnabled = FilterComponentState.CurrentState.IsArchivioAPEnabled,
                 IsVisible = false,
                 IsOpen = false,
-                Type = SearchFilterType.Anagrafe
+                Type = SearchFilterType.CITTADINIANAGRAFE
             };
 
             FilterComponentState.Set(filterModel);
@@ -121,7 +121,7 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Cittadini
                 IsArchivioAPEnabled = FilterComponentState.CurrentState.IsArchivioAPEnabled,
                 IsVisible = true,
                 IsOpen = false,
-                Type = SearchFilterType.Anagrafe
+                Type = SearchFilterType.CITTADINIANAGRAFE
             };
 
             FilterComponentState.Set(filterModel);

@@ -10,6 +10,9 @@ public class TablePageTests(WebApplicationFactory<Program> server) : PageTest(se
     private static string Rows(IRenderedComponent<Continenti> page) =>
         string.Join("|", page.FindAll("tbody tr").Select(r => r.TextContent.Trim()));
 
+    private static AngleSharp.Dom.IElement Button(IRenderedComponent<Continenti> page, string text) =>
+        page.FindAll("button").SingleOrDefault(b => b.TextContent.Trim() == text);
+
     [Fact]
     public void Continenti_lists_inserts_through_the_form_and_deletes()
     {
@@ -31,8 +34,10 @@ public class TablePageTests(WebApplicationFactory<Program> server) : PageTest(se
         Assert.Equal(before + 1, page.FindAll("tbody tr").Count);
 
         page.FindAll("tbody tr").Single(r => r.TextContent.Contains("Kontinente di prova")).Click();
-        page.FindAll("button").Single(b => b.TextContent.Trim() == "Elimina").Click();
-        page.FindAll("button").Single(b => b.TextContent.Trim() == "OK").Click();
+        page.WaitForAssertion(() => Assert.False(Button(page, "Elimina").HasAttribute("disabled")), TimeSpan.FromSeconds(10));
+        Button(page, "Elimina").Click();
+        page.WaitForAssertion(() => Assert.NotNull(Button(page, "OK")), TimeSpan.FromSeconds(10));
+        Button(page, "OK").Click();
 
         page.WaitForAssertion(() => Assert.DoesNotContain("Kontinente di prova", Rows(page)), TimeSpan.FromSeconds(10));
         Assert.Equal(before, page.FindAll("tbody tr").Count);

@@ -17,5 +17,5 @@ public enum TipoVisualizzazioneNuclei
 
 	Manutenzione,
 
-	Generico, RevisioneLevaMilitare, Seleziona, Anagrafe, Convivenze,
+	Seleziona,
 }

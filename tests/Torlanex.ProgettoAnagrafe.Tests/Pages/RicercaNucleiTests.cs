@@ -13,7 +13,7 @@ public class RicercaNucleiTests(WebApplicationFactory<Program> server) : PageTes
     {
         SignIn();
         var page = Render<RicercaNuclei>(p => p
-            .Add(x => x.Tipo, (int)TipoVisualizzazioneNuclei.Generico)
+            .Add(x => x.Tipo, (int)TipoVisualizzazioneNuclei.ElencoCompleto)
             .Add(x => x.VincoloStato, (int)StatoNucleo.Libero));
 
         page.WaitForElement("input[id]");

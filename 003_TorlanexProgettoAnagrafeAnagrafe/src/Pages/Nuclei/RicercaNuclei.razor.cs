@@ -110,11 +110,11 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Nuclei
                     // closes or navigates away.
                     Risultato = nucleo.ID;
                 }
-                else if (TipoVisualizzazione == TipoVisualizzazioneNuclei.Anagrafe)
+                else if (TipoVisualizzazione == TipoVisualizzazioneNuclei.ElencoCompleto)
                 {
                     OpenCittadinoAnagrafe = true;
                 }
-                else if (TipoVisualizzazione == TipoVisualizzazioneNuclei.Convivenze)
+                else if (TipoVisualizzazione == TipoVisualizzazioneNuclei.Manutenzione)
                 {
                     // The maintenance form needs the household ID owned by the head of household,
                     // looked up by citizen; a result of 0 means none was found and the error popup

@@ -2,14 +2,15 @@ using Bunit;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Nuclei;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
+using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Cittadino.Detail.Read;
 
 namespace Torlanex.ProgettoAnagrafe.Tests.Pages;
 
-/// <summary>Job 3: the household search of the Anagrafe menu finds the households the filter matches.</summary>
+/// <summary>Job 3: the household search of the Anagrafe menu finds the households the filter matches and opens one.</summary>
 public class RicercaNucleiTests(WebApplicationFactory<Program> server) : PageTest(server)
 {
     [Fact]
-    public void Search_by_surname_lists_the_matching_households()
+    public void Search_by_surname_lists_the_matching_households_and_opens_one()
     {
         SignIn();
         var page = Render<RicercaNuclei>(p => p
@@ -29,5 +30,9 @@ public class RicercaNucleiTests(WebApplicationFactory<Program> server) : PageTes
             Assert.Contains("Rossi", rows[0]);
             Assert.Contains("Totale Risultati: 1", page.Markup);
         }, TimeSpan.FromSeconds(10));
+
+        page.Find("tbody tr").DoubleClick();
+        page.WaitForAssertion(() => Assert.NotEqual(0, page.FindComponent<ReadCittadinoAnagrafe>().Instance.Codice),
+            TimeSpan.FromSeconds(10));
     }
 }

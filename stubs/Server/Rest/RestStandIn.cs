@@ -51,9 +51,10 @@ public static class RestStandIn
     {
         if (store.Singleton(resource) is JsonObject single && rest.Length == 0)
             return Ok(single.DeepClone());
+        IResult Listed() => Ok(List(store.Rows(resource).Where(r => MatchesQuery(r, query))));
 
         if (rest.Length == 0)
-            return Ok(List(store.Rows(resource).Where(r => MatchesQuery(r, query))));
+            return Listed();
 
         if (rest.Length == 1)
         {
@@ -64,7 +65,7 @@ public static class RestStandIn
                 return Ok(row.DeepClone());
             if (rest[0].All(char.IsAsciiDigit))
                 return Fail(404, $"{resource} {rest[0]} non trovato");
-            return Ok(List(store.Rows(resource).Where(r => MatchesQuery(r, query))));
+            return Listed();
         }
 
         var last = rest[^1];
@@ -86,7 +87,7 @@ public static class RestStandIn
             return Ok(named.DeepClone());
         // api/X/<name>/{word} (Ricerca/DichiarazioneSostitutiva ...): a view of the list, as api/X/{word}.
         if (!last.All(char.IsAsciiDigit))
-            return Ok(List(store.Rows(resource).Where(r => MatchesQuery(r, query))));
+            return Listed();
         return Fail(501, $"GET api/{resource}/{string.Join('/', rest)} non è gestito dallo stand-in");
     }
 

@@ -1,5 +1,5 @@
 using System.ComponentModel;
-using System.Reflection;
+using Tenancy.SharedLibrary;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 
 // Table rows of the register's small tables (Uffici, Ufficiali, Titoli di studio, Vaccinazioni,
@@ -12,11 +12,7 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe
         /// <summary>
         /// The caption of a column: the Description of its ColumnAlias member, else the member name.
         /// </summary>
-        public string GetSchemaColumnDescription(Enum column)
-        {
-            string name = column.ToString();
-            return column.GetType().GetField(name)?.GetCustomAttribute<DescriptionAttribute>()?.Description ?? name;
-        }
+        public string GetSchemaColumnDescription(Enum column) => column.GetDescription();
     }
 }
 

@@ -51,6 +51,7 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages
             }
             else
             {
+                isWizardVisible = false;
                 NoPrintText = "Nessuna Stampa Definita";
             }
 

@@ -323,7 +323,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils
         public static string HandleCittadinoAnagrafeSearchKey(RicercheEsteseCittadinoDTO currentState)
         {
             var searchKey = string.Empty;
-            if (!string.IsNullOrEmpty(currentState.CittadinoCorrente.Cognome) || !string.IsNullOrWhiteSpace(currentState.CittadinoCorrente.Nome))
+            if (!string.IsNullOrEmpty(currentState.CittadinoCorrente?.Cognome) || !string.IsNullOrWhiteSpace(currentState.CittadinoCorrente?.Nome))
             {
                 searchKey = $"{currentState.CittadinoCorrente.Cognome} {currentState.CittadinoCorrente.Nome}";
             }

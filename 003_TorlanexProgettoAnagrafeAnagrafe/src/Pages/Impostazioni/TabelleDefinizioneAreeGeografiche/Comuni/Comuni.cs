@@ -153,8 +153,8 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Impostazioni.TabelleDefinizio
                     builder.AddComponentParameter(10, "SaveData", EventCallback.Factory.Create(this, GetData));
                     builder.AddComponentParameter(11, "OrderedData", OrderedData);
                     builder.AddComponentParameter(12, "Close", EventCallback.Factory.Create(this, CloseWindow));
-                    // The form receives the resolved type, not the raw route text.
-                    builder.AddComponentParameter(13, "ComuneTipo", ComuneTipoValue);
+                    // The form receives the layout it tests for: Comune (province, Istat) or TerritorioEstero (state).
+                    builder.AddComponentParameter(13, "ComuneTipo", ComuneTipoValue == TipoComune.Italiani ? TipoComune.Comune : TipoComune.TerritorioEstero);
                     builder.CloseComponent();
                 }
             }

@@ -43,9 +43,7 @@ public class LevaMilitareManutenzione : ComponentBase
     protected async override Task OnInitializedAsync()
     {
         await GetData();
-        // The page state key is set to the same value as another page, not to this page's own
-        // name.
-        await PageState.Set("Stati Civili");
+        await PageState.Set("Leva Militare");
         await base.OnInitializedAsync();
     }
     #endregion

@@ -15,6 +15,8 @@ public static class RestStandIn
     {
         var env = app.ServiceProvider.GetRequiredService<IWebHostEnvironment>();
         var store = RestStore.Load(Path.Combine(env.ContentRootPath, "Rest", "seed.json"));
+        app.MapComuni(store);
+        app.MapDocumentiLotti(store);
 
         app.Map("/api/{**path}", async (HttpContext context, string path) =>
         {
@@ -47,7 +49,7 @@ public static class RestStandIn
     }
 
     #region GET
-    private static IResult Get(RestStore store, string resource, string[] rest, IQueryCollection query)
+    internal static IResult Get(RestStore store, string resource, string[] rest, IQueryCollection query)
     {
         if (store.Singleton(resource) is JsonObject single && rest.Length == 0)
             return Ok(single.DeepClone());
@@ -103,7 +105,7 @@ public static class RestStandIn
         });
 
     /// <summary>Rows as the app's RowDTOs hold them: an object-valued property shows its description ("" when it has none yet).</summary>
-    private static JsonArray List(IEnumerable<JsonObject> rows) =>
+    internal static JsonArray List(IEnumerable<JsonObject> rows) =>
         new(rows.Select(r =>
         {
             var copy = (JsonObject)r.DeepClone();
@@ -116,7 +118,7 @@ public static class RestStandIn
     #endregion
 
     #region POST, PUT, PATCH
-    private static IResult Write(RestStore store, string resource, string[] rest, string method, JsonObject body)
+    internal static IResult Write(RestStore store, string resource, string[] rest, string method, JsonObject body)
     {
         if (store.Singleton(resource) is JsonObject single)
         {
@@ -180,9 +182,9 @@ public static class RestStandIn
     #endregion
 
     #region DELETE
-    /// <summary>DELETE api/X/{key}[/…]: the first segment after the resource is the key.</summary>
-    private static IResult Delete(RestStore store, string resource, string[] rest) =>
-        rest.Length == 0 ? Fail(400, "Chiave mancante") : Remove(store, resource, store.Find(resource, rest[0]));
+    /// <summary>DELETE api/X/[name/]{key}[/…]: the first segment after the resource that is a row's key.</summary>
+    internal static IResult Delete(RestStore store, string resource, string[] rest) =>
+        rest.Length == 0 ? Fail(400, "Chiave mancante") : Remove(store, resource, rest.Select(s => store.Find(resource, s)).FirstOrDefault(r => r != null));
 
     private static IResult Remove(RestStore store, string resource, JsonObject row)
     {
@@ -206,7 +208,7 @@ public static class RestStandIn
         return Ok(data);
     }
 
-    private static IResult Ok(JsonNode data) => Envelope(StatusSuccess, data, 0, "");
+    internal static IResult Ok(JsonNode data) => Envelope(StatusSuccess, data, 0, "");
 
     private static IResult Fail(int errorCode, string message) => Envelope(StatusError, null, errorCode, message);
 

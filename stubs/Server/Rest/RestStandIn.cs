@@ -17,6 +17,7 @@ public static class RestStandIn
         var store = RestStore.Load(Path.Combine(env.ContentRootPath, "Rest", "seed.json"));
         app.MapComuni(store);
         app.MapDocumentiLotti(store);
+        app.MapLevaMilitare(store);
 
         app.Map("/api/{**path}", async (HttpContext context, string path) =>
         {
@@ -182,9 +183,9 @@ public static class RestStandIn
     #endregion
 
     #region DELETE
-    /// <summary>DELETE api/X/[name/]{key}[/…]: the first segment after the resource that is a row's key.</summary>
+    /// <summary>DELETE api/X/{key}[/…]: the first segment after the resource is the key.</summary>
     internal static IResult Delete(RestStore store, string resource, string[] rest) =>
-        rest.Length == 0 ? Fail(400, "Chiave mancante") : Remove(store, resource, rest.Select(s => store.Find(resource, s)).FirstOrDefault(r => r != null));
+        rest.Length == 0 ? Fail(400, "Chiave mancante") : Remove(store, resource, store.Find(resource, rest[0]));
 
     private static IResult Remove(RestStore store, string resource, JsonObject row)
     {

@@ -17,6 +17,9 @@ public static class RestStandIn
         var store = RestStore.Load(Path.Combine(env.ContentRootPath, "Rest", "seed.json"));
         app.MapReportStandIn(store, Path.Combine(env.ContentRootPath, "Rest", "Report"));
         app.MapCittadiniAnagrafe(store);
+        app.MapComuni(store);
+        app.MapDocumentiLotti(store);
+        app.MapLevaMilitare(store);
 
         app.Map("/api/{**path}", async (HttpContext context, string path) =>
         {
@@ -49,7 +52,7 @@ public static class RestStandIn
     }
 
     #region GET
-    private static IResult Get(RestStore store, string resource, string[] rest, IQueryCollection query)
+    internal static IResult Get(RestStore store, string resource, string[] rest, IQueryCollection query)
     {
         if (store.Singleton(resource) is JsonObject single && rest.Length == 0)
             return Ok(single.DeepClone());
@@ -118,7 +121,7 @@ public static class RestStandIn
     #endregion
 
     #region POST, PUT, PATCH
-    private static IResult Write(RestStore store, string resource, string[] rest, string method, JsonObject body)
+    internal static IResult Write(RestStore store, string resource, string[] rest, string method, JsonObject body)
     {
         if (store.Singleton(resource) is JsonObject single)
         {
@@ -183,7 +186,7 @@ public static class RestStandIn
 
     #region DELETE
     /// <summary>DELETE api/X/{key}[/…]: the first segment after the resource is the key.</summary>
-    private static IResult Delete(RestStore store, string resource, string[] rest) =>
+    internal static IResult Delete(RestStore store, string resource, string[] rest) =>
         rest.Length == 0 ? Fail(400, "Chiave mancante") : Remove(store, resource, store.Find(resource, rest[0]));
 
     private static IResult Remove(RestStore store, string resource, JsonObject row)

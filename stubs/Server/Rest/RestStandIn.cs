@@ -15,6 +15,7 @@ public static class RestStandIn
     {
         var env = app.ServiceProvider.GetRequiredService<IWebHostEnvironment>();
         var store = RestStore.Load(Path.Combine(env.ContentRootPath, "Rest", "seed.json"));
+        app.MapNucleiConvivenza(store);
 
         app.Map("/api/{**path}", async (HttpContext context, string path) =>
         {
@@ -147,7 +148,7 @@ public static class RestStandIn
         }))));
     }
 
-    private static IResult Insert(RestStore store, string resource, JsonObject body)
+    internal static IResult Insert(RestStore store, string resource, JsonObject body)
     {
         var rows = store.Rows(resource);
         var keyName = RestStore.KeyName(body);
@@ -206,9 +207,9 @@ public static class RestStandIn
         return Ok(data);
     }
 
-    private static IResult Ok(JsonNode data) => Envelope(StatusSuccess, data, 0, "");
+    internal static IResult Ok(JsonNode data) => Envelope(StatusSuccess, data, 0, "");
 
-    private static IResult Fail(int errorCode, string message) => Envelope(StatusError, null, errorCode, message);
+    internal static IResult Fail(int errorCode, string message) => Envelope(StatusError, null, errorCode, message);
 
     private static IResult Envelope(int status, JsonNode data, int errorCode, string message) =>
         Results.Text(new JsonObject

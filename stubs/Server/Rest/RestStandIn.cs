@@ -16,6 +16,7 @@ public static class RestStandIn
         var env = app.ServiceProvider.GetRequiredService<IWebHostEnvironment>();
         var store = RestStore.Load(Path.Combine(env.ContentRootPath, "Rest", "seed.json"));
         app.MapNucleiConvivenza(store);
+        app.MapCarteIdentita(store);
 
         app.Map("/api/{**path}", async (HttpContext context, string path) =>
         {

@@ -1,0 +1,77 @@
+// Stand-in for the register's REST back end (not the real server): the ID cards (carte d'identità) of
+// api/CittadiniAnagrafe, from the store's CarteIdentita table (rows shaped as DatiCartaIdentitaDTO, seeded in seed.json).
+//   POST api/CittadiniAnagrafe/GetCarteIdentita CarteIdentitaFilterArgsDTO -> CittadiniCarteIdentitaRowDTO[]
+//        (ArchivioCarteDIdentità): the cards matching status (NonDefinito: any), holder, number and the two date ranges,
+//        with the holder's name from CittadiniAnagrafe, the issuing town from Comuni and the status as its caption
+//   GET  api/CittadiniAnagrafe/CartaIdentita/{numero} -> DatiCartaIdentitaDTO (DettaglioCarteIdentita)
+using System.ComponentModel.DataAnnotations;
+using System.Text.Json.Nodes;
+using Torlanex.ProgettoAnagrafe.Common.Models.Base;
+using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
+
+namespace Server.Rest;
+
+public static class CarteIdentita
+{
+    private const string Carte = "CarteIdentita";
+
+    public static IEndpointRouteBuilder MapCarteIdentita(this IEndpointRouteBuilder app, RestStore store)
+    {
+        app.MapPost("/api/CittadiniAnagrafe/GetCarteIdentita", (JsonObject filter) => store.Locked(() =>
+            RestStandIn.Ok(new JsonArray(store.Rows(Carte).Where(c => Matches(c, filter)).Select(c => (JsonNode)Row(store, c)).ToArray()))));
+
+        app.MapGet("/api/CittadiniAnagrafe/CartaIdentita/{numero}", (string numero) => store.Locked(() =>
+            Card(store, numero) is JsonObject card
+                ? RestStandIn.Ok(card.DeepClone())
+                : RestStandIn.Fail(404, $"Carta d'identità {numero} non trovata")));
+        return app;
+    }
+
+    private static JsonObject Card(RestStore store, string numero) =>
+        store.Rows(Carte).FirstOrDefault(c => RestStore.Text(RestStore.Get(c, "Numero")).Equals(numero, StringComparison.OrdinalIgnoreCase));
+
+    private static bool Matches(JsonObject card, JsonObject filter)
+    {
+        var stato = (StatusCarta)(int)RestStore.Number(RestStore.Get(filter, "Stato"));
+        if (stato != StatusCarta.NonDefinito && (int)RestStore.Number(RestStore.Get(card, "Stato")) != (int)stato)
+            return false;
+        var idCittadino = RestStore.Get(filter, "IDCittadino");
+        if (!RestStore.IsEmpty(idCittadino) && RestStore.Text(RestStore.Get(card, "IDCittadino")) != RestStore.Text(idCittadino))
+            return false;
+        var numero = RestStore.Text(RestStore.Get(filter, "Numero"));
+        if (numero != "" && !RestStore.Text(RestStore.Get(card, "Numero")).Contains(numero, StringComparison.OrdinalIgnoreCase))
+            return false;
+        return InRange(card, "DataEmissione", filter) && InRange(card, "DataScadenza", filter);
+    }
+
+    /// <summary>The card's date within the filter's {name}Da … {name}A; a bound left null is open.</summary>
+    private static bool InRange(JsonObject card, string name, JsonObject filter)
+    {
+        var date = Date(RestStore.Get(card, name)) ?? DateTime.MinValue;
+        return !(Date(RestStore.Get(filter, name + "Da")) > date) && !(Date(RestStore.Get(filter, name + "A")) < date);
+    }
+
+    private static DateTime? Date(JsonNode node) =>
+        DateTime.TryParse(RestStore.Text(node), System.Globalization.CultureInfo.InvariantCulture,
+            System.Globalization.DateTimeStyles.None, out var date) ? date.Date : null;
+
+    /// <summary>The list row: the card with its holder's name, issuing town and status caption.</summary>
+    private static JsonObject Row(RestStore store, JsonObject card)
+    {
+        var holder = store.Find("CittadiniAnagrafe", RestStore.Text(RestStore.Get(card, "IDCittadino")));
+        var comune = store.Find("Comuni", RestStore.Text(RestStore.Get(card, "IDComuneRilascio")));
+        return new JsonObject
+        {
+            ["Numero"] = RestStore.Text(RestStore.Get(card, "Numero")),
+            ["Stato"] = ((StatusCarta)(int)RestStore.Number(RestStore.Get(card, "Stato"))).GetAttribute<DisplayAttribute>().Name ?? "",
+            ["DataStato"] = RestStore.Get(card, "DataStato")?.DeepClone(),
+            ["Cognome"] = holder == null ? "" : RestStore.Text(RestStore.Get(holder, "Cognome")),
+            ["Nome"] = holder == null ? "" : RestStore.Text(RestStore.Get(holder, "Nome")),
+            ["DataEmissione"] = RestStore.Get(card, "DataEmissione")?.DeepClone(),
+            ["DataScadenza"] = RestStore.Get(card, "DataScadenza")?.DeepClone(),
+            ["ValidaEspatrio"] = RestStore.Get(card, "ValidaEspatrio")?.DeepClone(),
+            ["ComuneRilascio"] = comune == null ? "" : RestStore.Describe(comune),
+            ["CIE"] = RestStore.Get(card, "CIE")?.DeepClone(),
+        };
+    }
+}

@@ -26,7 +26,7 @@ public static class NucleiConvivenza
             var idNucleo = RestStore.Text(RestStore.Get(body, "IDNucleo"));
             if (store.Find(Nuclei, idNucleo) is not JsonObject row)
                 return RestStandIn.Fail(404, $"Nucleo {idNucleo} non trovato");
-            row["Convivenza"] = RestStore.Text(RestStore.Get(body, "Denominazione"));
+            store.WithAliases(Nuclei, row, new JsonObject { ["Convivenza"] = RestStore.Text(RestStore.Get(body, "Denominazione")) });
             return RestStandIn.Ok(Convivenza(row));
         }));
 

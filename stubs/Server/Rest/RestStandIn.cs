@@ -135,12 +135,14 @@ public static class RestStandIn
             return Update(store, resource, body);
 
         // A POST to api/X/<name> with an unchanged row is a search: the rows whose properties match its non-empty
-        // scalar fields (strings: contained, case-insensitive); fields the rows lack are not used.
+        // scalar fields (strings: contained, case-insensitive); fields the rows lack, or hold as text where the body has
+        // true (a flag and a column of one name), are not used.
         var filters = body.Where(p => p.Value is JsonValue && !RestStore.IsEmpty(p.Value) && p.Key != "RowState").ToList();
         return Ok(List(store.Rows(resource).Where(r => filters.All(f =>
         {
             var value = RestStore.Scalar(r, f.Key);
-            if (value is not JsonValue)
+            if (value is not JsonValue || (f.Value.GetValueKind() == System.Text.Json.JsonValueKind.True
+                    && value.GetValueKind() == System.Text.Json.JsonValueKind.String))
                 return true;
             var (stored, wanted) = (RestStore.Text(value), RestStore.Text(f.Value));
             return value.GetValueKind() == System.Text.Json.JsonValueKind.String

@@ -51,7 +51,7 @@ public static class RestStandIn
     {
         if (store.Singleton(resource) is JsonObject single && rest.Length == 0)
             return Ok(single.DeepClone());
-        IResult Listed() => Ok(List(store.Rows(resource).Where(r => MatchesQuery(r, query))));
+        IResult Listed() => Ok(List(store, resource, store.Rows(resource).Where(r => MatchesQuery(r, query))));
 
         if (rest.Length == 0)
             return Listed();
@@ -65,6 +65,9 @@ public static class RestStandIn
                 return Ok(row.DeepClone());
             if (rest[0].All(char.IsAsciiDigit))
                 return Fail(404, $"{resource} {rest[0]} non trovato");
+            // api/X/<name> where <name> is a table holding rows of its own (api/Procedimenti/Fasi ...): that table's list.
+            if (store.HasRows(rest[0]))
+                return Get(store, rest[0], [], query);
             return Listed();
         }
 
@@ -102,8 +105,11 @@ public static class RestStandIn
             return string.Equals(RestStore.Text(value), q.Value.ToString(), StringComparison.OrdinalIgnoreCase);
         });
 
-    /// <summary>Rows as the app's RowDTOs hold them: an object-valued property shows its description ("" when it has none yet).</summary>
-    private static JsonArray List(IEnumerable<JsonObject> rows) =>
+    /// <summary>
+    /// Rows as the app's RowDTOs hold them: an object-valued property shows its description ("" when it has none yet),
+    /// a number that seed.json's "Enums" names shows its enum member.
+    /// </summary>
+    private static JsonArray List(RestStore store, string resource, IEnumerable<JsonObject> rows) =>
         new(rows.Select(r =>
         {
             var copy = (JsonObject)r.DeepClone();
@@ -111,6 +117,8 @@ public static class RestStandIn
                 if (value is JsonObject inner)
                     copy[name] = RestStore.Describe(inner) ?? (inner.ContainsKey("Descrizione") ? ""
                         : RestStore.Get(inner, RestStore.KeyName(inner) ?? "")?.DeepClone());
+                else if (store.EnumText(resource, name, value) is string member)
+                    copy[name] = member;
             return (JsonNode)copy;
         }).ToArray());
     #endregion
@@ -127,15 +135,16 @@ public static class RestStandIn
         var rowState = (int)RestStore.Number(RestStore.Get(body, "RowState"));
         if (rowState == RowDeleted)
             return Remove(store, resource, store.FindSame(resource, body));
-        if (rowState == RowAdded || (rowState != RowModified && HttpMethods.IsPost(method) && rest.Length == 0))
+        if (rowState == RowAdded || (rowState != RowModified && HttpMethods.IsPost(method)
+                && (rest.Length == 0 || rest[0].StartsWith("Insert", StringComparison.Ordinal))))
             return Insert(store, resource, body);
         if (rowState == RowModified || !HttpMethods.IsPost(method))
             return Update(store, resource, body);
 
-        // A POST to api/X/<name> with an unchanged row is a search: the rows whose properties match its non-empty
+        // A POST to api/X/<name> (not Insert…) with an unchanged row is a search: the rows whose properties match its non-empty
         // scalar fields (strings: contained, case-insensitive); fields the rows lack are not used.
         var filters = body.Where(p => p.Value is JsonValue && !RestStore.IsEmpty(p.Value) && p.Key != "RowState").ToList();
-        return Ok(List(store.Rows(resource).Where(r => filters.All(f =>
+        return Ok(List(store, resource, store.Rows(resource).Where(r => filters.All(f =>
         {
             var value = RestStore.Scalar(r, f.Key);
             if (value is not JsonValue)
@@ -180,9 +189,10 @@ public static class RestStandIn
     #endregion
 
     #region DELETE
-    /// <summary>DELETE api/X/{key}[/…]: the first segment after the resource is the key.</summary>
+    /// <summary>DELETE api/X/{key}[/…] or api/X/<name>/{key}: the first segment after the resource that is a key.</summary>
     private static IResult Delete(RestStore store, string resource, string[] rest) =>
-        rest.Length == 0 ? Fail(400, "Chiave mancante") : Remove(store, resource, store.Find(resource, rest[0]));
+        rest.Length == 0 ? Fail(400, "Chiave mancante")
+            : Remove(store, resource, rest.Select(k => store.Find(resource, k)).FirstOrDefault(r => r != null));
 
     private static IResult Remove(RestStore store, string resource, JsonObject row)
     {

@@ -1,6 +1,7 @@
 // Stand-in for the register's REST back end (not the real server): the in-memory store of the rows the app reads
 // and writes under /api/<resource>/..., one table of JSON rows per resource, seeded from Rest/seed.json.
 using System.Globalization;
+using System.Reflection;
 using System.Text.Json.Nodes;
 
 namespace Server.Rest;
@@ -14,9 +15,11 @@ public sealed class RestStore
     private readonly Dictionary<string, List<JsonObject>> _tables = new(StringComparer.OrdinalIgnoreCase);
     private readonly Dictionary<string, JsonObject> _singletons = new(StringComparer.OrdinalIgnoreCase);
     private readonly Dictionary<string, List<KeyValuePair<string, string>>> _aliases = new(StringComparer.OrdinalIgnoreCase);
+    private readonly Dictionary<string, Dictionary<string, Type>> _enums = new(StringComparer.OrdinalIgnoreCase);
 
     /// <summary>
-    /// Seed file: { "Aliases": { resource: { name: otherName } }, "Tables": { resource: [rows] | {single object} } }.
+    /// Seed file: { "Aliases": { resource: { name: otherName } }, "Enums": { resource: { name: enumOf004 } },
+    /// "Tables": { resource: [rows] | {single object} } }.
     /// </summary>
     public static RestStore Load(string path)
     {
@@ -27,6 +30,10 @@ public sealed class RestStore
         if (seed["Aliases"] is JsonObject aliases)
             foreach (var (resource, pairs) in aliases)
                 store._aliases[resource] = pairs!.AsObject().Select(p => KeyValuePair.Create(p.Key, p.Value!.GetValue<string>())).ToList();
+        if (seed["Enums"] is JsonObject enums)
+            foreach (var (resource, pairs) in enums)
+                store._enums[resource] = pairs!.AsObject().ToDictionary(p => p.Key, p => typeof(Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoModulo)
+                    .Assembly.GetTypes().First(t => t.IsEnum && t.Name == p.Value!.GetValue<string>()), StringComparer.OrdinalIgnoreCase);
         if (seed["Tables"] is JsonObject tables)
             foreach (var (resource, rows) in tables)
             {
@@ -45,6 +52,17 @@ public sealed class RestStore
     }
 
     public JsonObject Singleton(string resource) => _singletons.GetValueOrDefault(resource);
+
+    public bool HasRows(string resource) => _tables.TryGetValue(resource, out var rows) && rows.Count > 0;
+
+    /// <summary>The member of the enum that seed.json names for this property (its Display name, else its name); null when none.</summary>
+    public string EnumText(string resource, string name, JsonNode value)
+    {
+        if (!IsNumber(value) || _enums.GetValueOrDefault(resource)?.GetValueOrDefault(name) is not Type type
+            || Enum.GetName(type, Enum.ToObject(type, (long)Number(value))) is not string member)
+            return null;
+        return type.GetField(member)!.GetCustomAttribute<System.ComponentModel.DataAnnotations.DisplayAttribute>()?.Name ?? member;
+    }
 
     public List<JsonObject> Rows(string resource)
     {

@@ -165,8 +165,9 @@ public static class RestStandIn
             var key = RestStore.Get(body, keyName);
             if (key == null || RestStore.Text(key) is "0" or "")
             {
-                // An empty numeric key gets the next number.
-                if (rows.Any(r => RestStore.Get(r, keyName) is JsonNode v && !RestStore.IsNumber(v)))
+                // An empty numeric key gets the next number; an empty text key (a code the user types) is missing.
+                if (key?.GetValueKind() == System.Text.Json.JsonValueKind.String
+                    || rows.Any(r => RestStore.Get(r, keyName) is JsonNode v && !RestStore.IsNumber(v)))
                     return Fail(400, $"{keyName} mancante");
                 body[keyName] = rows.Select(r => RestStore.Number(RestStore.Get(r, keyName))).DefaultIfEmpty(0).Max() + 1;
             }

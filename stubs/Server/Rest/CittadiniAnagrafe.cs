@@ -68,7 +68,7 @@ public static class CittadiniAnagrafe
             .ToList();
         var found = store.Rows(Resource).Where(r => filters.All(f =>
             RestStore.Text(RestStore.Get(r, f.name)).Contains(f.wanted, StringComparison.OrdinalIgnoreCase)));
-        var list = RestStandIn.List(found);
+        var list = RestStandIn.List(store, "CittadiniAnagrafe", found);
         foreach (var row in list.OfType<JsonObject>())
         {
             // The grid's row reads the sex as a letter (004 TipoSesso: 0 Maschile, 1 Femminile) and the birth town by name.

@@ -19,6 +19,6 @@ public static class Comuni
             var rows = store.Rows("Comuni").Where(row =>
                 Italiani.Contains(tipo, StringComparer.OrdinalIgnoreCase) ? InProvincia(row)
                 : !Esteri.Contains(tipo, StringComparer.OrdinalIgnoreCase) || !InProvincia(row));
-            return RestStandIn.Ok(RestStandIn.List(rows));
+            return RestStandIn.Ok(RestStandIn.List(store, "Comuni", rows));
         }));
 }

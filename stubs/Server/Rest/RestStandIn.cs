@@ -58,7 +58,7 @@ public static class RestStandIn
     {
         if (store.Singleton(resource) is JsonObject single && rest.Length == 0)
             return Ok(single.DeepClone());
-        IResult Listed() => Ok(List(store.Rows(resource).Where(r => MatchesQuery(r, query))));
+        IResult Listed() => Ok(List(store, resource, store.Rows(resource).Where(r => MatchesQuery(r, query))));
 
         if (rest.Length == 0)
             return Listed();
@@ -72,6 +72,9 @@ public static class RestStandIn
                 return Ok(row.DeepClone());
             if (rest[0].All(char.IsAsciiDigit))
                 return Fail(404, $"{resource} {rest[0]} non trovato");
+            // api/X/<name> where <name> is a table holding rows of its own (api/Procedimenti/Fasi ...): that table's list.
+            if (store.HasRows(rest[0]))
+                return Get(store, rest[0], [], query);
             return Listed();
         }
 
@@ -109,8 +112,11 @@ public static class RestStandIn
             return string.Equals(RestStore.Text(value), q.Value.ToString(), StringComparison.OrdinalIgnoreCase);
         });
 
-    /// <summary>Rows as the app's RowDTOs hold them: an object-valued property shows its description ("" when it has none yet).</summary>
-    internal static JsonArray List(IEnumerable<JsonObject> rows) =>
+    /// <summary>
+    /// Rows as the app's RowDTOs hold them: an object-valued property shows its description ("" when it has none yet),
+    /// a number that seed.json's "Enums" names shows its enum member.
+    /// </summary>
+    internal static JsonArray List(RestStore store, string resource, IEnumerable<JsonObject> rows) =>
         new(rows.Select(r =>
         {
             var copy = (JsonObject)r.DeepClone();
@@ -118,6 +124,8 @@ public static class RestStandIn
                 if (value is JsonObject inner)
                     copy[name] = RestStore.Describe(inner) ?? (inner.ContainsKey("Descrizione") ? ""
                         : RestStore.Get(inner, RestStore.KeyName(inner) ?? "")?.DeepClone());
+                else if (store.EnumText(resource, name, value) is string member)
+                    copy[name] = member;
             return (JsonNode)copy;
         }).ToArray());
     #endregion
@@ -134,16 +142,17 @@ public static class RestStandIn
         var rowState = (int)RestStore.Number(RestStore.Get(body, "RowState"));
         if (rowState == RowDeleted)
             return Remove(store, resource, store.FindSame(resource, body));
-        if (rowState == RowAdded || (rowState != RowModified && HttpMethods.IsPost(method) && rest.Length == 0))
+        if (rowState == RowAdded || (rowState != RowModified && HttpMethods.IsPost(method)
+                && (rest.Length == 0 || rest[0].StartsWith("Insert", StringComparison.Ordinal))))
             return Insert(store, resource, body);
         if (rowState == RowModified || !HttpMethods.IsPost(method))
             return Update(store, resource, body);
 
-        // A POST to api/X/<name> with an unchanged row is a search: the rows whose properties match its non-empty
+        // A POST to api/X/<name> (not Insert…) with an unchanged row is a search: the rows whose properties match its non-empty
         // scalar fields (strings: contained, case-insensitive); fields the rows lack, or hold as text where the body has
         // true (a flag and a column of one name), are not used.
         var filters = body.Where(p => p.Value is JsonValue && !RestStore.IsEmpty(p.Value) && p.Key != "RowState").ToList();
-        return Ok(List(store.Rows(resource).Where(r => filters.All(f =>
+        return Ok(List(store, resource, store.Rows(resource).Where(r => filters.All(f =>
         {
             var value = RestStore.Scalar(r, f.Key);
             if (value is not JsonValue || (f.Value.GetValueKind() == System.Text.Json.JsonValueKind.True
@@ -165,8 +174,9 @@ public static class RestStandIn
             var key = RestStore.Get(body, keyName);
             if (key == null || RestStore.Text(key) is "0" or "")
             {
-                // An empty numeric key gets the next number.
-                if (rows.Any(r => RestStore.Get(r, keyName) is JsonNode v && !RestStore.IsNumber(v)))
+                // An empty numeric key gets the next number; an empty text key (a code the user types) is missing.
+                if (key?.GetValueKind() == System.Text.Json.JsonValueKind.String
+                    || rows.Any(r => RestStore.Get(r, keyName) is JsonNode v && !RestStore.IsNumber(v)))
                     return Fail(400, $"{keyName} mancante");
                 body[keyName] = rows.Select(r => RestStore.Number(RestStore.Get(r, keyName))).DefaultIfEmpty(0).Max() + 1;
             }
@@ -189,9 +199,13 @@ public static class RestStandIn
     #endregion
 
     #region DELETE
-    /// <summary>DELETE api/X/{key}[/…]: the first segment after the resource is the key.</summary>
-    internal static IResult Delete(RestStore store, string resource, string[] rest) =>
-        rest.Length == 0 ? Fail(400, "Chiave mancante") : Remove(store, resource, store.Find(resource, rest[0]));
+    /// <summary>DELETE api/X/{key}[/…] or api/X/Delete…/{key}: the first segment after the resource (and its Delete…) is the key.</summary>
+    internal static IResult Delete(RestStore store, string resource, string[] rest)
+    {
+        if (rest.Length > 1 && rest[0].StartsWith("Delete", StringComparison.Ordinal))
+            rest = rest[1..];
+        return rest.Length == 0 ? Fail(400, "Chiave mancante") : Remove(store, resource, store.Find(resource, rest[0]));
+    }
 
     private static IResult Remove(RestStore store, string resource, JsonObject row)
     {

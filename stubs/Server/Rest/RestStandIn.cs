@@ -15,6 +15,7 @@ public static class RestStandIn
     {
         var env = app.ServiceProvider.GetRequiredService<IWebHostEnvironment>();
         var store = RestStore.Load(Path.Combine(env.ContentRootPath, "Rest", "seed.json"));
+        app.MapCivici(store);
 
         app.Map("/api/{**path}", async (HttpContext context, string path) =>
         {
@@ -197,7 +198,7 @@ public static class RestStandIn
     /// Reply to a write: the row as stored, with the ResponseInfoDTO members Eseguito and ReturnCode (the row's key),
     /// so it reads both as the DTO sent and as a ResponseInfoDTO.
     /// </summary>
-    private static IResult Done(JsonObject row, string keyName)
+    internal static IResult Done(JsonObject row, string keyName)
     {
         var data = (JsonObject)row.DeepClone();
         data["Eseguito"] = true;
@@ -206,9 +207,9 @@ public static class RestStandIn
         return Ok(data);
     }
 
-    private static IResult Ok(JsonNode data) => Envelope(StatusSuccess, data, 0, "");
+    internal static IResult Ok(JsonNode data) => Envelope(StatusSuccess, data, 0, "");
 
-    private static IResult Fail(int errorCode, string message) => Envelope(StatusError, null, errorCode, message);
+    internal static IResult Fail(int errorCode, string message) => Envelope(StatusError, null, errorCode, message);
 
     private static IResult Envelope(int status, JsonNode data, int errorCode, string message) =>
         Results.Text(new JsonObject

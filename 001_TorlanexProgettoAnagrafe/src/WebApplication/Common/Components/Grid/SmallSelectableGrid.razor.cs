@@ -261,7 +261,7 @@ public class SmallSelectableGrid<T> : ComponentBase where T : class, new()
                 grid.AddComponentParameter(58, "KeyboardNavigationEnabled", true);
                 grid.AddComponentParameter(59, "SelectedDataItemsChanged", EventCallback.Factory.Create<IReadOnlyList<object>>(this, Grid_SelectedDataItemsChanged));
                 // Single and multiple selection events share one handler. Each payload goes
-                // through ConvertObject into a List<T>.
+                // through ConvertObject into a List<T>; a single row is taken as a list of one.
                 grid.AddComponentParameter(60, "SelectedDataItemChanged", EventCallback.Factory.Create<object>(this, Grid_SelectedDataItemsChanged));
                 grid.AddComponentParameter(61, "TextWrapEnabled", false);
                 grid.AddComponentParameter(62, "SelectAllCheckboxMode", GridSelectAllCheckboxMode.AllPages);
@@ -386,7 +386,7 @@ public class SmallSelectableGrid<T> : ComponentBase where T : class, new()
 
     private async Task Grid_SelectedDataItemsChanged(object newSelection)
     {
-        SelectedRows = ConvertObject(newSelection);
+        SelectedRows = ConvertObject(newSelection is null or System.Collections.IEnumerable ? newSelection : new List<object> { newSelection });
 
         // Refreshes the summary so footer totals that depend on the selection match the new
         // selection.

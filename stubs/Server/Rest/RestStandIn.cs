@@ -22,6 +22,7 @@ public static class RestStandIn
         app.MapLevaMilitare(store);
         app.MapNucleiConvivenza(store);
         app.MapCarteIdentita(store);
+        app.MapCivici(store);
 
         app.Map("/api/{**path}", async (HttpContext context, string path) =>
         {

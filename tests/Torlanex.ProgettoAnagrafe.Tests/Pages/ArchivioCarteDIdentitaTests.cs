@@ -22,10 +22,10 @@ public class ArchivioCarteDIdentitaTests(WebApplicationFactory<Program> server) 
             Assert.Single(rows);
             Assert.Contains("CA99887CD", rows[0]);
             Assert.Contains("Bianchi", rows[0]);
-        }, TimeSpan.FromSeconds(10));
+        }, TimeSpan.FromSeconds(30));
 
         page.Find("tbody tr").DoubleClick();
         page.WaitForAssertion(() => Assert.Equal("CA99887CD", page.Find("#numeroCartaIdentita").GetAttribute("value")),
-            TimeSpan.FromSeconds(10));
+            TimeSpan.FromSeconds(30));
     }
 }

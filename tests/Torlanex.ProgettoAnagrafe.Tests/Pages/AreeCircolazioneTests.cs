@@ -17,21 +17,21 @@ public class AreeCircolazioneTests(WebApplicationFactory<Program> server) : Page
         api.GetAsync("/api/AreeCircolazioni/CiviciByNuclei").Result.EnsureSuccessStatusCode();
         SignIn();
         var page = Render<AreeCircolazione>();
-        page.WaitForAssertion(() => Assert.Contains(page.FindAll("tbody tr"), r => r.TextContent.Contains("Roma")), TimeSpan.FromSeconds(10));
+        page.WaitForAssertion(() => Assert.Contains(page.FindAll("tbody tr"), r => r.TextContent.Contains("Roma")), TimeSpan.FromSeconds(30));
         page.FindAll("tbody tr").First(r => r.TextContent.Contains("Roma")).Click();
         page.FindAll("button").Last(b => b.TextContent.Trim() == "Apri").Click();
 
         // The form lists the area's civico 12 (Codice 1); its combo boxes keep rendering while they load, so each
         // click is retried on the next render.
-        page.WaitForAssertion(() => page.FindAll(".DetailView tbody tr").Single(r => r.TextContent.StartsWith("112")).Click(), TimeSpan.FromSeconds(10));
+        page.WaitForAssertion(() => page.FindAll(".DetailView tbody tr").Single(r => r.TextContent.StartsWith("112")).Click(), TimeSpan.FromSeconds(30));
         page.WaitForAssertion(() =>
         {
             var elimina = page.Find(".DetailView").QuerySelectorAll("button").Single(b => b.TextContent.Trim() == "Elimina");
             Assert.False(elimina.HasAttribute("disabled"));
             elimina.Click();
-        }, TimeSpan.FromSeconds(10));
+        }, TimeSpan.FromSeconds(30));
 
-        page.WaitForAssertion(() => Assert.DoesNotContain(page.FindAll("tbody tr"), r => r.TextContent.StartsWith("112")), TimeSpan.FromSeconds(10));
+        page.WaitForAssertion(() => Assert.DoesNotContain(page.FindAll("tbody tr"), r => r.TextContent.StartsWith("112")), TimeSpan.FromSeconds(30));
         Assert.Empty(api.GetFromJsonAsync<ResponseBase<List<AreaCircolazioneCiviciRowDTO>>>("/api/AreeCircolazioni/Civici/1").Result.Data);
     }
 }

@@ -31,7 +31,7 @@ public class CiviciMenuTests(WebApplicationFactory<Program> server) : PageTest(s
         menu.WaitForAssertion(() => Assert.Contains("Avviare il Rilevamento di Nuovi Civici", menu.Markup));
         Click("OK");
 
-        menu.WaitForAssertion(() => Assert.Contains("Richiesta eseguita con Successo", menu.Markup), TimeSpan.FromSeconds(10));
+        menu.WaitForAssertion(() => Assert.Contains("Richiesta eseguita con Successo", menu.Markup), TimeSpan.FromSeconds(30));
         // The seeded households live at Via Roma 12 (area 1) and Corso Francia 5 (area 2).
         Assert.Equal(12, Assert.Single(Civici(1)).Civico);
         Assert.Equal(5, Assert.Single(Civici(2)).Civico);

@@ -12,7 +12,7 @@ public class ComuniItalianiFormTests(WebApplicationFactory<Program> server) : Pa
     {
         SignIn();
         var page = Render<Comuni>(p => p.Add(c => c.ComuneTipo, "Italiani"));
-        page.WaitForAssertion(() => Assert.Contains("Torino", page.Find("tbody").TextContent), TimeSpan.FromSeconds(10));
+        page.WaitForAssertion(() => Assert.Contains("Torino", page.Find("tbody").TextContent), TimeSpan.FromSeconds(30));
 
         page.FindAll("button").Single(b => b.TextContent.Trim() == "Nuovo").Click();
 

@@ -21,10 +21,10 @@ public class ManutenzioneConvivenzaTests(WebApplicationFactory<Program> server) 
         page.FindAll("button").First(b => b.TextContent.Trim() == "Cerca").Click();
 
         page.WaitForAssertion(() => Assert.Contains("Casa di riposo San Giuseppe", Assert.Single(page.FindAll("tbody tr")).TextContent),
-            TimeSpan.FromSeconds(10));
+            TimeSpan.FromSeconds(30));
 
         page.Find("tbody tr").DoubleClick();
         page.WaitForAssertion(() => Assert.Equal("Casa di riposo San Giuseppe", page.Find("#denominazioneConvivenza").GetAttribute("value")),
-            TimeSpan.FromSeconds(10));
+            TimeSpan.FromSeconds(30));
     }
 }

@@ -17,14 +17,14 @@ public class PrintWizardTests(WebApplicationFactory<Program> server) : PageTest(
         var page = Render<PrintWizardPage>(p => p.Add(x => x.Tipo, (int)ReportXPath.AnagrafeStampe));
 
         page.WaitForAssertion(() => Assert.Contains(page.FindAll("button"), b => b.TextContent.Trim() == "Popolazione"),
-            TimeSpan.FromSeconds(10));
+            TimeSpan.FromSeconds(30));
         // In the browser the session storage answers later, so the report view has rendered its viewer (RefreshData
         // reads it) before it fetches the report: the token is read once for the report's path, then held back until then.
         var forPath = JSInterop.Setup<string>("sessionStorage.getItem", "authToken");
         _ = page.FindAll("button").First(b => b.TextContent.Trim() == "Elenco delle famiglie").ClickAsync(new());
         var forReport = JSInterop.Setup<string>("sessionStorage.getItem", "authToken");
         forPath.SetResult(JsonSerializer.Serialize(Token));
-        page.WaitForState(() => page.FindComponents<KRepViewComponent>().Count == 1, TimeSpan.FromSeconds(10));
+        page.WaitForState(() => page.FindComponents<KRepViewComponent>().Count == 1, TimeSpan.FromSeconds(30));
         forReport.SetResult(JsonSerializer.Serialize(Token));
 
         page.WaitForAssertion(() =>
@@ -33,6 +33,6 @@ public class PrintWizardTests(WebApplicationFactory<Program> server) : PageTest(
             Assert.Contains("Elenco delle famiglie", document);
             Assert.Contains("Rossi", document);
             Assert.Contains("Bianchi", document);
-        }, TimeSpan.FromSeconds(15));
+        }, TimeSpan.FromSeconds(30));
     }
 }

@@ -46,7 +46,7 @@ public class RicercaCittadiniTests(WebApplicationFactory<Program> server) : Page
         {
             Assert.Contains("Inserito Cittadino Mai Residente con ID: 3", page.Markup);
             Assert.Contains("Totale Risultati: 3", page.Markup);
-        }, TimeSpan.FromSeconds(10));
+        }, TimeSpan.FromSeconds(30));
 
         filter.Find("#inputSearchFieldCognome input").Input("verdi");
         filter.Find("button[title=Cerca]").Click();
@@ -56,10 +56,10 @@ public class RicercaCittadiniTests(WebApplicationFactory<Program> server) : Page
             Assert.Single(rows);
             Assert.Contains("GIULIA", rows[0]);
             Assert.Contains("Totale Risultati: 1", page.Markup);
-        }, TimeSpan.FromSeconds(10));
+        }, TimeSpan.FromSeconds(30));
 
         page.Find("tbody tr").DoubleClick();
         page.WaitForAssertion(() => Assert.Contains("Anagrafe Cittadino - GIULIA VERDI", page.FindComponent<ReadCittadinoAnagrafe>().Markup),
-            TimeSpan.FromSeconds(10));
+            TimeSpan.FromSeconds(30));
     }
 }

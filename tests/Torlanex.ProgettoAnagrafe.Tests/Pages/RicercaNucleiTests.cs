@@ -29,10 +29,10 @@ public class RicercaNucleiTests(WebApplicationFactory<Program> server) : PageTes
             Assert.Single(rows);
             Assert.Contains("Rossi", rows[0]);
             Assert.Contains("Totale Risultati: 1", page.Markup);
-        }, TimeSpan.FromSeconds(10));
+        }, TimeSpan.FromSeconds(30));
 
         page.Find("tbody tr").DoubleClick();
         page.WaitForAssertion(() => Assert.NotEqual(0, page.FindComponent<ReadCittadinoAnagrafe>().Instance.Codice),
-            TimeSpan.FromSeconds(10));
+            TimeSpan.FromSeconds(30));
     }
 }

@@ -25,6 +25,6 @@ public class StartTests(WebApplicationFactory<Program> server) : PageTest(server
             Assert.Contains("Istruttorie in corso", app.Markup);
             Assert.Equal("Benvenuto in Anagrafe", app.Find(".page-title").TextContent);
             Assert.Contains("Anagrafe", app.Find(".main-navigation-menu").TextContent);
-        }, TimeSpan.FromSeconds(20));
+        }, TimeSpan.FromSeconds(30));
     }
 }

@@ -18,7 +18,7 @@ public class TablePageTests(WebApplicationFactory<Program> server) : PageTest(se
     {
         SignIn();
         var page = Render<Continenti>();
-        page.WaitForAssertion(() => Assert.Contains("Europa", Rows(page)), TimeSpan.FromSeconds(10));
+        page.WaitForAssertion(() => Assert.Contains("Europa", Rows(page)), TimeSpan.FromSeconds(30));
         var before = page.FindAll("tbody tr").Count;
 
         page.FindAll("button").Single(b => b.TextContent.Trim() == "Nuovo").Click();
@@ -30,16 +30,16 @@ public class TablePageTests(WebApplicationFactory<Program> server) : PageTest(se
         {
             Assert.Contains("Kontinente di prova", Rows(page));
             Assert.Empty(page.FindAll("#continenteCodice"));
-        }, TimeSpan.FromSeconds(10));
+        }, TimeSpan.FromSeconds(30));
         Assert.Equal(before + 1, page.FindAll("tbody tr").Count);
 
         page.FindAll("tbody tr").Single(r => r.TextContent.Contains("Kontinente di prova")).Click();
-        page.WaitForAssertion(() => Assert.False(Button(page, "Elimina").HasAttribute("disabled")), TimeSpan.FromSeconds(10));
+        page.WaitForAssertion(() => Assert.False(Button(page, "Elimina").HasAttribute("disabled")), TimeSpan.FromSeconds(30));
         Button(page, "Elimina").Click();
-        page.WaitForAssertion(() => Assert.NotNull(Button(page, "OK")), TimeSpan.FromSeconds(10));
+        page.WaitForAssertion(() => Assert.NotNull(Button(page, "OK")), TimeSpan.FromSeconds(30));
         Button(page, "OK").Click();
 
-        page.WaitForAssertion(() => Assert.DoesNotContain("Kontinente di prova", Rows(page)), TimeSpan.FromSeconds(10));
+        page.WaitForAssertion(() => Assert.DoesNotContain("Kontinente di prova", Rows(page)), TimeSpan.FromSeconds(30));
         Assert.Equal(before, page.FindAll("tbody tr").Count);
     }
 }

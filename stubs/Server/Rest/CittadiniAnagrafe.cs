@@ -1,7 +1,8 @@
 // Stand-in for the register's citizen endpoints that the generic store cannot answer (not the real server):
 // POST api/CittadiniAnagrafe, the new citizen of NewCittadino (an InsertCittadinoRequestDTO whose
 // DatiNuovoCittadino.Cittadino is a CittadinoInsertDTO), and POST api/CittadiniAnagrafe/RicercaCittadino, the citizen
-// search of RicercaCittadini (a RicercheEsteseCittadinoDTO whose CittadinoCorrente holds the surname, name and tax code).
+// search of RicercaCittadini (a RicercheEsteseCittadinoDTO whose CittadinoCorrente holds the surname, name and tax code),
+// and GET api/CittadiniAnagrafe/StatoCivileRiepilogo/{Codice}, the civil-status summary of the detail.
 // Citizens are stored as the detail reads them (004 CittadinoAnagrafeDTO: Sesso a number, Cittadinanza and
 // NascitaComune objects) and listed as the grid reads them (CittadinoAnagrafeRowDTO: texts).
 using System.Text.Json.Nodes;
@@ -24,7 +25,23 @@ public static class CittadiniAnagrafe
             var body = await JsonNode.ParseAsync(context.Request.Body);
             return store.Locked(() => Search(store, body?["CittadinoCorrente"] as JsonObject));
         });
+        app.MapGet("/api/CittadiniAnagrafe/StatoCivileRiepilogo/{codice}", (string codice) => store.Locked(() => Riepilogo(store, codice)));
         return app;
+    }
+
+    /// <summary>
+    /// The civil-status summary of ReadCittadinoAnagrafe, a ResponseInfoDTO: one line in CodaMessaggi for each
+    /// CittadiniStatoCivile record of the citizen, its civil status (StatiCivili) by description.
+    /// </summary>
+    private static IResult Riepilogo(RestStore store, string codice)
+    {
+        if (store.Find(Resource, codice) == null)
+            return RestStandIn.Ok(new JsonObject { ["Eseguito"] = false, ["CodaMessaggi"] = $"Cittadino {codice} non trovato" });
+        var righe = store.Rows("CittadiniStatoCivile")
+            .Where(r => RestStore.Text(RestStore.Get(r, "IDCittadino")) == codice)
+            .Select(r => $"Scheda {RestStore.Text(RestStore.Get(r, "Codice"))}: " + (store.Find("StatiCivili", RestStore.Text(RestStore.Get(r, "IDStatoCivileAnagrafico"))) is JsonObject stato
+                ? RestStore.Describe(stato) : RestStore.Text(RestStore.Get(r, "IDStatoCivileAnagrafico"))));
+        return RestStandIn.Ok(new JsonObject { ["Eseguito"] = true, ["CodaMessaggi"] = string.Join("\n", righe) });
     }
 
     /// <summary>The new citizen gets the next Codice, which the reply's ReturnCode carries back.</summary>

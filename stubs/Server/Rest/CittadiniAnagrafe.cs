@@ -4,6 +4,11 @@
 // search of RicercaCittadini (a RicercheEsteseCittadinoDTO whose CittadinoCorrente holds the surname, name and tax code).
 // Citizens are stored as the detail reads them (004 CittadinoAnagrafeDTO: Sesso a number, Cittadinanza and
 // NascitaComune objects) and listed as the grid reads them (CittadinoAnagrafeRowDTO: texts).
+// POST api/CittadiniAnagrafe/CodiceFiscale computes the tax code of a GeneraCodiceFiscaleDTO (surname, name, birth
+// date, sex, birth town's Catasto) and answers it as a string; POST api/CittadiniAnagrafe/CercaCodiceFiscale (a
+// CercaCodiceFiscaleDTO) answers a ResponseInfoDTO, Bloccate with the holder's Codice when a citizen holds that code.
+using System.Globalization;
+using System.Text;
 using System.Text.Json.Nodes;
 
 namespace Server.Rest;
@@ -23,6 +28,16 @@ public static class CittadiniAnagrafe
         {
             var body = await JsonNode.ParseAsync(context.Request.Body);
             return store.Locked(() => Search(store, body?["CittadinoCorrente"] as JsonObject));
+        });
+        app.MapPost("/api/CittadiniAnagrafe/CodiceFiscale", async (HttpContext context) =>
+        {
+            var body = await JsonNode.ParseAsync(context.Request.Body) as JsonObject;
+            return store.Locked(() => CodiceFiscale(store, body));
+        });
+        app.MapPost("/api/CittadiniAnagrafe/CercaCodiceFiscale", async (HttpContext context) =>
+        {
+            var body = await JsonNode.ParseAsync(context.Request.Body) as JsonObject;
+            return store.Locked(() => CercaCodiceFiscale(store, body));
         });
         return app;
     }
@@ -77,4 +92,51 @@ public static class CittadiniAnagrafe
         }
         return RestStandIn.Ok(list);
     }
+
+    #region Codice fiscale
+    // Valori dei caratteri in posizione dispari per il carattere di controllo (A/0 … Z), in posizione pari valgono l'indice.
+    private static readonly int[] Dispari = { 1, 0, 5, 7, 9, 13, 15, 17, 19, 21, 2, 4, 18, 20, 11, 3, 6, 8, 12, 14, 16, 10, 22, 25, 24, 23 };
+
+    /// <summary>The tax code: surname, name, year, month letter, day (+40 for women), town's Catasto, check letter.</summary>
+    private static IResult CodiceFiscale(RestStore store, JsonObject body)
+    {
+        var comune = store.Find("Comuni", RestStore.Text(body?["NascitaComune"]));
+        var catasto = comune == null ? "" : RestStore.Text(RestStore.Get(comune, "Catasto")).ToUpperInvariant();
+        if (catasto.Length != 4 || !DateTime.TryParse(RestStore.Text(body?["DataNascita"]), CultureInfo.InvariantCulture, DateTimeStyles.None, out var nascita))
+            return RestStandIn.Fail(400, "Data di nascita o codice catastale del comune di nascita mancante");
+        var femmina = RestStore.Text(body["Sesso"]) is "1" or "Femminile";
+        var nome = Consonanti(body["Nome"], out var vocaliNome);
+        var codice = Tre(Consonanti(body["Cognome"], out var vocali) + vocali)
+            + (nome.Length > 3 ? $"{nome[0]}{nome[2]}{nome[3]}" : Tre(nome + vocaliNome))
+            + $"{nascita.Year % 100:00}{"ABCDEHLMPRST"[nascita.Month - 1]}{nascita.Day + (femmina ? 40 : 0):00}{catasto}";
+        var somma = codice.Select(c => char.IsDigit(c) ? c - '0' : c - 'A').Select((v, i) => i % 2 == 0 ? Dispari[v] : v).Sum();
+        return RestStandIn.Ok(JsonValue.Create(codice + (char)('A' + somma % 26)));
+    }
+
+    /// <summary>The consonants of a name (accents dropped, letters only), its vowels apart.</summary>
+    private static string Consonanti(JsonNode testo, out string vocali)
+    {
+        var lettere = new string(RestStore.Text(testo).Normalize(NormalizationForm.FormD).ToUpperInvariant().Where(char.IsAsciiLetterUpper).ToArray());
+        vocali = new string(lettere.Where(c => "AEIOU".Contains(c)).ToArray());
+        return new string(lettere.Where(c => !"AEIOU".Contains(c)).ToArray());
+    }
+
+    private static string Tre(string lettere) => (lettere + "XXX")[..3];
+
+    /// <summary>Whether a citizen already holds the code (residents only when AmmetteResidenti is true): Bloccate, ReturnCode its Codice.</summary>
+    private static IResult CercaCodiceFiscale(RestStore store, JsonObject body)
+    {
+        var ammetteResidenti = body?["AmmetteResidenti"]?.GetValue<bool>() ?? true;
+        var titolare = store.Rows(Resource).FirstOrDefault(r =>
+            RestStore.Text(RestStore.Get(r, "CodiceFiscale")).Equals(RestStore.Text(body?["CodiceFiscale"]), StringComparison.OrdinalIgnoreCase)
+            && (ammetteResidenti || RestStore.Text(RestStore.Get(r, "Tipo")) != "Residente"));
+        return RestStandIn.Ok(new JsonObject
+        {
+            ["Eseguito"] = true,
+            ["Bloccate"] = titolare != null,
+            ["ReturnCode"] = titolare == null ? 0 : RestStore.Get(titolare, "Codice")?.DeepClone(),
+            ["CodaMessaggi"] = titolare == null ? "" : $"Codice Fiscale già assegnato a {RestStore.Describe(titolare)} (ID {RestStore.Text(RestStore.Get(titolare, "Codice"))})",
+        });
+    }
+    #endregion
 }

@@ -2,6 +2,7 @@ using Blazored.SessionStorage;
 using Identity.SharedLibrary.Application.Common.Options;
 using Torlanex.Blazor.Components.Services.Auth;
 using Torlanex.ProgettoAnagrafe.Common.Authentication.Entities;
+using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe.FEModels;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums;
@@ -48,6 +49,12 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Layout
         private PortalOptions _portalOptions { get; set; } = default!;
 
         private bool isLoggedUser { get; set; }
+
+        /// <summary>
+        /// The switches every GenericSearchListModal of the pages reads as its cascading modalDrag: a draggable window
+        /// with its header and title.
+        /// </summary>
+        private readonly GenericSearchListModalParametersDTO _modalDrag = new() { AllowDrag = true, AllowHeader = true, AllowTextHeader = true };
 
         #endregion Properties
 

@@ -20,27 +20,13 @@ public static class CittadiniAnagrafe
 
     public static IEndpointRouteBuilder MapCittadiniAnagrafe(this IEndpointRouteBuilder app, RestStore store)
     {
-        app.MapPost("/api/CittadiniAnagrafe", async (HttpContext context) =>
-        {
-            var body = await JsonNode.ParseAsync(context.Request.Body);
-            return store.Locked(() => Insert(store, body?["DatiNuovoCittadino"]?["Cittadino"] as JsonObject));
-        });
-        app.MapPost("/api/CittadiniAnagrafe/RicercaCittadino", async (HttpContext context) =>
-        {
-            var body = await JsonNode.ParseAsync(context.Request.Body);
-            return store.Locked(() => Search(store, body?["CittadinoCorrente"] as JsonObject));
-        });
+        app.MapPost("/api/CittadiniAnagrafe", (JsonObject body) =>
+            store.Locked(() => Insert(store, body["DatiNuovoCittadino"]?["Cittadino"] as JsonObject)));
+        app.MapPost("/api/CittadiniAnagrafe/RicercaCittadino", (JsonObject body) =>
+            store.Locked(() => Search(store, body["CittadinoCorrente"] as JsonObject)));
         app.MapGet("/api/CittadiniAnagrafe/StatoCivileRiepilogo/{codice}", (string codice) => store.Locked(() => Riepilogo(store, codice)));
-        app.MapPost("/api/CittadiniAnagrafe/CodiceFiscale", async (HttpContext context) =>
-        {
-            var body = await JsonNode.ParseAsync(context.Request.Body) as JsonObject;
-            return store.Locked(() => CodiceFiscale(store, body));
-        });
-        app.MapPost("/api/CittadiniAnagrafe/CercaCodiceFiscale", async (HttpContext context) =>
-        {
-            var body = await JsonNode.ParseAsync(context.Request.Body) as JsonObject;
-            return store.Locked(() => CercaCodiceFiscale(store, body));
-        });
+        app.MapPost("/api/CittadiniAnagrafe/CodiceFiscale", (JsonObject body) => store.Locked(() => CodiceFiscale(store, body)));
+        app.MapPost("/api/CittadiniAnagrafe/CercaCodiceFiscale", (JsonObject body) => store.Locked(() => CercaCodiceFiscale(store, body)));
         return app;
     }
 
@@ -51,12 +37,12 @@ public static class CittadiniAnagrafe
     private static IResult Riepilogo(RestStore store, string codice)
     {
         if (store.Find(Resource, codice) == null)
-            return RestStandIn.Ok(new JsonObject { ["Eseguito"] = false, ["CodaMessaggi"] = $"Cittadino {codice} non trovato" });
+            return RestStandIn.Esito(false, $"Cittadino {codice} non trovato");
         var righe = store.Rows("CittadiniStatoCivile")
             .Where(r => RestStore.Text(RestStore.Get(r, "IDCittadino")) == codice)
             .Select(r => $"Scheda {RestStore.Text(RestStore.Get(r, "Codice"))}: " + (store.Find("StatiCivili", RestStore.Text(RestStore.Get(r, "IDStatoCivileAnagrafico"))) is JsonObject stato
                 ? RestStore.Describe(stato) : RestStore.Text(RestStore.Get(r, "IDStatoCivileAnagrafico"))));
-        return RestStandIn.Ok(new JsonObject { ["Eseguito"] = true, ["CodaMessaggi"] = string.Join("\n", righe) });
+        return RestStandIn.Esito(true, string.Join("\n", righe));
     }
 
     /// <summary>The new citizen gets the next Codice, which the reply's ReturnCode carries back.</summary>

@@ -23,23 +23,22 @@ public static class Civici
         #region Civici e civici interni
         app.MapGet(root + "/Civici/{area}", (string area) => store.Locked(() =>
             RestStandIn.Ok(new JsonArray(Di(store, TabellaCivici, "AreaCircolazione", area).Select(c => (JsonNode)RigaCivico(store, c)).ToArray()))));
-        app.MapGet(root + "/Civico/{id}", (string id) => store.Locked(() => Leggi(store, TabellaCivici, id)));
-        // Writes take the HttpRequest: a lambda of the HttpContext alone would be bound as a RequestDelegate, its reply dropped.
-        app.MapPost(root + "/Civico", (HttpRequest request) => Scrivi(store, TabellaCivici, request, true));
-        app.MapPut(root + "/Civico", (HttpRequest request) => Scrivi(store, TabellaCivici, request, false));
+        app.MapGet(root + "/Civico/{id}", (string id) => store.Locked(() => RestStandIn.Get(store, TabellaCivici, [id], QueryCollection.Empty)));
+        app.MapPost(root + "/Civico", (JsonObject args) => store.Locked(() => Aggiungi(store, TabellaCivici, args)));
+        app.MapPut(root + "/Civico", (JsonObject args) => store.Locked(() => RestStandIn.Write(store, TabellaCivici, [], HttpMethods.Put, args)));
         app.MapDelete(root + "/Civico/{id}", (string id) => store.Locked(() =>
         {
             // Con il civico vanno via anche i suoi interni.
             store.Rows(TabellaInterni).RemoveAll(i => RestStore.Text(RestStore.Get(i, "IDCivico")) == id);
-            return Elimina(store, TabellaCivici, id);
+            return RestStandIn.Delete(store, TabellaCivici, [id]);
         }));
 
         app.MapGet(root + "/CiviciInterni/{civico}", (string civico) => store.Locked(() =>
             RestStandIn.Ok(new JsonArray(Di(store, TabellaInterni, "IDCivico", civico).Select(i => (JsonNode)RigaInterno(store, i)).ToArray()))));
-        app.MapGet(root + "/CivicoInterno/{id}", (string id) => store.Locked(() => Leggi(store, TabellaInterni, id)));
-        app.MapPost(root + "/CivicoInterno", (HttpRequest request) => Scrivi(store, TabellaInterni, request, true));
-        app.MapPut(root + "/CivicoInterno", (HttpRequest request) => Scrivi(store, TabellaInterni, request, false));
-        app.MapDelete(root + "/CivicoInterno/{id}", (string id) => store.Locked(() => Elimina(store, TabellaInterni, id)));
+        app.MapGet(root + "/CivicoInterno/{id}", (string id) => store.Locked(() => RestStandIn.Get(store, TabellaInterni, [id], QueryCollection.Empty)));
+        app.MapPost(root + "/CivicoInterno", (JsonObject args) => store.Locked(() => Aggiungi(store, TabellaInterni, args)));
+        app.MapPut(root + "/CivicoInterno", (JsonObject args) => store.Locked(() => RestStandIn.Write(store, TabellaInterni, [], HttpMethods.Put, args)));
+        app.MapDelete(root + "/CivicoInterno/{id}", (string id) => store.Locked(() => RestStandIn.Delete(store, TabellaInterni, [id])));
         #endregion
 
         #region Procedure di manutenzione (ResponseInfoDTO)
@@ -109,51 +108,11 @@ public static class Civici
     private static string Uso(RestStore store, JsonObject row) =>
         store.Find("DestinazioniUso", RestStore.Text(RestStore.Get(row, "Uso"))) is JsonObject uso ? RestStore.Describe(uso) ?? "" : "";
 
-    private static IResult Leggi(RestStore store, string table, string id) =>
-        store.Find(table, id) is JsonObject row ? RestStandIn.Ok(row.DeepClone()) : RestStandIn.Fail(404, $"{table} {id} non trovato");
-
-    private static IResult Elimina(RestStore store, string table, string id) =>
-        store.Find(table, id) is JsonObject row && store.Rows(table).Remove(row)
-            ? RestStandIn.Done(row, "ID") : RestStandIn.Fail(404, $"{table} {id} non trovato");
-
-    /// <summary>POST inserts the Insert…ArgsDTO with the next ID; PUT merges the Update…ArgsDTO into the row of its ID.</summary>
-    private static async Task<IResult> Scrivi(RestStore store, string table, HttpRequest request, bool insert)
+    /// <summary>The Insert…ArgsDTO, which carries no ID, as a new row with the next ID.</summary>
+    private static IResult Aggiungi(RestStore store, string table, JsonObject args)
     {
-        JsonNode body;
-        try
-        {
-            body = await JsonNode.ParseAsync(request.Body);
-        }
-        catch (System.Text.Json.JsonException)
-        {
-            body = null;
-        }
-        if (body is not JsonObject args)
-            return RestStandIn.Fail(400, "Il corpo della richiesta non è un oggetto JSON");
-        return store.Locked(() =>
-        {
-            args.Remove("RowState");
-            JsonObject row;
-            if (insert)
-                row = Aggiungi(store, table, args);
-            else if ((row = store.Find(table, RestStore.Text(RestStore.Get(args, "ID")))) == null)
-                return RestStandIn.Fail(404, $"{table} {RestStore.Text(RestStore.Get(args, "ID"))} non trovato");
-            else
-                foreach (var (name, value) in args)
-                    row[name] = value?.DeepClone();
-            return RestStandIn.Done(row, "ID");
-        });
-    }
-
-    private static JsonObject Aggiungi(RestStore store, string table, JsonObject values)
-    {
-        var rows = store.Rows(table);
-        var row = new JsonObject { ["ID"] = rows.Select(r => RestStore.Number(RestStore.Get(r, "ID"))).DefaultIfEmpty(0).Max() + 1 };
-        foreach (var (name, value) in values)
-            if (name != "ID")
-                row[name] = value?.DeepClone();
-        rows.Add(row);
-        return row;
+        args["ID"] = 0;
+        return RestStandIn.Insert(store, table, args);
     }
 
     /// <summary>Adds the civico (number and barrato) to the area unless it has it already; true when added.</summary>
@@ -184,7 +143,7 @@ public static class Civici
             if (civico > 0 && area != null && AggiungiCivico(store, area, civico, Testo(nucleo, "Barrato").Trim()))
                 nuovi++;
         }
-        return Esito(true, $"{nuovi} nuovi civici generati dai nuclei");
+        return RestStandIn.Esito(true, $"{nuovi} nuovi civici generati dai nuclei");
     }
 
     /// <summary>
@@ -201,7 +160,7 @@ public static class Civici
                     if (n % 2 == resto && AggiungiCivico(store, area, n, ""))
                         nuovi++;
         }
-        return Esito(true, $"{nuovi} nuovi civici generati dalle aree di circolazione");
+        return RestStandIn.Esito(true, $"{nuovi} nuovi civici generati dalle aree di circolazione");
     }
 
     /// <summary>
@@ -211,9 +170,9 @@ public static class Civici
     private static IResult SpostamentoCivici(RestStore store, string area, string numeriPari)
     {
         if (store.Find(Aree, area) == null)
-            return Esito(false, $"Area di circolazione {area} non trovata");
+            return RestStandIn.Esito(false, $"Area di circolazione {area} non trovata");
         if (numeriPari is not ("Unificato" or "Pari" or "Dispari"))
-            return Esito(false, $"Lato non valido: {numeriPari}");
+            return RestStandIn.Esito(false, $"Lato non valido: {numeriPari}");
         var spostati = 0;
         foreach (var civico in Di(store, TabellaCivici, "AreaCircolazione", area))
         {
@@ -221,10 +180,8 @@ public static class Civici
             civico["Lato"] = numeriPari == "Unificato" ? LatoUnico : pari == (numeriPari == "Pari") ? LatoSinistro : LatoDestro;
             spostati++;
         }
-        return Esito(true, $"{spostati} civici spostati");
+        return RestStandIn.Esito(true, $"{spostati} civici spostati");
     }
 
-    private static IResult Esito(bool eseguito, string messaggio) =>
-        RestStandIn.Ok(new JsonObject { ["Eseguito"] = eseguito, ["CodaMessaggi"] = messaggio });
     #endregion
 }

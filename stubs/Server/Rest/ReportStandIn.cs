@@ -37,9 +37,8 @@ public static class ReportStandIn
                 : RestStandIn.Fail(404, $"Stampa {ReportName} non definita"));
 
         // The layout, the rows of its DataMember (those whose properties hold the parameters' values) and the document.
-        app.MapPost("/api/Report/GetReportWithData", async (HttpContext context) =>
+        app.MapPost("/api/Report/GetReportWithData", async (JsonObject request) =>
         {
-            var request = (await JsonNode.ParseAsync(context.Request.Body))?.AsObject();
             var path = Path.Combine(folder, Path.GetFileName(RestStore.Text(RestStore.Get(request, "ReportName"))));
             if (!File.Exists(path))
                 return RestStandIn.Fail(404, "Layout della stampa non trovato");

@@ -230,6 +230,10 @@ public static class RestStandIn
         return Ok(data);
     }
 
+    /// <summary>A ResponseInfoDTO that tells whether a job was done, with its message.</summary>
+    internal static IResult Esito(bool eseguito, string messaggio) =>
+        Ok(new JsonObject { ["Eseguito"] = eseguito, ["CodaMessaggi"] = messaggio });
+
     internal static IResult Ok(JsonNode data) => Envelope(StatusSuccess, data, 0, "");
 
     internal static IResult Fail(int errorCode, string message) => Envelope(StatusError, null, errorCode, message);

@@ -17,12 +17,11 @@ public class AreeCircolazioneTests(WebApplicationFactory<Program> server) : Page
         api.GetAsync("/api/AreeCircolazioni/CiviciByNuclei").Result.EnsureSuccessStatusCode();
         SignIn();
         var page = Render<AreeCircolazione>();
-        page.WaitForAssertion(() => Assert.Contains(page.FindAll("tbody tr"), r => r.TextContent.Contains("Roma")), TimeSpan.FromSeconds(30));
-        page.FindAll("tbody tr").First(r => r.TextContent.Contains("Roma")).Click();
-        page.FindAll("button").Last(b => b.TextContent.Trim() == "Apri").Click();
+        // The page and the form keep rendering while their lists load, so each click is retried on the next render.
+        page.WaitForAssertion(() => page.FindAll("tbody tr").First(r => r.TextContent.Contains("Roma")).Click(), TimeSpan.FromSeconds(30));
+        page.WaitForAssertion(() => page.FindAll("button").Last(b => b.TextContent.Trim() == "Apri").Click(), TimeSpan.FromSeconds(30));
 
-        // The form lists the area's civico 12 (Codice 1); its combo boxes keep rendering while they load, so each
-        // click is retried on the next render.
+        // The form lists the area's civico 12 (Codice 1).
         page.WaitForAssertion(() => page.FindAll(".DetailView tbody tr").Single(r => r.TextContent.StartsWith("112")).Click(), TimeSpan.FromSeconds(30));
         page.WaitForAssertion(() =>
         {

@@ -3,7 +3,6 @@ using Bunit;
 using Microsoft.AspNetCore.Mvc.Testing;
 using Torlanex.ProgettoAnagrafe.Anagrafe.Pages;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe;
 
 namespace Torlanex.ProgettoAnagrafe.Tests.Pages;
 
@@ -18,14 +17,10 @@ public class PrintWizardTests(WebApplicationFactory<Program> server) : PageTest(
 
         page.WaitForAssertion(() => Assert.Contains(page.FindAll("button"), b => b.TextContent.Trim() == "Popolazione"),
             TimeSpan.FromSeconds(30));
-        // In the browser the session storage answers later, so the report view has rendered its viewer (RefreshData
-        // reads it) before it fetches the report: the token is read once for the report's path, then held back until then.
-        var forPath = JSInterop.Setup<string>("sessionStorage.getItem", "authToken");
+        // In the browser a read of the session storage answers only after its caller has yielded, so the report view has
+        // rendered its viewer (RefreshData reads it) before it fetches the report.
+        JSInterop.AddInvocationHandler(new BrowserSessionStorage(Token));
         _ = page.FindAll("button").First(b => b.TextContent.Trim() == "Elenco delle famiglie").ClickAsync(new());
-        var forReport = JSInterop.Setup<string>("sessionStorage.getItem", "authToken");
-        forPath.SetResult(JsonSerializer.Serialize(Token));
-        page.WaitForState(() => page.FindComponents<KRepViewComponent>().Count == 1, TimeSpan.FromSeconds(30));
-        forReport.SetResult(JsonSerializer.Serialize(Token));
 
         page.WaitForAssertion(() =>
         {
@@ -34,5 +29,19 @@ public class PrintWizardTests(WebApplicationFactory<Program> server) : PageTest(
             Assert.Contains("Rossi", document);
             Assert.Contains("Bianchi", document);
         }, TimeSpan.FromSeconds(30));
+    }
+
+    /// <summary>The browser's session storage: the token comes back after the caller has yielded, as a JS call does.</summary>
+    private sealed class BrowserSessionStorage : JSRuntimeInvocationHandlerBase<string>
+    {
+        public BrowserSessionStorage(string token) : base(i => i.Identifier == "sessionStorage.getItem", false) =>
+            SetResultBase(JsonSerializer.Serialize(token));
+
+        protected override async Task<string> HandleAsync(JSRuntimeInvocation invocation)
+        {
+            var token = await base.HandleAsync(invocation);
+            await Task.Yield();
+            return token;
+        }
     }
 }

@@ -4,6 +4,7 @@
 //        (ArchivioCarteDIdentità): the cards matching status (NonDefinito: any), holder, number and the two date ranges,
 //        with the holder's name from CittadiniAnagrafe, the issuing town from Comuni and the status as its caption
 //   GET  api/CittadiniAnagrafe/CartaIdentita/{numero} -> DatiCartaIdentitaDTO (DettaglioCarteIdentita)
+//   GET  api/CittadiniAnagrafe/CarteIdentita/{idCittadino} -> CittadinoCarteIdentitaRowDTO[] (the record's Documenti tab)
 using System.ComponentModel.DataAnnotations;
 using System.Text.Json.Nodes;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
@@ -19,6 +20,10 @@ public static class CarteIdentita
     {
         app.MapPost("/api/CittadiniAnagrafe/GetCarteIdentita", (JsonObject filter) => store.Locked(() =>
             RestStandIn.Ok(new JsonArray(store.Rows(Carte).Where(c => Matches(c, filter)).Select(c => (JsonNode)Row(store, c)).ToArray()))));
+
+        app.MapGet("/api/CittadiniAnagrafe/CarteIdentita/{idCittadino}", (string idCittadino) => store.Locked(() =>
+            RestStandIn.Ok(new JsonArray(store.Rows(Carte).Where(c => RestStore.Text(RestStore.Get(c, "IDCittadino")) == idCittadino)
+                .Select(c => (JsonNode)Row(store, c)).ToArray()))));
 
         app.MapGet("/api/CittadiniAnagrafe/CartaIdentita/{numero}", (string numero) => store.Locked(() =>
             Card(store, numero) is JsonObject card

@@ -61,6 +61,14 @@ public static class RestStandIn
             return Ok(single.DeepClone());
         IResult Listed() => Ok(List(store, resource, store.Rows(resource).Where(r => MatchesQuery(r, query))));
 
+        // api/X/<name…>/{id} that seed.json declares: the rows of a table that hold the id in a column, as a list ("Lists")
+        // or as its last row, null when there is none ("Rows").
+        if (rest.Length > 0 && rest[^1].All(char.IsAsciiDigit) && store.View(string.Join('/', [resource, .. rest[..^1]])) is var (list, table, by))
+        {
+            var rows = store.Rows(table).Where(r => RestStore.Text(RestStore.Scalar(r, by)) == rest[^1] && MatchesQuery(r, query));
+            return Ok(list ? List(store, table, rows) : rows.LastOrDefault()?.DeepClone());
+        }
+
         if (rest.Length == 0)
             return Listed();
 

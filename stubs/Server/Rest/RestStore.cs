@@ -16,10 +16,11 @@ public sealed class RestStore
     private readonly Dictionary<string, JsonObject> _singletons = new(StringComparer.OrdinalIgnoreCase);
     private readonly Dictionary<string, List<KeyValuePair<string, string>>> _aliases = new(StringComparer.OrdinalIgnoreCase);
     private readonly Dictionary<string, Dictionary<string, Type>> _enums = new(StringComparer.OrdinalIgnoreCase);
+    private readonly Dictionary<string, (bool list, string table, string by)> _views = new(StringComparer.OrdinalIgnoreCase);
 
     /// <summary>
     /// Seed file: { "Aliases": { resource: { name: otherName } }, "Enums": { resource: { name: enumOf004 } },
-    /// "Tables": { resource: [rows] | {single object} } }.
+    /// "Lists" and "Rows": { "resource/name…": "table.column" }, "Tables": { resource: [rows] | {single object} } }.
     /// </summary>
     public static RestStore Load(string path)
     {
@@ -34,6 +35,13 @@ public sealed class RestStore
             foreach (var (resource, pairs) in enums)
                 store._enums[resource] = pairs!.AsObject().ToDictionary(p => p.Key, p => typeof(Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoModulo)
                     .Assembly.GetTypes().First(t => t.IsEnum && t.Name == p.Value!.GetValue<string>()), StringComparer.OrdinalIgnoreCase);
+        foreach (var (section, list) in new[] { ("Lists", true), ("Rows", false) })
+            if (seed[section] is JsonObject views)
+                foreach (var (route, source) in views)
+                {
+                    var parts = source!.GetValue<string>().Split('.');
+                    store._views[route] = (list, parts[0], parts[1]);
+                }
         if (seed["Tables"] is JsonObject tables)
             foreach (var (resource, rows) in tables)
             {
@@ -52,6 +60,9 @@ public sealed class RestStore
     }
 
     public JsonObject Singleton(string resource) => _singletons.GetValueOrDefault(resource);
+
+    /// <summary>The table and column that seed.json's "Lists" (list) or "Rows" (one row) name for that path; null when none.</summary>
+    public (bool list, string table, string by)? View(string path) => _views.TryGetValue(path, out var view) ? view : null;
 
     public bool HasRows(string resource) => _tables.TryGetValue(resource, out var rows) && rows.Count > 0;
 

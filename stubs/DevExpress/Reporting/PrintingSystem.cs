@@ -31,13 +31,12 @@ namespace DevExpress.XtraPrinting
         public DXPaperKind PaperKind { get; set; } = DXPaperKind.Letter;
     }
 
-    /// <summary>The document made by CreateDocument: its HTML and the plain text of its pages.</summary>
+    /// <summary>The document made by CreateDocument (or loaded): its HTML.</summary>
     public class PrintingDocument
     {
         public float ScaleFactor { get; set; } = 1f;
         public int AutoFitToPagesWidth { get; set; }
         public string Html { get; internal set; }
-        public IReadOnlyList<string> PageTexts { get; internal set; } = Array.Empty<string>();
     }
 
     public class PrintingSystemBase

@@ -1,9 +1,10 @@
-// Stand-in for the XtraReports document engine: fills bindings, raises the print events and renders the bands' controls as HTML and as page text.
+// Stand-in for the XtraReports document engine: fills bindings, raises the print events and renders the bands' controls as HTML and reads a document's HTML back as page text.
 using System.ComponentModel;
 using System.Data;
 using System.Globalization;
 using System.Net;
 using System.Text;
+using System.Text.RegularExpressions;
 using DevExpress.XtraPrinting;
 
 namespace DevExpress.XtraReports.UI
@@ -180,32 +181,22 @@ namespace DevExpress.XtraReports.UI
         #endregion
 
         #region text
-        /// <summary>The visible text of the bands, top to bottom, cut in pages of 60 lines.</summary>
-        public static IReadOnlyList<string> ToPageTexts(XtraReport report)
+        private static readonly Regex TextControl = new("<div class=\"xr-c\"[^>]*style=\"left:([-\\d.]+)px;top:([-\\d.]+)px;[^>]*>(?:<span[^>]*>)?([^<]+)");
+
+        /// <summary>The text a document's HTML shows, band by band (in a band the controls at one top as one line, left to right), cut in pages of 60 lines.</summary>
+        public static IReadOnlyList<string> ToPageTexts(string html)
         {
+            float At(Match m, int group) => float.Parse(m.Groups[group].Value, CultureInfo.InvariantCulture);
             var lines = new List<string>();
-            foreach (var band in OrderedBands(report).Where(Shown))
-                foreach (var c in Flatten(band).OrderBy(x => x.top).ThenBy(x => x.left))
-                    lines.AddRange((c.text ?? "").Replace("\r", "").Split('\n'));
+            foreach (var band in (html ?? "").Split("class=\"xr-band\""))
+                foreach (var row in TextControl.Matches(band).Where(m => !string.IsNullOrWhiteSpace(m.Groups[3].Value)).GroupBy(m => At(m, 2)).OrderBy(g => g.Key))
+                    lines.AddRange(WebUtility.HtmlDecode(string.Join("  ", row.OrderBy(m => At(m, 1)).Select(m => m.Groups[3].Value))).Replace("\r", "").Split('\n'));
             var pages = new List<string>();
             for (int i = 0; i < lines.Count; i += 60)
                 pages.Add(string.Join("\n", lines.Skip(i).Take(60)));
             if (pages.Count == 0)
                 pages.Add("");
             return pages;
-        }
-
-        private static IEnumerable<(float top, float left, string text)> Flatten(XRControl parent, float top = 0, float left = 0)
-        {
-            foreach (var c in parent.Controls.Where(Shown))
-            {
-                var t = top + c.TopF;
-                var l = left + c.LeftF;
-                if (c is not XRPanel && c is not XRLine && c is not XRPictureBox && !string.IsNullOrWhiteSpace(c.Text))
-                    yield return (t, l, c.Text);
-                foreach (var x in Flatten(c, t, l))
-                    yield return x;
-            }
         }
         #endregion
     }

@@ -238,7 +238,6 @@ namespace DevExpress.XtraReports.UI
         {
             ReportRenderer.Prepare(this);
             PrintingSystem.Document.Html = ReportRenderer.ToHtml(this);
-            PrintingSystem.Document.PageTexts = ReportRenderer.ToPageTexts(this);
             PrintingSystem.RaiseDocumentChanged();
         }
 
@@ -262,10 +261,11 @@ namespace DevExpress.XtraReports.UI
             await stream.WriteAsync(bytes, 0, bytes.Length);
         }
 
+        /// <summary>The text of the document (made or loaded) as a PDF.</summary>
         public Task ExportToPdfAsync(Stream stream)
         {
             EnsureDocument();
-            SimplePdf.Write(stream, PrintingSystem.Document.PageTexts);
+            SimplePdf.Write(stream, ReportRenderer.ToPageTexts(PrintingSystem.Document.Html));
             return Task.CompletedTask;
         }
 

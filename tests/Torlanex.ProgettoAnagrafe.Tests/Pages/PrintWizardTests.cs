@@ -6,7 +6,7 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 
 namespace Torlanex.ProgettoAnagrafe.Tests.Pages;
 
-/// <summary>Job 5: the print wizard of Anagrafe → Stampe lists the menu's reports, and a chosen one is shown with the register's rows.</summary>
+/// <summary>Job 5: the print wizard of Anagrafe → Stampe lists the menu's reports, and a chosen one is shown with the register's rows, in the viewer and in its PDF.</summary>
 public class PrintWizardTests(WebApplicationFactory<Program> server) : PageTest(server)
 {
     [Fact]
@@ -29,6 +29,14 @@ public class PrintWizardTests(WebApplicationFactory<Program> server) : PageTest(
             Assert.Contains("Rossi", document);
             Assert.Contains("Bianchi", document);
         }, TimeSpan.FromSeconds(30));
+
+        // The viewer's PDF (the document that is signed, registered or downloaded) holds what it shows.
+        _ = page.InvokeAsync(() => page.Find(".dxbrv-toolbar button[title='PDF']").Click());
+        var pdf = System.Text.Encoding.Latin1.GetString(Convert.FromBase64String(page.WaitForElement("a[download]", TimeSpan.FromSeconds(30)).GetAttribute("href").Split(',')[1]));
+        Assert.Contains("(Elenco delle famiglie)", pdf);
+        Assert.Contains("(Famiglia  Intestatario  Indirizzo  Componenti)", pdf);
+        Assert.Contains("(1001  Rossi  Mario  Via  Roma  12  3)", pdf);
+        Assert.Contains("(1002  Bianchi  Anna  Corso  Francia  5  12)", pdf);
     }
 
     /// <summary>The browser's session storage: the token comes back after the caller has yielded, as a JS call does.</summary>

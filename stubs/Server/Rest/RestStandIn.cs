@@ -79,8 +79,9 @@ public static class RestStandIn
             var row = store.Find(resource, rest[0]);
             if (row != null)
                 return Ok(row.DeepClone());
+            // 0 is no row (a form's successor or court not set): null data.
             if (rest[0].All(char.IsAsciiDigit))
-                return Fail(404, $"{resource} {rest[0]} non trovato");
+                return rest[0] == "0" ? Ok(null) : Fail(404, $"{resource} {rest[0]} non trovato");
             // api/X/<name> where <name> is a table holding rows of its own (api/Procedimenti/Fasi ...): that table's list.
             if (store.HasRows(rest[0]))
                 return Get(store, rest[0], [], query);

@@ -110,8 +110,8 @@ public partial class StatiForm : ComponentBase
         {
             SelectedContinente = new ContinenteRowDTO() { Codice = Element.Continente.Codice, Descrizione = Element.Continente.Descrizione };
         }
-        // A TerritorioEstero of 0 means none is set, so the lookup for its description is skipped.
-        if (Element.TerritorioEstero != 0)
+        // A TerritorioEstero of 0 or null means none is set, so the lookup for its description is skipped.
+        if ((Element.TerritorioEstero ?? 0) != 0)
         {
             var responseTerritorio = await Apis.Get<TerritorioEsteroRowDTO>($"{"api/TerritoriEsteri"}/{Element.TerritorioEstero}");
             SelectedTerritorio = new TerritorioEsteroRowDTO() { Codice = responseTerritorio.Codice, Descrizione = responseTerritorio.Descrizione };

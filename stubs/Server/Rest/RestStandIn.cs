@@ -20,6 +20,7 @@ public static class RestStandIn
         app.MapComuni(store);
         app.MapDocumentiLotti(store);
         app.MapLevaMilitare(store);
+        app.MapPermessiUtenti(store);
         app.MapNucleiConvivenza(store);
         app.MapCarteIdentita(store);
         app.MapCivici(store);

@@ -2,7 +2,10 @@
 // POST api/CittadiniAnagrafe, the new citizen of NewCittadino (an InsertCittadinoRequestDTO whose
 // DatiNuovoCittadino.Cittadino is a CittadinoInsertDTO), and POST api/CittadiniAnagrafe/RicercaCittadino, the citizen
 // search of RicercaCittadini (a RicercheEsteseCittadinoDTO whose CittadinoCorrente holds the surname, name and tax code),
-// and GET api/CittadiniAnagrafe/StatoCivileRiepilogo/{Codice}, the civil-status summary of the detail.
+// and GET api/CittadiniAnagrafe/StatoCivileRiepilogo/{Codice}, the civil-status summary of the detail; for the detail
+// also GET api/CittadiniAnagrafe/Status/{Codice}, the citizen's status (its Tipo) as a string, and
+// GET api/CittadiniAnagrafe/UltimoConosciuto/{Codice}, its last known civil status (StatiCiviliUltimoRowDTO, the new
+// citizen wizard reads it as StatiCiviliRowDTO): the StatiCivili row of its last CittadiniStatoCivile record, or null.
 // Citizens are stored as the detail reads them (004 CittadinoAnagrafeDTO: Sesso a number, Cittadinanza and
 // NascitaComune objects) and listed as the grid reads them (CittadinoAnagrafeRowDTO: texts).
 // POST api/CittadiniAnagrafe/CodiceFiscale computes the tax code of a GeneraCodiceFiscaleDTO (surname, name, birth
@@ -25,6 +28,9 @@ public static class CittadiniAnagrafe
         app.MapPost("/api/CittadiniAnagrafe/RicercaCittadino", (JsonObject body) =>
             store.Locked(() => Search(store, body["CittadinoCorrente"] as JsonObject)));
         app.MapGet("/api/CittadiniAnagrafe/StatoCivileRiepilogo/{codice}", (string codice) => store.Locked(() => Riepilogo(store, codice)));
+        app.MapGet("/api/CittadiniAnagrafe/Status/{codice}", (string codice) => store.Locked(() => store.Find(Resource, codice) is JsonObject row
+            ? RestStandIn.Ok(RestStore.Text(RestStore.Get(row, "Tipo"))) : RestStandIn.Fail(404, $"Cittadino {codice} non trovato")));
+        app.MapGet("/api/CittadiniAnagrafe/UltimoConosciuto/{codice}", (string codice) => store.Locked(() => UltimoConosciuto(store, codice)));
         app.MapPost("/api/CittadiniAnagrafe/CodiceFiscale", (JsonObject body) => store.Locked(() => CodiceFiscale(store, body)));
         app.MapPost("/api/CittadiniAnagrafe/CercaCodiceFiscale", (JsonObject body) => store.Locked(() => CercaCodiceFiscale(store, body)));
         return app;
@@ -43,6 +49,13 @@ public static class CittadiniAnagrafe
             .Select(r => $"Scheda {RestStore.Text(RestStore.Get(r, "Codice"))}: " + (store.Find("StatiCivili", RestStore.Text(RestStore.Get(r, "IDStatoCivileAnagrafico"))) is JsonObject stato
                 ? RestStore.Describe(stato) : RestStore.Text(RestStore.Get(r, "IDStatoCivileAnagrafico"))));
         return RestStandIn.Esito(true, string.Join("\n", righe));
+    }
+
+    /// <summary>The citizen's last known civil status: the StatiCivili row of its last CittadiniStatoCivile record, null when it has none.</summary>
+    private static IResult UltimoConosciuto(RestStore store, string codice)
+    {
+        var ultimo = store.Rows("CittadiniStatoCivile").LastOrDefault(r => RestStore.Text(RestStore.Get(r, "IDCittadino")) == codice);
+        return RestStandIn.Ok(ultimo == null ? null : store.Find("StatiCivili", RestStore.Text(RestStore.Get(ultimo, "IDStatoCivileAnagrafico")))?.DeepClone());
     }
 
     /// <summary>The new citizen gets the next Codice, which the reply's ReturnCode carries back.</summary>

@@ -21,6 +21,7 @@ public static class RestStandIn
         app.MapDocumentiLotti(store);
         app.MapLevaMilitare(store);
         app.MapNucleiConvivenza(store);
+        app.MapNucleiCittadino(store);
         app.MapCarteIdentita(store);
         app.MapCivici(store);
 

@@ -179,7 +179,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                                 __builder6.AddComponentParameter(33, "TextExpression", 
 #nullable restore
 #line 18 "Components/Anagrafe/Cittadino/Detail/Read/TableView/NucleoAttuale.razor"
-                                                () => Model.Indirizzo
+                                                global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<global::System.Linq.Expressions.Expression<global::System.Func<global::System.String>>>(() => Model.Indirizzo)
 
 #line default
 #line hidden
@@ -236,7 +236,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                                 __builder6.AddComponentParameter(46, "TextExpression", 
 #nullable restore
 #line 27 "Components/Anagrafe/Cittadino/Detail/Read/TableView/NucleoAttuale.razor"
-                                                () => Model.TipologiaResidenza
+                                                global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<global::System.Linq.Expressions.Expression<global::System.Func<global::System.String>>>(() => Model.TipologiaResidenza)
 
 #line default
 #line hidden
@@ -293,7 +293,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                                 __builder6.AddComponentParameter(59, "TextExpression", 
 #nullable restore
 #line 36 "Components/Anagrafe/Cittadino/Detail/Read/TableView/NucleoAttuale.razor"
-                                                () => Model.NoteResidenza
+                                                global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<global::System.Linq.Expressions.Expression<global::System.Func<global::System.String>>>(() => Model.NoteResidenza)
 
 #line default
 #line hidden
@@ -358,7 +358,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                                 __builder6.AddComponentParameter(71, "TextExpression", 
 #nullable restore
 #line 46 "Components/Anagrafe/Cittadino/Detail/Read/TableView/NucleoAttuale.razor"
-                                                    () => Model.DenominazioneConvivenza
+                                                    global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<global::System.Linq.Expressions.Expression<global::System.Func<global::System.String>>>(() => Model.DenominazioneConvivenza)
 
 #line default
 #line hidden

@@ -22,6 +22,7 @@ public static class RestStandIn
         app.MapLevaMilitare(store);
         app.MapPermessiUtenti(store);
         app.MapNucleiConvivenza(store);
+        app.MapNucleiCittadino(store);
         app.MapCarteIdentita(store);
         app.MapCivici(store);
 

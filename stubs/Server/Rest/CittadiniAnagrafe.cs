@@ -69,6 +69,7 @@ public static class CittadiniAnagrafe
         {
             ["Codice"] = rows.Select(r => RestStore.Number(RestStore.Get(r, "Codice"))).DefaultIfEmpty(0).Max() + 1,
             ["Tipo"] = "Mai Residente",
+            ["InVita"] = 1, // 004 TipoInVita.InVita, set on every new record
             ["CodiceFiscale"] = cittadino["CodiceFiscale"]?.DeepClone(),
             ["Cognome"] = cittadino["Cognome"]?.DeepClone(),
             ["Nome"] = cittadino["Nome"]?.DeepClone(),
@@ -87,6 +88,9 @@ public static class CittadiniAnagrafe
         foreach (var (name, _) in row.Where(p => p.Value == null).ToList())
             row.Remove(name);
         rows.Add(row);
+        // The civil status given is the citizen's first CittadiniStatoCivile record.
+        if (RestStore.Text(cittadino["StatoCivile"]) is { Length: > 0 } statoCivile)
+            RestStandIn.Insert(store, "CittadiniStatoCivile", new JsonObject { ["Codice"] = 0, ["IDCittadino"] = row["Codice"]!.DeepClone(), ["IDStatoCivileAnagrafico"] = statoCivile });
         return RestStandIn.Done(row, "Codice");
     }
 

@@ -52,13 +52,9 @@ public static class CarteIdentita
     /// <summary>The card's date within the filter's {name}Da … {name}A; a bound left null is open.</summary>
     private static bool InRange(JsonObject card, string name, JsonObject filter)
     {
-        var date = Date(RestStore.Get(card, name)) ?? DateTime.MinValue;
-        return !(Date(RestStore.Get(filter, name + "Da")) > date) && !(Date(RestStore.Get(filter, name + "A")) < date);
+        var date = RestStore.Date(RestStore.Get(card, name))?.Date ?? DateTime.MinValue;
+        return !(RestStore.Date(RestStore.Get(filter, name + "Da"))?.Date > date) && !(RestStore.Date(RestStore.Get(filter, name + "A"))?.Date < date);
     }
-
-    private static DateTime? Date(JsonNode node) =>
-        DateTime.TryParse(RestStore.Text(node), System.Globalization.CultureInfo.InvariantCulture,
-            System.Globalization.DateTimeStyles.None, out var date) ? date.Date : null;
 
     /// <summary>The list row: the card with its holder's name, issuing town and status caption.</summary>
     private static JsonObject Row(RestStore store, JsonObject card)

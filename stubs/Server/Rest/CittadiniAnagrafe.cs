@@ -11,7 +11,6 @@
 // POST api/CittadiniAnagrafe/CodiceFiscale computes the tax code of a GeneraCodiceFiscaleDTO (surname, name, birth
 // date, sex, birth town's Catasto) and answers it as a string; POST api/CittadiniAnagrafe/CercaCodiceFiscale (a
 // CercaCodiceFiscaleDTO) answers a ResponseInfoDTO, Bloccate with the holder's Codice when a citizen holds that code.
-using System.Globalization;
 using System.Text;
 using System.Text.Json.Nodes;
 
@@ -122,7 +121,7 @@ public static class CittadiniAnagrafe
     {
         var comune = store.Find("Comuni", RestStore.Text(body?["NascitaComune"]));
         var catasto = comune == null ? "" : RestStore.Text(RestStore.Get(comune, "Catasto")).ToUpperInvariant();
-        if (catasto.Length != 4 || !DateTime.TryParse(RestStore.Text(body?["DataNascita"]), CultureInfo.InvariantCulture, DateTimeStyles.None, out var nascita))
+        if (catasto.Length != 4 || RestStore.Date(body?["DataNascita"]) is not DateTime nascita)
             return RestStandIn.Fail(400, "Data di nascita o codice catastale del comune di nascita mancante");
         var femmina = RestStore.Text(body["Sesso"]) is "1" or "Femminile";
         var nome = Consonanti(body["Nome"], out var vocaliNome);

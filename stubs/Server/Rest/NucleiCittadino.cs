@@ -17,7 +17,6 @@
 //        the address as text: the area's toponym (Toponimi) and name, house number, stair, floor, flat, residence's note
 //   GET  api/Censimenti/SezioneAppartenenzaByACD/{area}/{civico} -> ResponseInfoDTO, Eseguito false: the stand-in holds
 //        no census sections (the record's Censimenti tab)
-using System.Globalization;
 using System.Text.Json.Nodes;
 
 namespace Server.Rest;
@@ -141,8 +140,7 @@ public static class NucleiCittadino
         var codice = RestStore.Text(RestStore.Get(body, "Codice"));
         if (store.Find("AreeCircolazioni", codice) is not JsonObject area)
             return RestStandIn.Fail(404, $"Area di circolazione {codice} non trovata");
-        var toponimo = RestStore.Text(RestStore.Scalar(area, "Toponimo"));
-        var testo = $"{(store.Find("Toponimi", toponimo) is JsonObject t ? RestStore.Describe(t) : toponimo)} {RestStore.Text(RestStore.Get(area, "Denominazione"))}";
+        var testo = $"{Toponimo(store, area)} {RestStore.Text(RestStore.Get(area, "Denominazione"))}";
         if (RestStore.Number(RestStore.Get(body, "Civico")) > 0)
             testo += ", " + RestStore.Text(RestStore.Get(body, "Civico")) + (Testo(body, "Barrato") is { Length: > 0 } barrato ? "/" + barrato : "");
         foreach (var (campo, etichetta) in new[] { ("Scala", "Scala"), ("Piano", "Piano"), ("CivicoInterno", "Int.") })
@@ -154,9 +152,15 @@ public static class NucleiCittadino
     }
     #endregion
 
+    /// <summary>The area's toponym by its description (Toponimi), else as the area holds it.</summary>
+    internal static string Toponimo(RestStore store, JsonObject area)
+    {
+        var toponimo = RestStore.Text(RestStore.Scalar(area, "Toponimo"));
+        return store.Find("Toponimi", toponimo) is JsonObject t ? RestStore.Describe(t) : toponimo;
+    }
+
     private static string Testo(JsonObject row, string name) => RestStore.Text(RestStore.Get(row, name)).Trim();
 
     /// <summary>A date of the store; none is the earliest.</summary>
-    private static DateTime Data(JsonNode node) =>
-        DateTime.TryParse(RestStore.Text(node), CultureInfo.InvariantCulture, DateTimeStyles.None, out var data) ? data : DateTime.MinValue;
+    private static DateTime Data(JsonNode node) => RestStore.Date(node) ?? DateTime.MinValue;
 }

@@ -77,8 +77,7 @@ public static class NucleiConvivenza
             ["DataCreazione"] = RestStore.Get(body, "DataCreazione")?.DeepClone(),
             ["Cognome"] = head == null ? "" : RestStore.Text(RestStore.Get(head, "Cognome")),
             ["Nome"] = head == null ? "" : RestStore.Text(RestStore.Get(head, "Nome")),
-            ["Toponimo"] = store.Find("Toponimi", RestStore.Text(RestStore.Get(area, "Toponimo"))) is JsonObject toponimo
-                ? RestStore.Describe(toponimo) : RestStore.Text(RestStore.Get(area, "Toponimo")),
+            ["Toponimo"] = NucleiCittadino.Toponimo(store, area),
             ["AreaCircolazione"] = RestStore.Text(RestStore.Get(area, "Denominazione")),
             ["Civico"] = RestStore.Number(RestStore.Get(acd, "Civico")),
             ["CAP"] = RestStore.Text(RestStore.Get(area, "CAP")),

@@ -155,6 +155,10 @@ public sealed class RestStore
         return node == null || text == "" || text == "0" || text == "false" || text.StartsWith("0001-01-01");
     }
 
+    /// <summary>A date as written in JSON; null when it is none.</summary>
+    public static DateTime? Date(JsonNode node) =>
+        DateTime.TryParse(Text(node), CultureInfo.InvariantCulture, DateTimeStyles.None, out var date) ? date : null;
+
     public static decimal Number(JsonNode node) =>
         decimal.TryParse(Text(node), NumberStyles.Number, CultureInfo.InvariantCulture, out var n) ? n : 0;
     #endregion

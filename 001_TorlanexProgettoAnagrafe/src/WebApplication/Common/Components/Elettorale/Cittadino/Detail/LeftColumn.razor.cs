@@ -79,7 +79,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             // An ANPR id of 0 means the citizen has no link to the national registry, so the
             // comparison dialog stays closed.
             if (raccordo.IdSchedaSoggettoANPR != 0)
+            {
+                Model.IdSchedaSoggettoANPR = raccordo.IdSchedaSoggettoANPR;
                 IsConfrontoVisible = true;
+            }
         }
     }
 }

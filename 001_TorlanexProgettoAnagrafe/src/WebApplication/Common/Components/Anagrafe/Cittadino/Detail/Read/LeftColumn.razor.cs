@@ -62,6 +62,7 @@ public class LeftColumn : ComponentBase
         // zero id leaves it closed and nothing else is shown.
         if (raccordo.IdSchedaSoggettoANPR != 0)
         {
+            Model.IdSchedaSoggettoANPR = raccordo.IdSchedaSoggettoANPR;
             IsConfrontoVisible = true;
         }
     }

@@ -129,6 +129,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
 
             var nucleoAttualeResponse = await Apis.Get<NucleoDTO>($"/api/Nuclei/ReadNucleoComponente/{Codice}");
             Nucleo = nucleoAttualeResponse;
+            IndirizzoText = "";
+            IndirizzoColumn = "";
+            IndirizzoLabel = "Indirizzo";
             await HandleNucleo();
             // This depends on HasNucleoInCorso, which HandleNucleo sets from the household
             // movement response. Swapping these two calls would read the flag left over from the
@@ -187,9 +190,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
         private async Task HandleComunicazioniSIATEL()
         {
             var siatel = await Apis.Get<SIATELDTO>($"/api/ComunicazioniSIATEL/{Codice}");
+            SIATELIcon = "warningTriangle";
+            CFButtonStyle = ButtonRenderStyle.Warning;
 
             // Only the two validated alignment codes switch the button to Success. Every other
-            // code keeps the Warning style and the warning icon given in the declarations.
+            // code keeps the Warning style and the warning icon set above.
             switch (siatel.CodiceAllineamento)
             {
                 case TipoCodiceAllineamento.InteroSIATELPositivoConUnica:
@@ -246,7 +251,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                 Indirizzo = indirizzoResponse;
 
                 // Without a circulation area there is no address to compose, and IndirizzoText
-                // stays as it was.
+                // stays empty.
                 if (Indirizzo.AreaCircolazione != null)
                 {
                     var reqComponiStradarioDopoToponomastica = new AreaCircolazioneDopoToponomasticaRequestDTO()
@@ -274,11 +279,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
             }
             else
             {
+                HasNucleoInCorso = false;
                 var indirizzoUltimoResponse = await Apis.Get<AreaCircolazioneDefinizioneDTO>($"/api/Nuclei/IndirizzoUltimo/{Codice}");
                 Indirizzo = indirizzoUltimoResponse;
 
                 // A missing response, a missing area, or an area code of zero all leave the
-                // address text unchanged.
+                // address text empty.
                 if (Indirizzo != null && Indirizzo.AreaCircolazione != null && Indirizzo.AreaCircolazione.Codice != 0)
                 {
                     var reqComponiStradarioEx = new AreaCircolazioneComponiDescrizioneRequestDTO()
@@ -392,6 +398,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
 
             // Only the citizen-level data are reloaded for the new Codice.
             await GetCittadino();
+            ComuneNascita = Model.NascitaComune != null ? await GetComuneByID(Model.NascitaComune.Codice) : new ComuniRowDTOFiltro();
 
             StateHasChanged();
         }

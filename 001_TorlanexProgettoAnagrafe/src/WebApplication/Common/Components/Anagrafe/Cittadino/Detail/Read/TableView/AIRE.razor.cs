@@ -138,14 +138,25 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
             IsLoading = true;
             ActiveScheda = scheda;
             // An id of zero means no foreign comune is recorded. The lookup is skipped and
-            // ComuneIndirizzo keeps its current value.
+            // ComuneIndirizzo is reset to an empty filter.
             if (scheda.Model.IDComuneEstero != 0)
             {
                 ComuneIndirizzo = await GetComuneByID(scheda.Model.IDComuneEstero);
             }
+            else
+            {
+                ComuneIndirizzo = new ComuniRowDTOFiltro();
+            }
             // The detail panel always follows the household panel. Changing household resets the
             // selected period to index 0.
-            await ChangeDetailModel(ActiveScheda.ModelDetail[0]);
+            if (ActiveScheda.ModelDetail.Count > 0)
+            {
+                await ChangeDetailModel(ActiveScheda.ModelDetail[0]);
+            }
+            else
+            {
+                await ChangeDetailModel(new SchedaCittadinoAIREDettaglio() { Model = new MovimentazioneNucleoAIREDettaglioRowDTO() });
+            }
             IsLoading = false;
             // StateHasChanged is needed because this also runs inside OnInitializedAsync after
             // several awaits. It refreshes both the menus and the Loader.
@@ -159,10 +170,14 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
         {
             IsLoading = true;
             ActiveSchedaDettaglio = scheda;
-            // When the id is zero, ComuneProvenienza is not fetched and keeps its current value.
+            // When the id is zero, ComuneProvenienza is not fetched and is reset to an empty filter.
             if (scheda.Model.IDComuneProvenienza != 0)
             {
                 ComuneProvenienza = await GetComuneByID(scheda.Model.IDComuneProvenienza);
+            }
+            else
+            {
+                ComuneProvenienza = new ComuniRowDTOFiltro();
             }
             IsLoading = false;
             StateHasChanged();

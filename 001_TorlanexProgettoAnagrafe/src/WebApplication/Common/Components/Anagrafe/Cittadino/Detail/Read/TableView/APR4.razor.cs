@@ -58,6 +58,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
             {
                 PopUpMessage = "Impossibile leggere la pratica";
                 IsPopUpVisible = true;
+                StateHasChanged();
                 return;
             }
         }

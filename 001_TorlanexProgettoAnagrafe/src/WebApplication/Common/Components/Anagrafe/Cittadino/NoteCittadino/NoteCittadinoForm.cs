@@ -30,7 +30,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
         [Parameter] public EventCallback<NoteDTO> OnSave { get; set; }
 
         protected NoteDTO Model { get; set; } = new NoteDTO();
-        protected bool IsEditing { get; set; } = false;
+        protected bool IsEditing { get; set; } = true;
         protected CittadinoAnagrafeSimpleRowDTO SelectedCittadino { get; set; } = new CittadinoAnagrafeSimpleRowDTO();
 
         /// <summary>
@@ -205,8 +205,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                 content.AddAttribute(1, "BindedValue", (int?)SelectedCittadino.Codice);
                 content.AddAttribute(2, "BindedText", SelectedCittadino.Descrizione);
                 content.AddAttribute(3, "InputId", "cittadino");
-                // The resident combo is enabled only when the caller passed a resident id.
-                content.AddAttribute(4, "IsEnabled", IdCittadino != 0);
+                // The resident combo is enabled only when the caller did not pass a resident id.
+                content.AddAttribute(4, "IsEnabled", IdCittadino == 0);
                 content.AddAttribute(5, "HandleSelect", EventCallback.Factory.Create<CittadinoAnagrafeSimpleRowDTO>(this, HandleSelectedCittadino));
                 content.CloseComponent();
                 AddValidationMessage(content, 6, () => Model.IDCittadino);

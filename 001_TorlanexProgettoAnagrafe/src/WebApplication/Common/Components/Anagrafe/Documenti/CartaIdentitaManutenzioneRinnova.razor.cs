@@ -159,6 +159,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Do
                 DichiaranteRecapitoIDComune = DichiaranteRecapitoIDComune,
                 DichiaranteRecapitoIndirizzo = DichiaranteRecapitoIndirizzo,
                 DataDecorrenzaANPR = DataDecorrenzaSchedaANPR,
+                IdANPRRichiestaOnLine = IdANPRRichiestaOnline,
+                DichiaranteFasciaReperibilita = DichiaranteFasciaReperibilita,
                 Modulo = Modulo
             };
         }

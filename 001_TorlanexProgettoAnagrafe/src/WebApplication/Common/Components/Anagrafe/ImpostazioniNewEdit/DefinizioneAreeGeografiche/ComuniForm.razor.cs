@@ -139,6 +139,7 @@ public class ComuniForm : ComponentBase
                 // references. Otherwise a later edit to, for example, Model.Provincia would also
                 // change the snapshot. A null child in Element becomes an empty DTO, so Model
                 // never holds null nested objects after a cancel.
+                _messageStore.Clear();
                 Model = new ComuniDTO()
                 {
                     Codice = Element.Codice,
@@ -240,6 +241,15 @@ public class ComuniForm : ComponentBase
                     SelectedTribunale = Element.Tribunale;
                 }
 
+                if (ComuneTipo == TipoComune.TerritorioEstero && Element.Stato != null)
+                {
+                    SelectedStato = new StatoDTO()
+                    {
+                        Codice = Element.Stato.Codice,
+                        Denominazione = Element.Stato.Denominazione
+                    };
+                }
+
                 // The province combo box needs a ProvinciaRowDTO, so the full province is fetched
                 // by its Sigla and reduced to description and Sigla. It is skipped when there is
                 // no Sigla, since the request would have no key.
@@ -316,10 +326,10 @@ public class ComuniForm : ComponentBase
             }
             else
             {
-                // On update, the country is looked up again only when the selection differs from
-                // the code already on Model. This avoids an extra request when the country has not
-                // changed.
-                if (Model.Stato.Codice != SelectedStato.Codice)
+                // On update, the country is looked up again only when the picker has put its
+                // code-and-name object on Model. This avoids an extra request when the country has
+                // not changed.
+                if (ReferenceEquals(Model.Stato, SelectedStato))
                 {
                     var stato = Model;
                     var respStato = await Apis.Get<StatoDTO>($"/api/Stati/{SelectedStato.Codice}");
@@ -506,11 +516,15 @@ public class ComuniForm : ComponentBase
     /// <summary>
     /// Steps one position from the current record. The arrow at either end is hidden through
     /// IsFirst and IsLast, which keeps next inside the list. For example, index 3 with NEXT loads
-    /// OrderedData[4].
+    /// OrderedData[4]. A record missing from the list, such as a new one, does not move.
     /// </summary>
     protected async Task Navigate(NavigationEnum nav)
     {
         var index = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
+        if (index < 0)
+        {
+            return;
+        }
         var next = nav == NavigationEnum.NEXT ? index + 1 : index - 1;
 
         // Only the code is changed on Selected before reloading. GetComune reads Selected.Codice,
@@ -568,7 +582,7 @@ public class ComuniForm : ComponentBase
             {
                 // A chosen successor satisfies the required-field rule, so its pending message is
                 // removed before the new value is stored.
-                if(Model.ComuneAttuale?.Codice != 0)
+                if(comune.Codice != 0)
                     _messageStore.Clear(() => Model.ComuneAttuale);
                 
                 Model.ComuneAttuale = comune;

@@ -23,7 +23,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
     public class ConsolatiForm : ComponentBase
     {
         /// <summary>
-        /// Created once in OnInitializedAsync around the Model instance that exists at that moment.
+        /// Created in OnInitializedAsync and rebuilt whenever Model is replaced by a new instance.
         /// Save validates through this context.
         /// </summary>
         private EditContext _editContext = null!;
@@ -121,6 +121,16 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         }
 
         /// <summary>
+        /// Rebuilds the EditContext and its message store when Model is no longer the wrapped object.
+        /// </summary>
+        private void SyncEditContext()
+        {
+            if (ReferenceEquals(_editContext.Model, Model)) return;
+            _editContext = new EditContext(Model);
+            _validationMessageStore = new ValidationMessageStore(_editContext);
+        }
+
+        /// <summary>
         /// The same handler serves the header edit button and the form's cancel button, and acts as
         /// a three-state toggle. In read mode it enters edit mode. In edit mode on an existing
         /// record it discards changes by rebuilding Model from Element. In edit mode on a new
@@ -183,6 +193,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                     } : new StatoDTO(),
                 };
 
+                SyncEditContext();
                 IsEditing = false;
             }
             else
@@ -290,6 +301,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                     : new ContinenteDTO(),
                     } : new StatoDTO(),
             };
+
+            SyncEditContext();
 
             // Keeps the combo box in step with the loaded state. Without this, Save would look up
             // the previous record's state code.
@@ -439,14 +452,14 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         }
 
         /// <summary>
-        /// Steps one row forward or back in OrderedData and reloads that record. The index is not
-        /// range-checked. It relies on the previous and next buttons being hidden at the first and
-        /// last row by IsFirst and IsLast.
+        /// Steps one row forward or back in OrderedData and reloads that record. A step that falls
+        /// outside the list does nothing.
         /// </summary>
         protected async Task Navigate(NavigationEnum nav)
         {
             var index = OrderedData.FindIndex(d => d.Codice == Selected!.Codice);
             var nextIndex = nav == NavigationEnum.NEXT ? index + 1 : index - 1;        
+            if (nextIndex < 0 || nextIndex >= OrderedData.Count) return;
             // Writes the new code into the shared Selected object, which GetData then reads.
             Selected!.Codice = OrderedData[nextIndex].Codice;
             await GetData();

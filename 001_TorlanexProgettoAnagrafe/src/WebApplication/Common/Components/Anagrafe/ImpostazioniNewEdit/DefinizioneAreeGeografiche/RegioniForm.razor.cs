@@ -179,11 +179,15 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         /// <summary>
         /// The arrows are hidden on the first and last record, so newIndex stays within 0..Count-1.
         /// For example, index 3 with NEXT gives 4. If Selected.Codice is not in the list, FindIndex
-        /// returns -1 and PREV gives -2, which makes the indexer throw.
+        /// returns -1 and navigation does nothing.
         /// </summary>
         protected async Task Navigate(NavigationEnum nav)
         {
             int index = this.OrderedData.FindIndex(d => d.Codice == this.Selected.Codice);
+            if (index < 0)
+            {
+                return;
+            }
             int newIndex = nav == NavigationEnum.NEXT ? index + 1 : index - 1;
             // This overwrites Codice on the Selected object received from the parent rather than
             // replacing the reference. The parent's row object changes as a result.
@@ -308,9 +312,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                 items.AddComponentParameter(62, "CssClass", "DetailViewNavigation");
                 items.AddAttribute(63, "Template", (RenderFragment)(navigation =>
                 {
-                    // Navigation arrows are drawn only when a list is provided, which also keeps
-                    // IsFirst and IsLast from running on an empty list.
-                    if (OrderedData.Count > 0)
+                    // Navigation arrows are drawn only when a list and a selected row are provided,
+                    // which also keeps IsFirst and IsLast from running on an empty list.
+                    if (OrderedData.Count > 0 && Selected != null)
                     {
                         navigation.OpenComponent<DetailViewNavigation>(64);
                         navigation.AddComponentParameter(65, "Show", !IsFirst());
@@ -335,7 +339,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                 items.AddComponentParameter(139, "CssClass", "DetailViewNavigation");
                 items.AddAttribute(140, "Template", (RenderFragment)(navigation =>
                 {
-                    if (OrderedData.Count > 0)
+                    if (OrderedData.Count > 0 && Selected != null)
                     {
                         navigation.OpenComponent<DetailViewNavigation>(141);
                         navigation.AddComponentParameter(142, "Show", !IsLast());

@@ -195,11 +195,15 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         protected async Task Navigate(NavigationEnum nav)
         {
             var index = OrderedData.FindIndex(d => d.ID == Selected.ID);
+            if (index < 0)
+            {
+                return;
+            }
 
             // Bounds are not checked here. The previous and next buttons are hidden on the first
             // and last item through IsFirst and IsLast, so newIndex stays within 0..Count-1 only
-            // while Selected.ID is present in OrderedData. If FindIndex returns -1, PREV gives -2
-            // and the indexer throws.
+            // while Selected.ID is present in OrderedData. If FindIndex returns -1, navigation
+            // does nothing.
             int newIndex = nav == NavigationEnum.NEXT ? index + 1 : index - 1;
             // This writes the neighbour's ID into the Selected object passed in by the parent,
             // instead of replacing the reference. The parent therefore sees the same change. It is

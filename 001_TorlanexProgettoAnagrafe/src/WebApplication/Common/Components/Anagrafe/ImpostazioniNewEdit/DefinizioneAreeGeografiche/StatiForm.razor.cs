@@ -57,9 +57,9 @@ public partial class StatiForm : ComponentBase
         }
         else
         {
-            // Clearing the combo resets only the displayed selection. Model.Continente keeps its
-            // previous value.
+            // Clearing the combo resets the displayed selection and the continent on Model.
             SelectedContinente = new ContinenteRowDTO();
+            Model.Continente = null;
         }
     }
     public async Task HandleSelectedTerritorio(TerritorioEsteroRowDTO territorio)
@@ -71,9 +71,10 @@ public partial class StatiForm : ComponentBase
         }
         else
         {
-            // Clearing the combo resets only the displayed selection. Model.TerritorioEstero keeps
-            // its previous code.
+            // Clearing the combo resets the displayed selection and sets Model.TerritorioEstero
+            // to 0, meaning none is set.
             SelectedTerritorio = new TerritorioEsteroRowDTO();
+            Model.TerritorioEstero = 0;
         }
     }
     private async Task GetData()
@@ -162,9 +163,28 @@ public partial class StatiForm : ComponentBase
             // closes the window.
             if (CodiceStato !=null && CodiceStato != string.Empty)
             {
-                // Leaving edit mode on an existing record copies back only Codice from the
-                // snapshot. Other fields keep whatever was typed.
-                Model.Codice = Element.Codice;
+                // Leaving edit mode on an existing record copies back every field from the
+                // snapshot.
+                Model = new StatoDTO()
+                {
+                    LinguaReport = Element.LinguaReport,
+                    Codice = Element.Codice,
+                    Denominazione = Element.Denominazione,
+                    Cittadinanza_Generica = Element.Cittadinanza_Generica,
+                    Cittadinanza_Maschile = Element.Cittadinanza_Maschile,
+                    Cittadinanza_Femminile = Element.Cittadinanza_Femminile,
+                    Continente = Element.Continente,
+                    CodiceMinisteroInterno = Element.CodiceMinisteroInterno,
+                    CodiceISTAT_APR4 = Element.CodiceISTAT_APR4,
+                    TerritorioEstero = Element.TerritorioEstero,
+                    CodiceCatastale = Element.CodiceCatastale,
+                    CodiceMCTC = Element.CodiceMCTC,
+                    CodiceISO3166 = Element.CodiceISO3166,
+                    AccordoVotoAIRE = Element.AccordoVotoAIRE,
+                    CircoscrizioneElettoraleAIRE = Element.CircoscrizioneElettoraleAIRE,
+                    CodiceCNT = Element.CodiceCNT,
+                    IdANPR = Element.IdANPR,
+                };
                 IsEditing = false;
 
             }

@@ -128,8 +128,13 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         {
             // Selected must be one of the rows in OrderedData. The previous and next buttons are
             // hidden on the first and last row, which keeps nextIndex inside the list. For
-            // example, with three rows and Selected on index 1, NEXT gives 2 and PREV gives 0.
+            // example, with three rows and Selected on index 1, NEXT gives 2 and PREV gives 0. A
+            // Selected missing from the list, such as a new record, does not move.
             int index = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
+            if (index < 0)
+            {
+                return;
+            }
             int nextIndex = nav == NavigationEnum.NEXT ? index + 1 : index - 1;
             // Only the code of Selected is changed here, and the object itself is not replaced.
             // GetData reads Selected.Codice, so it must be set before the reload. IsFirst and
@@ -143,12 +148,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         {
             // Last() and First() throw on an empty list. The navigation templates only call these
             // after checking that OrderedData has rows.
-            return OrderedData.Last().Codice == Selected.Codice;
+            return Selected == null || OrderedData.Last().Codice == Selected.Codice;
         }
 
         protected bool IsFirst()
         {
-            return OrderedData.First().Codice == Selected.Codice;
+            return Selected == null || OrderedData.First().Codice == Selected.Codice;
         }
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)

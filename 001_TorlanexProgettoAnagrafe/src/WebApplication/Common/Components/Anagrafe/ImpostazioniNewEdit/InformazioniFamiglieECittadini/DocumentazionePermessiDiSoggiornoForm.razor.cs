@@ -11,6 +11,7 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
 using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Web;
+using System.Text.Json;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.ImpostazioniNewEdit.InformazioniFamiglieECittadini;
 
@@ -90,9 +91,11 @@ public partial class DocumentazionePermessiDiSoggiornoForm : ComponentBase
 		{
 			Model.ID = Element.ID;
 			Model.Descrizione = Element.Descrizione;
-			// Dettagli is assigned by reference from Element, which holds the same list GetData
-			// gave Model, so edits made to existing rows are not undone here.
-			Model.Dettagli = Element.Dettagli;
+			// Dettagli is restored from a copy of the Element snapshot, and rows added in this
+			// session are discarded.
+			Model.Dettagli = JsonSerializer.Deserialize<List<DettaglioPermessoSoggiornoDocumentazioneDTO>>(JsonSerializer.Serialize(Element.Dettagli));
+			Dettagli.Clear();
+			Dettagli.Add(new DettaglioPermessoSoggiornoDocumentazioneDTO() { Descrizione = "", Vincolante = false });
 			Model.StatusDocumentazione = Element.StatusDocumentazione;
 			Model.IdANPR = Element.IdANPR;
 			Model.TipoDocumentazione = Element.TipoDocumentazione;
@@ -142,8 +145,10 @@ public partial class DocumentazionePermessiDiSoggiornoForm : ComponentBase
 			}
 			else
 			{
-				Model.Dettagli = Dettagli;
+				Model.Dettagli = Dettagli.ToList();
 			}
+			Dettagli.Clear();
+			Dettagli.Add(new DettaglioPermessoSoggiornoDocumentazioneDTO() { Descrizione = "", Vincolante = false });
 			var updating = await Apis.Put<PermessoSoggiornoDocumentazioneDTO, PermessoSoggiornoDocumentazioneDTO>("/api/PermessiSoggiornoDocumentazione", Model ?? new());
 			if (updating == null)
 			{
@@ -199,7 +204,7 @@ public partial class DocumentazionePermessiDiSoggiornoForm : ComponentBase
 			Descrizione = data.Descrizione,
 			TipoDocumentazione = data.TipoDocumentazione,
 			StatusDocumentazione = data.StatusDocumentazione,
-			Dettagli = data.Dettagli
+			Dettagli = JsonSerializer.Deserialize<List<DettaglioPermessoSoggiornoDocumentazioneDTO>>(JsonSerializer.Serialize(data.Dettagli))
 		};
 		Model = data;	
 		IsLoading = false;
@@ -269,10 +274,17 @@ public partial class DocumentazionePermessiDiSoggiornoForm : ComponentBase
 		int currentIndex = OrderedData.FindIndex(
 				(PermessiSoggiornoDocumentazioneRowDTO d) => d.ID == Selected.ID
 				);
+		// An entry missing from the list, such as a new one, does not move.
+		if (currentIndex < 0)
+		{
+			return;
+		}
 		int newCurrentIndex = nav == NavigationEnum.NEXT ? currentIndex + 1 : currentIndex - 1;
 		// Navigation overwrites the ID on the Selected parameter object, so IsFirst and IsLast
 		// follow the newly shown entry.
 		Selected.ID = OrderedData[newCurrentIndex].ID;
+		Dettagli.Clear();
+		Dettagli.Add(new DettaglioPermessoSoggiornoDocumentazioneDTO() { Descrizione = "", Vincolante = false });
 		await GetData();
 		StateHasChanged();
 	}

@@ -134,10 +134,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                 }
             }
 
-            // Reached on every outcome, so SaveData and Close run even when a popup message was
+            // Reached on every outcome; SaveData and Close run only when no popup message was
             // set.
             IsLoading = false;
             StateHasChanged();
+            if (!string.IsNullOrEmpty(PopUpMessage)) return;
             await SaveData.InvokeAsync();
             await Close.InvokeAsync();
         }
@@ -216,6 +217,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         protected async Task Navigate(NavigationEnum nav)
         {
             var index = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
+            // A record missing from the list, such as a new one, does not move.
+            if (index < 0)
+            {
+                return;
+            }
             // The markup hides the previous button on the first record and the next button on the
             // last, keeping ind inside the list.
             var ind = nav == NavigationEnum.NEXT ? index + 1 : index - 1;

@@ -79,6 +79,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                     Model.IncompatibilitaPresidenteSeggio = Element.IncompatibilitaPresidenteSeggio;
                     Model.IncompatibilitaScrutatore = Element.IncompatibilitaScrutatore;
                     Model.ISTATCondizione = Element.ISTATCondizione;
+                    SelectedISTATCondizione = new ISTATCondizioneRowDTO()
+                    {
+                        Tipo = (int)Model.ISTATCondizione,
+                        Descrizione = ISTATCondizioniList.FirstOrDefault(i => i.Tipo == (int)Model.ISTATCondizione)?.Descrizione ?? string.Empty
+                    };
                     IsEditing = false;
                 }
                 else
@@ -151,14 +156,20 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         /// Moves to the neighbouring row in OrderedData. For example, with codes [5, 9, 12] and the
         /// current code 9, NEXT loads 12 and PREV loads 5. The buttons are hidden on the first and
         /// last row, which keeps newIndex inside the list. The new position is stored by rewriting
-        /// Selected.Codice, which IsFirst, IsLast and the next call all read.
+        /// Selected.Codice, which IsFirst, IsLast and the next call all read. A row missing from
+        /// the list, such as a new profession, does not move.
         /// </summary>
         protected async Task Navigate(NavigationEnum nav)
         {
             int index = OrderedData.FindIndex(d => d.Codice == Selected?.Codice);
+            if (index < 0)
+            {
+                return;
+            }
             int newIndex = nav == NavigationEnum.NEXT ? index + 1 : index - 1;
             Selected.Codice = OrderedData[newIndex].Codice;
             await GetData();
+            Title = Element.Descrizione;
             StateHasChanged();
         }
         /// <summary>

@@ -190,6 +190,10 @@ Model.IdANPR = Element.IdANPR;
         protected async Task Navigate(NavigationEnum nav)
         {
             int index = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
+            if (index < 0)
+            {
+                return;
+            }
             int idx = (nav == NavigationEnum.NEXT ? index + 1 : index - 1);
             // Overwrites the code on the caller's Selected object rather than replacing the
             // reference.
@@ -205,12 +209,12 @@ Model.IdANPR = Element.IdANPR;
         /// </summary>
         protected bool IsLast()
         {
-            return OrderedData.Last().Codice == Selected.Codice;
+            return Selected == null || OrderedData.Last().Codice == Selected.Codice;
         }
 
         protected bool IsFirst()
         {
-            return OrderedData.First().Codice == Selected.Codice;
+            return Selected == null || OrderedData.First().Codice == Selected.Codice;
         }
 
         /// <summary>

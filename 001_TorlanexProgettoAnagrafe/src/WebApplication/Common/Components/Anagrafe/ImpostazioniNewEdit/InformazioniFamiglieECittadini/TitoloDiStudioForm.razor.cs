@@ -153,9 +153,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                 }
                 IsLoading = false;
                 StateHasChanged();
-                // These callbacks run even when the save failed and a popup was set.
-                await SaveData.InvokeAsync();
-                await Close.InvokeAsync();
+                // These callbacks run only when the save succeeded and no popup was set.
+                if (string.IsNullOrEmpty(PopUpMessage))
+                {
+                    await SaveData.InvokeAsync();
+                    await Close.InvokeAsync();
+                }
             }
         }
 
@@ -220,9 +223,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         }
         protected async Task Navigate(NavigationEnum nav)
         {
-            // If Selected is not in OrderedData the index is -1, so NEXT moves to element 0 and
-            // PREV throws.
+            // If Selected is not in OrderedData the index is -1, and navigation does nothing.
             var index = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
+            if (index < 0)
+            {
+                return;
+            }
             var fakeIndex = nav == NavigationEnum.NEXT ? index+1 : index - 1;
             // This changes the Codice of the parent's Selected object rather than replacing the
             // object.

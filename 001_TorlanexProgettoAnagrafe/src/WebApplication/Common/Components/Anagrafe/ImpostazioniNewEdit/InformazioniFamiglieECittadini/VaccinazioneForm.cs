@@ -158,11 +158,15 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                 }
             }
 
-            // These steps run whether or not a popup was raised above. The parent gets SaveData
-            // first and only then Close, so any refresh it does starts before the window goes
-            // away.
+            // Loading ends either way; when a popup was raised above, the window stays open to
+            // show it. Otherwise the parent gets SaveData first and only then Close, so any
+            // refresh it does starts before the window goes away.
             IsLoading = false;
             StateHasChanged();
+            if (IsPopUpVisible)
+            {
+                return;
+            }
             await SaveData.InvokeAsync();
             await Close.InvokeAsync();
         }
@@ -222,11 +226,15 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         /// Moves one step through OrderedData. The previous and next buttons are hidden at the
         /// first and last positions, so goTo stays inside the list as long as Selected.Codice is
         /// found in it. For example, with codes [3, 7, 9] and Selected.Codice 7, NEXT gives index
-        /// 2, which is code 9.
+        /// 2, which is code 9. A code not found, such as that of a new entry, does not move.
         /// </summary>
         protected async Task Navigate(NavigationEnum nav)
         {
             var currentIndex = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
+            if (currentIndex < 0)
+            {
+                return;
+            }
             var goTo = nav is NavigationEnum.NEXT ? currentIndex + 1 : currentIndex - 1;
 
             // This writes into the Selected object passed in by the parent, so the parent's

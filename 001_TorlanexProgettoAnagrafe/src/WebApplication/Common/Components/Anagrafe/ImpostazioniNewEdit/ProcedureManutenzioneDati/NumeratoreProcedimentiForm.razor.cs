@@ -110,22 +110,15 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
 				{
 					PopUpMessage = "Errore non previsto in Salva";
 					IsPopUpVisible = true;
+					IsLoading = false;
+					return;
 				}
 			}
 			else
 			{
-				var created = await Apis!.Post<NumeratoreProcedimentoDTO, NumeratoreProcedimentoDTO>("/api/NumeratoriProcedimenti", Model);
 				//Check creazione Modulo
 				bool notEmpty = OrderedData.Any(x => x.Anno == Model.Anno);
-				// A null result from either call is read as a failed save. The method still goes
-				// on to notify the parent and close, so the pop-up state is set just before the
-				// window is closed.
-				if (created == null)
-				{
-					PopUpMessage = "Errore non previsto in Salva";
-					IsPopUpVisible = true;
-				}
-				else if (notEmpty)
+				if (notEmpty)
 				{
 					PopUpMessage = "Il Numeratore è già presente in archivio";
 					IsPopUpVisible = true;
@@ -134,11 +127,20 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
 					IsLoading = false;
 					return;
 				}
+				var created = await Apis!.Post<NumeratoreProcedimentoDTO, NumeratoreProcedimentoDTO>("/api/NumeratoriProcedimenti", Model);
+				// A null result from either call is read as a failed save. The form then stays
+				// open with the pop-up shown, and the parent is neither notified nor closed.
+				if (created == null)
+				{
+					PopUpMessage = "Errore non previsto in Salva";
+					IsPopUpVisible = true;
+					IsLoading = false;
+					return;
+				}
 			}
 			IsLoading = false;
 			StateHasChanged();
-			// The parent is told to reload its list before the window is closed, so it refreshes
-			// even when the save failed.
+			// The parent is told to reload its list before the window is closed.
 			await SaveData.InvokeAsync();
 
 			await Close.InvokeAsync();

@@ -83,16 +83,16 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         {
             var responseModel = await Apis.Get<DettaglioAssegnazioneDTO>($"/api/DocumentiLotti/Assegnazione/{SelectedDettaglio.ID}");
             Element = responseModel is null ? new DettaglioAssegnazioneDTO() : responseModel;
-            // Model is built from responseModel, not Element, so a null response throws here even
-            // though Element falls back to an empty DTO.
+            // Model is built as a separate copy of Element, so a null response yields an empty
+            // DTO here as well.
             Model = new DettaglioAssegnazioneDTO()
             {
-                ID = responseModel.ID,
-                IDLotto = responseModel.IDLotto,
-                Prefisso = responseModel.Prefisso,
-                NrIniziale = responseModel.NrIniziale,
-                NrFinale = responseModel.NrFinale,
-                Utente = responseModel.Utente,
+                ID = Element.ID,
+                IDLotto = Element.IDLotto,
+                Prefisso = Element.Prefisso,
+                NrIniziale = Element.NrIniziale,
+                NrFinale = Element.NrFinale,
+                Utente = Element.Utente,
             };
 
             // The combo box only receives a code, so the display name is set to the same value

@@ -154,9 +154,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                 FirmaRTF = modelProxy.FirmaRTF
             };
             // The editor takes the RTF body as bytes and Save turns them back into a string with
-            // the same UTF-8 encoding, so the two conversions must stay in step. If FirmaRTF comes
-            // back null, GetBytes throws.
-            DocumentContent = Encoding.UTF8.GetBytes(modelProxy.FirmaRTF);
+            // the same UTF-8 encoding, so the two conversions must stay in step. A null FirmaRTF
+            // gives an empty body.
+            DocumentContent = Encoding.UTF8.GetBytes(modelProxy.FirmaRTF ?? string.Empty);
             // From this point on, the form and the editors write straight into this instance.
             Model = modelProxy;
             Title = "Firma - " + Model.Descrizione;
@@ -185,11 +185,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                 if (Selected != null && Selected.Codice != 0)
                 {
                     // Only the three fields copied in GetData are restored. The rich-text editor
-                    // is still bound to DocumentContent, so unsaved body edits are not rolled back
-                    // by these lines.
+                    // is bound to DocumentContent, so it is reloaded from the saved body as well.
                     Model.Codice = Element.Codice;
                     Model.Descrizione = Element.Descrizione;
                     Model.FirmaRTF = Element.FirmaRTF;
+                    DocumentContent = Encoding.UTF8.GetBytes(Element.FirmaRTF ?? string.Empty);
                     IsEditing = false;
                 }
                 else
@@ -234,9 +234,13 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         /// </summary>
         protected async Task Navigate(NavigationEnum nav)
         {
-            // FindIndex returns -1 when the current code is missing from the list. Then PREV would
-            // read index -2 and NEXT index 0, and indexing outside the list throws.
+            // FindIndex returns -1 when the current code is missing from the list, as for a new
+            // record. Then navigation does nothing.
             int indexOf = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
+            if (indexOf < 0)
+            {
+                return;
+            }
             // Bounds are not checked here. The rendered buttons are hidden by IsFirst and IsLast,
             // so stepping past either end depends on them.
             int newIndex = nav == NavigationEnum.NEXT ? indexOf + 1 : indexOf - 1;

@@ -54,7 +54,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
             {
                 await GetData();
 
-                RTEData = Encoding.UTF8.GetBytes(Model.DescrizionePiedeCertificatoRTF);
+                RTEData = Encoding.UTF8.GetBytes(Model.DescrizionePiedeCertificatoRTF ?? string.Empty);
             }
             else
             {
@@ -102,7 +102,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
 
                 // The footer editor is bound to RTEData, not to Model, so it has to be reset
                 // separately or it keeps showing the cancelled text.
-                RTEData = Encoding.UTF8.GetBytes(Model.DescrizionePiedeCertificatoRTF);
+                RTEData = Encoding.UTF8.GetBytes(Model.DescrizionePiedeCertificatoRTF ?? string.Empty);
                 IsEditing = false;
             }
             else
@@ -215,6 +215,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         {
             // Get Index of current Selected
             var index = OrderedData.FindIndex((d) => d.Codice == Selected.Codice);
+            // A new record is not in the list, so both buttons show; they leave it where it is.
+            if (index < 0)
+            {
+                return;
+            }
             var newIndex = index;
 
             if (nav == NavigationEnum.NEXT)
@@ -227,7 +232,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
             }
 
             // Only Codice is changed, on the object passed in as Selected, and GetData then loads
-            // by that code. The index is not range-checked, so this relies on the previous and
+            // by that code. The ends are not range-checked, so this relies on the previous and
             // next buttons being hidden at the ends of OrderedData.
             Selected.Codice = OrderedData[newIndex].Codice;
 

@@ -140,27 +140,29 @@ public partial class EnteEsternoForm : ComponentBase
 		        Tipo = String.IsNullOrEmpty(Model.Tipo) ? "" : Model.Tipo,
 		        URLSOAP = Model.URLSOAP
 	        };
-	        var req = await Apis.Post<EnteEsternoDTO, EnteEsternoDTO>($"{URIService.EntiEsterni}", body);
-	        var element = req;
-	        // A returned code that is already in OrderedData is reported as a duplicate. The check
-	        // runs after the POST has completed.
-	        var exists = element != null && OrderedData.Any(x => x.Codice == element.Codice);
-	        if (element == null)
+	        // A code that is already in OrderedData is reported as a duplicate. The check
+	        // runs before the POST is sent.
+	        var exists = OrderedData.Any(x => x.Codice == body.Codice);
+	        var element = exists ? null : await Apis.Post<EnteEsternoDTO, EnteEsternoDTO>($"{URIService.EntiEsterni}", body);
+	        if (exists)
+	        {
+		        PopUpMessage = $"Il comune {body.Codice} è già presente in archivio!";
+		        IsPopUpVisible = true;
+	        }
+	        else if (element == null)
 	        {
 		        PopUpMessage = "Errore non previsto in Salva";
 		        IsPopUpVisible = true;
 	        }
-	        else if (exists)
-	        {
-		        PopUpMessage = $"Il comune {element.Codice} è già presente in archivio!";
-		        IsPopUpVisible = true;
-	        }
         }
 
-		// These steps run even after an error popup was raised, so the parent is asked to reload
-		// and the window closes in every case once validation has passed.
+		// The parent is asked to reload and the window closes only when no error popup was raised.
 		IsLoading = false;
 		StateHasChanged();
+		if (!string.IsNullOrEmpty(PopUpMessage))
+		{
+			return;
+		}
 		await SaveData.InvokeAsync();
 		await Close.InvokeAsync();
     }
@@ -186,6 +188,14 @@ public partial class EnteEsternoForm : ComponentBase
 	    IsLoading = true;
 	    var ente =
 		    await Apis.Get<EnteEsternoDTO>($"{URIService.EntiEsterni}/{Selected.Codice}");
+	    if (ente == null)
+	    {
+		    PopUpMessage = "Errore non previsto in Salva";
+		    IsPopUpVisible = true;
+		    IsLoading = false;
+		    StateHasChanged();
+		    return;
+	    }
 	    Element  = new EnteEsternoDTO()
 	    {
 		    Codice = ente.Codice,
@@ -255,6 +265,11 @@ public partial class EnteEsternoForm : ComponentBase
     protected async Task Navigate(NavigationEnum nav)
     {
         var selectedIndex = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
+        // A new record is not in the list, so both buttons show; they leave it where it is.
+        if (selectedIndex < 0)
+        {
+            return;
+        }
         var nextIndex = nav == NavigationEnum.NEXT ? selectedIndex + 1 : selectedIndex - 1;
         // Moves by overwriting Codice on the Selected object itself rather than replacing it, so
         // the parent's row instance changes too; IsFirst, IsLast and HandleEdit then compare

@@ -53,8 +53,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         protected List<MancanzeByResponsabileRowDTO> ListaProcedimenti { get; set; } = new List<MancanzeByResponsabileRowDTO>();
         protected List<MancanzeByResponsabileRowDTO> ListaProcedimentiSelezionati { get; set; } = new List<MancanzeByResponsabileRowDTO>();
         /// <summary>
-        /// IDs sent to the server on save. It is filled only by OnTableSelected and keeps every ID
-        /// passed there, with no duplicates.
+        /// IDs sent to the server on save. It is filled only by OnTableSelected and holds the IDs
+        /// of the latest selection passed there, with no duplicates.
         /// </summary>
         protected List<int> IdProcedimentiSelezionati { get; set; } = new List<int>();
         public bool IsEditing { get; set; }
@@ -199,12 +199,13 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         }
 
         /// <summary>
-        /// Receives the grid's current selection. The Any check keeps each ID only once, even if
-        /// the same row arrives in several calls.
+        /// Receives the grid's current selection. The ID list is rebuilt from it on each call, and
+        /// the Any check keeps each ID only once.
         /// </summary>
         public void OnTableSelected(List<MancanzeByResponsabileRowDTO> list)
         {
             this.ListaProcedimentiSelezionati = list;
+            IdProcedimentiSelezionati.Clear();
 
             foreach (var item in list)
             {

@@ -178,6 +178,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
             IsLoading = false;
             StateHasChanged();
 
+            if (!string.IsNullOrEmpty(PopUpMessage))
+            {
+                return;
+            }
+
             await SaveData.InvokeAsync();
             await Close.InvokeAsync();
         }
@@ -294,9 +299,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         {
             ProcedimentiSelezionati = list;
 
-            // Ids are gathered across selection events, and the Any check keeps each id in the
-            // list once. The request built in ChiudiResponsabile sends this accumulated list, not
-            // just the current selection.
+            // Ids are taken from the current selection only, and the Any check keeps each id in the
+            // list once. The request built in ChiudiResponsabile sends this list.
+            IdProcediemntiSelezionati.Clear();
             foreach (var item in list)
             {
                 if (!IdProcediemntiSelezionati.Any(x => x == item.ID))
@@ -366,6 +371,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
             // The current selection is cleared after a successful call, which disables the date
             // editor and the Imposta button again.
             ProcedimentiSelezionati = new List<ProcedimentoByResponsabileRowDTO>();
+            IdProcediemntiSelezionati.Clear();
 
             // Reloading refreshes both the record and its procedure list, so the procedures that
             // were closed appear with their new state.
@@ -380,12 +386,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         /// </summary>
         protected bool IsLast()
         {
-            return OrderedData.Last().Codice == Selected.Codice;
+            return Selected == null || OrderedData.Last().Codice == Selected.Codice;
         }
 
         protected bool IsFirst()
         {
-            return OrderedData.First().Codice == Selected.Codice;
+            return Selected == null || OrderedData.First().Codice == Selected.Codice;
         }
 
         /// <summary>
@@ -398,6 +404,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
             // to the new record afterwards.
             var currentIndex = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
             var nextIndex = nav == NavigationEnum.NEXT ? currentIndex + 1 : currentIndex - 1;
+
+            // A new record is not in the list, so both buttons show; they leave it where it is.
+            if (currentIndex < 0)
+            {
+                return;
+            }
 
             Selected.Codice = OrderedData[nextIndex].Codice;
             await GetData();

@@ -147,6 +147,11 @@ public class AreeCircolazioneForm : ComponentBase
 
                 // The combo-box selections are rebuilt from Element as well; otherwise they would
                 // keep showing choices made during the cancelled edit.
+                SelectedFrazione = new();
+                SelectedCircoscrizione = new();
+                SelectedQuartiere = new();
+                SelectedToponimo = new();
+                SelectedLocalita = new();
                 if (Element.Frazione is not null)
                 {
                     if (Element.Frazione.Codice is not null)
@@ -413,6 +418,11 @@ public class AreeCircolazioneForm : ComponentBase
     protected async Task Navigate(NavigationEnum nav)
     {
         var CurrentIndex = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
+        // A new area is not in the list, so both buttons show; they leave it where it is.
+        if (CurrentIndex < 0)
+        {
+            return;
+        }
 
         var newIndex = nav == NavigationEnum.NEXT ? CurrentIndex + 1 : CurrentIndex - 1;
         // Moving to another area means changing Selected.Codice and reloading. The Selected object

@@ -150,8 +150,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                         CodiceEsterno = Element.CodiceEsterno
                     };
 
-                    // A code of 0 means no value is set, so the lookup is skipped and the old
-                    // description stays. Every step below follows the same rule.
+                    // A code of 0 means no value is set, so the lookup is skipped. The selections
+                    // are cleared first, so no choice from the cancelled edit stays shown.
+                    SelectedDestinazioneUso = new DestinazioniUsoRowDTO();
+                    SelectedCittadinoProprietario = new CittadinoAnagrafeSimpleRowDTO();
+                    SelectedCittadinoConduttore = new CittadinoAnagrafeSimpleRowDTO();
                     if (Element.AreaCircolazione != 0)
                     {
                         var areaCircolazioneDescrizione = await Apis.GetString($"/api/AreeCircolazioni/Description/{Element.AreaCircolazione}");
@@ -292,8 +295,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                 CodiceEsterno = responseApi.CodiceEsterno
             };
 
-            // Lookups with code 0 are skipped. The selection fields then keep whatever the
-            // previous record left in them, which matters when navigating between records.
+            // Lookups with code 0 are skipped. The selection fields are cleared first, so nothing
+            // from the previous record stays when navigating between records.
+            AreaCircolazioneDescrizione = "";
+            SelectedDestinazioneUso = new DestinazioniUsoRowDTO();
+            SelectedCittadinoProprietario = new CittadinoAnagrafeSimpleRowDTO();
+            SelectedCittadinoConduttore = new CittadinoAnagrafeSimpleRowDTO();
             if (Element.AreaCircolazione != 0)
             {
                 var areaCircolazioneDescrizione = await Apis.GetString($"/api/AreeCircolazioni/Description/{Element.AreaCircolazione}");
@@ -440,6 +447,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         protected async Task Navigate(NavigationEnum nav)
         {
             var idCurrentIndex = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
+            // A new record is not in the list, so both buttons show; they leave it where it is.
+            if (idCurrentIndex < 0)
+            {
+                return;
+            }
             // Example: with the current record at index 3, NEXT loads index 4 and PREV loads index
             // 2.
             var idNextOneAtIndex = nav == NavigationEnum.NEXT ? idCurrentIndex + 1 : idCurrentIndex - 1;

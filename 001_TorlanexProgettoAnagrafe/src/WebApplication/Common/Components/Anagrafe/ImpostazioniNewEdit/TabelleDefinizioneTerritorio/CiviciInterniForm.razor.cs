@@ -111,6 +111,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                         Descrizione = destinazioneUso.Descrizione,
                     };
                 }
+                else
+                {
+                    SelectedDestinazioneUso = new();
+                }
 
                 if (Element.IDProprietario != 0)
                 {
@@ -119,6 +123,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                     SelectedCittadinoProprietario.Codice = Element.IDProprietario;
                     SelectedCittadinoProprietario.Descrizione = descrizione;
                 }
+                else
+                {
+                    SelectedCittadinoProprietario = new();
+                }
 
                 if (Element.IDConduttore != 0)
                 {
@@ -126,6 +134,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
 
                     SelectedCittadinoConduttore.Codice = Element.IDConduttore;
                     SelectedCittadinoConduttore.Descrizione = descrizione;
+                }
+                else
+                {
+                    SelectedCittadinoConduttore = new();
                 }
 
                 // Leaving edit mode only happens after Model and the selections are restored, so
@@ -232,6 +244,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                     Descrizione = destinazioneUso.Descrizione,
                 };
             }
+            else
+            {
+                SelectedDestinazioneUso = new();
+            }
 
             if (Element.IDProprietario != 0)
             {
@@ -240,6 +256,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                 SelectedCittadinoProprietario.Codice = Element.IDProprietario;
                 SelectedCittadinoProprietario.Descrizione = descrizione;
             }
+            else
+            {
+                SelectedCittadinoProprietario = new();
+            }
 
             if (Element.IDConduttore != 0)
             {
@@ -247,6 +267,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
 
                 SelectedCittadinoConduttore.Codice = Element.IDConduttore;
                 SelectedCittadinoConduttore.Descrizione = descrizione;
+            }
+            else
+            {
+                SelectedCittadinoConduttore = new();
             }
 
             // Model takes the fetched instance itself, while Element stays the independent copy
@@ -363,6 +387,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         protected async Task Navigate(NavigationEnum nav)
         {
             int currentIndex = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
+
+            if (currentIndex < 0)
+            {
+                return;
+            }
 
             // Any value other than NEXT steps backwards.
             int newIndex = nav == NavigationEnum.NEXT ? currentIndex + 1 : currentIndex - 1;

@@ -156,7 +156,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
     protected bool IsLast()
     {
       var currentItem = OrderedData.Last();
-      return currentItem.Codice == Selected.Codice;
+      return currentItem.Codice == Selected?.Codice;
     }
 
     /// <summary>
@@ -166,7 +166,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
     protected bool IsFirst()
     {
       var currentItem = OrderedData.First();
-      return currentItem.Codice == Selected.Codice;
+      return currentItem.Codice == Selected?.Codice;
     }
 
     /// <summary>
@@ -176,7 +176,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
     /// </summary>
     protected async Task Navigate(NavigationEnum nav)
     {
-      var currentItemInx = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
+      var currentItemInx = OrderedData.FindIndex(d => d.Codice == Selected?.Codice);
+      if (currentItemInx < 0)
+      {
+        return;
+      }
       var newItemInx = nav == NavigationEnum.NEXT ? currentItemInx + 1 : currentItemInx - 1;
       Selected.Codice = OrderedData[newItemInx].Codice;
 

@@ -158,7 +158,7 @@ public class
     /// </summary>
     protected bool IsLast()
     {
-        return OrderedData.Last().Codice ==
+        return Selected is null || OrderedData.Last().Codice ==
                Selected.Codice;
     }
 
@@ -168,7 +168,7 @@ public class
     /// </summary>
     protected bool IsFirst()
     {
-        return OrderedData.First().Codice ==
+        return Selected is null || OrderedData.First().Codice ==
                Selected.Codice;
     }
 
@@ -179,9 +179,13 @@ public class
         int index = OrderedData.FindIndex(d => d.Codice ==
                                                Selected.Codice);
         // Stepping past either end is prevented only by the navigation buttons: "Show" is false on
-        // the first record for PREV and on the last for NEXT. For example, index 0 with PREV would
-        // give -1 and the list lookup would throw.
+        // the first record for PREV and on the last for NEXT. A record missing from the list, such
+        // as a new one, is not moved.
         int newIndex = nav == NavigationEnum.NEXT ? index + 1 : index - 1;
+        if (index < 0)
+        {
+            return;
+        }
         // The new code is written into the Selected instance the parent passed in, so the parent's
         // object changes as well. GetData then reads Selected.Codice to load the neighbouring
         // record.

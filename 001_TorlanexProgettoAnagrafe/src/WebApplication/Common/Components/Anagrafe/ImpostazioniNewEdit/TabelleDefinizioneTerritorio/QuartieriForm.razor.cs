@@ -83,7 +83,7 @@ public class QuartieriForm : ComponentBase
         {
             // Cancelling an edit of an existing record copies the loaded values back into Model,
             // discarding unsaved changes.
-            if (!string.IsNullOrWhiteSpace(Selected.Codice))//STO EDITANDO 
+            if (!string.IsNullOrWhiteSpace(Selected?.Codice))//STO EDITANDO 
             {
                 Model.Codice = Element.Codice;
                 Model.Descrizione = Element.Descrizione;
@@ -136,20 +136,22 @@ public class QuartieriForm : ComponentBase
     {
         // This throws on an empty list, so callers must check OrderedData.Count first, as
         // BuildNavigation does. Matching is by Codice only.
-        return OrderedData.Last().Codice == Selected.Codice;
+        return OrderedData.Last().Codice == Selected?.Codice;
     }
 
     protected bool IsFirst()
     {
-        return OrderedData.First().Codice == Selected.Codice;
+        return OrderedData.First().Codice == Selected?.Codice;
     }
 
     protected async Task Navigate(NavigationEnum nav)
     {
-        // Nothing guards the range here. It relies on the previous and next buttons being hidden
-        // at the ends. For example, with 3 items and the current record at index 2, NEXT is
-        // hidden, so index 3 is never reached.
-        var currentIndex = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
+        // Only a record missing from the list is guarded here. The ends rely on the previous and
+        // next buttons being hidden there. For example, with 3 items and the current record at
+        // index 2, NEXT is hidden, so index 3 is never reached.
+        var currentIndex = OrderedData.FindIndex(d => d.Codice == Selected?.Codice);
+        if (currentIndex < 0)
+            return;
         var nextIndex = nav == NavigationEnum.NEXT ? currentIndex + 1 : currentIndex - 1;
         // This writes the new code into the Selected object passed by the parent instead of
         // replacing it, so the parent's instance changes as well. GetData then reloads Model and
@@ -238,7 +240,7 @@ public class QuartieriForm : ComponentBase
         builder.AddComponentParameter(9, "HandleEdit", EventCallback.Factory.Create(this, HandleEdit));
         // The header decides between new and existing from Selected.Codice, the same test used at
         // initialisation.
-        builder.AddComponentParameter(10, "IsNew", string.IsNullOrWhiteSpace(Selected.Codice));
+        builder.AddComponentParameter(10, "IsNew", string.IsNullOrWhiteSpace(Selected?.Codice));
         builder.CloseComponent();
     }
 

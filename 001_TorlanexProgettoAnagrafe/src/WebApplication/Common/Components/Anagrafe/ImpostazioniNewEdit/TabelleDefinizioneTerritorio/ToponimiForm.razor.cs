@@ -102,6 +102,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         {
             IsLoading = true;
             ProgettoAnagrafe.Common.Models.Tabelle.Toponimi.ToponimoDTO? dato = await Apis.Get<ProgettoAnagrafe.Common.Models.Tabelle.Toponimi.ToponimoDTO>($"/api/Toponimi/{Selected.Codice}");
+            if (dato is null)
+            {
+                IsLoading = false;
+                StateHasChanged();
+                return;
+            }
             // Element is a separate copy of the loaded values, not the same object as Model, so
             // cancelling an edit can restore Model from it.
             Element = new ProgettoAnagrafe.Common.Models.Tabelle.Toponimi.ToponimoDTO()
@@ -140,6 +146,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
             // next_index stays in range only because the markup hides the previous button on the
             // first row and the next button on the last.
             var index = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
+            // A new entry is not in the list, so both buttons show; they leave it where it is.
+            if (index < 0)
+            {
+                return;
+            }
             var next_index = nav == Common.Models.Enums.NavigationEnum.NEXT ? index + 1 : index - 1;
             // This writes the new code into the Selected row object the parent passed in, so
             // IsFirst, IsLast and GetData all follow the move.

@@ -53,7 +53,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
         protected bool IsVecchiaCartaDaRevocare { get; set; }
         protected bool IsDuplicatoDisponibile { get; set; }
         protected bool IsRinnovaEnabled { get; set; }
-        protected bool IsEmettiEnabled { get; set; }
+        protected bool IsEmettiEnabled { get; set; } = true;
         protected bool IsCheckEspatrioEnabled { get; set; }
         protected bool IsCheckCognomeMaritoEnabled { get; set; }
         protected bool IsNecessarioAssenso { get; set; }
@@ -597,7 +597,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
         {
             StatoStampa = stampa;
         }
-        protected async void ConfirmStampa()
+        protected async Task ConfirmStampa()
         {
             // An outcome must be chosen before the form closes; otherwise the form stays open and
             // a popup is shown.
@@ -679,6 +679,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
         /// </summary>
         protected async Task Genera()
         {
+            if (!IsEmettiEnabled)
+            {
+                PopUpText = "Carta Identità non emettibile per il Cittadino";
+                isPopUpVisible = true;
+                return;
+            }
             if(Model.ValidaEspatrio && IsNecessarioAssenso && !CheckAssensoGenitori)
             {
                 PopUpText = "Il cittadino è minorenne. Per apporre la Validità dell'Espatrio è necessario l'Assenso dei Genitori";
@@ -892,7 +898,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
                 builder.OpenComponent<CloseConfirmPopup>(13);
                 builder.AddComponentParameter(14, "PopupVisible", IsCloseConfirmPopUpVisible);
                 builder.AddComponentParameter(15, "Text", PopUpText);
-                builder.AddComponentParameter(16, "Cancel", EventCallback.Factory.Create(this, () => { isPopUpVisible = false; }));
+                builder.AddComponentParameter(16, "Cancel", EventCallback.Factory.Create(this, () => { IsCloseConfirmPopUpVisible = false; }));
                 builder.AddComponentParameter(17, "Confirm", EventCallback.Factory.Create(this, KeepGenerating));
                 builder.CloseComponent();
             }
@@ -950,7 +956,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
             // Issuing is possible only while the new-card tab is selected. The button submits the
             // form identified by FormId, which the NuovaCI tab renders and whose OnGenera callback
             // calls Genera.
-            builder.AddComponentParameter(9, "Enabled", SelectedTab.Value == "Nuova Carta d'Identità");
+            builder.AddComponentParameter(9, "Enabled", SelectedTab.Value == "Nuova Carta d'Identità" && IsEmettiEnabled);
             builder.AddComponentParameter(10, "Attributes", new Dictionary<string, object>
             {
                 ["title"] = "Genera e Stampa",

@@ -34,8 +34,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
         protected bool IsPopUpVisible { get; set; }
         /// <summary>
         /// Shows files the parent passed back in, so a preview survives the component being
-        /// recreated. Immagini is not filled here; only UploadPicture and UploadSignature set its
-        /// bytes.
+        /// recreated. Immagini is also filled here with the bytes, as UploadPicture and
+        /// UploadSignature do.
         /// </summary>
         protected override async Task OnInitializedAsync()
         {
@@ -51,6 +51,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
                         // The preview is a data URL built from the browser-reported content type
                         // and the base64 of the bytes, e.g. "data:image/png;base64,...".
                         IdentityPhoto = "data:" + LoadedPhoto.ContentType + ";base64," + Convert.ToBase64String(ms.ToArray());
+                        Immagini.Foto = ms.ToArray();
                     }
                 }
 
@@ -63,6 +64,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
                     {
                         await stream.CopyToAsync(ms);
                         IdentitySignature = "data:" + LoadedSignature.ContentType + ";base64," + Convert.ToBase64String(ms.ToArray());
+                        Immagini.Firma = ms.ToArray();
                     }
                 }
             }
@@ -83,6 +85,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
                 // The new file replaces the parameter value locally. A later parameter set from
                 // the parent can overwrite it.
                 LoadedPhoto = e.File;
+                try
+                {
                 using (var stream = LoadedPhoto.OpenReadStream(512000))
                 {
                     using (var ms = new MemoryStream())
@@ -95,6 +99,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
                         Immagini.Foto = ms.ToArray();
                         await SendImmagini.InvokeAsync(Immagini);
                     }
+                }
+                }
+                catch (IOException)
+                {
+                    FormatError = true;
                 }
             }
         }
@@ -110,6 +119,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
             if (!FormatError)
             {
                 LoadedSignature = e.File;
+                try
+                {
                 using (var stream = LoadedSignature.OpenReadStream(512000))
                 {
                     using (var ms = new MemoryStream())
@@ -119,6 +130,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
                         Immagini.Firma = ms.ToArray();
                         await SendImmagini.InvokeAsync(Immagini);
                     }
+                }
+                }
+                catch (IOException)
+                {
+                    FormatError = true;
                 }
             }
         }
@@ -183,7 +199,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
                 // Both groups render the same id "fileInput", and both previews share
                 // "carta-cittadino", so neither id is unique on the page.
                 item.AddAttribute(8, "id", "fileInput");
-                item.AddAttribute(9, "multiple", "false");
+                item.AddAttribute(9, "multiple", false);
                 item.AddComponentParameter(10, "OnChange", EventCallback.Factory.Create<InputFileChangeEventArgs>(this, upload));
                 item.AddAttribute(11, "accept", AllowedFiles);
                 item.CloseComponent();

@@ -265,7 +265,7 @@ public class VecchiaCI : ComponentBase
                 item.AddAttribute(20, "NullText", "Scegli Motivo");
                 // Callbacks to the parent are raised from the item change rather than from
                 // ValueChanged, which only keeps the local field in step with the editor.
-                item.AddAttribute(21, "SelectedItemChanged", EventCallback.Factory.Create<EnumMapper<MotivoRevocaFE>>(this, selected => HandleMotivoRevoca(selected.Value)));
+                item.AddAttribute(21, "SelectedItemChanged", EventCallback.Factory.Create<EnumMapper<MotivoRevocaFE>>(this, selected => HandleMotivoRevoca(selected?.Value ?? MotivoRevocaFE.NullText)));
                 item.AddAttribute(22, "ClearButtonDisplayMode", DataEditorClearButtonDisplayMode.Auto);
                 item.AddAttribute(23, "InputId", "motivoRevoca");
                 item.AddAttribute(24, "Value", MotivoRevoca);

@@ -138,12 +138,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.CommonTable
                 if (documentoDTO.Eseguito)
                 {
                     PopUpVisible = false;
+                    List<DocumentiCittadinoStatoCivileGestioneRowDTO> previousRows = DataSource;
                     await GetData();
-                    // This reopens the document through the same selected row, so the PDF is read
-                    // again by that row's ID right after regeneration. The grid has just been
-                    // reloaded, but SelectedElement still holds the row object from before the
-                    // reload.
-                    await OnOpen(SelectedElement);
+                    // This opens the row that appears in the reloaded grid and was not in it before
+                    // the regeneration, so the PDF shown is the newly generated copy. With no new
+                    // row, the selected row is opened again by its ID.
+                    await OnOpen(FindNewRow(previousRows) ?? SelectedElement);
                 }
                 else
                 {
@@ -151,6 +151,22 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.CommonTable
                 }
             }
          }
+
+        private DocumentiCittadinoStatoCivileGestioneRowDTO FindNewRow(List<DocumentiCittadinoStatoCivileGestioneRowDTO> previousRows)
+        {
+            if (DataSource == null || previousRows == null)
+            {
+                return null;
+            }
+            foreach (DocumentiCittadinoStatoCivileGestioneRowDTO row in DataSource)
+            {
+                if (!previousRows.Exists(p => p.ID == row.ID))
+                {
+                    return row;
+                }
+            }
+            return null;
+        }
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {

@@ -77,7 +77,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.CommonTable
             // cleared.
             if (Model.IDStatoCivileTipoAllegato == null)
                 Model.IDStatoCivileTipoAllegato = -1;
-            using Stream stream = LoadedFile.OpenReadStream(maxAllowedSize: 512000);
+            using Stream stream = LoadedFile.OpenReadStream(maxAllowedSize: LoadedFile.Size);
             using MemoryStream ms = new MemoryStream();
 
             await stream.CopyToAsync(ms);
@@ -103,10 +103,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.CommonTable
                 }
                 catch
                 {
-                    // Reached when ReturnCode arrived as a raw JsonElement. The new attachment id
-                    // is read as a JSON number and passed to the parent the same way as in the try
-                    // branch.
-                    int id = ((JsonElement)response.ReturnCode).GetInt32();
+                    // Reached when ReturnCode arrived as a raw JsonElement or as a boxed number of
+                    // another type. The new attachment id is read as a JSON number or converted,
+                    // and passed to the parent the same way as in the try branch.
+                    int id = response.ReturnCode is JsonElement element ? element.GetInt32() : Convert.ToInt32(response.ReturnCode);
                     await CloseAndUpdate.InvokeAsync(id);
                 }
                 

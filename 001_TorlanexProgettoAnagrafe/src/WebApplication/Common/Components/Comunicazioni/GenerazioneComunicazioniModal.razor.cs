@@ -85,9 +85,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Comunicazio
             if (res.Dataset != null)
             {
                 ProcedimentoList = res.Dataset;
-                // Indexing element 0 throws on an empty dataset; the ?? only covers a null first
-                // element, not an empty list.
-                SelectedProcedimento = res.Dataset[0] ?? new();
+                // An empty dataset, or a null first element, falls back to a new default procedimento.
+                SelectedProcedimento = res.Dataset.FirstOrDefault() ?? new();
                 Modulo = res.ModuloAppartenenza;
                 await GetUfficialiResponsabili();
             }
@@ -116,16 +115,16 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Comunicazio
         {
             var responsabili = await Apis.Get<List<ResponsabiliAttiviRowDTO>>($"/api/Procedimenti/ResponsabiliAttivi/{SelectedProcedimento.ID}");
             ResponsabiliList = responsabili;
-            // Throws if the service returns an empty list; ?? only replaces a null first entry.
-            SelectedResponsabile = ResponsabiliList[0] ?? new();
+            // An empty list, or a null first entry, falls back to a new default entry.
+            SelectedResponsabile = ResponsabiliList.FirstOrDefault() ?? new();
 
         }
         public async Task GetUfficialiAttivi()
         {
             var ufficiali = await Apis.Get<List<UfficialiStatoCivileAttiviRowDTO>>($"/api/Procedimenti/UfficialiStatoCivileAttivi/{SelectedProcedimento.ID}");
             UfficialiList = ufficiali;
-            // Same rule as for responsabili: an empty list throws here.
-            SelectedUfficiale = UfficialiList[0] ?? new();
+            // Same rule as for responsabili: an empty list falls back to a new default entry.
+            SelectedUfficiale = UfficialiList.FirstOrDefault() ?? new();
         }
         public async Task Seleziona(int procedimento, int responsabile, int istruttoriaId, IstruttoriaAmministrativaDTO istruttoria)
         {
@@ -271,7 +270,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Comunicazio
                 IDAllegatiTemporanei = IDAllegatiTemporanei.ToArray(),
                 DichiaranteRecapitoIDComune = DichiaranteRecapitoIDComune,
                 DichiaranteRecapitoIndirizzo = DichiaranteRecapitoIndirizzo,
-                DataDecorrenzaANPR = DataDecorrenzaSchedaANPR,
+                DataDecorrenzaANPR = (DataDecorrenzaSchedaANPR != DateTime.MinValue) ? DataDecorrenzaSchedaANPR : null,
                 IdANPRRichiestaOnLine = IdANPRRichiestaOnline,
                 DichiaranteFasciaReperibilita = DichiaranteFasciaReperibilita,
                 Modulo = this.Modulo
@@ -291,7 +290,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Comunicazio
                 IDAllegatiTemporanei = IDAllegatiTemporanei.ToArray(),
                 DichiaranteRecapitoIDComune = DichiaranteRecapitoIDComune,
                 DichiaranteRecapitoIndirizzo = DichiaranteRecapitoIndirizzo,
-                DataDecorrenzaANPR = DataDecorrenzaSchedaANPR,
+                DataDecorrenzaANPR = (DataDecorrenzaSchedaANPR != DateTime.MinValue) ? DataDecorrenzaSchedaANPR : null,
                 Modulo = this.Modulo
             };
         }
@@ -309,7 +308,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Comunicazio
                 IDAllegatiTemporanei = IDAllegatiTemporanei.ToArray(),
                 DichiaranteRecapitoIDComune = DichiaranteRecapitoIDComune,
                 DichiaranteRecapitoIndirizzo = DichiaranteRecapitoIndirizzo,
-                DataDecorrenzaANPR = DataDecorrenzaSchedaANPR,
+                DataDecorrenzaANPR = (DataDecorrenzaSchedaANPR != DateTime.MinValue) ? DataDecorrenzaSchedaANPR : null,
                 Modulo = Modulo
             };
             if (Modulo == TipoModulo.Anagrafe)
@@ -332,7 +331,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Comunicazio
                 IDAllegatiTemporanei = IDAllegatiTemporanei.ToArray(),
                 DichiaranteRecapitoIDComune = DichiaranteRecapitoIDComune,
                 DichiaranteRecapitoIndirizzo = DichiaranteRecapitoIndirizzo,
-                DataDecorrenzaANPR = DataDecorrenzaSchedaANPR,
+                DataDecorrenzaANPR = (DataDecorrenzaSchedaANPR != DateTime.MinValue) ? DataDecorrenzaSchedaANPR : null,
                 DichiaranteFasciaReperibilita = DichiaranteFasciaReperibilita,
                 Modulo = Modulo
             };

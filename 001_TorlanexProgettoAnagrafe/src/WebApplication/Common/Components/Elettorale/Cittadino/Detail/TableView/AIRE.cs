@@ -138,10 +138,18 @@ public class AIRE : ComponentBase
         {
             ComuneIndirizzo = await GetComuneByID(scheda.Model!.IDComuneEstero);
         }
+        else
+            ComuneIndirizzo = new ComuniRowDTOFiltro();
 
-        // Reads element 0 of ModelDetail, so this call relies on the household having at least one
-        // period.
-        await ChangeDetailModel(ActiveScheda.ModelDetail![0]);
+        // Selects the first period when there is one; otherwise the detail layout shows an empty
+        // placeholder.
+        if (ActiveScheda.ModelDetail!.Count > 0)
+            await ChangeDetailModel(ActiveScheda.ModelDetail![0]);
+        else
+        {
+            ActiveSchedaDettaglio = new SchedaCittadinoAIREDettaglio { Model = new MovimentazioneNucleoAIREDettaglioRowDTO() };
+            ComuneProvenienza = new ComuniRowDTOFiltro();
+        }
         IsLoading = false;
         // Needed because this also runs from menu clicks and from initialization, and the loader
         // flag is switched during the awaits.
@@ -149,7 +157,8 @@ public class AIRE : ComponentBase
     }
     
     /// <summary>
-    /// Makes a period active and resolves its comune of origin. A zero id skips the request.
+    /// Makes a period active and resolves its comune of origin. A zero id skips the request and
+    /// clears the comune.
     /// </summary>
     private async Task ChangeDetailModel(SchedaCittadinoAIREDettaglio scheda)
     {
@@ -159,6 +168,8 @@ public class AIRE : ComponentBase
         {
             ComuneProvenienza = await GetComuneByID(scheda.Model!.IDComuneProvenienza);
         }
+        else
+            ComuneProvenienza = new ComuniRowDTOFiltro();
 
         IsLoading = false;
         StateHasChanged();

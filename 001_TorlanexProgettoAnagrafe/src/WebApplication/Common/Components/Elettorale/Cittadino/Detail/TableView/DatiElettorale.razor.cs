@@ -354,7 +354,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                 builder.AddComponentParameter(80, "CssClass", "FormItemCaption");
                 builder.AddComponentParameter(81, "ColSpanMd", 2);
                 builder.AddComponentParameter(82, "Caption", "Vecchio Fascicolo");
-                builder.AddAttribute(83, "ChildContent", MaskedInput<string>("vecchioFascicolo", VecchioFascicolo, value => VecchioFascicolo = value, () => VecchioFascicolo));
+                builder.AddAttribute(83, "ChildContent", MaskedInput<int?>("vecchioFascicolo", FascicoloPrimaRicompilazione, value => FascicoloPrimaRicompilazione = value, () => FascicoloPrimaRicompilazione));
                 builder.CloseComponent();
             }
 

@@ -111,11 +111,15 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
 
         /// <summary>
         /// async void, so exceptions from the POST are not observed by the caller and the UI is not
-        /// awaited; IsSaving is set true and never reset here, including on the early validation
-        /// returns.
+        /// awaited; IsSaving is set true while a save runs and reset when validation or the
+        /// server rejects it.
         /// </summary>
         protected async void OnSave()
         {
+            if (IsSaving)
+            {
+                return;
+            }
             IsSaving = true;
             // Checks run in a fixed order and stop at the first failure, so at most one tab switch
             // and one popup happen per click; the reduced-data check comes first because it covers
@@ -163,6 +167,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             {
                 PopUpMessage = $"Errore: {result.CodaMessaggi}";
                 IsPopUpVisible = true;
+                IsSaving = false;
+                StateHasChanged();
             }
             else
             {
@@ -180,6 +186,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         {
             PopUpMessage = "Inserire i campi obbligatori indicati da asterisco";
             IsPopUpVisible = true;
+            IsSaving = false;
         }
 
         /// <summary>
@@ -573,7 +580,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
 
         /// <summary>
         /// A null status clears all three marriage-related tabs and their data; a non-null status
-        /// only adds tabs, so switching from married to single keeps the earlier tabs and data.
+        /// adds the tabs it needs and removes the others together with their data.
         /// </summary>
         private async void StatoCivileChanged(StatiCiviliRowDTO statoCivile)
         {
@@ -597,16 +604,32 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             {
                 TabGenerator.AddTab("Matrimonio");
             }
+            else
+            {
+                TabGenerator.RemoveTab("Matrimonio");
+                CleanUpMatrimonio();
+            }
              
             if(result.DatiDivorzio) 
             {
                 TabGenerator.AddTab("Divorzio");
+            }
+            else
+            {
+                TabGenerator.RemoveTab("Divorzio");
+                CleanUpDivorzio();
             }
 
             if (result.DatiVedovanza)
             {
                 TabGenerator.AddTab("Vedovanza");
             }
+            else
+            {
+                TabGenerator.RemoveTab("Vedovanza");
+                CleanUpVedovanza();
+            }
+            StateHasChanged();
         }
 
         /// <summary>

@@ -113,8 +113,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
 
         async Task HandleGridEdit( GridEditModelSavingEventArgs args )
         {
-            // With five rows both new and edited rows are dropped, and the user gets no message.
-            if( GridModel.Count == 5 )
+            // With five rows new rows are dropped, and the user gets no message.
+            if( GridModel.Count == 5 && args is not null && args.IsNew )
             {
                 // Non dovrebbe esistere comunque, ma sai mai...
                 return;
@@ -170,8 +170,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         }
 
         /// <summary>
-        /// Fills slots from the front in grid order. Slots beyond the row count are left unchanged,
-        /// so with 3 rows after deleting from 4, slot 4 keeps its old value.
+        /// Fills slots from the front in grid order. Slots beyond the row count are cleared.
         /// </summary>
         private void SaveCittadinanze()
         {
@@ -180,25 +179,50 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                 Model.ACCittadinanza1 = GridModel[ 0 ].Cittadinanza;
                 Model.ACCittadinanza1Data = GridModel[ 0 ].DataAcquisto;
             }
+            else
+            {
+                Model.ACCittadinanza1 = default;
+                Model.ACCittadinanza1Data = default;
+            }
             if( GridModel.Count > 1 )
             {
                 Model.ACCittadinanza2 = GridModel[ 1 ].Cittadinanza;
                 Model.ACCittadinanza2Data = GridModel[ 1 ].DataAcquisto;
+            }
+            else
+            {
+                Model.ACCittadinanza2 = default;
+                Model.ACCittadinanza2Data = default;
             }
             if( GridModel.Count > 2 )
             {
                 Model.ACCittadinanza3 = GridModel[ 2 ].Cittadinanza;
                 Model.ACCittadinanza3Data = GridModel[ 2 ].DataAcquisto;
             }
+            else
+            {
+                Model.ACCittadinanza3 = default;
+                Model.ACCittadinanza3Data = default;
+            }
             if( GridModel.Count > 3 )
             {
                 Model.ACCittadinanza4 = GridModel[ 3 ].Cittadinanza;
                 Model.ACCittadinanza4Data = GridModel[ 3 ].DataAcquisto;
             }
+            else
+            {
+                Model.ACCittadinanza4 = default;
+                Model.ACCittadinanza4Data = default;
+            }
             if( GridModel.Count > 4 )
             {
                 Model.ACCittadinanza5 = GridModel[ 4 ].Cittadinanza;
                 Model.ACCittadinanza5Data = GridModel[ 4 ].DataAcquisto;
+            }
+            else
+            {
+                Model.ACCittadinanza5 = default;
+                Model.ACCittadinanza5Data = default;
             }
         }
 

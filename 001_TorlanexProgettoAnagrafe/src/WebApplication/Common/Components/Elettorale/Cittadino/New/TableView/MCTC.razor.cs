@@ -263,8 +263,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
 
         /// <summary>
         /// Writes row i into slot i+1, for example three rows fill slots 1 to 3. Slots past
-        /// DataSource.Count keep their old values, so a deleted row's plate stays in the model.
-        /// SetVeicoli would load it again on the next initialisation.
+        /// DataSource.Count are cleared, so a deleted row's plate leaves the model.
+        /// SetVeicoli skips those empty slots on the next initialisation.
         /// </summary>
         void SaveVeicoli()
         {
@@ -275,11 +275,21 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                 Model.MCTCVeicoloTipo1 = (int)DataSource[0].TipoVeicolo;
 
             }
+            else
+            {
+                Model.MCTCVeicoloTarga1 = null;
+                Model.MCTCVeicoloTipo1 = default;
+            }
             if (DataSource.Count > 1)
             {
                 Model.MCTCVeicoloTarga2 = DataSource[1].Targa;
                 Model.MCTCVeicoloTipo2 = (int)DataSource[1].TipoVeicolo;
 
+            }
+            else
+            {
+                Model.MCTCVeicoloTarga2 = null;
+                Model.MCTCVeicoloTipo2 = default;
             }
             if (DataSource.Count > 2)
             {
@@ -287,11 +297,21 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                 Model.MCTCVeicoloTipo3 = (int)DataSource[2].TipoVeicolo;
 
             }
+            else
+            {
+                Model.MCTCVeicoloTarga3 = null;
+                Model.MCTCVeicoloTipo3 = default;
+            }
             if (DataSource.Count > 3)
             {
                 Model.MCTCVeicoloTarga4 = DataSource[3].Targa;
                 Model.MCTCVeicoloTipo4 = (int)DataSource[3].TipoVeicolo;
 
+            }
+            else
+            {
+                Model.MCTCVeicoloTarga4 = null;
+                Model.MCTCVeicoloTipo4 = default;
             }
             if (DataSource.Count > 4)
             {
@@ -299,11 +319,21 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                 Model.MCTCVeicoloTipo5 = (int)DataSource[4].TipoVeicolo;
 
             }
+            else
+            {
+                Model.MCTCVeicoloTarga5 = null;
+                Model.MCTCVeicoloTipo5 = default;
+            }
             if (DataSource.Count > 5)
             {
                 Model.MCTCVeicoloTarga6 = DataSource[5].Targa;
                 Model.MCTCVeicoloTipo6 = (int)DataSource[5].TipoVeicolo;
 
+            }
+            else
+            {
+                Model.MCTCVeicoloTarga6 = null;
+                Model.MCTCVeicoloTipo6 = default;
             }
             if (DataSource.Count > 6)
             {
@@ -311,11 +341,21 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                 Model.MCTCVeicoloTipo7 = (int)DataSource[6].TipoVeicolo;
 
             }
+            else
+            {
+                Model.MCTCVeicoloTarga7 = null;
+                Model.MCTCVeicoloTipo7 = default;
+            }
             if (DataSource.Count > 7)
             {
                 Model.MCTCVeicoloTarga8 = DataSource[7].Targa;
                 Model.MCTCVeicoloTipo8 = (int)DataSource[7].TipoVeicolo;
 
+            }
+            else
+            {
+                Model.MCTCVeicoloTarga8 = null;
+                Model.MCTCVeicoloTipo8 = default;
             }
             if (DataSource.Count > 8)
             {
@@ -323,11 +363,21 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                 Model.MCTCVeicoloTipo9 = (int)DataSource[8].TipoVeicolo;
 
             }
+            else
+            {
+                Model.MCTCVeicoloTarga9 = null;
+                Model.MCTCVeicoloTipo9 = default;
+            }
             if (DataSource.Count > 9)
             {
                 Model.MCTCVeicoloTarga10 = DataSource[9].Targa;
                 Model.MCTCVeicoloTipo10 = (int)DataSource[9].TipoVeicolo;
 
+            }
+            else
+            {
+                Model.MCTCVeicoloTarga10 = null;
+                Model.MCTCVeicoloTipo10 = default;
             }
 
         }

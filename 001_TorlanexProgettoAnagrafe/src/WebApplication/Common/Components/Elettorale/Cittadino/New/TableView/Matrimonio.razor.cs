@@ -161,9 +161,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         /// </summary>
         protected void HandleSelectConiuge(CittadinoAnagrafeSimpleRowDTO coniuge)
         {
-            Coniuge = coniuge;
+            Coniuge = coniuge ?? new CittadinoAnagrafeSimpleRowDTO();
 
-            Model.MatrimonioConiugeCodice = Coniuge == null ? 0 : coniuge.Codice != 0 ? coniuge.Codice : 0;
+            Model.MatrimonioConiugeCodice = coniuge == null ? 0 : coniuge.Codice != 0 ? coniuge.Codice : 0;
 
             if (Coniuge is not null && Coniuge.Codice != 0)
                 IsRiportaDatiConiugeEnabled = true;

@@ -50,6 +50,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         public ComuniRowDTOFiltro ComuneAttestazione { get; set; } = new ComuniRowDTOFiltro();
         protected string PopUpMessage { get; set; } = "";
         private string _Cittadinanza { get; set; }
+        private bool _Ripristino { get; set; }
         protected string Title { get; set; } = "Permesso di Soggiorno";
         private bool IsPopUpVisible { get; set; }
         private bool IsUEPanelVisible { get; set; }
@@ -71,6 +72,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                 Model.PermessoSoggiornoDescrizioneTipologia = null;
                 Model.PermessoSoggiornoTipo = (int)Tipo.ExtraComunitario;
                 Title = "Permesso di Soggiorno";
+                Model.PermessoSoggiornoID = 0;
+                Permesso = new PermessiSoggiornoDocumentazioneSimpleDTO();
                 CleanUpComponent();
                 StateHasChanged();
             }
@@ -79,6 +82,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         protected override async Task OnInitializedAsync()
         {
             _Cittadinanza = Model.Cittadinanza;
+            _Ripristino = Model.PermessoSoggiornoID > 0;
             // Restore an existing permit. The description is fetched, so the combo can show the
             // saved selection.
             if (Model.PermessoSoggiornoID > 0)
@@ -89,7 +93,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                     Codice = Model.PermessoSoggiornoID,
                     Descrizione = tipologiaDocumentazione
                 };
-                OnPermessoSelected(Permesso);
+                await SelezionaPermessoAsync(Permesso);
             }
             if (Model.PermessoSoggiornoQuestura > 0)
             {
@@ -101,6 +105,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             }
             // Set up the panels, title and expiry visibility from the saved model values.
             PsGestisciCampi(false, (Tipo)Model.PermessoSoggiornoTipo, (StatusPermessiSoggiorno)Model.PermessoSoggiornoStatus);
+            _Ripristino = false;
             HandleTabTitle((Tipo)Model.PermessoSoggiornoTipo);
             // This also enforces the expiry rule: a saved Carta di Soggiorno has its expiry date
             // cleared here.
@@ -122,11 +127,16 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             }
         }
         /// <summary>
-        /// This is the combo's selection handler and is also called directly when an existing
+        /// This is the combo's selection handler; its body is also awaited directly when an existing
         /// permit is loaded. It sets the model fields, the visible panel, the document list and the
         /// title from the server record.
         /// </summary>
         private async void OnPermessoSelected(PermessiSoggiornoDocumentazioneSimpleDTO permesso)
+        {
+            await SelezionaPermessoAsync(permesso);
+        }
+
+        private async Task SelezionaPermessoAsync(PermessiSoggiornoDocumentazioneSimpleDTO permesso)
         {
             Permesso = permesso;
             // A null selection, or a Codice of 0, means the combo was cleared. The else branch
@@ -232,6 +242,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         private void HandleDefinizionePSChange(TipoDefinizione tipo)
         {
             PermessoSoggiornoDefinizione = tipo;
+            Model.PermessoSoggiornoDefinizione = (int)tipo;
             // A Carta di Soggiorno has no expiry. The field is hidden and any date already entered
             // is dropped, so a stale value is not saved.
             if (tipo == TipoDefinizione.CartaSoggiorno)
@@ -246,9 +257,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         }
         private void PsGestisciCampi(bool DisattivaTutto, Tipo TipoPS, StatusPermessiSoggiorno status)
         {
-            // Panel switching always clears every permit field, Questura and the attestation town.
-            // Switching type never carries data from one panel to the other.
-            CleanUpComponent();
+            // Panel switching clears every permit field, Questura and the attestation town, except
+            // while a saved permit is being restored. Switching type never carries data from one panel to the other.
+            if (!_Ripristino)
+            {
+                CleanUpComponent();
+            }
             if (DisattivaTutto)
             {
                 return;

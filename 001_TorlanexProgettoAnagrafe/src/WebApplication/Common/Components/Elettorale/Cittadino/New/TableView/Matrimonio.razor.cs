@@ -436,6 +436,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         {
             builder.OpenComponent<DxRadio<TipoCodiceCittadino>>(0);
             builder.AddAttribute(1, "GroupName", "coniugeRadioGroup");
+            builder.AddAttribute(2, "GroupValue", ConiugeTipo);
             builder.AddAttribute(2, "GroupValueExpression", (Expression<Func<TipoCodiceCittadino>>)(() => ConiugeTipo));
             builder.AddAttribute(3, "Value", value);
             builder.AddAttribute(4, "GroupValueChanged", EventCallback.Factory.Create<TipoCodiceCittadino>(this, HandleConiugeTipoChanged));

@@ -151,7 +151,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
 
         protected void HandleSelectConiuge(CittadinoAnagrafeSimpleRowDTO coniuge)
         {
-            Coniuge = coniuge;
+            Coniuge = coniuge ?? new CittadinoAnagrafeSimpleRowDTO();
             // A null selection, such as a cleared combo, stores code 0, the same value that
             // OnInitializedAsync treats as no spouse.
             Model.VedovanzaConiugeCodice = (coniuge == null) ? 0 : coniuge.Codice;
@@ -418,6 +418,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             builder.AddAttribute(1, "GroupName", "coniugeRadioGroup");
             // Every radio in the group reads the same ConiugeTipo, and the one whose Value matches
             // is shown as checked.
+            builder.AddAttribute(2, "GroupValue", ConiugeTipo);
             builder.AddAttribute(2, "SelectedItemExpression", (Expression<Func<TipoCodiceCittadino>>)(() => ConiugeTipo));
             builder.AddAttribute(3, "Value", value);
             // Only HandleConiugeTipoChanged updates ConiugeTipo, and the model text is kept in

@@ -165,7 +165,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                     // A form with no linked citizen has no birth record to restore.
                     if (Element.IDCittadino != 0)
                     {
-                        ElettoreModel.NascitaAtti = ElettoreElement.NascitaAtti;
+                        ElettoreModel.NascitaAtti ??= new AttoDTO();
                         ElettoreModel.NascitaAtti.AttoOriginale = ElettoreElement.NascitaAtti.AttoOriginale;
                         ElettoreModel.NascitaAtti.ParteOriginale = ElettoreElement.NascitaAtti.ParteOriginale;
                         ElettoreModel.NascitaAtti.SerieOriginale = ElettoreElement.NascitaAtti.SerieOriginale;
@@ -203,15 +203,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                 IDCittadino = Element.IDCittadino,
                 ModificaAtti = AbilityChanges,
                 EstendiAnagrafe = ExtendChanges,
-                AttoNascita = ElettoreElement.NascitaAtti != null ? ElettoreElement.NascitaAtti : new AttoDTO
-                {
-                    AttoOriginale = ElettoreElement.NascitaAtti.AttoOriginale,
-                    ParteOriginale = ElettoreElement.NascitaAtti.ParteOriginale,
-                    SerieOriginale = ElettoreElement.NascitaAtti.SerieOriginale,
-                    AnnoOriginale = ElettoreElement.NascitaAtti.AnnoOriginale,
-                    VolumeOriginale = ElettoreElement.NascitaAtti.VolumeOriginale,
-                    ComuneOriginale = ElettoreElement.NascitaAtti.ComuneOriginale
-                }
+                AttoNascita = ElettoreModel.NascitaAtti ?? new AttoDTO()
             };
             await Apis.Put<Modelli3dUpdateCittadinoAttiDTO, Modello3dDTO>($"api/Elettorali/Modelli3dCittadinoAtti", toUpdate);
 
@@ -274,6 +266,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                 ElettoreDTO? elettore = await Apis.Get<ElettoreDTO>($"api/Elettori/{modello3d.IDCittadino}");
 
                 ElettoreElement = elettore;
+                CheckAbilityChanges = true;
             }
             else
             {
@@ -281,16 +274,17 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                 // when either AbilityChanges or !CheckAbilityChanges holds.
                 CheckAbilityChanges = false;
                 ElettoreElement = new ElettoreDTO();
+                ElettoreModel = new() { NascitaAtti = new AttoDTO() };
+                ComuneNascitaElettore = new ComuniRowDTOFiltro();
             }
 
-            // Codice 0 marks an empty elector, so the record's comune lookup is skipped and
-            // ComuneNascitaElettore keeps its previous value.
+            // Codice 0 marks an empty elector, so the record's comune lookup is skipped.
             ElettoreDTO? s = ElettoreElement;
             if (s != null && s.Codice != 0)
             {
                 ElettoreElement = new ElettoreDTO()
                 {
-                    NascitaAtti = s.NascitaAtti ?? new AttoDTO
+                    NascitaAtti = s.NascitaAtti == null ? new AttoDTO() : new AttoDTO
                     {
                         AttoOriginale = s.NascitaAtti.AttoOriginale,
                         ParteOriginale = s.NascitaAtti.ParteOriginale,
@@ -306,8 +300,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                 // The fetched elector becomes the EditForm model. The record inputs in the
                 // "Archivio" group write into it.
                 ElettoreModel = s;
+                ElettoreModel.NascitaAtti ??= new AttoDTO();
 
-                ComuniRowDTOFiltro? c = await GetComuneByID(s.NascitaAtti.ComuneOriginale.Codice);
+                ComuniRowDTOFiltro? c = await GetComuneByID(s.NascitaAtti?.ComuneOriginale?.Codice ?? 0);
                 if (c != null)
                 {
                     ComuneNascitaElettore = new ComuniRowDTOFiltro()
@@ -378,7 +373,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         /// </summary>
         protected bool IsLast()
         {
-            return OrderedData.Last().IDCittadino == Selected.IDCittadino;
+            return OrderedData.Last().ID == Selected.ID;
         }
 
         /// <summary>

@@ -75,14 +75,15 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             IsWindowVisible = false;
         }
         /// <summary>
-        /// The removal request's result is discarded and the grid is not reloaded, so the removed
-        /// row stays visible until the data is fetched again.
+        /// The removal request's result is discarded; once the request succeeds the grid is
+        /// reloaded, so the removed row no longer appears.
         /// </summary>
         async Task Delete(Modelli3dByCittadinoRowDTO item)
         {
             try
             {
                 var resModelli = await Apis.Get<object>("api/Elettorali/DeleteModelli3d" + "/" + item.ID);
+                await GetData();
             }
             catch (Exception ex)
             {

@@ -185,12 +185,12 @@ public class ComponentiCommissioneForm : ComponentBase
     /// </summary>
     protected bool IsLast()
     {
-        return OrderedData.Last().Codice == Selected.Codice;
+        return Selected == null || OrderedData.Last().Codice == Selected.Codice;
     }
 
     protected bool IsFirst()
     {
-        return OrderedData.First().Codice == Selected.Codice;
+        return Selected == null || OrderedData.First().Codice == Selected.Codice;
     }
     /// <summary>
     /// Steps to the neighbouring record in OrderedData by matching Codice. The previous and next

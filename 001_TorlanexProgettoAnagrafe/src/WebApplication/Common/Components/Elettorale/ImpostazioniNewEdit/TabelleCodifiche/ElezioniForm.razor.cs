@@ -233,8 +233,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             var result = await Apis.Get<ElezioneDTO>($"api/Elezioni/{Selected.Codice}");
 
             // Element is a field-by-field copy of the response, kept as the cancel snapshot, while
-            // Model becomes the response object itself. Comuni is the one exception: the snapshot
-            // and the response share the same list.
+            // Model becomes the response object itself. Comuni gets a list of its own, so edits to
+            // Model.Comuni don't change the snapshot.
             Element = new ElezioneDTO()
             {
                 Codice = result.Codice,
@@ -252,7 +252,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                 Decreti = result.Decreti,
                 CircolarePrefettiziaData = result.CircolarePrefettiziaData,
                 CircolarePrefettiziaNr = result.CircolarePrefettiziaNr,
-                Comuni = result.Comuni,
+                Comuni = [.. result.Comuni ?? new List<ComuneElezioneRowDTO>()],
                 UltimoGiornoOrarioDal = result.UltimoGiornoOrarioDal,
                 UltimoGiornoOrarioAl = result.UltimoGiornoOrarioAl,
                 OrarioDal = result.OrarioDal,
@@ -298,6 +298,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
 
             // The title is built after Model is replaced, so it shows the fetched description.
             this.Model = result;
+            _editContext = new EditContext(this.Model);
+            _messageStore = new ValidationMessageStore(_editContext);
             this.Title = $"Elezione - {Model.Descrizione}";
 
             IsLoading = false;
@@ -320,9 +322,13 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
 
         protected async Task Navigate(NavigationEnum nav)
         {
-            // FindIndex returns -1 when the current code is missing from the list. In that case
-            // NEXT lands on index 0 and PREV goes out of range.
+            // FindIndex returns -1 when the current code is missing from the list, as for a new
+            // election. In that case navigation does nothing.
             var index = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
+            if (index < 0)
+            {
+                return;
+            }
 
             var newIndex = nav == NavigationEnum.NEXT ? index + 1 : index - 1;
 

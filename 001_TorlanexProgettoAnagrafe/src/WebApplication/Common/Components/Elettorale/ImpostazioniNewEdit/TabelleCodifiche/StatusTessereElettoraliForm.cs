@@ -287,9 +287,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
 
         private void RenderNavigation(RenderTreeBuilder builder, NavigationEnum navEnum)
         {
-            // IsFirst and IsLast call First() and Last(), which throw on an empty list, so
-            // navigation is rendered only when OrderedData has items.
-            if (OrderedData.Count > 0)
+            // IsFirst and IsLast call First() and Last(), which throw on an empty list, and read
+            // Selected, so navigation is rendered only when OrderedData has items and a record is selected.
+            if (OrderedData.Count > 0 && Selected is not null)
             {
                 bool isPrevious = navEnum == NavigationEnum.PREV;
                 builder.OpenComponent<Modal.Navigation.DetailViewNavigation>(0);

@@ -148,10 +148,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                 SelectedComune.Codice = selectedComune.Codice;
                 SelectedComune.Descrizione = selectedComune?.Descrizione ?? string.Empty;
 
-                // Each selection also adds an entry to Model.Comuni. When Model.Comuni is null,
-                // the ?. skips the add.
-                var comuneElezione = new ComuneElezioneRowDTO() { IDComune = SelectedComune.Codice };
-                Model.Comuni?.Add(comuneElezione);
+                // Model.Comuni is rebuilt from the grid list when the row is saved, not on each
+                // selection.
             }
             else
             {
@@ -195,7 +193,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                     if (data is not null)
                     {
                         var index = ComuniDataSource.FindIndex(x => x.Codice == data.Codice);
-                        if (index != -1)
+                        if (index != -1 && this.SelectedComune.Codice != 0)
                         {
                             // The row is replaced by the SelectedComune instance. Rows are matched
                             // on Codice, so when the same code appears twice only the first one is
@@ -205,6 +203,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                     }
                 }
             }
+
+            Model.Comuni = ComuniDataSource.Select(x => new ComuneElezioneRowDTO() { IDComune = x.Codice }).ToList();
 
             // A fresh object is used here rather than clearing the fields, so the row just stored
             // is left unchanged.
@@ -222,6 +222,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                     if (index != -1)
                     {
                         ComuniDataSource.RemoveAt(index);
+                        Model.Comuni = ComuniDataSource.Select(x => new ComuneElezioneRowDTO() { IDComune = x.Codice }).ToList();
                     }
                 }
             }

@@ -137,13 +137,13 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         }
 
         /// <summary>
-        /// Cancel handler: copies the pending fields into the Model, clears IsChanged and
+        /// Cancel handler: discards the pending fields without touching the Model, clears IsChanged and
         /// re-renders so the popup closes.
         /// </summary>
         public async Task CancelPopUp()
         {
-            Model.ScrutatoriPerSezione = ScrutatoriPerSezione;
-            Model.ScrutatoriPerSezioneSpeciale = ScrutatoriPerSezioneSpeciale;
+            ScrutatoriPerSezione = -1;
+            ScrutatoriPerSezioneSpeciale = -1;
             IsChanged = false;
             StateHasChanged();
         }

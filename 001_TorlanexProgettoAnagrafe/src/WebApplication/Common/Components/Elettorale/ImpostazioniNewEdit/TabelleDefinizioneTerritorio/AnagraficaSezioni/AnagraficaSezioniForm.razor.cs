@@ -300,6 +300,8 @@ public class AnagraficaSezioniForm : ComponentBase
             RegionaliANPR = dett.RegionaliANPR
         };
         Model = dett;
+        _editContext = new EditContext(Model);
+        _messageStore = new ValidationMessageStore(_editContext);
         // With the ?? fallback, area is never null. If the area lookup returns nothing, the combo
         // box gets a row with the default code and denominazione, not the previous selection.
         var area = await Apis.Get<AreaCircolazioneDTO>($"/api/AreeCircolazioni/{dett.AreaCircolazione_Codice}") ??

@@ -231,10 +231,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
 
                 // The section combo shows SelectedAnagrafica, not Model, so it has to be reloaded
                 // to match the restored CodiceSezione.
-                if (Selected.CodiceSezione != 0)
+                if (Element.CodiceSezione != 0)
                 {
-                    Element.CodiceSezione = Selected.CodiceSezione;
-                    var anagrafica = await Apis.Get<AnagraficaSezioneDTO>($"api/AnagraficaSezioni/{Selected.CodiceSezione}") ?? new();
+                    var anagrafica = await Apis.Get<AnagraficaSezioneDTO>($"api/AnagraficaSezioni/{Element.CodiceSezione}") ?? new();
 
                     if (anagrafica != null)
                     {
@@ -263,6 +262,14 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             IsLoading = true;
             if (IsFromManutenzioneRistrSezioni)
             {
+                // The EditForm validates Model only, and its Required ints pass at 0, so the target
+                // section and civic bounds, which start empty, are checked here.
+                if (ManutenzioneDestinazioneModel.CodiceSezione == 0 || ManutenzioneDestinazioneModel.DalCivico == 0 || ManutenzioneDestinazioneModel.AlCivico == 0)
+                {
+                    IsLoading = false;
+                    return;
+                }
+
                 var lista = new List<PianoSezioneDTO>
                 {
                     ManutenzionePartenzaModel,

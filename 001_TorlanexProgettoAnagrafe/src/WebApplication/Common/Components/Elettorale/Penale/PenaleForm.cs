@@ -270,13 +270,17 @@ public class PenaleForm : ComponentBase
 
 
         // ComuneTribunale is nullable, and both null and 0 mean no court municipality is set. In
-        // either case the description lookup is skipped and the combo box keeps its empty default.
+        // either case the description lookup is skipped and the combo box is reset to an empty value.
         if(Model.ComuneTribunale != 0 && Model.ComuneTribunale != null)
         {
             var comuneTribunale = await Apis.GetString($"/api/Comuni/Description/{Model.ComuneTribunale}");
 
             // The cast is valid only because null was excluded by the condition above.
             SelectedComuneTribunale = new ComuniRowDTOFiltro { Codice = (int)Model.ComuneTribunale , Descrizione = comuneTribunale};
+        }
+        else
+        {
+            SelectedComuneTribunale = new ComuniRowDTOFiltro();
         }
 
 

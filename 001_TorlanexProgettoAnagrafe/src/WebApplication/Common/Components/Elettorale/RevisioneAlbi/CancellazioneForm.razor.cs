@@ -175,8 +175,16 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         {
             var response = new ResponseInfoDTO();
 
+            if (cittadino == null)
+            {
+                SelectedCittadino = new CittadinoAnagrafeSimpleRowDTO();
+                Model.IDCittadino = SelectedCittadino.Codice;
+                StateHasChanged();
+                return;
+            }
+
             // The server decides whether this citizen may be removed from the register of the
-            // given TipoAlbo, sent as its integer value. The selection is applied only when the
+            // given TipoAlbo, sent as its integer value. A chosen citizen is applied only when the
             // call succeeds and Bloccate is false. On failure or a block the previous citizen and
             // Model.IDCittadino stay as they were, and only the error popup is shown.
             response = await Apis.Get<ResponseInfoDTO>($"api/Albi/ValidaCittadinoRevisioneDettagli/{cittadino.Codice}?Albo={(int)TipoAlbo}");

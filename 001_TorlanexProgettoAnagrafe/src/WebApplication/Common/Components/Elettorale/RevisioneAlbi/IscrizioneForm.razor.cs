@@ -263,7 +263,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                     IsPopUpVisible = true;
                     PopUpMessage = "Errore durante la lettura del Cittadino: "+ esito.CodaMessaggi;
                     SelectedCittadino = new();
-                    // Returning early here skips resetting IsLoading, so the loader stays on.
+                    // Returning early here also turns the loader off.
+                    IsLoading = false;
                     return;
 
                 }
@@ -273,6 +274,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                     IsPopUpVisible = true;
                     PopUpMessage = esito.CodaMessaggi;
                     SelectedCittadino = new();
+                    IsLoading = false;
                     return;
                 }
 
@@ -282,6 +284,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                     IsPopUpVisible = true;
                     PopUpMessage = "Errore durante la lettura del Cittadino";
                     SelectedCittadino = new();
+                    IsLoading = false;
                     return;
                 }
                 else
@@ -366,7 +369,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                 Model.RequisitiSoddisfattiMotivo = Model.RequisitiSoddisfattiMotivo + " "; //SE C'E' QUALCOSA GIA' SCRITTO, MI ASSICURO CI SIA UN ELEMENTO BIANCO
 
                 //SE CI SONO PROBLEMI SEGNALATI PRECEDENTEMENTE DALLA PROFESSIONE, ELIMINO IL MESSAGGIO SPECIFICO PER SOSTITUIRLO CON L'ULITMO AGGIORNATO
-                Model.RequisitiSoddisfattiMotivo = Model.RequisitiSoddisfattiMotivo.Replace(esito.CodaMessaggi, "");
+                if (!string.IsNullOrEmpty(esito.CodaMessaggi)) Model.RequisitiSoddisfattiMotivo = Model.RequisitiSoddisfattiMotivo.Replace(esito.CodaMessaggi, "");
                 
             }
             // This runs even when the note was empty, in which case the note becomes exactly the

@@ -124,6 +124,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
 				{
 					PopUpMessage = response.CodaMessaggi;
 					IsPopUpVisible = true;
+					IsLoading = false;
+					return;
 				}
 			}
 			catch (Exception ex) 

@@ -161,9 +161,8 @@ public class RegistroCertificatoDetail : ComponentBase
         }
         else if (ID != 0)
         {
-            // Element holds only the date, number, applicant, virtual stamp flag and the three fee
-            // codes and values. After a cancel, every other field on Model is at its default
-            // rather than its loaded value.
+            // Element holds the loaded values, so after a cancel every field on Model is back to
+            // its loaded value.
             SetModel(Element);
             IsEditing = false;
         }
@@ -195,10 +194,30 @@ public class RegistroCertificatoDetail : ComponentBase
         var certificatoResult = await Apis.Get<CertificatoDTO>($"api/Certificati/{result.IDCertificato}");
         CertificatoDescription = certificatoResult.Descrizione;
 
-        // Only the fields that the fee and stamp section and the header show are copied into the
-        // snapshot used by cancel.
+        // The loaded fields are copied into the snapshot used by cancel.
         Element = new RegistroCertificatiDTO()
         {
+            NrCartaIdentita = result.NrCartaIdentita,
+            CertificatoANPR = result.CertificatoANPR,
+            CertificatoANPRId = result.CertificatoANPRId,
+            CertificatoANPRDefinizione = result.CertificatoANPRDefinizione,
+            Utente = result.Utente,
+            Annullato = result.Annullato,
+            RichiedenteModalitaRiconoscimento = result.RichiedenteModalitaRiconoscimento,
+            PagoPA = result.PagoPA,
+            Modulo = result.Modulo,
+            IDAttoStatoCivile = result.IDAttoStatoCivile,
+            DataRiferimento = result.DataRiferimento,
+            Registro = result.Registro,
+            IDCittadino = result.IDCittadino,
+            IntestatarioCognome = result.IntestatarioCognome,
+            IntestatarioNome = result.IntestatarioNome,
+            IDPraticaCertificazione = result.IDPraticaCertificazione,
+            IDCertificato = result.IDCertificato,
+            Diritto = result.Diritto,
+            BolloVirtualeValore = result.BolloVirtualeValore,
+            IDMotivoEmissione = result.IDMotivoEmissione,
+            NrCopie = result.NrCopie,
             DataOra = result.DataOra,
             Progressivo = result.Progressivo,
             Richiedente = result.Richiedente,

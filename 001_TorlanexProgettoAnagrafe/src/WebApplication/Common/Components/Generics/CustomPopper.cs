@@ -18,6 +18,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Generics
         [Parameter]
         public EventCallback OnFocusOut { get; set; }
 
+        private ElementReference Box;
+        private bool WasVisible;
+
         /// <summary>
         /// The returned task is not awaited, so an exception thrown by the parent handler does not
         /// surface here.
@@ -25,6 +28,18 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Generics
         void HandleFocusOut()
         {
             OnFocusOut.InvokeAsync();
+        }
+
+        /// <summary>
+        /// The box takes the focus each time it is shown, so a click elsewhere raises focusout.
+        /// </summary>
+        protected override async Task OnAfterRenderAsync(bool firstRender)
+        {
+            if (IsVisible && !WasVisible)
+            {
+                await Box.FocusAsync();
+            }
+            WasVisible = IsVisible;
         }
         protected override void BuildRenderTree(RenderTreeBuilder __builder)
         {
@@ -41,13 +56,16 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Generics
                                             "    padding: 1rem;\n" +
                                             "    z-index:100");
             // A focusout event only fires if the div or something inside it can take focus.
-            // Nothing rendered here is focusable, so without that the callback never fires.
+            // The tabindex below makes the div itself focusable, and OnAfterRenderAsync focuses it
+            // when it is shown, so the callback can fire.
             __builder.AddAttribute(2, "onfocusout", (Action)
             (      () => 
                             {
                                 HandleFocusOut(); return;
                             }
             ));
+            __builder.AddAttribute(9, "tabindex", "0");
+            __builder.AddElementReferenceCapture(10, element => Box = element);
             __builder.OpenElement(3, "h3");
             __builder.AddAttribute(4, "class", "popper-title");
             __builder.AddContent(5, Title);

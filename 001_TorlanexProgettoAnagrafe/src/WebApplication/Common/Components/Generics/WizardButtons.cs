@@ -6,8 +6,8 @@ using Microsoft.AspNetCore.Components.Web;
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Generics
 {
     /// <summary>
-    /// Back, next and cancel buttons for a step-by-step form. Back only raises HandlePrev, while
-    /// next and cancel both submit the form given by FormId as well as raising their callbacks.
+    /// Back, next and cancel buttons for a step-by-step form. Back and cancel only raise HandlePrev
+    /// and HandleCancel, while next submits the form given by FormId as well as raising HandleNext.
     /// </summary>
     public class WizardButtons : ComponentBase
     {
@@ -116,9 +116,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Generics
                 __builder2.AddAttribute(33, "RenderStyle", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<DevExpress.Blazor.ButtonRenderStyle>(DevExpress.Blazor.ButtonRenderStyle.Light));
                 __builder2.AddAttribute(34, "Visible", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>(HasCancel));
                 __builder2.AddAttribute(35, "IconPosition", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<DevExpress.Blazor.ButtonIconPosition>(DevExpress.Blazor.ButtonIconPosition.AfterText));
-                // Cancel also submits the form, so OnValidSubmit or validation runs in addition to
-                // HandleCancel.
-                __builder2.AddAttribute(36, "SubmitFormOnClick", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>(true));
+                // Cancel does not submit the form, so only HandleCancel runs, without
+                // OnValidSubmit or validation.
+                __builder2.AddAttribute(36, "SubmitFormOnClick", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<bool>(false));
                 // As with next, a custom cancel text drops the icon.
                 __builder2.AddAttribute(37, "IconCssClass", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>((CancelButtonText == "Annulla" ? CancelButtonIcon : "")));
                 __builder2.AddAttribute(38, "Text", global::Microsoft.AspNetCore.Components.CompilerServices.RuntimeHelpers.TypeCheck<string>(CancelButtonText));

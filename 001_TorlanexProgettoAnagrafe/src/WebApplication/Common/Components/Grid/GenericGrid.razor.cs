@@ -506,7 +506,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Grid
 
         /// <summary>
         /// Returns the stored entry for this grid and user if present, otherwise a new entry seeded
-        /// with the grid's current layout. Returns null when any storage read fails.
+        /// with the grid's current layout. When any storage read fails, the new entry has no username.
         /// </summary>
         private async Task<GridCustomSettingsStorage> LoadLayoutFromLocalStorageAsync(GridPersistentLayout layout)
         {
@@ -553,7 +553,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Grid
             }
             catch (Exception e)
             {
-                return null!;
+                return new GridCustomSettingsStorage()
+                {
+                    GridName = DataSource.GetType().FullName!,
+                    Layout = layout,
+                };
             }
         }
 
@@ -620,7 +624,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Grid
 
                             // XML is built from DataSource, not from the grid view, so grid
                             // filtering and sorting do not affect it. Here the selected captions
-                            // are compared with property names, not display names.
+                            // are matched to property names directly or through the grid columns.
                             foreach (var item in DataSource)
                             {
                                 xmlWriter.WriteStartElement("Dati"); // TAG padre
@@ -629,7 +633,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Grid
                                 var properties = item.GetType().GetProperties();
                                 foreach (var property in properties)
                                 {
-                                    if (exportFilesModel.ExportColumnsList.Any(x => x.Caption.ToUpper() == property.Name.ToUpper()) )
+                                    if (exportFilesModel.ExportColumnsList.Any(x => x.Caption.ToUpper() == property.Name.ToUpper() || this.Grid.GetDataColumns().Any(c => c.FieldName == property.Name && c.Caption != null && c.Caption.ToUpper() == x.Caption.ToUpper())) )
                                     {
                                         var value = property.GetValue(item);
                                         xmlWriter.WriteElementString(property.Name, value != null ? value.ToString() : "");

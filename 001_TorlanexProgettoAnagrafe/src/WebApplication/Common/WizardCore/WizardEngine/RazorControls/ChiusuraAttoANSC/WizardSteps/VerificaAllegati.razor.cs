@@ -157,11 +157,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
                                 writer.WriteStartElement("Dati");
                                 foreach (var property in item.GetType().GetProperties())
                                 {
-                                    // A property is written only when some chosen column caption
-                                    // matches its name ignoring case, so a column whose caption
-                                    // comes from a display name that differs from the property
-                                    // name is left out of the XML.
-                                    if (exportFilesModel.ExportColumnsList.Any(x => x.Caption.ToUpper() == property.Name.ToUpper()))
+                                    // A property is written when some chosen column caption
+                                    // matches its name ignoring case, directly or through the
+                                    // grid column bound to it.
+                                    if (exportFilesModel.ExportColumnsList.Any(x => x.Caption.ToUpper() == property.Name.ToUpper() || Grid.GetDataColumns().Any(c => c.FieldName == property.Name && c.Caption != null && c.Caption.ToUpper() == x.Caption.ToUpper())))
                                     {
                                         var value = property.GetValue(item);
                                         writer.WriteElementString(property.Name, (value != null) ? value.ToString() : "");

@@ -231,9 +231,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Grid
         /// </summary>
         public async Task OnChangeOrder(GridColumnSortOrder order)
         {
-            var col = this.Grid.GetSortedColumns().First();
+            var col = this.Grid.GetSortedColumns().FirstOrDefault();
 
-            var ordered = DataSource.AsQueryable().OrderByDynamic(col.FieldName ,order).ToList();
+            var ordered = col == null ? DataSource.ToList() : DataSource.AsQueryable().OrderByDynamic(col.FieldName ,order).ToList();
 
             await UpdateOrderedData.InvokeAsync(ordered);
         }

@@ -262,7 +262,7 @@ public class SmallSelectableGrid<T> : ComponentBase where T : class, new()
                 grid.AddComponentParameter(59, "SelectedDataItemsChanged", EventCallback.Factory.Create<IReadOnlyList<object>>(this, Grid_SelectedDataItemsChanged));
                 // Single and multiple selection events share one handler. Each payload goes
                 // through ConvertObject into a List<T>; a single row is taken as a list of one.
-                grid.AddComponentParameter(60, "SelectedDataItemChanged", EventCallback.Factory.Create<object>(this, Grid_SelectedDataItemsChanged));
+                grid.AddComponentParameter(60, "SelectedDataItemChanged", EventCallback.Factory.Create<object>(this, item => Grid_SelectedDataItemsChanged(item == null ? new List<object>() : new List<object>() { item })));
                 grid.AddComponentParameter(61, "TextWrapEnabled", false);
                 grid.AddComponentParameter(62, "SelectAllCheckboxMode", GridSelectAllCheckboxMode.AllPages);
                 grid.AddAttribute(63, "Columns", (RenderFragment)(gridColumns =>
@@ -418,11 +418,13 @@ public class SmallSelectableGrid<T> : ComponentBase where T : class, new()
     {
         // Only the first sorted column is used for the copy, even when the grid sorts by several
         // columns.
-        IGridDataColumn? sortedColumn = Grid.GetSortedColumns().First();
+        IGridDataColumn? sortedColumn = Grid.GetSortedColumns().FirstOrDefault();
 
         // Sorts DataSource in its original order, not the grid's view, and passes the result to
         // the parent without changing DataSource here.
-        List<T> response = DataSource.AsQueryable<T>().OrderByDynamic<T>(sortedColumn.FieldName, order).ToList();
+        List<T> response = sortedColumn == null
+            ? DataSource.ToList()
+            : DataSource.AsQueryable<T>().OrderByDynamic<T>(sortedColumn.FieldName, order).ToList();
 
         await UpdateOrderedData.InvokeAsync(response);
 

@@ -26,7 +26,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
     /// server-side search as the user types and a dialog for wider searches, and it reports the
     /// chosen row to the parent through HandleSelect.
     /// </summary>
-    public class CittadinoElettoraleComboBox : ComponentBase
+    public class CittadinoElettoraleComboBox : ComponentBase, IDisposable
     {
         [Inject] private RestAPI Apis { get; set; } = default!;
         [Inject] private IJSRuntime JS { get; set; } = default!;
@@ -154,6 +154,14 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
         public async Task OnSelect(CittadinoAnagrafeSimpleRowDTO cittadino)
         {
             await HandleSelect.InvokeAsync(cittadino);
+        }
+
+        public void Dispose()
+        {
+            CittadiniAnagrafeFilterState.OnChange -= StateHasChanged;
+            ElettoraleSearchState.OnChange -= StateHasChanged;
+            ElettoraleTesseraSearchState.OnChange -= StateHasChanged;
+            ElettoraleVerbaleSearchState.OnChange -= StateHasChanged;
         }
 
         protected async Task OnTableSelect(object element)

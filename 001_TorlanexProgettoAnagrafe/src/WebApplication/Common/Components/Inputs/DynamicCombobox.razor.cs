@@ -31,6 +31,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
         /// <summary>
         /// List of Entities to show in Dx Combobox
         /// </summary>
+        [Parameter]
         public List<T> List { get; set; } = new();
 
         public T Selected { get; set; } = new();

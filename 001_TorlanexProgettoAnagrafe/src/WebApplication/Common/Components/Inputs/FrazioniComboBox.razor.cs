@@ -95,21 +95,22 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
                 buttons.AddComponentParameter(26, "Click", EventCallback.Factory.Create<MouseEventArgs>(this, (MouseEventArgs _) => { IsTableModalOpen = true; }));
                 buttons.CloseComponent();
             }));
+            builder.AddComponentParameter(27, "TextFieldName", "Descrizione");
             builder.CloseComponent();
 
             // The modal is only added to the tree while open, so closing it discards its state and
             // reopening starts fresh.
             if (IsTableModalOpen)
             {
-                builder.OpenComponent<GenericSearchListModal<FrazioneRowDTO>>(27);
-                builder.AddComponentParameter(28, "Close", EventCallback.Factory.Create(this, () => { IsTableModalOpen = false; }));
-                builder.AddComponentParameter(29, "DynamicListType", ListType.FRAZIONI);
-                builder.AddComponentParameter(30, "IsVisible", IsTableModalOpen);
-                builder.AddComponentParameter(31, "Title", "Quartieri");
-                builder.AddComponentParameter(32, "SelectElement", EventCallback.Factory.Create<FrazioneRowDTO>(this, OnTableSelect));
+                builder.OpenComponent<GenericSearchListModal<FrazioneRowDTO>>(28);
+                builder.AddComponentParameter(29, "Close", EventCallback.Factory.Create(this, () => { IsTableModalOpen = false; }));
+                builder.AddComponentParameter(30, "DynamicListType", ListType.FRAZIONI);
+                builder.AddComponentParameter(31, "IsVisible", IsTableModalOpen);
+                builder.AddComponentParameter(32, "Title", "Quartieri");
+                builder.AddComponentParameter(33, "SelectElement", EventCallback.Factory.Create<FrazioneRowDTO>(this, OnTableSelect));
                 // Lets the modal reload FrazioniList after it changes rows, so the drop-down shows
                 // the same data.
-                builder.AddComponentParameter(33, "UpdateList", EventCallback.Factory.Create(this, GetRegione));
+                builder.AddComponentParameter(34, "UpdateList", EventCallback.Factory.Create(this, GetRegione));
                 builder.CloseComponent();
             }
         }

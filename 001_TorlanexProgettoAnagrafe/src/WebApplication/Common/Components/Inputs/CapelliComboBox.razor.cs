@@ -42,5 +42,16 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
             // On a null selection the host receives the previous value again, not null.
             await HandleSelect.InvokeAsync(SelectedCapello);
         }
+
+        // A row of CapelliList is replaced by a new object before typing or clearing changes it.
+        private void SetCapelli(string value)
+        {
+            if (SelectedCapello.Capelli != value && CapelliList != null && CapelliList.Any(c => ReferenceEquals(c, SelectedCapello)))
+            {
+                SelectedCapello = new CarteIdentitaCapelliRowDTO();
+            }
+
+            SelectedCapello.Capelli = value;
+        }
     }
 }

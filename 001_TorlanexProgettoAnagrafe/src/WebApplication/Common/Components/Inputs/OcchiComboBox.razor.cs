@@ -45,12 +45,22 @@ public class OcchiComboBox : ComponentBase
     {
         if (selectedocchi != null)
         {
-            // The given row becomes SelectedOcchi itself, so typing that follows writes into that
-            // same object.
+            // The given row becomes SelectedOcchi itself; typing that follows writes into a new
+            // object instead of that list row.
             SelectedOcchi = selectedocchi;
         }
 
         await HandleSelect.InvokeAsync(SelectedOcchi);
+    }
+
+    private void SetOcchi(string value)
+    {
+        if (SelectedOcchi.Occhi != value && OcchiList != null && OcchiList.Any(o => ReferenceEquals(o, SelectedOcchi)))
+        {
+            SelectedOcchi = new CarteIdentitaOcchiRowDTO();
+        }
+
+        SelectedOcchi.Occhi = value;
     }
 
     protected override void BuildRenderTree(RenderTreeBuilder builder)
@@ -71,14 +81,14 @@ public class OcchiComboBox : ComponentBase
         builder.AddComponentParameter(13, "InputId", InputId);
         builder.AddComponentParameter(14, "ListRenderMode", ListRenderMode.Virtual);
         // Text and value both read and write SelectedOcchi.Occhi. Typing therefore changes Occhi
-        // on the current row, which may be a row in OcchiList or the parent's own object, before
-        // any item is picked. Assigning null to SelectedOcchi would make these lines throw on
+        // on the current row when it is the parent's own object; a row from OcchiList is replaced
+        // by a new object first. Assigning null to SelectedOcchi would make these lines throw on
         // render.
         builder.AddComponentParameter(15, "Text", SelectedOcchi.Occhi);
-        builder.AddComponentParameter(16, "TextChanged", EventCallback.Factory.Create<string>(this, value => SelectedOcchi.Occhi = value));
+        builder.AddComponentParameter(16, "TextChanged", EventCallback.Factory.Create<string>(this, value => SetOcchi(value)));
         builder.AddComponentParameter(17, "TextExpression", (Expression<Func<string>>)(() => SelectedOcchi.Occhi));
         builder.AddComponentParameter(18, "Value", SelectedOcchi.Occhi);
-        builder.AddComponentParameter(19, "ValueChanged", EventCallback.Factory.Create<string>(this, value => SelectedOcchi.Occhi = value));
+        builder.AddComponentParameter(19, "ValueChanged", EventCallback.Factory.Create<string>(this, value => SetOcchi(value)));
         builder.AddComponentParameter(20, "ValueExpression", (Expression<Func<string>>)(() => SelectedOcchi.Occhi));
         builder.AddComponentParameter(21, "Columns", (RenderFragment)(columns =>
         {

@@ -85,10 +85,10 @@ public class DocumentiLottiComboBox : ComponentBase
         builder.AddAttribute(10, "InputId", InputId);
         builder.AddAttribute(11, "ListRenderMode", ListRenderMode.Virtual);
         builder.AddAttribute(12, "Value", SelectedLotto.ID);
-        builder.AddAttribute(13, "ValueChanged", EventCallback.Factory.Create<int>(this, value => SelectedLotto.ID = value));
+        builder.AddAttribute(13, "ValueChanged", EventCallback.Factory.Create<int>(this, value => SelectedLotto = new DocumentiLottiDisponibiliRowDTO { ID = value }));
         builder.AddAttribute(14, "ValueExpression", (Expression<Func<int>>)(() => SelectedLotto.ID));
         builder.AddAttribute(15, "Text", SelectedLotto.Descrizione);
-        builder.AddAttribute(16, "TextChanged", EventCallback.Factory.Create<string>(this, value => SelectedLotto.Descrizione = value));
+        builder.AddAttribute(16, "TextChanged", EventCallback.Factory.Create<string>(this, value => SelectedLotto = new DocumentiLottiDisponibiliRowDTO { ID = SelectedLotto.ID, Descrizione = value }));
         builder.AddAttribute(17, "TextExpression", (Expression<Func<string>>)(() => SelectedLotto.Descrizione));
         builder.AddAttribute(18, "Columns", (RenderFragment)(columns =>
         {

@@ -62,17 +62,17 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
                 EventCallback.Factory.Create<PermessiSoggiornoDocumentazioneSimpleDTO>(this, permesso => OnSelect(permesso)));
             builder.AddComponentParameter(10, "InputId", InputId);
             builder.AddComponentParameter(11, "ListRenderMode", ListRenderMode.Virtual);
-            // The editor value is the integer Codice of SelectedPermesso, so ValueChanged writes
-            // into that object, which may be the instance the host passed in.
+            // The editor value is the integer Codice of SelectedPermesso; ValueChanged replaces
+            // SelectedPermesso with a new entry holding the new code, leaving the list entry untouched.
             builder.AddComponentParameter(12, "Value", SelectedPermesso.Codice);
             builder.AddComponentParameter(13, "ValueChanged",
-                EventCallback.Factory.Create<int>(this, value => { SelectedPermesso.Codice = value; }));
+                EventCallback.Factory.Create<int>(this, value => { SelectedPermesso = new PermessiSoggiornoDocumentazioneSimpleDTO { Codice = value }; }));
             builder.AddComponentParameter(14, "ValueExpression", (Expression<Func<int>>)(() => SelectedPermesso.Codice));
-            // Text is bound separately, so the description the user types is written straight into
-            // SelectedPermesso.Descrizione.
+            // Text is bound separately, so the description the user types goes into a copy of
+            // SelectedPermesso that replaces it.
             builder.AddComponentParameter(15, "Text", SelectedPermesso.Descrizione);
             builder.AddComponentParameter(16, "TextChanged",
-                EventCallback.Factory.Create<string>(this, value => { SelectedPermesso.Descrizione = value; }));
+                EventCallback.Factory.Create<string>(this, value => { SelectedPermesso = new PermessiSoggiornoDocumentazioneSimpleDTO { Codice = SelectedPermesso.Codice, Descrizione = value }; }));
             builder.AddComponentParameter(17, "TextExpression", (Expression<Func<string>>)(() => SelectedPermesso.Descrizione));
             builder.AddComponentParameter(18, "Columns", (RenderFragment)(columns =>
             {

@@ -64,8 +64,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
             // The value type is int, bound to SelectedAllegato.ID, while Text is bound to
-            // Descrizione; both are written straight into the SelectedAllegato instance the parent
-            // passed in.
+            // Descrizione; both replace SelectedAllegato with a new row, so neither the list row nor
+            // the instance the parent passed in is changed.
             builder.OpenComponent<DxComboBox<TipoAllegatoRowDTO, int>>(0);
             builder.AddComponentParameter(1, "AllowUserInput", true);
             builder.AddComponentParameter(2, "ShowValidationIcon", true);
@@ -81,12 +81,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
             builder.AddComponentParameter(12, "InputId", InputId);
             builder.AddComponentParameter(13, "ListRenderMode", ListRenderMode.Virtual);
             builder.AddComponentParameter(14, "Text", SelectedAllegato.Descrizione);
-            // Typed text is written straight into SelectedAllegato.Descrizione, so free input
-            // changes the parent's object even before an item is chosen.
-            builder.AddComponentParameter(15, "TextChanged", EventCallback.Factory.Create<string>(this, (string value) => SelectedAllegato.Descrizione = value));
+            builder.AddComponentParameter(15, "TextChanged", EventCallback.Factory.Create<string>(this, (string value) => SelectedAllegato = new TipoAllegatoRowDTO { ID = SelectedAllegato.ID, Descrizione = value }));
             builder.AddComponentParameter(16, "TextExpression", (Expression<Func<string>>)(() => SelectedAllegato.Descrizione));
             builder.AddComponentParameter(17, "Value", SelectedAllegato.ID);
-            builder.AddComponentParameter(18, "ValueChanged", EventCallback.Factory.Create<int>(this, (int value) => SelectedAllegato.ID = value));
+            builder.AddComponentParameter(18, "ValueChanged", EventCallback.Factory.Create<int>(this, (int value) => SelectedAllegato = new TipoAllegatoRowDTO { ID = value }));
             builder.AddComponentParameter(19, "ValueExpression", (Expression<Func<int>>)(() => SelectedAllegato.ID));
             // Only Descrizione is listed in the drop-down.
             builder.AddComponentParameter(20, "Columns", (RenderFragment)(columns =>

@@ -63,6 +63,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
             await GetPratiche();
         }
 
+        protected override void OnParametersSet()
+        {
+            if (Modulo == TipoModulo.Elettorale) Modulo = TipoModulo.Anagrafe;
+        }
+
         private async Task GetPratiche()
         {
             // Without Modulo no request is made and the list stays empty.
@@ -121,7 +126,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
             // through a full selection.
             builder.AddComponentParameter(14, "Value", SelectedPratica.Codice);
             builder.AddComponentParameter(15, "ValueChanged",
-                EventCallback.Factory.Create<string>(this, value => { SelectedPratica.Codice = value; }));
+                EventCallback.Factory.Create<string>(this, value => { SelectedPratica = new PraticheCertificazioniSimpleRowDTO(){Codice = value, Descrizione = SelectedPratica.Descrizione}; }));
             builder.AddComponentParameter(16, "ValueExpression", (Expression<Func<string>>)(() => SelectedPratica.Codice));
             builder.AddComponentParameter(17, "Columns", (RenderFragment)(columns =>
             {

@@ -6,6 +6,7 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Rendering;
 using System;
 using System.Linq.Expressions;
+using System.Text.Json;
 using System.Threading.Tasks;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
@@ -40,7 +41,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
 
             if (professione != null)
             {
-                SelectedProfessione = professione;
+                SelectedProfessione = JsonSerializer.Deserialize<ProfessioniSimpleRowDTO>(JsonSerializer.Serialize(professione))!;
             }
             
 

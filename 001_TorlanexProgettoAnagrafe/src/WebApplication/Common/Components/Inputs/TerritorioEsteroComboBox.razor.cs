@@ -37,13 +37,18 @@ public partial class TerritorioEsteroComboBox : ComponentBase
 
     protected override async Task OnInitializedAsync()
     {
+        // The first render comes while the list loads, before OnParametersSetAsync replaces a null
+        // territory, so it is replaced here too.
+        this.SelectedTerritorio ??= new TerritorioEsteroRowDTO();
         await GetTerritoriEsteri();
     }
 
     protected override async Task OnParametersSetAsync()
     {
-        // Fills in the name when the parent passes only a code; it waits until the list has
-        // loaded, and a code of zero counts as no selection.
+        // A null territory is replaced by an empty one, which the markup binds to. Fills in the
+        // name when the parent passes only a code; it waits until the list has loaded, and a code
+        // of zero counts as no selection.
+        this.SelectedTerritorio ??= new TerritorioEsteroRowDTO();
         if (this.SelectedTerritorio.Codice != 0 && string.IsNullOrEmpty(this.SelectedTerritorio.Descrizione) && this.TerritoriList.Count > 0)
         {
             // A code missing from the list sets the name to null, so the check passes again on the

@@ -45,11 +45,15 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
 
         public async Task OnSelect(TitoliStudioSimpleRowDTO titolo)
         {
-            // A null selection keeps the previous SelectedTitolo, which is still passed back to
-            // the parent.
+            // A null selection resets SelectedTitolo, and the empty title is passed back to the
+            // parent.
             if (titolo is not null)
             {
                 this.SelectedTitolo = titolo;
+            }
+            else
+            {
+                this.SelectedTitolo = new();
             }
             await HandleSelect.InvokeAsync(SelectedTitolo);
         }
@@ -57,7 +61,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
             // The value type is short, bound to SelectedTitolo.Codice, while Text is bound to
-            // Descrizione; both are written straight into the parent's instance.
+            // Descrizione; a new code or typed text goes into a new row, not into the current one.
             builder.OpenComponent<DxComboBox<TitoliStudioSimpleRowDTO, short>>(0);
             builder.AddComponentParameter(1, "AllowUserInput", true);
             builder.AddComponentParameter(2, "ShowValidationIcon", true);
@@ -71,11 +75,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
             builder.AddComponentParameter(10, "InputId", InputId);
             builder.AddComponentParameter(11, "ListRenderMode", ListRenderMode.Virtual);
             builder.AddComponentParameter(12, "Value", SelectedTitolo.Codice);
-            builder.AddComponentParameter(13, "ValueChanged", EventCallback.Factory.Create<short>(this, (short value) => SelectedTitolo.Codice = value));
+            builder.AddComponentParameter(13, "ValueChanged", EventCallback.Factory.Create<short>(this, (short value) => SelectedTitolo = new TitoliStudioSimpleRowDTO { Codice = value }));
             builder.AddComponentParameter(14, "ValueExpression", (Expression<Func<short>>)(() => SelectedTitolo.Codice));
             builder.AddComponentParameter(15, "Text", SelectedTitolo.Descrizione);
-            // Free typing overwrites Descrizione on the shared object even when no title matches.
-            builder.AddComponentParameter(16, "TextChanged", EventCallback.Factory.Create<string>(this, (string value) => SelectedTitolo.Descrizione = value));
+            // Free typing keeps its text in a local copy, leaving the shared object untouched.
+            builder.AddComponentParameter(16, "TextChanged", EventCallback.Factory.Create<string>(this, (string value) => SelectedTitolo = new TitoliStudioSimpleRowDTO { Codice = SelectedTitolo.Codice, Descrizione = value }));
             builder.AddComponentParameter(17, "TextExpression", (Expression<Func<string>>)(() => SelectedTitolo.Descrizione));
             builder.AddComponentParameter(18, "Columns", (RenderFragment)(columns =>
             {

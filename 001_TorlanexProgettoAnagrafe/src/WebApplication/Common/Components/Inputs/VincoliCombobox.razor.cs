@@ -77,9 +77,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
             builder.AddComponentParameter(12, "InputId", InputId);
             builder.AddComponentParameter(13, "ListRenderMode", ListRenderMode.Virtual);
             builder.AddComponentParameter(14, "Value", SelectedVincolo.Codice);
-            // Writes the code into the row held as a parameter, which changes the object shared
-            // with the parent.
-            builder.AddComponentParameter(15, "ValueChanged", EventCallback.Factory.Create<string>(this, value => SelectedVincolo.Codice = value));
+            // The new code goes into a new row, so no row of the list or of the parent is modified.
+            builder.AddComponentParameter(15, "ValueChanged", EventCallback.Factory.Create<string>(this, value => SelectedVincolo = new VincoloSimpleRowDTO { Codice = value }));
             builder.AddComponentParameter(16, "ValueExpression", (Expression<Func<string>>)(() => SelectedVincolo.Codice));
             builder.AddComponentParameter(17, "Columns", (RenderFragment)(columns =>
             {

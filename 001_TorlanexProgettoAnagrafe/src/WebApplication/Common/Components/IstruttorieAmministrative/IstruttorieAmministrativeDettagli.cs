@@ -217,9 +217,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Istruttorie
 
                 items.OpenComponent<DxGridLayoutItem>(10);
                 items.AddAttribute(11, "Row", 0);
-                // Column 3 is passed for the next button although only columns 0 to 2 are declared
-                // above.
-                items.AddAttribute(12, "Column", 3);
+                // The next button takes the last of the three columns declared above.
+                items.AddAttribute(12, "Column", 2);
                 items.AddAttribute(13, "CssClass", "DetailViewNavigation");
                 items.AddAttribute(14, "Template", NavigationTemplate(NavigationEnum.NEXT));
                 items.CloseComponent();
@@ -832,8 +831,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Istruttorie
             SelectedFineUfficiale = apiResponse;
 
 
-            // Managers are replaced only when the ID is nonzero. A zero ID leaves the current
-            // selection as it is.
+            // Managers are fetched only when the ID is nonzero. A zero ID clears the selection
+            // with an empty row.
             if (Model.IDResponsabileAvvio != 0)
             {
                 // Only the description is fetched. The row is rebuilt from the case's ID and that
@@ -845,6 +844,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Istruttorie
                     Descrizione = descrizione
                 };
             }
+            else
+            {
+                SelectedAvvioResponsabile = new TipoResponsabileSimpleRowDTO();
+            }
 
             if (Model.IDResponsabileChiusura != 0)
             {
@@ -854,6 +857,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Istruttorie
                     Codice = Model.IDResponsabileChiusura,
                     Descrizione = descrizione
                 };
+            }
+            else
+            {
+                SelectedFineResponsabile = new TipoResponsabileSimpleRowDTO();
             }
 
         }

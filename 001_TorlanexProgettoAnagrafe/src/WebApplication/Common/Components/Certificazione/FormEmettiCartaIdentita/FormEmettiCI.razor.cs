@@ -869,7 +869,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
                 items.CloseComponent();
                 items.OpenComponent<DxGridLayoutItem>(10);
                 items.AddComponentParameter(11, "Row", 0);
-                items.AddComponentParameter(12, "Column", 3);
+                items.AddComponentParameter(12, "Column", 2);
                 items.AddComponentParameter(13, "CssClass", "DetailViewNavigation");
                 items.AddAttribute(14, "Template", (RenderFragment)(navigation => { }));
                 items.CloseComponent();

@@ -368,7 +368,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
 
                 items.OpenComponent<DxGridLayoutItem>(156);
                 items.AddAttribute(157, "Row", 0);
-                items.AddAttribute(158, "Column", 3);
+                items.AddAttribute(158, "Column", 2);
                 items.AddAttribute(159, "CssClass", "DetailViewNavigation");
                 items.AddAttribute(160, "Template", (RenderFragment)(navigation => { }));
                 items.CloseComponent();

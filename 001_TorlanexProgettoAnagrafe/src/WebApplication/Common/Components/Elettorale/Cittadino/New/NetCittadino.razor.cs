@@ -919,7 +919,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
 
                 items.OpenComponent<DxGridLayoutItem>(10);
                 items.AddAttribute(11, "Row", 0);
-                items.AddAttribute(12, "Column", 3);
+                items.AddAttribute(12, "Column", 2);
                 items.AddAttribute(13, "CssClass", "DetailViewNavigation");
                 items.AddAttribute(14, "Template", (RenderFragment)BuildPopUp);
                 items.CloseComponent();

@@ -1097,7 +1097,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
                             // The next-record button goes in the third column of the navigation
                             // grid. Like the previous button, it is rendered only when OrderedData
                             // is non-empty.
-                            builder5.AddAttribute(682, "Column", 3);
+                            builder5.AddAttribute(682, "Column", 2);
                             builder5.AddAttribute(683, "CssClass", "DetailViewNavigation");
                             builder5.AddAttribute(684, "Template", (RenderFragment)(builder6 =>
                             {

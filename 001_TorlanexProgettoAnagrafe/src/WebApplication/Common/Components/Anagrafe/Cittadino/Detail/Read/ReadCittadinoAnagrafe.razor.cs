@@ -710,7 +710,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
 
                 items.OpenComponent<DxGridLayoutItem>(164);
                 items.AddComponentParameter(165, "Row", 0);
-                items.AddComponentParameter(166, "Column", 3);
+                items.AddComponentParameter(166, "Column", 2);
                 items.AddComponentParameter(167, "CssClass", "DetailViewNavigation");
                 items.AddAttribute(168, "Template", (RenderFragment)(next =>
                 {

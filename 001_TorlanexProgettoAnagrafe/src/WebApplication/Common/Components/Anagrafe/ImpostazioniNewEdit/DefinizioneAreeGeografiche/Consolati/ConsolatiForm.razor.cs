@@ -901,7 +901,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
 
                                 detailItems.OpenComponent<DxGridLayoutItem>(237);
                                 detailItems.AddComponentParameter(238, "Row", 0);
-                                detailItems.AddComponentParameter(239, "Column", 3);
+                                detailItems.AddComponentParameter(239, "Column", 2);
                                 detailItems.AddComponentParameter(240, "CssClass", "DetailViewNavigation");
                                 detailItems.AddAttribute(241, "Template", (RenderFragment)(next =>
                                 {

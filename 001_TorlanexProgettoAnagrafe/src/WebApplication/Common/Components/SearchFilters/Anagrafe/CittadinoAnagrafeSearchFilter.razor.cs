@@ -93,7 +93,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SearchFilte
             FlagsModel.Temporaneo = Flags.APRTemporaneoStato;
             FlagsModel.TemporaneoEnabled = !Flags.APRTemporaneoVincolo;
             FlagsModel.TemporaneoCancellato = Flags.APRNonResidenteStato;
-            FlagsModel.TemporaneoCancellatoEnabled = Flags.APRNonResidenteVincolo;
+            FlagsModel.TemporaneoCancellatoEnabled = !Flags.APRNonResidenteVincolo;
 
             FlagsModel.AIRE = Flags.AIREResidenteStato;
             FlagsModel.AIREEnabled = !Flags.AIREResidenteVincolo;
@@ -125,7 +125,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SearchFilte
                     FlagsModel.Temporaneo = true;
                     FlagsModel.TemporaneoEnabled = false;
                 }
-                else if (Vincoli.FiltroDeceduto == TipoDeceduto.No)
+                else if (Vincoli.FiltroTemporaneo == TipoTemporaneo.No)
                 {
                     FlagsModel.Temporaneo = false;
                     FlagsModel.TemporaneoEnabled = false;
@@ -199,7 +199,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SearchFilte
                 }
 
                 // TEMPORANEO E CANCELLATO
-                FlagsModel.TemporaneoCancellato = FlagsModel.AIRENonResidente;
+                FlagsModel.TemporaneoCancellato = FlagsModel.NonResidente;
                 FlagsModel.TemporaneoCancellatoEnabled = FlagsModel.NonResidenteEnabled;
             }
         }

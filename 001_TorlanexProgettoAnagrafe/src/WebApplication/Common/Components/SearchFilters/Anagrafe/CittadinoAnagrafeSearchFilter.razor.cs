@@ -21,7 +21,7 @@ using System.Threading.Tasks;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SearchFilters.Anagrafe
 {
-    public partial class CittadinoAnagrafeSearchFilter : ComponentBase
+    public partial class CittadinoAnagrafeSearchFilter : ComponentBase, IDisposable
     {
         [Inject] private IStateHandler<RicercheEsteseCittadinoDTO> SearchState { get; set; }
         [Inject] private IStateHandler<ElettoriRequestRowDTO> ElettoraleSearchState { get; set; }

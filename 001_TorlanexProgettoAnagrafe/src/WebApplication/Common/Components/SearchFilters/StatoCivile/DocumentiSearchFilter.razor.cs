@@ -21,7 +21,7 @@ using System.Threading.Tasks;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SearchFilters.StatoCivile
 {
-    public class DocumentiSearchFilter : ComponentBase
+    public class DocumentiSearchFilter : ComponentBase, IDisposable
     {
         [Inject] private IStateHandler<DocumentiStatoCivileRowDTOFiltro> SearchState { get; set; }
         [Inject] private IStateHandler<SearchComponentStateModel> SearchComponentState { get; set; }

@@ -779,7 +779,7 @@ public class GenericSearchListModal<T> : ComponentBase, IDisposable where T : cl
 
         // The typed callback fires only when the grid rows really are T. Rows of another DTO reach
         // the caller only through SelectElementGeneric.
-        if (typeof(T) == GridType)
+        if (typeof(T) == GridType && Element is T)
         {
             await SelectElement.InvokeAsync(Element);
         }
@@ -825,8 +825,8 @@ public class GenericSearchListModal<T> : ComponentBase, IDisposable where T : cl
             await SelectElement.InvokeAsync(element);
         }
 
-        // The generic callback receives the field Element, not the double-clicked row.
-        await SelectElementGeneric.InvokeAsync(Element);
+        // The generic callback receives the double-clicked row.
+        await SelectElementGeneric.InvokeAsync(element);
 
         await Close.InvokeAsync();
     }

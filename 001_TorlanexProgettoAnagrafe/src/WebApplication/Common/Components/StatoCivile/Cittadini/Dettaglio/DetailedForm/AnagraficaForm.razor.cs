@@ -69,9 +69,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
                     // empty filter object, so the picker shows nothing.
                     ComuneAttoOriginale = Model.NascitaAtti.ComuneOriginale is not null ? await GetComuneByID(Model.NascitaAtti.ComuneOriginale.Codice) : new();
                     ComuneAttoTrascritto = Model.NascitaAtti.ComuneTrascritto is not null ? await GetComuneByID(Model.NascitaAtti.ComuneTrascritto.Codice) : new();
-                    ComuneNascita = Model.NascitaComune is not null ? await GetComuneByID(Model.NascitaComune.Codice) : new();
-                    ComuneResidenza = Model.ComuneResidenzaAnagrafe is not null ? await GetComuneByID(Model.ComuneResidenzaAnagrafe.Codice) : new();
                 }
+                ComuneNascita = Model.NascitaComune is not null ? await GetComuneByID(Model.NascitaComune.Codice) : new();
+                ComuneResidenza = Model.ComuneResidenzaAnagrafe is not null ? await GetComuneByID(Model.ComuneResidenzaAnagrafe.Codice) : new();
                 // The birth date mask follows the stored date type. Changing NascitaDataTipo in
                 // the combo box does not update the mask until parameters are set again.
                 DateTimeMask = CustomUtils.GetDateTimeMaskName(Model.NascitaDataTipo);
@@ -91,15 +91,16 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
 
 
         /// <summary>
-        /// Called by the marital status picker. When both the model's current status and the
-        /// selection exist, the full status is fetched and only its Codice is copied onto
-        /// Model.StatoCivile. In every other case the status on Model is cleared.
+        /// Called by the marital status picker. When a selection exists, the full status is
+        /// fetched and only its Codice is copied onto Model.StatoCivile, which is created if
+        /// missing. Otherwise the status on Model is cleared.
         /// </summary>
         private async void HandleSelectStatoCivile(StatiCiviliRowDTO selectedStatoCivile)
         {
-            if (Model.StatoCivile != null && selectedStatoCivile != null)
+            if (selectedStatoCivile != null)
             {
                 StatiCiviliDTO statoCivile = await Apis.Get<StatiCiviliDTO>("/api/StatiCivili/" + selectedStatoCivile.Codice);
+                Model.StatoCivile ??= new();
                 Model.StatoCivile.Codice = statoCivile.Codice;
             }
             else

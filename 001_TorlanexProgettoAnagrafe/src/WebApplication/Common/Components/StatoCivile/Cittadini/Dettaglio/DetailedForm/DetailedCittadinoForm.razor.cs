@@ -119,9 +119,9 @@ public class DetailedCittadinoForm : ComponentBase
     /// </summary>
     protected override async Task OnParametersSetAsync()
     {
-        // When Model.NascitaAtti is null, the fresh AttoDTO here is held only in ModelAtto.
-        // Model.NascitaAtti stays null.
-        ModelAtto = Model.NascitaAtti ?? new AttoDTO();
+        // When Model.NascitaAtti is null, a fresh AttoDTO is attached to Model and held in ModelAtto.
+        Model.NascitaAtti ??= new AttoDTO();
+        ModelAtto = Model.NascitaAtti;
         ElementAtto = Element.NascitaAtti ?? new AttoDTO();
 
         // The date mask follows the stored date type each time parameters arrive. This overrides
@@ -139,12 +139,11 @@ public class DetailedCittadinoForm : ComponentBase
     #region onItemUpdating
     
     /// <summary>
-    /// The updated key/value pair is not forwarded. The parent callback is invoked with no
-    /// arguments.
+    /// The updated key/value pair is forwarded to the parent callback.
     /// </summary>
     public async Task OnItemUpdating(KeyValuePair<string, object> pair)
     {
-        await ItemUpdating.InvokeAsync();
+        await ItemUpdating.InvokeAsync(pair);
     }
 
     #endregion

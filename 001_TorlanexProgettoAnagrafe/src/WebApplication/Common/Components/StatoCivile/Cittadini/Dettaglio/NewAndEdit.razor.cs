@@ -195,8 +195,26 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
                 Model.ResidenzaComune = Element.ResidenzaComune;
                 Model.Cittadinanza = Element.Cittadinanza;
                 Model.ResidenzaIndirizzo = Element.ResidenzaIndirizzo;
-                // Model and Element share the same AttoDTO from here on.
-                Model.NascitaAtti = Element.NascitaAtti;
+                // Model gets its own copy of the birth act so Element keeps the loaded values.
+                Model.NascitaAtti = new AttoDTO
+                {
+                    DigitaleOriginale = Element.NascitaAtti.DigitaleOriginale,
+                    DigitaleTrascritto = Element.NascitaAtti.DigitaleTrascritto,
+                    AttoOriginale = Element.NascitaAtti.AttoOriginale,
+                    ParteOriginale = Element.NascitaAtti.ParteOriginale,
+                    SerieOriginale = Element.NascitaAtti.SerieOriginale,
+                    VolumeOriginale = Element.NascitaAtti.VolumeOriginale,
+                    UfficioOriginale = Element.NascitaAtti.UfficioOriginale,
+                    AnnoOriginale = Element.NascitaAtti.AnnoOriginale,
+                    ParteTrascritto = Element.NascitaAtti.ParteTrascritto,
+                    SerieTrascritto = Element.NascitaAtti.SerieTrascritto,
+                    VolumeTrascritto = Element.NascitaAtti.VolumeTrascritto,
+                    UfficioTrascritto = Element.NascitaAtti.UfficioTrascritto,
+                    AnnoTrascritto = Element.NascitaAtti.AnnoTrascritto,
+                    ComuneOriginale = Element.NascitaAtti.ComuneOriginale,
+                    ComuneTrascritto = Element.NascitaAtti.ComuneTrascritto,
+                    IdAttoStatoCivile = Element.NascitaAtti.IdAttoStatoCivile
+                };
                 Model.IDStatoCivileAnagrafico = Element.IDStatoCivileAnagrafico;
                 Model.AIREIscrizioneComune = Element.AIREIscrizioneComune;
                 Model.CodiceFiscale = Element.CodiceFiscale;
@@ -835,11 +853,14 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
                     ComuneAttoOriginale.Codice = comuneCodice;
                     ComuneAttoOriginale.Descrizione = comuneDescrizione;
 
-                    // Updates the existing ComuniDTO in place when there is one, otherwise creates
-                    // it holding only the code.
+                    // Replaces the ComuniDTO with a new one holding only the code, so a shared
+                    // instance is never changed in place.
                     if (Model.NascitaAtti.ComuneOriginale != null)
                     {
-                        Model.NascitaAtti.ComuneOriginale.Codice = ComuneAttoOriginale.Codice;
+                        Model.NascitaAtti.ComuneOriginale = new ComuniDTO
+                        {
+                            Codice = ComuneAttoOriginale.Codice
+                        };
                     }
                     else
                     {
@@ -859,7 +880,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
 
                     if (Model.NascitaAtti.ComuneTrascritto != null)
                     {
-                        Model.NascitaAtti.ComuneTrascritto.Codice = ComuneAttoTrascritto.Codice;
+                        Model.NascitaAtti.ComuneTrascritto = new ComuniDTO
+                        {
+                            Codice = ComuneAttoTrascritto.Codice
+                        };
                     }
                     else
                     {

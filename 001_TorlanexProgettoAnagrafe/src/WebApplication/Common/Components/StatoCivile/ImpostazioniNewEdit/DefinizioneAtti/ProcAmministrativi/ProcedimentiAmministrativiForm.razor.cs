@@ -59,7 +59,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
             if (Selected != null && Selected.ID != 0)
             {
                 await GetData();
-                await RiempiFasi();
+                await RiempiFasiMantenendoDettagli();
             }
             else
             {
@@ -110,11 +110,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
 
         private async Task OnSelectedTipoProcedimentoChanged(ProcedimentoSimpleRowDTO procedimento)
         {
-            // RiempiFasi runs before the flag is reset below, so the phases are fetched using the
-            // previous UsaConfermaPreliminare value.
+            // RiempiFasi runs after the flag is settled below, so the phases are fetched using the
+            // UsaConfermaPreliminare value valid for the chosen type.
             Model.Tipo = (TipiProcedimento)procedimento.Codice;
-
-            await RiempiFasi();
 
             // The chosen type decides whether preliminary confirmation may be used. If it may not,
             // the flag is forced off so a value set for a previous type is not saved.
@@ -126,6 +124,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
             {
                 Model.UsaConfermaPreliminare = false;
             }
+
+            await RiempiFasi();
         }
         /// <summary>
         /// Rebuilds the phase grid from the current Tipo and UsaConfermaPreliminare. It clears
@@ -178,6 +178,38 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
             }
         }
 
+        private async Task RiempiFasiMantenendoDettagli()
+        {
+            List<DettaglioPraticaDTO> salvati = new List<DettaglioPraticaDTO>(Model.DettagliPratiche ?? new List<DettaglioPraticaDTO>());
+
+            await RiempiFasi();
+
+            if (Model.DettagliPratiche == null)
+            {
+                return;
+            }
+
+            for (int i = 0; i < Model.DettagliPratiche.Count; i++)
+            {
+                DettaglioPraticaDTO? salvato = salvati.Find(d => d.Fase == Model.DettagliPratiche[i].Fase);
+                if (salvato != null)
+                {
+                    Model.DettagliPratiche[i] = salvato;
+                    salvati.Remove(salvato);
+                }
+            }
+        }
+
+        private static List<T> CopiaLista<T>(List<T>? lista)
+        {
+            if (lista == null)
+            {
+                return new List<T>();
+            }
+
+            return System.Text.Json.JsonSerializer.Deserialize<List<T>>(System.Text.Json.JsonSerializer.Serialize(lista)) ?? new List<T>();
+        }
+
         private async Task OnConfermaPreliminareChange(bool isChecked)
         {
             Model.UsaConfermaPreliminare = isChecked;
@@ -200,15 +232,15 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
                 ID = data.ID,
                 Descrizione = data.Descrizione,
                 AppIOIDChiaveServizio = data.AppIOIDChiaveServizio,
-                DettagliPratiche = new List<DettaglioPraticaDTO>(data.DettagliPratiche ?? new List<DettaglioPraticaDTO>()),
-                DettagliResponsabili = new List<DettaglioResponsabileDTO>(data.DettagliResponsabili ?? new List<DettaglioResponsabileDTO>()),
-                DettagliUfficialiStatoCivile = new List<DettaglioUfficialeStatoCivileDTO>(data.DettagliUfficialiStatoCivile ?? new List<DettaglioUfficialeStatoCivileDTO>()),
+                DettagliPratiche = CopiaLista(data.DettagliPratiche),
+                DettagliResponsabili = CopiaLista(data.DettagliResponsabili),
+                DettagliUfficialiStatoCivile = CopiaLista(data.DettagliUfficialiStatoCivile),
                 Disattivo = data.Disattivo,
                 MaxGiorni = data.MaxGiorni,
                 Modulo = Modulo,
                 PreavvisoRigettoPraticaGiorni = data.PreavvisoRigettoPraticaGiorni,
                 PreavvisoRigettoPraticaPraticheCertificazioneCodice = data.PreavvisoRigettoPraticaPraticheCertificazioneCodice,
-                ProcedimentiVincoli = new List<ProcedimentoVincoloDTO>(data.ProcedimentiVincoli ?? new List<ProcedimentoVincoloDTO>()),
+                ProcedimentiVincoli = CopiaLista(data.ProcedimentiVincoli),
                 Tipo = data.Tipo,
                 UsaConfermaPreliminare = data.UsaConfermaPreliminare,
                 UsaNotificaComuneWEB = data.UsaNotificaComuneWEB,
@@ -249,6 +281,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
             Selected.ID = OrderedData[nextIndex].ID;
 
             await GetData();
+            await RiempiFasiMantenendoDettagli();
 
             // GetData already clears IsLoading, so this is a second reset.
             IsLoading = false;
@@ -280,15 +313,15 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
                     ID = Element.ID,
                     Descrizione = Element.Descrizione,
                     AppIOIDChiaveServizio = Element.AppIOIDChiaveServizio,
-                    DettagliPratiche = new List<DettaglioPraticaDTO>(Element.DettagliPratiche ?? new List<DettaglioPraticaDTO>()),
-                    DettagliResponsabili = new List<DettaglioResponsabileDTO>(Element.DettagliResponsabili ?? new List<DettaglioResponsabileDTO>()),
-                    DettagliUfficialiStatoCivile = new List<DettaglioUfficialeStatoCivileDTO>(Element.DettagliUfficialiStatoCivile ?? new List<DettaglioUfficialeStatoCivileDTO>()),
+                    DettagliPratiche = CopiaLista(Element.DettagliPratiche),
+                    DettagliResponsabili = CopiaLista(Element.DettagliResponsabili),
+                    DettagliUfficialiStatoCivile = CopiaLista(Element.DettagliUfficialiStatoCivile),
                     Disattivo = Element.Disattivo,
                     MaxGiorni = Element.MaxGiorni,
                     Modulo = Modulo,
                     PreavvisoRigettoPraticaGiorni = Element.PreavvisoRigettoPraticaGiorni,
                     PreavvisoRigettoPraticaPraticheCertificazioneCodice = Element.PreavvisoRigettoPraticaPraticheCertificazioneCodice,
-                    ProcedimentiVincoli = new List<ProcedimentoVincoloDTO>(Element.ProcedimentiVincoli ?? new List<ProcedimentoVincoloDTO>()),
+                    ProcedimentiVincoli = CopiaLista(Element.ProcedimentiVincoli),
                     Tipo = Element.Tipo,
                     UsaConfermaPreliminare = Element.UsaConfermaPreliminare,
                     UsaNotificaComuneWEB = Element.UsaNotificaComuneWEB,

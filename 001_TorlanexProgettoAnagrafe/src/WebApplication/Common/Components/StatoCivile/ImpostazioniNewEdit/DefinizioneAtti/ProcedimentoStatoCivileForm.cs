@@ -194,10 +194,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
             }
             GridModel = Model.ProcedimentiCollegati ?? [];
             SelectedRegistro = new StatoCivileRegistroRowDTO { Codice = Model.IDRegistro };
-            // Unlike HandleEdit, these mutate the existing lookup objects, so they must already be
-            // non-null when GetData runs.
-            SelectedVincolo.Codice = Model.Vincolo ?? string.Empty;
-            SelectedPratica.Codice = Model.PraticaCertificazioneConclusione ?? string.Empty;
+            // As in HandleEdit, the lookups are replaced with new stubs carrying only the code.
+            SelectedVincolo = new VincoloSimpleRowDTO { Codice = Model.Vincolo ?? string.Empty };
+            SelectedPratica = new PraticheCertificazioniSimpleRowDTO { Codice = Model.PraticaCertificazioneConclusione ?? string.Empty };
             Title = "Procedimento di Stato Civile - " + Model.Descrizione;
             IsLoading = false;
         }

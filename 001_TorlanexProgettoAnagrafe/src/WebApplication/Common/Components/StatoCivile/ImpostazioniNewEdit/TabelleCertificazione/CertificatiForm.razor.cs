@@ -284,7 +284,11 @@ public partial class CertificatiForm : ComponentBase
         // the new current record.
         Selected.Codice = OrderedData[newIndex].Codice;
 
+        SelectedFirma = new();
+
         await GetData();
+
+        await HandleInitialSelection();
 
         // GetData leaves IsLoading true, so it is reset here.
         IsLoading = false;

@@ -217,12 +217,12 @@ public class PraticheDetail : ComponentBase
     /// </summary>
     protected bool IsLast()
     {
-        return OrderedData?.Last()?.Codice == Selected.Codice;
+        return Selected == null || OrderedData?.Last()?.Codice == Selected.Codice;
     }
 
     protected bool IsFirst()
     {
-        return OrderedData?.First()?.Codice == Selected.Codice;
+        return Selected == null || OrderedData?.First()?.Codice == Selected.Codice;
     }
 
     /// <summary>
@@ -534,7 +534,7 @@ public class PraticheDetail : ComponentBase
 
             items.OpenComponent<DxGridLayoutItem>(431);
             items.AddComponentParameter(432, "Row", 0);
-            items.AddComponentParameter(433, "Column", 3);
+            items.AddComponentParameter(433, "Column", 2);
             items.AddComponentParameter(434, "CssClass", "DetailViewNavigation");
             items.AddComponentParameter(435, "Template", (RenderFragment)(navigation => BuildNavigation(navigation, NavigationEnum.NEXT)));
             items.CloseComponent();

@@ -276,9 +276,11 @@ public partial class CertificatiForm : ComponentBase
     {
         int index = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
 
-        // There is no bounds check. The buttons are hidden on the first and last record, so
-        // newIndex stays within OrderedData.
+        // The buttons are hidden on the first and last record, so newIndex stays within
+        // OrderedData. A new record (Codice 0) is not in the list, and PREV is then ignored.
         var newIndex = nav is NavigationEnum.NEXT ? index + 1 : index - 1;
+        if (newIndex < 0)
+            return;
 
         // This writes into the Selected object passed in by the parent, which therefore also sees
         // the new current record.

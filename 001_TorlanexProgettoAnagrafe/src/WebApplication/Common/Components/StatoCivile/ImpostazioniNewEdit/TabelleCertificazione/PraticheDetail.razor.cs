@@ -234,6 +234,9 @@ public class PraticheDetail : ComponentBase
     {
         int index = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
         int newOrder = nav == NavigationEnum.NEXT ? index + 1 : index - 1;
+        // A new practice is not in the list, so PREV from it is ignored.
+        if (newOrder < 0)
+            return;
         Selected.Codice = OrderedData[newOrder].Codice;
         await GetData();
 

@@ -141,11 +141,13 @@ public class RegistriCertificatiForm : ComponentBase
     protected async Task Navigate(NavigationEnum nav)
     {
         // FindIndex returns -1 when the current Codice is not in the list. NEXT then moves to
-        // index 0, and PREV moves to -2, which throws. Normal use avoids this because the buttons
-        // are hidden at either end.
+        // index 0, and PREV moves to -2, which is out of range and is ignored. Normal use avoids
+        // this because the buttons are hidden at either end.
         var index = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
 
         var newIndex = nav == NavigationEnum.NEXT ? index + 1 : index - 1 ;
+        if (newIndex < 0)
+            return;
         
         // This writes the new Codice into the Selected object, which the parent supplied, so the
         // parent's row object changes as well. GetData then reads the register by that Codice.

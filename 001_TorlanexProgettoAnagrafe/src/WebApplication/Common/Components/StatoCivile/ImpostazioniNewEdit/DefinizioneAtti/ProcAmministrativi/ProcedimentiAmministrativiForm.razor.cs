@@ -272,9 +272,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
         protected async Task Navigate(NavigationEnum nav)
         {
             // Moving past either end gives an out-of-range index. The navigation buttons are
-            // hidden at the first and last record to prevent this.
+            // hidden at the first and last record to prevent this. A new record is not in the
+            // list, and PREV from it is ignored.
             int currentIndex = OrderedData.FindIndex((d) => { return d.ID == Selected?.ID; });
             int nextIndex = nav == NavigationEnum.NEXT ? currentIndex + 1 : currentIndex - 1;
+            if (nextIndex < 0)
+                return;
 
             // This changes ID on the Selected object the parent passed in, so the parent sees the
             // new id too.

@@ -156,10 +156,10 @@ public class RitiMatrimonioForm : ComponentBase
     /// OrderedData.Count &gt; 0.
     /// </summary>
     protected bool IsLast()
-        => OrderedData.Last().Codice == Selected.Codice;
+        => string.IsNullOrWhiteSpace(Selected?.Codice) || OrderedData.Last().Codice == Selected.Codice;
 
     protected bool IsFirst()
-        => OrderedData.First().Codice == Selected.Codice;
+        => string.IsNullOrWhiteSpace(Selected?.Codice) || OrderedData.First().Codice == Selected.Codice;
 
     protected void HandleCulto(EnumMapper<TipoRito> tipoRito)
     {
@@ -173,10 +173,12 @@ public class RitiMatrimonioForm : ComponentBase
     }
     protected async Task Navigate(NavigationEnum nav)
     {
-        // The current code must be in OrderedData. The navigation buttons are hidden at the ends
+        // If the current code is not in OrderedData, nothing happens. The navigation buttons are hidden at the ends
         // through IsFirst and IsLast, so when they are reached from the UI newIndex stays in
         // range.
         int index = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
+        if (index < 0)
+            return;
         int newIndex = nav == NavigationEnum.NEXT ? index + 1 : index - 1;
         // This writes the new code into the Selected parameter object itself, because GetRito
         // reads the code from Selected. The caller's row instance therefore changes as well.

@@ -148,12 +148,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
         /// Viene racchiamata quando avviene la navigazione
         /// </summary>
         /// <returns></returns>
-        protected bool IsLast() => (OrderedData.Last().ID == Selected.ID) ? true : false;
+        protected bool IsLast() => (Selected == null || OrderedData.Last().ID == Selected.ID) ? true : false;
         /// <summary>
         /// Viene richiamata quando avviene la navigazione
         /// </summary>
         /// <returns></returns>
-        protected bool IsFirst() => (OrderedData.First().ID == Selected.ID) ? true : false;
+        protected bool IsFirst() => (Selected == null || OrderedData.First().ID == Selected.ID) ? true : false;
         /// <summary>
         /// Gestisce una funzione che permette di navigare tra gli elementi
         /// </summary>
@@ -167,9 +167,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
             int nextIndex = (nav == NavigationEnum.NEXT) ? (currentIndex + 1) : (currentIndex - 1);
             // Assumes the neighbour exists; the arrows are shown only when IsFirst/IsLast is
             // false, so nextIndex stays in range, but a Selected ID missing from OrderedData gives
-            // currentIndex -1 and PREV would then index -2 and throw. Only the ID is copied, so
-            // Selected keeps its old description and the list entry is not changed.
-            Selected.ID = OrderedData[nextIndex].ID;
+            // currentIndex -1 and PREV is then ignored. Selected is pointed at the neighbouring
+            // entry, so no list entry is changed.
+            if (nextIndex < 0) return;
+            Selected = OrderedData[nextIndex];
 
             await GetData();
             StateHasChanged();

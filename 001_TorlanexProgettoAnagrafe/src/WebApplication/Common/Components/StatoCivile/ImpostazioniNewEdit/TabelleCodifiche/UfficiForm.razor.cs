@@ -152,17 +152,21 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
         {
             // Compares by ID, so Selected must be one of the rows in OrderedData, or neither end
             // is ever detected.
-            return OrderedData.Last().ID == Selected.ID;
+            return Selected == null || OrderedData.Last().ID == Selected.ID;
         }
         protected bool IsFirst()
         {
-            return OrderedData.First().ID == Selected.ID;
+            return Selected == null || OrderedData.First().ID == Selected.ID;
         }
 
         protected async Task Navigate(NavigationEnum nav)
         {
             // Trova l'indice dell'elemento corrente
             int currentIndex = OrderedData.FindIndex(d => d.ID == Selected.ID);
+            if (currentIndex < 0)
+            {
+                return;
+            }
             // Example: current index 2 with NEXT gives 3, with PREV gives 1. There is no bounds
             // check here; the range is kept only by the buttons being hidden on the first and last
             // rows.

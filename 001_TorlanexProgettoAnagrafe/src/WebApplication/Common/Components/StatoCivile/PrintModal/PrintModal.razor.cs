@@ -310,6 +310,7 @@ public partial class PrintModal
         int posCorpo = 0;
         int posCorpoWidth = 0;
         Boolean bordoEliminato = false;
+        List<DevExpress.XtraReports.UI.XRCrossBandControl> BordiRimossi = new List<DevExpress.XtraReports.UI.XRCrossBandControl>();
         DevExpress.XtraReports.UI.Band? MargineSuperiore = null;
         DevExpress.XtraReports.UI.Band? MargineInferiore = null;
         // Controlla se esiste la banda chiamata "topMarginBand1"
@@ -359,11 +360,13 @@ public partial class PrintModal
                     if (CrossBandControl1 != null)
                     {
                         Report.CrossBandControls.Remove(CrossBandControl1);
+                        BordiRimossi.Add(CrossBandControl1);
                     }
                     CrossBandControl1 = Report.CrossBandControls["A3_Bordo2"];
                     if (CrossBandControl1 != null)
                     {
                         Report.CrossBandControls.Remove(CrossBandControl1);
+                        BordiRimossi.Add(CrossBandControl1);
                     }
                     var Etichetta = Report.FindControl("A3_Etichetta", true);
                     if (Etichetta != null) Etichetta.Visible = false;
@@ -373,9 +376,10 @@ public partial class PrintModal
                 {
                     if (MargineInferiore != null)
                     {
-                        // In the top branch the bottom band is only read, not reduced. The value
-                        // ends up in BackDimensioneInferiore, which the restore step below uses.
-                        BackDimensioneInferiore = MargineInferiore.HeightF - Parametri.RiduzioneMargineInferioreStardard * 10;
+                        // Keeps the original height before reducing the bottom band, so the height
+                        // can be restored after printing.
+                        BackDimensioneInferiore = MargineInferiore.HeightF;
+                        MargineInferiore.HeightF = MargineInferiore.HeightF - Parametri.RiduzioneMargineInferioreStardard * 10;
                     }
                 }
             }
@@ -389,11 +393,13 @@ public partial class PrintModal
                 if (CrossBandControl1 != null)
                 {
                     Report.CrossBandControls.Remove(CrossBandControl1);
+                    BordiRimossi.Add(CrossBandControl1);
                 }
                 CrossBandControl1 = Report.CrossBandControls["A3_Bordo2"];
                 if (CrossBandControl1 != null)
                 {
                     Report.CrossBandControls.Remove(CrossBandControl1);
+                    BordiRimossi.Add(CrossBandControl1);
                 }
                 var Etichetta = Report.FindControl("A3_Etichetta", true);
                 if (Etichetta != null) Etichetta.Visible = false;
@@ -440,6 +446,10 @@ public partial class PrintModal
                 posOcchWidth = Report.FindControl("pnlOcchiello", true).Width;
                 posCorpo = Report.FindControl("pnlCorpo", true).Left;
                 posCorpoWidth = Report.FindControl("pnlCorpo", true).Width;
+                //Sposto l'Occhiello
+                Report.FindControl("pnlOcchiello", true).Left = posCorpo;
+                Report.FindControl("lnlDivisione", true).Left = posCorpo + posOcchWidth;
+                Report.FindControl("pnlCorpo", true).Left = posCorpo + posOcchWidth + posDivWidth;
                 PosAcchiAdattati = true;
             }
             else if (Model.Occhiello == TipoOcchiello.Destro && this.OcchielloOriginale == TipoOcchiello.Sinistro)
@@ -515,7 +525,7 @@ public partial class PrintModal
             {
                 if (MargineInferiore != null)
                 {
-                    MargineSuperiore.HeightF = BackDimensioneInferiore;
+                    MargineInferiore.HeightF = BackDimensioneInferiore;
                 }
             }
             // The document is regenerated so the preview shows the restored layout again.
@@ -524,6 +534,14 @@ public partial class PrintModal
         }
         catch (Exception E)
         {
+            MargineSuperiore.HeightF = BackAltezza;
+            Report.Margins.Left = BackLeftMargin;
+            if (Parametri.UsaStampaAttiA3 && Report.PaperKind == DevExpress.Drawing.Printing.DXPaperKind.Custom && Parametri.RiduzioneMargineDestro != 0)
+                Report.Margins.Right = BackRightMargin;
+            if (MargineInferiore != null && BackDimensioneInferiore != 0)
+                MargineInferiore.HeightF = BackDimensioneInferiore;
+            PopUpText = E.Message;
+            IsPopUpInfoVisible = true;
         }
         finally
         {
@@ -533,6 +551,7 @@ public partial class PrintModal
             this.NascondiCampiModifica = false;
             if (bordoEliminato)
             {
+                foreach (var Bordo in BordiRimossi) Report.CrossBandControls.Add(Bordo);
                 var Etichetta = Report.FindControl("A3_Etichetta", true);
                 if (Etichetta != null) Etichetta.Visible = true;
             }

@@ -62,12 +62,20 @@ public class PrintWizard : ComponentBase
 
     public List<ParameterDTO> Parameters { get; set; } = new List<ParameterDTO>();
 
+    private WrapperXML? _lastWrapper;
+
     /// <summary>
-    /// This runs on every parameter update, so the wizard model is rebuilt at one step, while
-    /// CurrentLevel keeps any deeper levels already pushed.
+    /// This runs on every parameter update; the path and wizard model are reset to the root only
+    /// when a different wrapper is passed.
     /// </summary>
     protected override async Task OnParametersSetAsync()
     {
+        if (ReferenceEquals(_lastWrapper, Wrapper))
+        {
+            return;
+        }
+        _lastWrapper = Wrapper;
+        CurrentLevel.Clear();
 
         HandleInitialize();
 
@@ -147,14 +155,14 @@ public class PrintWizard : ComponentBase
         var filePath = await Apis.GetString($"api/Report/ReportXPath?Tipo={Tipo}&ReportName={report.Nome}");
         ReportName = filePath;
         Title = report.Label;
-        // The filter popup is shown only when the report defines filters; otherwise the parameters
-        // from the previous report stay in place.
+        Parameters = new List<ParameterDTO>();
+        // The filter popup is shown only when the report defines filters; otherwise the report
+        // opens with no parameters.
         if (report.Filtri != null && report.Filtri.Filtri != null)
         {
             var ret = await FilterFormPopup.Show(report);
 
-            // A null result from the popup still opens the viewer, with whatever Parameters were
-            // set before.
+            // A null result from the popup still opens the viewer, with no parameters.
             if (ret != null)
             {
                 Parameters = ret.FormuleKRep.Select(x => new ParameterDTO { Nome = x.Nome, Valore = x.Valore }).ToList();

@@ -157,17 +157,22 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.Impl
             IsLoading = true;
             CittadinoID = id;
             CittadinoAnagrafeDTO outCittadino = await Apis.Get<CittadinoAnagrafeDTO>($"{"/api/CittadiniAnagrafe"}/{id}");
-            // Cittadino is assigned only in the else branch. The comparison path therefore leaves
+            // Cittadino is assigned only when the details step is shown. The comparison path therefore leaves
             // the previously shown resident in Cittadino.
             if (outCittadino.AIRE == TipoAIRE.VALORE || (outCittadino.Risiede == TipoResidenza.Residente || outCittadino.Risiede == TipoResidenza.FITTIZIA))
             {
                 RaccordoANPRDatiDTO raccordoANPRDatiDTO = await Apis.Get<RaccordoANPRDatiDTO>($"/api/CittadiniAnagrafe/EstraiDatiRaccordoANPR/{id}");
                 // A zero id means there is no national register record. In that case the wizard
-                // stays on the current step and shows no message.
+                // shows the resident's details.
                 if (raccordoANPRDatiDTO.IdSchedaSoggettoANPR != 0)
                 {
                     CittadinoSchedaANPR = (int)raccordoANPRDatiDTO.IdSchedaSoggettoANPR;
                     WizardModel.GoToStep(3);
+                }
+                else
+                {
+                    Cittadino = outCittadino;
+                    WizardModel.GoToStep(4);
                 }
             }
             else

@@ -57,7 +57,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Portal
             // The token is fetched before any URL is built, because each page URL embeds it as the
             // PEDToken parameter.
             this.Token = await this.Apis.PEDToken(false);
-            this.URL = "HTTPS://testredesign.portaldemo.example";
+            this.URL = await this.GetUrl();
             // When Tipo matches none of the three branches, Title and IFrameURL stay empty and
             // Width and Height stay zero.
             if (this.Tipo == TipoComunicazionePortal.Protocollo)

@@ -396,6 +396,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Services.Report
             System.IO.MemoryStream pstReport;
             pstReport = new System.IO.MemoryStream();
             pstReport.Write(_ReadFromDatabase, 0, _ReadFromDatabase.Length);
+            pstReport.Position = 0;
             // The stored layout is loaded after Create, so its settings replace the defaults set
             // there.
             LoadLayoutFromXml(pstReport, false);

@@ -25,7 +25,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Services.TabGenerator
 		{
 			var test = _state.FirstOrDefault(x => x.Value == NewTab);
 			if (test.Value == null)
-				_state.Add(_state.Count + 1, NewTab);
+				_state.Add(_state.Keys.DefaultIfEmpty(-1).Max() + 1, NewTab);
 		}
 		public void RemoveTab(string tab)
 		{

@@ -232,6 +232,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe
             {
                 // The layout is loaded again from the stream kept at download time, and the
                 // document is regenerated for display.
+                originalReportStream.Position = 0;
                 AttoCollegatoReport.LoadLayoutFromXml(originalReportStream);
                 AttoCollegatoReport.CreateDocument();
                 StateHasChanged();

@@ -13,9 +13,10 @@ namespace DevExpress.Blazor
         [Parameter] public string Text { get; set; }
         [Parameter] public EventCallback<string> TextChanged { get; set; }
         [Parameter] public Expression<Func<string>> TextExpression { get; set; }
+        [Parameter] public bool Password { get; set; }
 
         protected override void BuildRenderTree(RenderTreeBuilder builder) =>
-            RenderInput(builder, "text", Text, SetText, TextExpression);
+            RenderInput(builder, Password ? "password" : "text", Text, SetText, TextExpression);
 
         protected async Task SetText(string value)
         {

@@ -89,6 +89,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe.KRep
                 {
 					PopUpMessage = "Errore nel servizio";
 					IsPopUpVisible = true;
+					StateHasChanged();
                     return;
 				}
 			}
@@ -119,6 +120,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe.KRep
 					// the popup.
 					PopUpMessage = "Errore nel servizio";
 					IsPopUpVisible = true;
+					StateHasChanged();
 					
 				}
 			}
@@ -271,9 +273,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe.KRep
                 // TextExpression ties the box to the model property so the EditContext validates
                 // it and the ValidationMessage below shows its errors.
                 item.AddComponentParameter(4, "TextExpression", textExpression);
+                item.AddComponentParameter(5, "Password", field == "Password");
                 item.CloseComponent();
-                item.OpenComponent<ValidationMessage<string>>(5);
-                item.AddComponentParameter(6, "For", textExpression);
+                item.OpenComponent<ValidationMessage<string>>(6);
+                item.AddComponentParameter(7, "For", textExpression);
                 item.CloseComponent();
             }));
             builder.CloseComponent();

@@ -119,6 +119,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe.KRep
         private async Task OnFirmaDigitaleFinish(string signedDocument)
         {
             SignedDocument = signedDocument;
+            IsDocumentSigned = true;
             // Closing the form before the awaits lets it go away even if the script call or the
             // parent callback throws.
             IsFirmaDigitaleFormOpen = false;
@@ -191,9 +192,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe.KRep
                     var ms = new MemoryStream();
                     await Report.ExportToPdfAsync(ms);
                     ProtocollaDocument = ms.ToArray();
-                    // The script is started only in this branch.
-                    await JS.InvokeVoidAsync("TARI.nuovoProtocollo", Oggetto);
                 }
+                await JS.InvokeVoidAsync("TARI.nuovoProtocollo", Oggetto);
             }
         }
 
@@ -209,9 +209,13 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe.KRep
         }
         public void ProtocollaFinish(string Id, int Anno, int Numero, string Tipo)
         {
-            // The four values come from the portal and are shown as received, one per line.
-            PopUpMessage = $"Documento Protocollato: {Environment.NewLine} Id: {Id} {Environment.NewLine} Anno: {Anno} {Environment.NewLine} Numero: {Numero} {Environment.NewLine} Tipo: {Tipo} {Environment.NewLine}";
-            IsPopUpVisible = true;
+            _ = InvokeAsync(() =>
+            {
+                // The four values come from the portal and are shown as received, one per line.
+                PopUpMessage = $"Documento Protocollato: {Environment.NewLine} Id: {Id} {Environment.NewLine} Anno: {Anno} {Environment.NewLine} Numero: {Numero} {Environment.NewLine} Tipo: {Tipo} {Environment.NewLine}";
+                IsPopUpVisible = true;
+                StateHasChanged();
+            });
         }
         private async Task SendEmail()
         {

@@ -95,8 +95,14 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe
             builder.AddComponentParameter(8, "ShowHeader", false);
             builder.AddComponentParameter(9, "Visible", IsVisible);
             // The window can change its own visibility, so the local IsVisible value is updated
-            // here; the parent is not told, and its next render sets the value again.
-            builder.AddComponentParameter(10, "VisibleChanged", EventCallback.Factory.Create<bool>(this, value => IsVisible = value));
+            // here; when it hides itself the parent is told through OnClose.
+            builder.AddComponentParameter(10, "VisibleChanged", EventCallback.Factory.Create<bool>(this, value =>
+            {
+                IsVisible = value;
+                if (!value)
+                    return OnClose.InvokeAsync();
+                return Task.CompletedTask;
+            }));
             builder.AddAttribute(11, "ChildContent", (RenderFragment)BuildWindowContent);
             builder.CloseComponent();
         }

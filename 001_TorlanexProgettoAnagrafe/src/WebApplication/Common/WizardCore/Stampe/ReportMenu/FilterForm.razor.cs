@@ -92,6 +92,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe.Repo
         private async Task PopupClosed(PopupClosedEventArgs arg)
         {
             await FilterPopup.CloseAsync();
+            if (arg.CloseReason != PopupCloseReason.ApiCall)
+                _taskCompletionSource?.TrySetResult(null!);
             if (OnClose != null)
             {
                 await OnClose(null);
@@ -310,6 +312,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe.Repo
                 return;
             }
 
+            _Filtri = new List<FiltroDTO>();
+            _Formule = new Dictionary<string, string>();
+            _FormuleKRep = new List<ParameterDTO>();
             _Query = _Query.ToLower();
             _QuerySQL = _QuerySQL.ToLower();
 
@@ -379,7 +384,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe.Repo
                     if (tipoCampo == TipoCampo.ComboMese)
                     {
                         value = fieldRd.Valore;
-                        ksValore = int.Parse(value);
+                        ksValore = int.TryParse(value, out int mese) ? mese : Array.FindIndex(new CultureInfo("it-IT").DateTimeFormat.MonthNames, m => string.Equals(m, value, StringComparison.OrdinalIgnoreCase)) + 1;
                     }
                     else
                     {
@@ -437,7 +442,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe.Repo
                     {
                         _Formule = new Dictionary<string, string>();
                     }
-                    _Formule.Add(replaceController, nomeParametro);
+                    _Formule[replaceController] = nomeParametro;
                 }
                 else if (nomeParametro.StartsWith("@"))
                 {
@@ -476,6 +481,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe.Repo
         private async Task btnAnnulla()
         {
             await FilterPopup.CloseAsync();
+            _taskCompletionSource?.TrySetResult(null!);
             if (OnClose != null)
             {
                 await OnClose(null);

@@ -1423,7 +1423,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
 
                             Report.ScriptReferences = items1.ToArray();
                             Report.SaveLayoutToXml(stream);
-                            ret1 = stream.GetBuffer();
+                            ret1 = stream.ToArray();
                         }
                         catch (Exception ex)
                         {
@@ -1760,7 +1760,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
 
                                     Report.ScriptReferences = items1.ToArray();
                                     Report.SaveLayoutToXml(stream1);
-                                    BufferReport = stream1.GetBuffer();
+                                    BufferReport = stream1.ToArray();
                                     BufferDocA4 = BufferReport;
                                 }
                                 catch (Exception ex)
@@ -1788,7 +1788,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
 
                                 Report.ScriptReferences = items1.ToArray();
                                 Report.SaveLayoutToXml(stream1);
-                                BufferReport = stream1.GetBuffer();
+                                BufferReport = stream1.ToArray();
                                 // The A4 clone gets the report bytes only with
                                 // NonUtilizzaOccioello. For any other header type it keeps the
                                 // value from the block above, or stays empty.
@@ -2159,7 +2159,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                     await rep.CreateDocumentAsync();
                     stream = new MemoryStream();
                     rep.SaveLayoutToXml(stream);
-                    BufferReport = stream.GetBuffer();
+                    BufferReport = stream.ToArray();
                 }
                 catch (Exception)
                 {

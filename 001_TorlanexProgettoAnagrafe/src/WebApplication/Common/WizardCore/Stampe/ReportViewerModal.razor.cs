@@ -83,7 +83,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe
                 ReportState.CurrentState.Report.SaveLayoutToXml(stream);
                 var request = new WizardCore.Models.WizardReportRequestDTO
                 {
-                    Buffer = stream.GetBuffer(),
+                    Buffer = stream.ToArray(),
                     WizardDataSet = WizardDataSet
                 };
                 response = await Apis.PostNewtonsoft<WizardCore.Models.WizardReportRequestDTO, Torlanex.ProgettoAnagrafe.Common.Models.Report.RichEditFormattedResponseDTO>

@@ -58,7 +58,8 @@ public class FunctionFactory<T>
         if (EndProcessAsync != null)
             foreach (EndProcessEventHandler i in EndProcessAsync.GetInvocationList())
                 await i(_queueId);
-        _queueId.Clear();
+        lock (_queueId)
+            _queueId.Clear();
     }
     protected virtual async Task OnQueueEmptiedAsync()
     {
@@ -81,12 +82,15 @@ public class FunctionFactory<T>
     private readonly SemaphoreSlim _semaphore = new(1, 1);
 
     /// <summary>
-    /// Not guarded by the semaphore, so it can run concurrently with the worker's removal.
+    /// Not guarded by the semaphore; the list itself is locked against the worker's removal.
     /// </summary>
     public void EnqueueRefresh(string id)
     {
-        _queueId.Add(id);
-        Console.WriteLine("EnqueueRefresh Item " + id + " - Count: " + _queueId.Count + " - IsProcessing: " + IsProcessing);
+        lock (_queueId)
+        {
+            _queueId.Add(id);
+            Console.WriteLine("EnqueueRefresh Item " + id + " - Count: " + _queueId.Count + " - IsProcessing: " + IsProcessing);
+        }
     }
 
     public void Enqueue(T item, string id)
@@ -163,7 +167,13 @@ public class FunctionFactory<T>
                 // Breaking here still runs the finally, so the lock is released before leaving the
                 // loop.
                 if (_queue.Count == 0)
+                {
+                    // Counters reset before the end handlers, which therefore see neither progress nor total.
+                    IsProcessing = false;
+                    _total = 0;
+                    _progress = 0;
                     break;
+                }
                 
                 //Mi trovo la prima chiave
                 id = _queue.Keys.First();
@@ -175,25 +185,30 @@ public class FunctionFactory<T>
             }
             Console.WriteLine("ProcessQueueAsync Process Item " + id + " - Count: " + _queue.Count);
 
-            // Done outside the lock, so it can race with EnqueueRefresh.
-            _queueId.RemoveAll(x => x == id);
+            // Done outside the semaphore, under the list lock shared with EnqueueRefresh.
+            lock (_queueId)
+                _queueId.RemoveAll(x => x == id);
             _progress++;
 
             await OnBeforeProcessItemAsync(id);
 
-            await ProcessItemAsync(item);
+            try
+            {
+                await ProcessItemAsync(item);
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("ProcessQueueAsync Item " + id + " failed: " + ex);
+            }
 
             await OnAfterProcessItemAsync(id);
         }
        
-        // Counters reset before the end handlers, which therefore see neither progress nor total.
-        IsProcessing = false;
         Console.WriteLine("EndProcess");
-        _total = 0;
-        _progress = 0;
 
         // Handlers receive the live list, which is cleared right after they all finish.
         await OnEndProcessAsync();
+        await OnQueueEmptiedAsync();
     }
 
     private async Task ProcessItemAsync(T item)

@@ -210,7 +210,7 @@ public class AllegatiStatoCivileForm : ComponentBase
             content.OpenComponent<InputFile>(0);
             content.AddAttribute(1, "id", "fileInput");
             // Only one file is accepted per selection, and LoadFiles reads e.File alone.
-            content.AddAttribute(2, "multiple", "false");
+            content.AddAttribute(2, "multiple", false);
             content.AddAttribute(3, "OnChange", EventCallback.Factory.Create<InputFileChangeEventArgs>(this, LoadFiles));
             content.AddAttribute(4, "accept", AllowedFiles);
             content.CloseComponent();
@@ -277,8 +277,13 @@ public class AllegatiStatoCivileForm : ComponentBase
 
         MemoryStream ms;
 
-        // The read is capped at 512000 bytes (500 KB). A larger file makes the read throw instead
-        // of being truncated, and the post is never sent.
+        // The read is capped at 512000 bytes (500 KB). A larger file is skipped before reading
+        // instead of being truncated, and the post is never sent.
+        if (LoadedFile.Size > 512000)
+        {
+            return;
+        }
+
         using (var stream = LoadedFile.OpenReadStream(512000))
         {
             using (ms = new MemoryStream())

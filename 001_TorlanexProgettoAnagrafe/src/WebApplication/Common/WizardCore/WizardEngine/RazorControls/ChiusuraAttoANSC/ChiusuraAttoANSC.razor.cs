@@ -74,10 +74,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
 
         public Task<StampaChiudiAttoReturnModel> Show(Funzione funzioneWizard, bool _saltaFirma = false)
         {
-            // The setup runs on a background task, so Show returns the pending result at once and
+            // The setup runs as a separate task on the component's dispatcher, so Show returns the pending result at once and
             // the window opens while the record data is still loading; IsLoading keeps the step
             // content hidden until the attachment list is built.
-            _ = Task.Run(async () =>
+            _ = InvokeAsync(async () =>
             {
                 IsLoading = true;
                 this._SaltaFirma = _saltaFirma;

@@ -50,10 +50,13 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
             IsLoading = true;
 
             // When the event already carries an IdAnsc, the record was closed on an earlier visit
-            // to this step, so validation is not sent again. IsLoading stays true on this path
-            // because the method returns before the line that clears it.
+            // to this step, so validation is not sent again. IsLoading is cleared on this path
+            // before the method returns.
             if (!string.IsNullOrEmpty(FunzioneObj.DatiProcedimentoInCorso?.DatiANSC?.Evento?.IdAnsc))
+            {
+                IsLoading = false;
                 return;
+            }
 
             HasErrori = false;
 

@@ -87,10 +87,12 @@ public class DocumentoAllegatoDatiUpload : ComponentBase
 	private void LoadFiles(InputFileChangeEventArgs e)
 	{
 		FormatError = false;
-		// The file is kept only when its content type appears in the allowed list text. On a
-		// mismatch the previously loaded file, if any, stays in place and is what a later save
-		// uses.
-		FormatError = !"image/png,image/gif,image/jpeg,image/jpg,image/tiff,image/bmp,application/rtf,application/msword,application/vnd.openxmlformats-officedocument.wordprocessingml.document,text/plain,application/pdf,.p7m,.eml".Contains(e.File.ContentType);
+		// The file is kept only when its content type appears in the allowed list text, or its
+		// name ends in .p7m or .eml. On a mismatch the previously loaded file, if any, stays in
+		// place and is what a later save uses.
+		FormatError = !"image/png,image/gif,image/jpeg,image/jpg,image/tiff,image/bmp,application/rtf,application/msword,application/vnd.openxmlformats-officedocument.wordprocessingml.document,text/plain,application/pdf,.p7m,.eml".Contains(e.File.ContentType)
+			&& !e.File.Name.EndsWith(".p7m", StringComparison.OrdinalIgnoreCase)
+			&& !e.File.Name.EndsWith(".eml", StringComparison.OrdinalIgnoreCase);
 		if (!FormatError)
 		{
 			LoadedFile = e.File;
@@ -116,11 +118,19 @@ public class DocumentoAllegatoDatiUpload : ComponentBase
 			{
 				Model.Key = Guid.NewGuid().ToString();
 			}
-			using Stream stream = LoadedFile.OpenReadStream(5242880L);
 			using MemoryStream ms = new MemoryStream();
-			// The read above is capped at 5,242,880 bytes (5 × 1024 × 1024). A larger file makes
-			// the copy throw, before the model or the list is touched.
-			await stream.CopyToAsync(ms);
+			try
+			{
+				using Stream stream = LoadedFile.OpenReadStream(5242880L);
+				// The read above is capped at 5,242,880 bytes (5 × 1024 × 1024). A larger file makes
+				// the read throw, before the list is touched.
+				await stream.CopyToAsync(ms);
+			}
+			catch (IOException)
+			{
+				await PopUpInvoke.InvokeAsync("Il file supera la dimensione massima consentita di 5 MB");
+				return;
+			}
 			Model.Buffer = ms.ToArray();
 			// Set from the bytes actually read, not from the size the browser reports.
 			Model.AllegatoPresente = Model.Buffer.Length != 0;

@@ -88,6 +88,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
                     itemBuilder.AddAttribute(29, "Text", ChiusuraObj.PasswordAtt);
                     itemBuilder.AddAttribute(30, "TextChanged", EventCallback.Factory.Create<string>(this, value => ChiusuraObj.PasswordAtt = value));
                     itemBuilder.AddAttribute(31, "TextExpression", (Expression<Func<string>>)(() => ChiusuraObj.PasswordAtt));
+                    itemBuilder.AddAttribute(32, "Password", true);
                     itemBuilder.CloseComponent();
                 }));
                 layoutBuilder.CloseComponent();
@@ -272,10 +273,14 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
                 {
                     await PopUpInvoke.InvokeAsync("Errore generico durante la firma dell'attestazione. Riprovare.");
                 }
-                else
+                else if (docPDFSigned != null && docPDFSigned.Eseguito && docPDFSigned.Bloccate && docPDFSigned.ReturnCode is null)
                 {
                     await PopUpInvoke.InvokeAsync("Firma dell'Attestazione: firma non richiesta");
                     _canProgress = true;
+                }
+                else
+                {
+                    await PopUpInvoke.InvokeAsync("Errore generico durante la firma dell'attestazione. Riprovare.");
                 }
             }
             catch (Exception)

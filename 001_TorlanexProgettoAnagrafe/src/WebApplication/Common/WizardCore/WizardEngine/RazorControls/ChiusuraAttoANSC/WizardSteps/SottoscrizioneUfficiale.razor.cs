@@ -122,6 +122,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
                     item.AddComponentParameter(20, "Text", ChiusuraObj.Password);
                     item.AddComponentParameter(21, "TextChanged", EventCallback.Factory.Create<string>(this, value => { ChiusuraObj.Password = value; }));
                     item.AddComponentParameter(22, "TextExpression", (Expression<Func<string>>)(() => ChiusuraObj.Password));
+                    item.AddComponentParameter(23, "Password", true);
                     item.CloseComponent();
                 }));
                 layout.CloseComponent();

@@ -87,6 +87,9 @@ public partial class ProcedimentoCollegatoStart {
             _IdAtto = idAtto;
             ProcedimentoInCorso = procedimentoInCorso;
             Descrizione = procedimentoInCorso.DescrizioneProcedimento;
+            _EsistonoCollegati = false;
+            ProcedimentiCollegati = new List<ProcedimentiCollegatiDTO>();
+            ProcedimentiSelezionati = null;
 
             try
             {

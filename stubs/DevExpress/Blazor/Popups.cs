@@ -9,7 +9,12 @@ namespace DevExpress.Blazor
     /// <summary>The context of the popup's templates (the popup itself).</summary>
     public interface IPopupElementInfo { }
 
-    public class PopupClosedEventArgs : EventArgs { }
+    public enum PopupCloseReason { ApiCall, CloseButtonClick, EscapePress, OutsideClick }
+
+    public class PopupClosedEventArgs : EventArgs
+    {
+        public PopupCloseReason CloseReason { get; init; }
+    }
 
     public class PopupDragCompletedEventArgs : EventArgs
     {
@@ -52,7 +57,7 @@ namespace DevExpress.Blazor
 
         protected override async Task OnParametersSetAsync()
         {
-            if (_shown && !Visible) { _shown = false; await Closed.InvokeAsync(new PopupClosedEventArgs()); }
+            if (_shown && !Visible) { _shown = false; await Closed.InvokeAsync(new PopupClosedEventArgs { CloseReason = PopupCloseReason.ApiCall }); }
             _shown = Visible;
         }
 
@@ -67,17 +72,17 @@ namespace DevExpress.Blazor
         public Task<bool> CloseAsync() => CloseAsync(CancellationToken.None);
         public async Task<bool> CloseAsync(CancellationToken token)
         {
-            await InvokeAsync(Hide);
+            await InvokeAsync(() => Hide(PopupCloseReason.ApiCall));
             return true;
         }
 
-        private async Task Hide()
+        private async Task Hide(PopupCloseReason reason)
         {
             if (!Visible && !_shown) return;
             Visible = _shown = false;
             StateHasChanged();
             await VisibleChanged.InvokeAsync(false);
-            await Closed.InvokeAsync(new PopupClosedEventArgs());
+            await Closed.InvokeAsync(new PopupClosedEventArgs { CloseReason = reason });
         }
 
         private static string Size(string value) => string.IsNullOrEmpty(value) ? null : value.All(char.IsDigit) ? value + "px" : value;
@@ -92,7 +97,7 @@ namespace DevExpress.Blazor
             b.AddAttribute(2, "style", $"position:fixed;inset:0;display:flex;justify-content:{justify};align-items:{align};z-index:{ZIndex ?? 1050};"
                 + (Modal && ApplyBackgroundShading ? "background:rgba(0,0,0,.35);" : "pointer-events:none;")
                 + (PositionY.HasValue ? $"padding-top:{PositionY}px;align-items:flex-start;" : ""));
-            if (Modal && CloseOnOutsideClick) b.AddAttribute(3, "onclick", EventCallback.Factory.Create(this, () => Hide()));
+            if (Modal && CloseOnOutsideClick) b.AddAttribute(3, "onclick", EventCallback.Factory.Create(this, () => Hide(PopupCloseReason.OutsideClick)));
             b.OpenElement(4, "div");
             b.AddMultipleAttributes(5, HtmlAttributes);
             b.AddAttribute(6, "class", Css("dx-popup", CssClass));
@@ -106,7 +111,7 @@ namespace DevExpress.Blazor
                 HtmlAttribute("style") as string));
             b.AddEventStopPropagationAttribute(10, "onclick", true);
             if (CloseOnEscape)
-                b.AddAttribute(11, "onkeydown", EventCallback.Factory.Create<KeyboardEventArgs>(this, e => e.Key == "Escape" ? Hide() : Task.CompletedTask));
+                b.AddAttribute(11, "onkeydown", EventCallback.Factory.Create<KeyboardEventArgs>(this, e => e.Key == "Escape" ? Hide(PopupCloseReason.EscapePress) : Task.CompletedTask));
             if (ShowHeader && (HeaderText != null || ShowCloseButton))
             {
                 b.OpenElement(12, "div");
@@ -122,7 +127,7 @@ namespace DevExpress.Blazor
                     b.AddAttribute(21, "type", "button");
                     b.AddAttribute(22, "class", "btn-close");
                     b.AddAttribute(23, "aria-label", L("Popup_CloseButton", "Chiudi"));
-                    b.AddAttribute(24, "onclick", EventCallback.Factory.Create(this, async () => { await CloseButtonClick.InvokeAsync(); await Hide(); }));
+                    b.AddAttribute(24, "onclick", EventCallback.Factory.Create(this, async () => { await CloseButtonClick.InvokeAsync(); await Hide(PopupCloseReason.CloseButtonClick); }));
                     b.CloseElement();
                 }
                 b.CloseElement();

@@ -77,6 +77,15 @@ public partial class ProcedimentoCollegatoStart {
     }
 
     /// <summary>
+    /// Closing the popup without a footer button (Escape) resolves as declining.
+    /// </summary>
+    private void OnPopupClosed(DevExpress.Blazor.PopupClosedEventArgs args)
+    {
+        if (args.CloseReason != DevExpress.Blazor.PopupCloseReason.ApiCall)
+            _taskCompletionSource.TrySetResult(new List<ProcedimentiExtendedRowDTO>());
+    }
+
+    /// <summary>
     /// Opens the popup and suspends until the user confirms or declines, resolving to the chosen
     /// procedures' extended rows; declining resolves to an empty list.
     /// </summary>

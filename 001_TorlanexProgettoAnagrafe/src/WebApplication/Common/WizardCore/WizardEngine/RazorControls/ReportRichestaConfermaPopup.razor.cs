@@ -143,6 +143,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
             builder.AddComponentParameter(12, "ApplyBackgroundShading", false);
             builder.AddComponentParameter(13, "Visible", IsVisible);
             builder.AddComponentParameter(14, "VisibleChanged", EventCallback.Factory.Create<bool>(this, value => IsVisible = value));
+            builder.AddComponentParameter(52, "Closed", EventCallback.Factory.Create<PopupClosedEventArgs>(this, args =>
+            {
+                if (args.CloseReason != PopupCloseReason.ApiCall)
+                    _taskCompletionSource.TrySetResult(new List<ReportsByIDTipoRowDTO>());
+            }));
             // The body uses sequence numbers 16–33 and the footer 35–50, so the numbers stay
             // unique and stable across the whole tree. Blazor diffing relies on this, so new
             // elements need numbers that do not overlap these ranges.

@@ -212,9 +212,11 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.Stampe
             StampaForm = result.Model;
 
             // AfterPrint runs only when the dialog returns Stampa. Any other choice, including
-            // cancelling, leaves the preview and the act untouched.
+            // cancelling, leaves the preview and the act untouched. Only an official print counts
+            // as printed.
             if (result.TipoPredisposizioneChiusura == Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Enums.PredisposizioneChiusura.Stampa)
             {
+                _Stampato = result.Model?.Impostazioni == ImpostazioniStampa.ATTO_UFFICIALE;
                 await AfterPrint(result);
             }
         }
@@ -593,6 +595,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.Stampe
             // restored from the byte array kept by UploadDocumentText.
             if (isReport)
             {
+                originalReportStream.Position = 0;
                 report.LoadLayoutFromXml(originalReportStream);
                 report.CreateDocument();
                 StateHasChanged();
@@ -770,7 +773,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.Stampe
                     mailMerge.AddComponentParameter(84, "Data", _MailMergeData);
                     // The merge shows the first record of the VariabiliA3 table, and the merged
                     // values are displayed instead of the field codes.
-                    mailMerge.AddComponentParameter(85, "ActiveRecord", 1);
+                    mailMerge.AddComponentParameter(85, "ActiveRecord", 0);
                     mailMerge.CloseComponent();
                 }));
                 builder.AddComponentReferenceCapture(86, value => richEdit = (DxRichEdit)value);

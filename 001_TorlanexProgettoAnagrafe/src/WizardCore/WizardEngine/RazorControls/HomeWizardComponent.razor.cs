@@ -1895,7 +1895,7 @@ public class HomeWizardComponent : ComponentBase
                 mailMergeBuilder.AddAttribute(134, "ViewMergedData", true);
                 mailMergeBuilder.AddAttribute(135, "Data", _MailMergeData);
                 // Shows the merged data of the first record of _MailMergeData.
-                mailMergeBuilder.AddAttribute(136, "ActiveRecord", 1);
+                mailMergeBuilder.AddAttribute(136, "ActiveRecord", 0);
                 mailMergeBuilder.CloseComponent();
             }));
             builder.AddComponentReferenceCapture(137, value => txtAttoA4 = (DxRichEdit)value);

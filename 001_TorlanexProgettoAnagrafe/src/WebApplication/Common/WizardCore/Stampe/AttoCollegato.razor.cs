@@ -492,9 +492,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe
                                         mailMerge.OpenComponent<DxMailMergeSettings>(82);
                                         mailMerge.AddComponentParameter(83, "ViewMergedData", true);
                                         mailMerge.AddComponentParameter(84, "Data", _AttoCollegatoMailMergeData);
-                                        // The preview shows the merged values of the record at
-                                        // ActiveRecord 1.
-                                        mailMerge.AddComponentParameter(85, "ActiveRecord", 1);
+                                        // The preview shows the merged values of the first
+                                        // record.
+                                        mailMerge.AddComponentParameter(85, "ActiveRecord", 0);
                                         mailMerge.CloseComponent();
                                     }));
                                     content.AddComponentReferenceCapture(86, value => AttoCollegatoRichEdit = (DxRichEdit)value);

@@ -382,8 +382,8 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.Stampe
         /// Walks a container's controls. It records each binding in UC and adjusts the font size
         /// for variables that declare a body character count. Controls whose variable value was
         /// edited go into EditedControl, and controls tagged MODIFICA go into RemoveControl.
-        /// Dictionary.Add throws on a duplicate key, so two bindings with the same control name, or
-        /// the same label placeholder met twice, raise an ArgumentException.
+        /// For two bindings with the same control name, or the same label placeholder met twice,
+        /// only the first is recorded.
         /// </summary>
         public static void ControlsCycle(Dictionary<string, string> UC, XRControl Contenitore, Wizard Wizard, List<XRControl>? EditedControl, List<XRControl>? RemoveControl)
         {
@@ -413,7 +413,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.Stampe
                             // The square brackets are stripped so the expression can be compared
                             // with the "Variabili." prefix.
                             string tmp = item.Expression.Replace("[", "").Replace("]", "");
-                            UC.Add(controllo.Name, tmp);
+                            UC.TryAdd(controllo.Name, tmp);
 
                             if (tmp.StartsWith("Variabili."))
                             {
@@ -458,7 +458,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.Stampe
                         {
                             UC = new Dictionary<string, string>();
                         }
-                        UC.Add(controllo.Name, bind.DataMember);
+                        UC.TryAdd(controllo.Name, bind.DataMember);
                         if (bind.DataMember.StartsWith("Variabili."))
                         {
                             Variabile? tmpVariabile = Wizard.GetOggettoInterno(bind.DataMember.Mid(11)) as Variabile;
@@ -504,7 +504,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.Stampe
                                 UC = new Dictionary<string, string>();
                             }
                             string tmp = item.Value.Replace("[", "").Replace("]", "");
-                            UC.Add(tmp, tmp);
+                            UC.TryAdd(tmp, tmp);
 
                             if (tmp.StartsWith("Variabili."))
                             {

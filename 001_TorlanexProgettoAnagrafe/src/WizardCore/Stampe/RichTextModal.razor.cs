@@ -155,13 +155,13 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.Stampe
                         ds.ReadXml(SReader, XmlReadMode.Auto);
                         List<XRControl>? EditedControl = null;
                         List<XRControl>? RemoveControl = null;
-                        Dictionary<string, string>? DataBindings = null;
+                        Dictionary<string, string>? DataBindings = new Dictionary<string, string>();
                         // The walk fills DataBindings with control-name to field pairs, and the
                         // wizard builds a new DataSet from them, which replaces the one read from
                         // XML.
                         if(isEditData) {
-                            // DataBindings starts as null and ControlsCycle creates its dictionary
-                            // inside, so the reference here stays null when GetDataSet is called.
+                            // DataBindings is created above, so ControlsCycle fills this same
+                            // dictionary before GetDataSet is called.
                             foreach (Band control in report.Bands)
                             {
                                 ControlsCycle(DataBindings, control, WizardModel, EditedControl, RemoveControl);
@@ -236,14 +236,13 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.Stampe
                     {
                         foreach (ExpressionBinding item in XRControl.ExpressionBindings)
                         {
-                            // The dictionary is keyed by control name, and Add throws on a
-                            // duplicate key. So a control with two bindings, or two controls with
-                            // the same name, raises an exception here.
+                            // The dictionary is keyed by control name, so for a control with two
+                            // bindings, or two controls with the same name, only the first is kept.
                             UC ??= new Dictionary<string, string>();
                             // Strips the brackets from the expression, so "[Variabili.Nome]"
                             // becomes "Variabili.Nome".
                             string expressionFild = item.Expression.Replace("[", "").Replace("]", "");
-                            UC.Add(XRControl.Name, expressionFild);
+                            UC.TryAdd(XRControl.Name, expressionFild);
                             if (expressionFild.StartsWith("Variabili."))
                             {
                                 // The slice [10..] drops the 10-character "Variabili." prefix and
@@ -280,7 +279,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.Stampe
                     foreach (XRBinding item in XRControl.DataBindings)
                     {                        
                         UC ??= new Dictionary<string, string>();
-                        UC.Add(XRControl.Name, item.DataMember);
+                        UC.TryAdd(XRControl.Name, item.DataMember);
                         if (item.DataMember.StartsWith("Variabili."))
                         {                            
                             if (Wizard.GetOggettoInterno(item.DataMember[10..], false) is Variabile Var)
@@ -311,8 +310,8 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.Stampe
                             UC ??= new Dictionary<string, string>();
                             string expressionFild = match.Value.Replace("[", "").Replace("]", "");
                             // Here the key is the field itself, not the control name, so the same
-                            // placeholder appearing twice in any label throws on Add.
-                            UC.Add(expressionFild, expressionFild);
+                            // placeholder appearing twice in any label is recorded once.
+                            UC.TryAdd(expressionFild, expressionFild);
                             if (expressionFild.StartsWith("Variabili."))
                             {
                                 if (Wizard.GetOggettoInterno(expressionFild[10..], false) is Variabile Var && Var.ValoreEditato())

@@ -321,7 +321,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                             }
 
                             string exp = item.Expression.Replace("[", "").Replace("]", "");
-                            UC.Add(c.Name, exp);
+                            UC.TryAdd(c.Name, exp);
                             if (exp.StartsWith("Variabili."))
                             {
                                 object ob = Wizard.GetOggettoInterno(WizardExtensions.Mid(exp, 11), false);
@@ -362,7 +362,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                             UC = new Dictionary<string, string>();
                         }
 
-                        UC.Add(c.Name, item.DataMember);
+                        UC.TryAdd(c.Name, item.DataMember);
                         if (item.DataMember.StartsWith("Variabili."))
                         {
                             object ob = Wizard.GetOggettoInterno(WizardExtensions.Mid(item.DataMember, 11), false);
@@ -408,7 +408,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
 
                             string exp = itemMatch.Value.Replace("[", "").Replace("]", "");
 
-                            UC.Add(exp, exp);
+                            UC.TryAdd(exp, exp);
                             if (exp.StartsWith("Variabili."))
                             {
                                 object ob = Wizard.GetOggettoInterno(WizardExtensions.Mid(exp, 11), false);

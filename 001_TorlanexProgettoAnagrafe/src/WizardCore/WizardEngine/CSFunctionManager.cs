@@ -44,7 +44,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                     switch (varparam.Tipo)
                     {
                         case MatchResultType.Esegui:
-                            clearedSyntax = clearedSyntax.Replace(varparam.StringToReplace, "CALL " + varparam.Variable); break;
+                            clearedSyntax = clearedSyntax.Replace(varparam.StringToReplace, varparam.Variable + "()"); break;
                         case MatchResultType.GetValore:
                         default:
                             clearedSyntax = clearedSyntax.Replace(varparam.StringToReplace, (varparam.Variable ?? "")); break;
@@ -57,7 +57,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
             }
 
             clearedSyntax = clearedSyntax.Replace("<vbcrlf>", "\" + Environment.NewLine + \"");
-            Regex concateniamoLeStringe = new Regex(@"\<(?<variabile>(?:.*?))(\((?<padright>(?:\d*))\))*\>");
+            Regex concateniamoLeStringe = new Regex(@"\<(?<variabile>(?:[^>\r\n]+?))(\((?<padright>(?:\d*))\))*\>");
 
 
             foreach (Match varparam in concateniamoLeStringe.Matches(clearedSyntax).ToList())
@@ -72,9 +72,9 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
 
             // ### Inizio Espressioni condizionali ########################
             Regex ElseIfRegex2 = new Regex(@"if\s+(?<condition>(?:(.*|[\r\n|\n|\r])))\s+then\s+", RegexOptions.IgnoreCase | RegexOptions.Multiline);
-            Regex IfThenRegex = new Regex(@"if\s+(?<condition>(?:.*))\s+then[ ]+(?!(\r\n|\n|\r)).+(\r\n|\n|\r)", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+            Regex IfThenRegex = new Regex(@"if\s+(?<condition>(?:.*))\s+then[ ]+(?!(\r\n|\n|\r))(?<statement>.+)(\r\n|\n|\r)", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
-            Regex DimRegex = new Regex(@"dim\s+(?<variable>(.+))\s+as\s+(?<asclause>([^=|.]*))(\r\n|\n|\r)", RegexOptions.IgnoreCase | RegexOptions.Multiline);
+            Regex DimRegex = new Regex(@"dim\s+(?<variable>(.+))\s+as\s+(?<asclause>([^=|.\r\n]*))(\r\n|\n|\r)", RegexOptions.IgnoreCase | RegexOptions.Multiline);
             Regex DimWithInitRegex = new Regex(@"dim\s+(?<variable>(.+))\s+as\s+(?<asclause>(.+))\s*=\s*(?<init>(.+))(\r\n|\n|\r)", RegexOptions.IgnoreCase | RegexOptions.Multiline);
             Regex DimWithInitNoTypeRegex = new Regex(@"dim\s+(?<variable>([^\s|.]+))\s*=\s*(?<asclause>(.*))(\r\n|\n|\r)", RegexOptions.IgnoreCase | RegexOptions.Multiline);
 
@@ -86,7 +86,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
             {
                 var if1Passo1 = IfThenRegex.Match(clearedSyntax);
                 string if1p = if1Passo1.Groups["condition"].Value.Replace(" and ", " && ", StringComparison.OrdinalIgnoreCase).Replace(" or ", " || ", StringComparison.OrdinalIgnoreCase).Replace(" = ", " == ", StringComparison.OrdinalIgnoreCase).Replace(" <> ", " != ", StringComparison.OrdinalIgnoreCase);
-                clearedSyntax = clearedSyntax.Replace(if1Passo1.Value, $"if ({if1p}) {{ {if1Passo1.Groups[2].Value} }}");
+                clearedSyntax = clearedSyntax.Replace(if1Passo1.Value, $"if ({if1p}) {{ {if1Passo1.Groups["statement"].Value}{if1Passo1.Groups[2].Value} }}");
             }
 
 
@@ -160,6 +160,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                     string Buffer = "";
 
                     result.Diagnostics.Where(x => x.Severity == DiagnosticSeverity.Error).ToList().ForEach(x => Buffer += x + Environment.NewLine);
+                    Console.WriteLine("Compile Error: " + Buffer);
 
                 }
                 else

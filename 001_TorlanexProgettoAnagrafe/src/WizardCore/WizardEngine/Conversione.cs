@@ -130,6 +130,8 @@ public class Conversione
                 return "settantotto";
             case 88:
                 return "ottantotto";
+            case 98:
+                return "novantotto";
         }
 
         // dbl is the tens digit, e.g. 47 gives 4.
@@ -325,11 +327,11 @@ public class Conversione
             else if (LSaldo >= 22 & LSaldo < 1000)
             {
                 strNumMln += StringheConversioni[38];
-                strNumMln += StringheConversioni_Mille((int)LSaldo);
+                strNumMln += LSaldo < 100 ? StringheConversioni_Cento((int)LSaldo) : StringheConversioni_Mille((int)LSaldo);
             }
             else
             {
-                strNumMln += StringheConversioni_Centomila((int)LSaldo, 1);
+                strNumMln += LSaldo == 0 ? StringheConversioni[38] : StringheConversioni_Centomila((int)LSaldo, 1);
             }
         }
 
@@ -360,7 +362,7 @@ public class Conversione
             }
             else if ((strCenMln >= 1000) & (strCenMln < 100000))
             {
-                strNumMi += StringheConversioni_Centomila((int)strCenMln, 1);
+                strNumMi += StringheConversioni_Centomila((int)strCenMln, 0);
             }
             else
             {
@@ -397,7 +399,7 @@ public class Conversione
             }
             else if (LSaldo >= 1000 & LSaldo < 100000)
             {
-                strNumMi += StringheConversioni_Centomila((int)LSaldo, 1);
+                strNumMi += StringheConversioni_Centomila((int)LSaldo, 0);
             }
             else if (LSaldo >= 100000)
             {
@@ -436,7 +438,7 @@ public class Conversione
             }
             else if ((strSBln >= 1000) & (strSBln < 100000))
             {
-                strNumBln += StringheConversioni_Centomila((int)strSBln, 1);
+                strNumBln += StringheConversioni_Centomila((int)strSBln, 0);
             }
             else if ((strSBln >= 100000) & (strSBln < 1000000))
             {
@@ -477,7 +479,7 @@ public class Conversione
             }
             else if (lSaldo >= 1000 & lSaldo < 100000)
             {
-                strNumBln += StringheConversioni_Centomila((int)lSaldo, 1);
+                strNumBln += StringheConversioni_Centomila((int)lSaldo, 0);
             }
             else if (lSaldo >= 100000 & lSaldo < 1000000)
             {

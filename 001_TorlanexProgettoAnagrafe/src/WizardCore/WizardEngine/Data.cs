@@ -43,9 +43,9 @@ public DateTime ValoreDiretto
 {
 set
 {
-// Unlike Valore, this does not update the DateStyle date, so IsValid and the spelled-out text keep
-// the previous date.
-_Valore = value; EnqueueRefresh(Nome);
+// Unlike Valore, this does not run SuCambioValore; it still updates the DateStyle date, so IsValid
+// and the spelled-out text follow the new date.
+_Valore = value; DataOra = value; EnqueueRefresh(Nome);
 }
 }
 [JsonInclude]

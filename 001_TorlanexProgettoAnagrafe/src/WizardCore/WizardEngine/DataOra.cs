@@ -29,7 +29,7 @@ bFire = true;
 }
 _Valore = value;
 // Keeps the DateStyle date in step for IsValid and the spelled-out text; ValoreDiretto below does
-// not.
+// too.
 DataOra = value;
 if (bFire) EseguiFunzione(this.SuCambioValore);
 EnqueueRefresh(base.Nome);
@@ -40,7 +40,7 @@ public DateTime ValoreDiretto
 {
 set
 {
-_Valore = value; EnqueueRefresh(Nome);
+_Valore = value; DataOra = value; EnqueueRefresh(Nome);
 }
 }
 [JsonInclude]

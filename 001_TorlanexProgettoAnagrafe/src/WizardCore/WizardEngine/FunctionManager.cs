@@ -63,12 +63,12 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                                         Ret.FunzioniCollegate.Add(vItem);
                                     }
                                 }
-                                if (Testo.Substring(cnt + 1, 7).ToLower() == ".esegui")
+                                if (Testo.Length - cnt > 7 && Testo.Substring(cnt + 1, 7).ToLower() == ".esegui")
                                 {
                                     vEseguiFunctions++;
                                     vpFunctionsToEsegui.Add(vpFunctions[vBrackets] + Testo.Substring(cnt + 1, 7));
                                 }
-                                else if (Testo.Substring(cnt + 1, 10).ToLower() == ".getvalore")
+                                else if (Testo.Length - cnt > 10 && Testo.Substring(cnt + 1, 10).ToLower() == ".getvalore")
                                 {
                                     vExecuteFunctions++;
                                     vpFunctionsToExecute.Add(vpFunctions[vBrackets] + Testo.Substring(cnt + 1, 10));
@@ -126,6 +126,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
             // Handle <Function(args)> patterns dynamically
             tmp = "";
             vBrackets = -1;
+            vInsideFunction = false;
             vpFunctions = new List<string>();
             for (int cnt = 0; cnt < Testo.Length; cnt++)
             {
@@ -438,6 +439,11 @@ End Class";
                             break;
                         }
                     }
+                    if (endParam == 0)
+                    {
+                        ret.Append(ReturnsValue(methodName) ? "(Await " + match.Value + ")" : "Await " + match.Value);
+                        endParam = pos;
+                    }
                 }
 
                 // Continue processing the rest of the string
@@ -464,7 +470,10 @@ End Class";
             Console.WriteLine("Assembly Location: " + typeof(object).Assembly.Location);
             Console.WriteLine("Environment ProcessPath: " + System.Environment.ProcessPath);
 
-            var inMemory = Array.Empty<MetadataReference>();
+            var inMemory = (AppContext.GetData("TRUSTED_PLATFORM_ASSEMBLIES") as string ?? typeof(object).Assembly.Location)
+                .Split(System.IO.Path.PathSeparator, StringSplitOptions.RemoveEmptyEntries)
+                .Select(p => (MetadataReference)MetadataReference.CreateFromFile(p))
+                .ToArray();
 
             var npp = new VisualBasicCompilationOptions(
                           OutputKind.DynamicallyLinkedLibrary,

@@ -156,6 +156,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
             Task.Run(async () =>
             {
                 IsLoading = true;
+                _Stampato = false;
                 _Funzione = Funzione;
                 if (wizardDataSet != null)
                 {
@@ -383,9 +384,9 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
         {
             //Occhiello A4 è lo stesso del Model Occhiello per lo stampino
             Model.Pagina = pagina;
-            // Pages 0, 2 and 4 keep the base occhiello, every other page uses the opposite side;
-            // page numbers start at 1, so page 1 is flipped and page 2 is not.
-            if (pagina==0 || pagina==2 || pagina==4)
+            // Even pages keep the base occhiello, odd pages use the opposite side; page numbers
+            // start at 1, so page 1 is flipped and page 2 is not.
+            if (pagina % 2 == 0)
             {
                 
                 if (_OcchielloBaseA4 == TipoOcchiello.Destro)
@@ -683,7 +684,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                     _objReport.FindControl("pnlCorpo", true).Left = CorpoLeftOriginale + OcchielloWidth + DivisioneWidth + WizardExtensions.Gap;
                     Ripristina = true;
                 }
-                else if (Model.Occhiello is not TipoOcchiello.Destro && _OcchielloOriginale == TipoOcchiello.Sinistro)
+                else if (Model.Occhiello == TipoOcchiello.Destro && _OcchielloOriginale == TipoOcchiello.Sinistro)
                 {
                     DivisioneLeftOriginale = _objReport.FindControl("lnlDivisione", true).Left;
                     DivisioneWidth = _objReport.FindControl("lnlDivisione", true).Width;
@@ -764,7 +765,22 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                 }
                 Model.NascondiFormuleModificate = false;
             }
-            catch { }
+            catch
+            {
+                bndMargine.HeightF = MargineSuperiore;
+                _objReport.Margins.Left = MargineSinistro;
+                if (MargineDestro != 0)
+                {
+                    _objReport.Margins.Right = MargineDestro;
+                }
+                if (MargineInferiore != 0 && bndMargineInf != null)
+                {
+                    bndMargineInf.HeightF = MargineInferiore;
+                }
+                PopUpText = "Errore durante la stampa";
+                IsPopUpInfoVisible = true;
+                return;
+            }
             finally
             {
                 IsStampaEnabled = true;
@@ -826,7 +842,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                 IsPopUpInfoVisible = true;
                 return;
             }
-            if(documentRichEdit!=null && Model.ImpostazioniStampaA4==ImpostazioniStampa.ATTO_UFFICIALE)
+            if(documentRichEdit!=null && Model.ImpostazioniStampaA4==ImpostazioniStampa.ATTO_UFFICIALE && _AccettaConclusioneAtto)
             {
                 _Stampato=true;
                 ValutaFlagConferma();

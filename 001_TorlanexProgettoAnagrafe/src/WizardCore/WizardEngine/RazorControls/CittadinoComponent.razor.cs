@@ -317,6 +317,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                 _IDNascitaComune = 0;
                 _IDResidenzaComune = 0;
                 _IDAIREIscrizioneComune = 0;
+                _AIREIscrizioneComune = "";
                 _NascitaAtti = null;
                 if (rscAttoOriginaleComune != null)
                 {
@@ -451,6 +452,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                         _NascitaComune = Comune.Descrizione ?? "";
                     }
                 }
+                _ResidenzaComune = "";
                 _IDResidenzaComune = Cittadino.ResidenzaComune ?? 0;
                 if ((Cittadino.ResidenzaComune ?? 0) > 0)
                 {
@@ -460,6 +462,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                         _ResidenzaComune = Comune.Descrizione ?? "";
                     }
                 }
+                _AIREIscrizioneComune = "";
                 _IDAIREIscrizioneComune = Cittadino.AIREIscrizioneComune ?? 0;
                 if ((Cittadino.AIREIscrizioneComune ?? 0) > 0)
                 {
@@ -471,6 +474,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                 }
                 // Citizenship text is chosen by the citizen's sex: male, female, or the generic
                 // form for any other value.
+                _Cittadinanza = "";
                 if (Cittadino.Cittadinanza != "")
                 {
                     StatoDTO? Cittadinanza = await Apis.Get<StatoDTO>($"api/Stati/{Cittadino.Cittadinanza}");

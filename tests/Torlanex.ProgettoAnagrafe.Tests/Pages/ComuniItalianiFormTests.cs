@@ -19,4 +19,17 @@ public class ComuniItalianiFormTests(WebApplicationFactory<Program> server) : Pa
         page.WaitForElement("#comuneProvincia");
         Assert.Empty(page.FindAll("#comuneStato"));
     }
+
+    [Fact]
+    public void The_previous_arrow_of_a_new_municipality_leaves_the_form_open()
+    {
+        SignIn();
+        var page = Render<Comuni>(p => p.Add(c => c.ComuneTipo, "Italiani"));
+        page.WaitForAssertion(() => Assert.Contains("Torino", page.Find("tbody").TextContent), TimeSpan.FromSeconds(30));
+        page.FindAll("button").Single(b => b.TextContent.Trim() == "Nuovo").Click();
+
+        page.WaitForElement(".previous-record-button").Click();
+
+        page.WaitForElement("#comuneProvincia");
+    }
 }

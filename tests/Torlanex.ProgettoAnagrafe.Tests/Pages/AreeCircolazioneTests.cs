@@ -33,4 +33,17 @@ public class AreeCircolazioneTests(WebApplicationFactory<Program> server) : Page
         page.WaitForAssertion(() => Assert.DoesNotContain(page.FindAll("tbody tr"), r => r.TextContent.StartsWith("112")), TimeSpan.FromSeconds(30));
         Assert.Empty(api.GetFromJsonAsync<ResponseBase<List<AreaCircolazioneCiviciRowDTO>>>("/api/AreeCircolazioni/Civici/1").Result.Data);
     }
+
+    [Fact]
+    public void The_previous_button_of_a_new_area_keeps_the_form_open()
+    {
+        SignIn();
+        var page = Render<AreeCircolazione>();
+        page.WaitForAssertion(() => Assert.Contains(page.FindAll("tbody tr"), r => r.TextContent.Contains("Roma")), TimeSpan.FromSeconds(30));
+        page.FindAll("button").First(b => b.TextContent.Trim() == "Nuovo").Click();
+
+        // A new area is in no row of the list, so both arrows show.
+        page.WaitForElement(".previous-record-button").Click();
+        Assert.Single(page.FindAll(".previous-record-button"));
+    }
 }

@@ -1,6 +1,9 @@
+using System.Net.Http.Json;
 using Bunit;
 using Microsoft.AspNetCore.Mvc.Testing;
+using Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Impostazioni.TabelleCertificazione.RegistriCertificati;
 using Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Impostazioni.TabelleDefinizioneAreeGeografiche.Continenti;
+using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.RegistriCertificati;
 
 namespace Torlanex.ProgettoAnagrafe.Tests.Pages;
 
@@ -41,5 +44,20 @@ public class TablePageTests(WebApplicationFactory<Program> server) : PageTest(se
 
         page.WaitForAssertion(() => Assert.DoesNotContain("Kontinente di prova", Rows(page)), TimeSpan.FromSeconds(30));
         Assert.Equal(before, page.FindAll("tbody tr").Count);
+    }
+
+    [Fact]
+    public void A_new_register_ignores_the_previous_arrow()
+    {
+        Server.CreateClient().PostAsJsonAsync("/api/Registri/InsertRegistro", new RegistroDTO { Codice = "R1", Descrizione = "Registro di prova" }).Result.EnsureSuccessStatusCode();
+        SignIn();
+        var page = Render<RegistriCertificati>();
+        page.WaitForAssertion(() => Assert.Contains("Registro di prova", string.Join("|", page.FindAll("tbody tr").Select(r => r.TextContent))), TimeSpan.FromSeconds(30));
+
+        // A new register is not in the list, so both arrows show beside it.
+        page.FindAll("button").Single(b => b.TextContent.Trim() == "Nuovo").Click();
+        page.WaitForElement(".previous-record-button").Click();
+
+        Assert.Equal("", page.Find("#registroCodice").GetAttribute("value") ?? "");
     }
 }

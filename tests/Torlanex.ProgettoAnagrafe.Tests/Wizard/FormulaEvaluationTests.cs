@@ -48,4 +48,16 @@ public class FormulaEvaluationTests
 
         Assert.Null(await wizard.Formule[0].GetValore());
     }
+
+    /// <summary>
+    /// A call of a Funzione method left without its closing parenthesis does not compile either:
+    /// the call is resolved once, and GetValore returns null.
+    /// </summary>
+    [Fact]
+    public async Task GetValore_of_a_call_left_open_is_null()
+    {
+        var wizard = await WizardWith(("Aperta", "Return Funzione.GetComuneDescrittivo(1"));
+
+        Assert.Null(await wizard.Formule[0].GetValore());
+    }
 }

@@ -126,11 +126,15 @@ public partial class ContinentiForm : ComponentBase
     protected async Task Navigate(NavigationEnum nav)
     {
         var currentIndex = OrderedData.FindIndex(x => x.Codice == Selected.Codice);
+        if (currentIndex < 0)
+        {
+            return;
+        }
         int indexToNavigate = nav == NavigationEnum.NEXT ? currentIndex + 1 : currentIndex - 1;
 
         // Writes the target code into the Selected instance itself and then reloads by it. The
         // index stays in range because the markup hides the previous and next arrows on the first
-        // and last rows.
+        // and last rows; a new record, missing from the list, does not move.
         Selected.Codice = OrderedData[indexToNavigate].Codice;
 
         await GetData();

@@ -204,10 +204,14 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         protected async Task Navigate(NavigationEnum nav)
         {
             int position = OrderedData.FindIndex(d => d.Sigla == Selected.Sigla);
+            if (position < 0)
+            {
+                return;
+            }
 
             // Every direction other than NEXT steps back. The markup hides the previous button on
             // the first row and the next button on the last row, which keeps newPosition inside
-            // OrderedData.
+            // OrderedData. A new record, missing from the list, does not move.
             int newPosition = nav == NavigationEnum.NEXT ? position + 1 : position - 1;
 
             // This rewrites Sigla on the Selected object, so GetData, IsFirst and IsLast all

@@ -247,8 +247,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
 			// Selected belongs to the parent, and so does its Codice being rewritten below; the
 			// parent's selected row follows the navigation. Each button is shown only when the
 			// current entry is not at that end of OrderedData, so newIndex stays inside the list
-			// whenever the user clicks it.
+			// whenever the user clicks it. A new entry, missing from the list, does not move.
 			int index = OrderedData.FindIndex(d => d.Codice == Selected!.Codice);
+			if (index < 0)
+			{
+				return;
+			}
 			int newIndex = nav == NavigationEnum.NEXT ? index + 1 : index - 1;
 			// Only the key is moved onto Selected. GetData then reloads the whole entry by that
 			// key, along with its Title and Element snapshot.

@@ -262,10 +262,13 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         /// <param name="nav">The nav.</param>
         protected async Task Navigate(NavigationEnum nav)
         {
-            // Navigate relies on Selected.Codice being present in OrderedData. FindIndex returns
-            // -1 when no row matches. The list index then becomes the neighbour of that position:
-            // 0 for NEXT and -2 for PREV.
+            // FindIndex returns -1 when no row matches, as for a new entry, and navigation then
+            // does nothing.
             var index = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
+            if (index < 0)
+            {
+                return;
+            }
             var indexNewPos = nav == NavigationEnum.NEXT
                 ? index + 1
                 : index - 1;

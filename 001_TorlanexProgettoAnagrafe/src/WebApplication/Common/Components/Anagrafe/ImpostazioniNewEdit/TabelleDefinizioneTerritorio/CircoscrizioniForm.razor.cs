@@ -162,9 +162,13 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
 
         protected async Task Navigate(NavigationEnum nav)
         {
-            // Assumes the current code is present in OrderedData. If it is not, FindIndex returns
-            // -1, so NEXT reads index 0 and PREV reads index -2, which throws.
+            // If the current code is not in OrderedData, as for a new record, FindIndex returns
+            // -1 and navigation does nothing.
             int currentIndex = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
+            if (currentIndex < 0)
+            {
+                return;
+            }
 
             // The navigation buttons are hidden at the first and last row, so with four rows and
             // the current one at index 3, NEXT is never offered and index 4 is never read.

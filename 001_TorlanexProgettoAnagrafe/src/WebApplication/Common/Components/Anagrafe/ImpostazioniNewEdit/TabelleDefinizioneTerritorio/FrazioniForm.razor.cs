@@ -132,10 +132,14 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         protected async Task Navigate(NavigationEnum nav)
         {
             var index = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
+            if (index < 0)
+            {
+                return;
+            }
             int nextIndex = nav == NavigationEnum.NEXT ? index + 1 : index - 1;
             // This writes the neighbour's Codice into the Selected row itself, so the parent's
             // object changes too. The buttons are hidden at the ends, so nextIndex stays inside
-            // 0..Count-1.
+            // 0..Count-1. A new record, missing from the list, does not move.
             Selected.Codice = OrderedData[nextIndex].Codice;
             await GetData();
             StateHasChanged();

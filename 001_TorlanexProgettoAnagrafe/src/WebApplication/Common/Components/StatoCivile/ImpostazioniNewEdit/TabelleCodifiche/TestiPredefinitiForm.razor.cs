@@ -127,8 +127,12 @@ public partial class TestiPredefinitiForm
     protected async Task Navigate(NavigationEnum nav)
     {
         var idx = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
+        if (idx < 0)
+        {
+            return;
+        }
         // The markup hides the previous button on the first row and the next button on the last,
-        // keeping newIdx inside the list.
+        // keeping newIdx inside the list. A new text, missing from the list, does not move.
         int newIdx = nav == NavigationEnum.NEXT ? idx + 1 : idx - 1;
 
         // Navigate changes Codice on the Selected object the parent passed in, then reloads that

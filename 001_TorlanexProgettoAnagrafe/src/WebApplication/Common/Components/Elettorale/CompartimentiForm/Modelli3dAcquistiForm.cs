@@ -165,7 +165,6 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                     // A form with no linked citizen has no birth record to restore.
                     if (Element.IDCittadino != 0)
                     {
-                        ElettoreModel.NascitaAtti ??= new AttoDTO();
                         ElettoreModel.NascitaAtti.AttoOriginale = ElettoreElement.NascitaAtti.AttoOriginale;
                         ElettoreModel.NascitaAtti.ParteOriginale = ElettoreElement.NascitaAtti.ParteOriginale;
                         ElettoreModel.NascitaAtti.SerieOriginale = ElettoreElement.NascitaAtti.SerieOriginale;

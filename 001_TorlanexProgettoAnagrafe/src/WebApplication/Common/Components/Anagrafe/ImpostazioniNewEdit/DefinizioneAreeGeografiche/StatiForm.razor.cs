@@ -84,26 +84,7 @@ public partial class StatiForm : ComponentBase
         var responseStato = await Apis.Get<StatoDTO>($"/api/Stati/{Selected.Stato}");
         // Element is a field-by-field snapshot of the loaded record, while Model becomes the
         // response object itself and is what the form edits.
-        Element = new StatoDTO()
-        {
-            LinguaReport = responseStato.LinguaReport,
-            Codice = responseStato.Codice,
-            Denominazione = responseStato.Denominazione,
-            Cittadinanza_Generica = responseStato.Cittadinanza_Generica,
-            Cittadinanza_Maschile = responseStato.Cittadinanza_Maschile,
-            Cittadinanza_Femminile = responseStato.Cittadinanza_Femminile,
-            Continente = responseStato.Continente,
-            CodiceMinisteroInterno = responseStato.CodiceMinisteroInterno,
-            CodiceISTAT_APR4 = responseStato.CodiceISTAT_APR4,
-            TerritorioEstero = responseStato.TerritorioEstero,
-            CodiceCatastale = responseStato.CodiceCatastale,
-            CodiceMCTC = responseStato.CodiceMCTC,
-            CodiceISO3166 = responseStato.CodiceISO3166,
-            AccordoVotoAIRE = responseStato.AccordoVotoAIRE,
-            CircoscrizioneElettoraleAIRE = responseStato.CircoscrizioneElettoraleAIRE,
-            CodiceCNT = responseStato.CodiceCNT,
-            IdANPR = responseStato.IdANPR,
-        };
+        Element = CopiaStato(responseStato);
 
         this.Model = responseStato;
 
@@ -125,6 +106,32 @@ public partial class StatiForm : ComponentBase
         // show.
         StateHasChanged();
 
+    }
+    /// <summary>
+    /// A new StatoDTO with the country's values, so that Model and Element never share one instance.
+    /// </summary>
+    private static StatoDTO CopiaStato(StatoDTO stato)
+    {
+        return new StatoDTO()
+        {
+            LinguaReport = stato.LinguaReport,
+            Codice = stato.Codice,
+            Denominazione = stato.Denominazione,
+            Cittadinanza_Generica = stato.Cittadinanza_Generica,
+            Cittadinanza_Maschile = stato.Cittadinanza_Maschile,
+            Cittadinanza_Femminile = stato.Cittadinanza_Femminile,
+            Continente = stato.Continente,
+            CodiceMinisteroInterno = stato.CodiceMinisteroInterno,
+            CodiceISTAT_APR4 = stato.CodiceISTAT_APR4,
+            TerritorioEstero = stato.TerritorioEstero,
+            CodiceCatastale = stato.CodiceCatastale,
+            CodiceMCTC = stato.CodiceMCTC,
+            CodiceISO3166 = stato.CodiceISO3166,
+            AccordoVotoAIRE = stato.AccordoVotoAIRE,
+            CircoscrizioneElettoraleAIRE = stato.CircoscrizioneElettoraleAIRE,
+            CodiceCNT = stato.CodiceCNT,
+            IdANPR = stato.IdANPR,
+        };
     }
     public async Task Save(EditContext context)
     {
@@ -165,26 +172,7 @@ public partial class StatiForm : ComponentBase
             {
                 // Leaving edit mode on an existing record copies back every field from the
                 // snapshot.
-                Model = new StatoDTO()
-                {
-                    LinguaReport = Element.LinguaReport,
-                    Codice = Element.Codice,
-                    Denominazione = Element.Denominazione,
-                    Cittadinanza_Generica = Element.Cittadinanza_Generica,
-                    Cittadinanza_Maschile = Element.Cittadinanza_Maschile,
-                    Cittadinanza_Femminile = Element.Cittadinanza_Femminile,
-                    Continente = Element.Continente,
-                    CodiceMinisteroInterno = Element.CodiceMinisteroInterno,
-                    CodiceISTAT_APR4 = Element.CodiceISTAT_APR4,
-                    TerritorioEstero = Element.TerritorioEstero,
-                    CodiceCatastale = Element.CodiceCatastale,
-                    CodiceMCTC = Element.CodiceMCTC,
-                    CodiceISO3166 = Element.CodiceISO3166,
-                    AccordoVotoAIRE = Element.AccordoVotoAIRE,
-                    CircoscrizioneElettoraleAIRE = Element.CircoscrizioneElettoraleAIRE,
-                    CodiceCNT = Element.CodiceCNT,
-                    IdANPR = Element.IdANPR,
-                };
+                Model = CopiaStato(Element);
                 IsEditing = false;
 
             }

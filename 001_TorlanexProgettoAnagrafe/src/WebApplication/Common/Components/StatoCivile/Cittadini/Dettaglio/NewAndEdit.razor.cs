@@ -196,25 +196,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
                 Model.Cittadinanza = Element.Cittadinanza;
                 Model.ResidenzaIndirizzo = Element.ResidenzaIndirizzo;
                 // Model gets its own copy of the birth act so Element keeps the loaded values.
-                Model.NascitaAtti = new AttoDTO
-                {
-                    DigitaleOriginale = Element.NascitaAtti.DigitaleOriginale,
-                    DigitaleTrascritto = Element.NascitaAtti.DigitaleTrascritto,
-                    AttoOriginale = Element.NascitaAtti.AttoOriginale,
-                    ParteOriginale = Element.NascitaAtti.ParteOriginale,
-                    SerieOriginale = Element.NascitaAtti.SerieOriginale,
-                    VolumeOriginale = Element.NascitaAtti.VolumeOriginale,
-                    UfficioOriginale = Element.NascitaAtti.UfficioOriginale,
-                    AnnoOriginale = Element.NascitaAtti.AnnoOriginale,
-                    ParteTrascritto = Element.NascitaAtti.ParteTrascritto,
-                    SerieTrascritto = Element.NascitaAtti.SerieTrascritto,
-                    VolumeTrascritto = Element.NascitaAtti.VolumeTrascritto,
-                    UfficioTrascritto = Element.NascitaAtti.UfficioTrascritto,
-                    AnnoTrascritto = Element.NascitaAtti.AnnoTrascritto,
-                    ComuneOriginale = Element.NascitaAtti.ComuneOriginale,
-                    ComuneTrascritto = Element.NascitaAtti.ComuneTrascritto,
-                    IdAttoStatoCivile = Element.NascitaAtti.IdAttoStatoCivile
-                };
+                Model.NascitaAtti = CopiaAtto(Element.NascitaAtti);
                 Model.IDStatoCivileAnagrafico = Element.IDStatoCivileAnagrafico;
                 Model.AIREIscrizioneComune = Element.AIREIscrizioneComune;
                 Model.CodiceFiscale = Element.CodiceFiscale;
@@ -746,25 +728,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
             };
             // The birth act is copied field by field so that Element and Model never share one
             // AttoDTO instance. Editing Model must not alter the values restored on cancel.
-            Element.NascitaAtti = cittadino.NascitaAtti == null ? new AttoDTO() : new AttoDTO
-            {
-                DigitaleOriginale = cittadino.NascitaAtti.DigitaleOriginale,
-                DigitaleTrascritto = cittadino.NascitaAtti.DigitaleTrascritto,
-                AttoOriginale = cittadino.NascitaAtti.AttoOriginale,
-                ParteOriginale = cittadino.NascitaAtti.ParteOriginale,
-                SerieOriginale = cittadino.NascitaAtti.SerieOriginale,
-                VolumeOriginale = cittadino.NascitaAtti.VolumeOriginale,
-                UfficioOriginale = cittadino.NascitaAtti.UfficioOriginale,
-                AnnoOriginale = cittadino.NascitaAtti.AnnoOriginale,
-                ParteTrascritto = cittadino.NascitaAtti.ParteTrascritto,
-                SerieTrascritto = cittadino.NascitaAtti.SerieTrascritto,
-                VolumeTrascritto = cittadino.NascitaAtti.VolumeTrascritto,
-                UfficioTrascritto = cittadino.NascitaAtti.UfficioTrascritto,
-                AnnoTrascritto = cittadino.NascitaAtti.AnnoTrascritto,
-                ComuneOriginale = cittadino.NascitaAtti.ComuneOriginale,
-                ComuneTrascritto = cittadino.NascitaAtti.ComuneTrascritto,
-                IdAttoStatoCivile = cittadino.NascitaAtti.IdAttoStatoCivile
-            };
+            Element.NascitaAtti = CopiaAtto(cittadino.NascitaAtti);
         }
 
         private void HandleModel(CittadiniStatoCivileDTO cittadino)
@@ -789,24 +753,33 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
                 CodiceFiscale = cittadino.CodiceFiscale,
                 IdAnsc = cittadino.IdAnsc
             };
-            Model.NascitaAtti = cittadino.NascitaAtti == null ? new AttoDTO() : new AttoDTO
+            Model.NascitaAtti = CopiaAtto(cittadino.NascitaAtti);
+        }
+
+        /// <summary>
+        /// A new AttoDTO with the birth act's values, so that two models never share one instance.
+        /// A null act gives an empty one.
+        /// </summary>
+        private static AttoDTO CopiaAtto(AttoDTO? atto)
+        {
+            return atto == null ? new AttoDTO() : new AttoDTO
             {
-                DigitaleOriginale = cittadino.NascitaAtti.DigitaleOriginale,
-                DigitaleTrascritto = cittadino.NascitaAtti.DigitaleTrascritto,
-                AttoOriginale = cittadino.NascitaAtti.AttoOriginale,
-                ParteOriginale = cittadino.NascitaAtti.ParteOriginale,
-                SerieOriginale = cittadino.NascitaAtti.SerieOriginale,
-                VolumeOriginale = cittadino.NascitaAtti.VolumeOriginale,
-                UfficioOriginale = cittadino.NascitaAtti.UfficioOriginale,
-                AnnoOriginale = cittadino.NascitaAtti.AnnoOriginale,
-                ParteTrascritto = cittadino.NascitaAtti.ParteTrascritto,
-                SerieTrascritto = cittadino.NascitaAtti.SerieTrascritto,
-                VolumeTrascritto = cittadino.NascitaAtti.VolumeTrascritto,
-                UfficioTrascritto = cittadino.NascitaAtti.UfficioTrascritto,
-                AnnoTrascritto = cittadino.NascitaAtti.AnnoTrascritto,
-                ComuneOriginale = cittadino.NascitaAtti.ComuneOriginale,
-                ComuneTrascritto = cittadino.NascitaAtti.ComuneTrascritto,
-                IdAttoStatoCivile = cittadino.NascitaAtti.IdAttoStatoCivile
+                DigitaleOriginale = atto.DigitaleOriginale,
+                DigitaleTrascritto = atto.DigitaleTrascritto,
+                AttoOriginale = atto.AttoOriginale,
+                ParteOriginale = atto.ParteOriginale,
+                SerieOriginale = atto.SerieOriginale,
+                VolumeOriginale = atto.VolumeOriginale,
+                UfficioOriginale = atto.UfficioOriginale,
+                AnnoOriginale = atto.AnnoOriginale,
+                ParteTrascritto = atto.ParteTrascritto,
+                SerieTrascritto = atto.SerieTrascritto,
+                VolumeTrascritto = atto.VolumeTrascritto,
+                UfficioTrascritto = atto.UfficioTrascritto,
+                AnnoTrascritto = atto.AnnoTrascritto,
+                ComuneOriginale = atto.ComuneOriginale,
+                ComuneTrascritto = atto.ComuneTrascritto,
+                IdAttoStatoCivile = atto.IdAttoStatoCivile
             };
         }
 
@@ -948,25 +921,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
 
             // A fresh AttoDTO is built so that edits to Model do not change the object held by
             // AnagrafeModel. A null source gives an empty act.
-            Model.NascitaAtti = AnagrafeModel.NascitaAtti == null ? new AttoDTO() : new AttoDTO
-            {
-                DigitaleOriginale = AnagrafeModel.NascitaAtti.DigitaleOriginale,
-                DigitaleTrascritto = AnagrafeModel.NascitaAtti.DigitaleTrascritto,
-                AttoOriginale = AnagrafeModel.NascitaAtti.AttoOriginale,
-                ParteOriginale = AnagrafeModel.NascitaAtti.ParteOriginale,
-                SerieOriginale = AnagrafeModel.NascitaAtti.SerieOriginale,
-                VolumeOriginale = AnagrafeModel.NascitaAtti.VolumeOriginale,
-                UfficioOriginale = AnagrafeModel.NascitaAtti.UfficioOriginale,
-                AnnoOriginale = AnagrafeModel.NascitaAtti.AnnoOriginale,
-                ParteTrascritto = AnagrafeModel.NascitaAtti.ParteTrascritto,
-                SerieTrascritto = AnagrafeModel.NascitaAtti.SerieTrascritto,
-                VolumeTrascritto = AnagrafeModel.NascitaAtti.VolumeTrascritto,
-                UfficioTrascritto = AnagrafeModel.NascitaAtti.UfficioTrascritto,
-                AnnoTrascritto = AnagrafeModel.NascitaAtti.AnnoTrascritto,
-                ComuneOriginale = AnagrafeModel.NascitaAtti.ComuneOriginale,
-                ComuneTrascritto = AnagrafeModel.NascitaAtti.ComuneTrascritto,
-                IdAttoStatoCivile = AnagrafeModel.NascitaAtti.IdAttoStatoCivile
-            };
+            Model.NascitaAtti = CopiaAtto(AnagrafeModel.NascitaAtti);
         }
         public void HandleCittadinoAnagrafeVisible(bool isVisible)
         {

@@ -718,6 +718,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
             if (this.ExentedSystem)
             {
                 dtDati = new List<ComboItem>();
+                _UltimaQuery = "";
             }
 
             ViewModal = true;
@@ -809,7 +810,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                     case TipoGestione.CittadiniMaschio:
                         _ListType = ListType.CITTADINO_ANAGRAFE;
                         this.SearchType = typeof(CittadinoAnagrafeRowDTO);
-                        this.FilterComponent = typeof(CittadiniStatoCivileSearchFilter);
+                        this.FilterComponent = typeof(CittadinoAnagrafeSearchFilter);
                         this.VincoliAnagrafe = new RicercaCittadinoVincoli()
                         {
                             FiltroResidente = TipoResidente.Si,
@@ -1188,7 +1189,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                         if (TmpCodice != "")
                         {
 
-                            if (_Tipo != TipoGestione.Manuale)
+                            if (_Tipo != TipoGestione.Manuale && (dtDati == null || !dtDati.Any(x => x.Descrizione == TmpCodice)))
                             {
                                 // Called without fromComponent, so the callbacks are not fired
                                 // from this call. When it fails, validation stops with a message.
@@ -1198,6 +1199,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
 
                                     return false;
                                 }
+                                return true;
                             }
                         }
 

@@ -198,6 +198,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                 // data source whose codes differ from descriptions the stored value is a
                 // description.
                 Control.Valore = item.Descrizione;
+                SelectedText = item.Descrizione;
             }
             Console.WriteLine("'" + item?.Descrizione + "' selected.");
         }       

@@ -185,6 +185,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
             await FormulaMemo.TextChanged.InvokeAsync(caretValue);
 
             // Inserisci il testo nella posizione corrente del cursore
+            var lunghezzaPrecedente = this.Formula.Length;
             this.Formula = formId switch
             {
                 0 => CaretPosition != -1 ? this.Formula.Insert(CaretPosition, $"[{SelectedInnerObject}]") : this.Formula += $"[{SelectedInnerObject}]",
@@ -193,6 +194,10 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                 3 => CaretPosition != -1 ? this.Formula.Insert(CaretPosition, $".{SelectedMethodReturnTypeProperty}") : this.Formula += $".{SelectedMethodReturnTypeProperty}",
                 _ => this.Formula
             };
+
+            // Sposta il cursore dopo il testo inserito
+            if (CaretPosition != -1)
+                CaretPosition += this.Formula.Length - lunghezzaPrecedente;
         }
 
         /// <summary>

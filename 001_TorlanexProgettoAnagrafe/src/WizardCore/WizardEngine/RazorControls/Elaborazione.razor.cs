@@ -89,13 +89,13 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
         protected void OnOk()
         {
             this.Visible = false;
-            _okButtonClickedTaskCompletionSource.SetResult(true);
+            _okButtonClickedTaskCompletionSource.TrySetResult(true);
         }
 
         protected async Task OnCancel()
         {
             this.Visible = false;
-			_okButtonClickedTaskCompletionSource.SetResult(false);
+			_okButtonClickedTaskCompletionSource.TrySetResult(false);
         }
         public void InserisciDettaglio(StatoElaborazione Tipo, string Messaggio)
         {

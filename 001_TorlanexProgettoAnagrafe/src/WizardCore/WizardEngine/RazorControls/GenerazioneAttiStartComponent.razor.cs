@@ -78,7 +78,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
         #region Private methods
 
         /// <summary>
-        /// Only a wrapper so GetData can be started with Task.Run.
+        /// Only a wrapper around GetData.
         /// </summary>
         private async Task CaricaDatiAsync()
         {
@@ -205,9 +205,9 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                 Descrizione = SelectedProcedimento.DescrizioneRegistro ?? ""
             };
 
-            // Not awaited. Parametri, Filtro and AttiDataSource are filled in while the popup
+            // Awaited. Parametri, Filtro and AttiDataSource are filled in before the popup
             // opens, and GetData redraws when it finishes.
-            Task.Run(CaricaDatiAsync);
+            await CaricaDatiAsync();
 
             // Called without caricamentoDaAtto, so the production rule in GetNrDisponibile can
             // skip the reservation for a workflow item.
@@ -351,17 +351,22 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                     _messageStore.Clear(() => SelectedProcedimento.IDAttoCollegato);
 
                 var fullAtto = await Apis.Get<AttoStatoCivileDTO>($"{"api/AttiStatoCivile"}/DettaglioAtto/{atto.ID}");
-                // A blank IdAnsc on the detail leaves IdANSCAttoCollegato unchanged, so a value
-                // from an earlier selection can remain.
+                // A blank IdAnsc on the detail clears IdANSCAttoCollegato, so no value from an
+                // earlier selection remains.
                 if (!string.IsNullOrWhiteSpace(fullAtto.IdAnsc))
                 {
                     SelectedProcedimento.IdANSCAttoCollegato = fullAtto.IdAnsc;
+                }
+                else
+                {
+                    SelectedProcedimento.IdANSCAttoCollegato = string.Empty;
                 }
             }
             else
             {
                 // Clearing the act sets the ID back to 0 so that OnSubmit asks for it again.
                 SelectedProcedimento.IDAttoCollegato = 0;
+                SelectedProcedimento.IdANSCAttoCollegato = string.Empty;
             }
         }
 
@@ -468,8 +473,8 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
 
                 var res = await Apis.Post<DatiRegistroFiltroDTO, RegistroResponseinfoDTO>($"{"/api/StatoCivileRegistri/RecuperaNumeroDisponibileRegistro"}", filtro);
 
-                // Eseguito false means the call failed, so the error is shown and SubmitEnabled
-                // keeps its previous value. Bloccate means the numbering is locked and the clerk
+                // Eseguito false means the call failed, so the error is shown, NrAtto is cleared
+                // and SubmitEnabled is set false. Bloccate means the numbering is locked and the clerk
                 // cannot proceed.
                 if (res.Eseguito)
                 {
@@ -492,7 +497,11 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                 }
 
                 else
+                {
+                    SelectedProcedimento.NrAtto = "";
+                    SubmitEnabled = false;
                     await WizardExtensions.MsgBox("Errore durante la rilevazione del Numero: " + res.CodaMessaggi, MsgBoxStyle.Critical, HeaderText, PopUpError);
+                }
 
             }
             else

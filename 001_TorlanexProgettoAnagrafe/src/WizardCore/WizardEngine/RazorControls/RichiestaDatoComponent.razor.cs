@@ -36,15 +36,18 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
             this.Control?.Wizard.RichiestaDatoCodiceAnnullato(Control);
         }
         public object OggettoRichiesta { get; set; }
+        private ComboBoxDBComponent cbCaricato;
 
         /// <summary>
-        /// The combo box reference exists only after the first render, and only when Control is
-        /// non-null and visible, so loading waits for firstRender; later renders do not reload.
+        /// The combo box reference exists only after a render, and only when Control is
+        /// non-null and visible, so loading waits for the render that assigns it. Each combo
+        /// instance is loaded once; one shown again after hiding is a new instance.
         /// </summary>
         protected override async Task OnAfterRenderAsync(bool firstRender)
         {
-            if(firstRender)
+            if(this.Control != null && this.cbDati != null && this.cbDati != cbCaricato)
             {
+                cbCaricato = this.cbDati;
                 await LoadData();
                 StateHasChanged();
             }

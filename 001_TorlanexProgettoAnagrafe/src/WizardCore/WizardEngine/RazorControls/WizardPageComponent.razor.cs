@@ -167,7 +167,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                         // them. With ColumnSpan 4 at column 2, the loop resumes at column 6. A
                         // ColumnSpan of 0 leaves col unchanged, so the next column is still
                         // checked.
-                        col = col + control.ColumnSpan - 1;
+                        col = col + Math.Max(control.ColumnSpan, 1) - 1;
                     }
                 }
                 builder.CloseElement();

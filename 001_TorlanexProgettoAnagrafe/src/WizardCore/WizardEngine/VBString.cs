@@ -140,28 +140,28 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
             for (Int32 i = 0; i < Math.Min(a._Value.Length, b._Value.Length); i++)
                 if (a._Value[i] != b._Value[i]) 
                     return a._Value[i] > b._Value[i];
-            return false;
+            return a._Value.Length > b._Value.Length;
         }
         public static bool operator <(VBString a, VBString b)
         {
             for (Int32 i = 0; i < Math.Min(a._Value.Length, b._Value.Length); i++)
                 if (a._Value[i] != b._Value[i]) 
                     return a._Value[i] < b._Value[i];
-            return false;
+            return a._Value.Length < b._Value.Length;
         }
         public static bool operator >=(VBString a, VBString b)
         {
             for (Int32 i = 0; i < Math.Min(a._Value.Length, b._Value.Length); i++)
                 if (a._Value[i] != b._Value[i]) 
                     return a._Value[i] >= b._Value[i];
-            return false;
+            return a._Value.Length >= b._Value.Length;
         }
         public static bool operator <=(VBString a, VBString b)
         {
             for (Int32 i = 0; i < Math.Min(a._Value.Length, b._Value.Length); i++)
                 if (a._Value[i] != b._Value[i]) 
                     return a._Value[i] <= b._Value[i];
-            return false;
+            return a._Value.Length <= b._Value.Length;
         }
 
         public override bool Equals(object obj)

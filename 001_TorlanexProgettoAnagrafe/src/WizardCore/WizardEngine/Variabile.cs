@@ -91,7 +91,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                 }
                 else
                 {
-                    return _Valore.ToString()?.Replace("§", Environment.NewLine) ?? string.Empty;
+                    return _Valore?.ToString()?.Replace("§", Environment.NewLine) ?? string.Empty;
                 }
             }
             set
@@ -397,9 +397,9 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
             }
             else
             {
-                if (_ValoreOriginale == "" && _Valore.ToString() != NuovoValore)
+                if (_ValoreOriginale == "" && _Valore?.ToString() != NuovoValore)
                 {
-                    _ValoreOriginale = _Valore.ToString() ?? "";
+                    _ValoreOriginale = _Valore?.ToString() ?? "";
                 }
             }
             _Valore = NuovoValore;
@@ -461,7 +461,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                                 // past the last full row are padded.
                                 int nr_righe = arr[i].Length / Riproporzionati.CaratteriRiga;
                                 if (nr_righe == 0) { nr_righe = 1; }
-                                int ultimaRiga = arr[i].Substring(nr_righe * Riproporzionati.CaratteriRiga).Length;
+                                int ultimaRiga = Math.Max(0, arr[i].Length - nr_righe * Riproporzionati.CaratteriRiga);
                                 if (ultimaRiga != 0)
                                 {
                                     arr[i] = arr[i] + " " + new string('_', Riproporzionati.CaratteriRiga - ultimaRiga);
@@ -483,7 +483,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                     if (!CorpoContenutoCorrettamente())
                     {
                         string Formatto = "<< FORMULA TROPPO ESTESA. RIDURRE LA FORMATTAZIONE O DIMINUIRE IL TESTO CONTENUTO >>";
-                        Formatto = Formatto.Mid(Riproporzionati.CaratteriRiga);
+                        Formatto = Formatto.Mid(0, Riproporzionati.CaratteriCorpo);
                         ValorePresentazione = Riformatta(Formatto, Riproporzionati.CaratteriRiga, Riproporzionati.CaratteriCorpo, _Interlinea);
                     }
                 }

@@ -166,7 +166,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.Stampe
                             {
                                 ControlsCycle(DataBindings, control, WizardModel, EditedControl, RemoveControl);
                             }
-                            ds = WizardModel.GetDataSet(DataBindings);
+                            ds = await WizardModel.GetDataSet(DataBindings);
                         }
                         // The document is created again after the data source is set, so the pages
                         // show the bound data rather than the empty layout.

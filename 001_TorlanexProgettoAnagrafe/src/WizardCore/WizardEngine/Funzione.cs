@@ -1325,7 +1325,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                         {
                             WizardExtensions.ControlsCycle(dsSchemaModel, band, Wizard, null, null);
                         }
-                        dataset = Wizard.GetDataSet(dsSchemaModel, false);
+                        dataset = await Wizard.GetDataSet(dsSchemaModel, false);
                     }
                     catch (Exception ex)
                     {
@@ -1595,7 +1595,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                                 {
                                     WizardExtensions.ControlsCycle(dtSchemaModel, band, Wizard, null, null);
                                 }
-                                dtSource = Wizard.GetDataSet(dtSchemaModel, false);
+                                dtSource = await Wizard.GetDataSet(dtSchemaModel, false);
 
                                 dtSource.Tables.Add(HomeWizard?.dtEnteUtilizzatore?.Copy() ?? new DataTable());
                                 dtSource.CaseSensitive = false;
@@ -1820,7 +1820,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                             {
                                 WizardExtensions.ControlsCycle(dsSchemaModel, band, Wizard, null, null);
                             }
-                            ds = Wizard.GetDataSet(dsSchemaModel, false);
+                            ds = await Wizard.GetDataSet(dsSchemaModel, false);
                         }
                         catch (Exception ex)
                         {
@@ -2013,7 +2013,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
             {
                 WizardExtensions.ControlsCycle(CicloModClass, band, opFunzione, lcontrols1, lcontrols2);
             }
-            Intestazione = opFunzione.GetDataSet(CicloModClass, false);
+            Intestazione = await opFunzione.GetDataSet(CicloModClass, false);
 
             // A layout tagged "ruota" that has its Annotazione label at 270 degrees is laid flat.
             // The label is sized 750x475 inside an 800x515 panel, and the page is 820 wide.

@@ -213,7 +213,7 @@ public class Wizard
     {
         _RefreshReportSospeso = false;
     }
-    public DataSet GetDataSet(Dictionary<String, String> Use, Boolean CostruisciUc = false)
+    public async Task<DataSet> GetDataSet(Dictionary<String, String> Use, Boolean CostruisciUc = false)
     {
         DataSet objects = new DataSet("RequestSystem");
         if (CostruisciUc)
@@ -330,7 +330,7 @@ public class Wizard
                             {
                                 if (RowFormule is null)
                                     RowFormule = formule.NewRow();
-                                RowFormule[minuscolo[1]] = ((Formula)GetOggettoInterno(minuscolo[1]))?.GetValore(null);
+                                RowFormule[minuscolo[1]] = (await ((Formula)GetOggettoInterno(minuscolo[1])).GetValore(null))?.ToString();
                             }
                             catch (Exception) { }
                         }
@@ -431,7 +431,7 @@ public class Wizard
     {
         Console.WriteLine($".Oggetto funzione parametro: {NomeOggetto}");
         Console.WriteLine($".Oggetto oggetto è {(GetOggettoInterno(NomeOggetto) == null ? "null" : "non null")} ");
-        Console.WriteLine($".Oggetto valore {GetOggettoInterno(NomeOggetto).GetType().GetProperty("Valore").GetValue(GetOggettoInterno(NomeOggetto))}");
+        Console.WriteLine($".Oggetto valore {GetOggettoInterno(NomeOggetto)?.GetType().GetProperty("Valore")?.GetValue(GetOggettoInterno(NomeOggetto))}");
         return GetOggettoInterno(NomeOggetto);
     }
     public object? GetOggettoInterno(String NomeOggetto, Boolean SoloFormule = false)

@@ -1348,7 +1348,7 @@ public class HomeWizardComponent : ComponentBase
         DataSet data = null;
         try
         {
-            data = this.Wizard.GetDataSet(control);
+            data = await this.Wizard.GetDataSet(control);
             if (dtEnteUtilizzatore != null)
             {
                 // A copy is added because a DataTable can belong to only one DataSet, and this

@@ -96,7 +96,7 @@ namespace Torlanex.ProgettoAnagrafe.frmReportDesignerBase
             // DatiCaricati starts false so that the first BeforePrint fills the labels.
             DatiCaricati = false;
             // Both handlers are attached in the constructor, so the layout is built on the first
-            // Draw and the text is filled on BeforePrint.
+            // BeforePrint or Draw and the text is filled on BeforePrint.
             this.BeforePrint += TimbroProtocollo_BeforePrint;
             this.Draw += TimbroProtocollo_Draw;
 
@@ -148,6 +148,8 @@ namespace Torlanex.ProgettoAnagrafe.frmReportDesignerBase
                 // and never refresh Comune, Provincia, number or date.
                 if (DatiCaricati) return;
                 DatiCaricati = true;
+                // Builds the layout here when no Draw has built it yet, so the lookups below find it.
+                TimbroProtocollo_Draw(this, null);
 
                 try
                 {
@@ -227,7 +229,7 @@ namespace Torlanex.ProgettoAnagrafe.frmReportDesignerBase
         }
         /// <summary>
         /// Child controls are built lazily here rather than in the constructor; the Controls.Count
-        /// check makes the build happen only on the first Draw, so later draws reuse the same
+        /// check makes the build happen only once, on the first Draw or BeforePrint, so later draws reuse the same
         /// panels and keep any text already set on them.
         /// </summary>
         void TimbroProtocollo_Draw(object sender, DevExpress.XtraReports.UI.DrawEventArgs e)

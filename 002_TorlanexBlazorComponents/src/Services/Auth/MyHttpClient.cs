@@ -40,6 +40,7 @@ namespace Torlanex.Blazor.Components.Services.Auth
 		{
 			await _authService.InterceptAsync();
 			var response = await PostAsync(requestUri, values);
+			if (response == null) return new EntityListResponse<T>();
 			if (response.IsSuccessStatusCode || (checkIfStatusCode300LargeData && response.StatusCode is System.Net.HttpStatusCode.Ambiguous))
 			{
 				var data = await response.Content.ReadFromJsonAsync<EntityListResponse<T>>();
@@ -107,7 +108,7 @@ namespace Torlanex.Blazor.Components.Services.Auth
 
 			}
 
-			var response = await _httpClient.PostAsJsonAsync(requestUri, multiPartForm);
+			var response = await _httpClient.PostAsync(requestUri, multiPartForm);
 			await RedirectCortesyPage(response.StatusCode);
 			return response;
 		}

@@ -106,7 +106,7 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini {
                 return null;
             }
 
-            // A null start date becomes DateTime.MinValue. A string that is not numeric throws
+            // A null start date stays null. A string that is not numeric throws
             // during the int.Parse of Frazione or Circoscrizione.
             var result = new CittadinoAnagrafeRowDTO {
                 Codice = d.Codice,
@@ -121,7 +121,7 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini {
                 MadreCognome = d.MadreCognome,
                 MadreNome = d.MadreNome,
                 Cittadinanza = d.Cittadinanza,
-                DataInizioResidenza = d.DataInizioResidenza.GetValueOrDefault(),
+                DataInizioResidenza = d.DataInizioResidenza,
                 PraticaInCorso = d.PraticaInCorso == 0 ? false : true,
                 Toponimo = d.Toponimo,
                 AreaCircolazione = d.AreaCircolazione,

@@ -50,7 +50,8 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices
             return new ANPRVerificaNotificaDati() {
                 DataUlitmaRichiesta = d.DataUlitmaRichiesta,
                 DataDisponibilita = d.DataDisponibilita,
-                Dettagli = d.Dettagli
+                Dettagli = d.Dettagli,
+                MsgErr = d.MsgErr
             };
         }
 

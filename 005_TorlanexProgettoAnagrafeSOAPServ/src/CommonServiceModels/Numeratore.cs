@@ -43,8 +43,8 @@ public class Numeratore : IData
     }
 
     /// <summary>
-    /// UltimoNr and UltimaData are read with .Value, so a DTO in which either one is null throws
-    /// InvalidOperationException instead of converting. A null DTO is different: it returns an
+    /// UltimoNr and UltimaData are read with GetValueOrDefault, so a DTO in which either one is null
+    /// converts with 0 or DateTime.MinValue in its place. A null DTO likewise returns an
     /// empty Numeratore with UltimoNr 0 and UltimaData equal to DateTime.MinValue.
     /// </summary>
     public static implicit operator Numeratore(NumeratoreDTO d)
@@ -57,8 +57,8 @@ public class Numeratore : IData
             UltimoOcchiello = d.UltimoOcchiello,
             CodiceRegistro = d.CodiceRegistro,
             Anno = d.Anno,
-            UltimoNr = d.UltimoNr.Value,
-            UltimaData = d.UltimaData.Value,
+            UltimoNr = d.UltimoNr.GetValueOrDefault(),
+            UltimaData = d.UltimaData.GetValueOrDefault(),
             InUso = d.InUso,
             IDUfficio = d.IDUfficio
         };

@@ -44,7 +44,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile
                 IDAtto = d.IDAtto,
                 Data = d.Data,
                 IDAnnotazione = d.IDAnnotazione ?? 0,
-                DatiRettificati = d.DatiRettificati.Select(x => (RettificaDato)x).ToList()
+                DatiRettificati = d.DatiRettificati == null ? new List<RettificaDato>() : d.DatiRettificati.Select(x => (RettificaDato)x).ToList()
             };
         }
     }

@@ -48,8 +48,8 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile
         /// <summary>
         /// Turns wire placeholders into DTO nulls. An empty IDRito becomes null and a commune id of
         /// 0 becomes null. DataCelebrazione is never null: for example, year 1 becomes 31 Dec 1799.
-        /// The two optional dates become null only when their year is below 1799, so 31 Dec 1799
-        /// itself passes through as a real date.
+        /// The two optional dates become null when their year is below 1799 or when they hold the
+        /// 31 Dec 1799 placeholder.
         /// </summary>
         public static implicit operator MatrimonioDTO?(Matrimonio? d) =>
             d == null
@@ -76,8 +76,8 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile
                     EscludiDettagliMatrimonio = d.EscludiDettagliMatrimonio,
                     EscludiRaccordoStatoCivile = d.EscludiRaccordoStatoCivile,
                     DivorzioProcedimentoBreve = d.DivorzioProcedimentoBreve,
-                    DataStipulaAccordo = d.DataStipulaAccordo.Year >= 1799 ? d.DataStipulaAccordo : null,
-                    DataDecorrenzaSeparazione = d.DataDecorrenzaSeparazione.Year >= 1799
+                    DataStipulaAccordo = d.DataStipulaAccordo.Year >= 1799 && d.DataStipulaAccordo.Date != new DateTime(1799, 12, 31) ? d.DataStipulaAccordo : null,
+                    DataDecorrenzaSeparazione = d.DataDecorrenzaSeparazione.Year >= 1799 && d.DataDecorrenzaSeparazione.Date != new DateTime(1799, 12, 31)
                         ? d.DataDecorrenzaSeparazione
                         : null
                 };

@@ -58,9 +58,8 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile
         
         public static implicit operator ModelTrascrizione(Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.ModelTrascrizioneDTO d)
         {
-            // Unlike every other operator here, a null DTO yields an empty ModelTrascrizione
-            // instead of null, so callers receive an object with all members at default values.
-            if ((object)d==null) return new ModelTrascrizione();
+            // As in every other operator here, a null DTO yields null.
+            if ((object)d==null) return null;
             return new ModelTrascrizione
             {
                 TipoDichiarazione = d.TipoDichiarazione,
@@ -150,7 +149,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile
         }
         
         /// <summary>
-        /// Null maps to null here, unlike the base operator, which returns an empty instance.
+        /// Null maps to null here, as in the base operator.
         /// </summary>
         public static implicit operator ModelTrascrizioneCittadinanza(Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.ModelTrascrizioneCittadinanzaDTO d)
         {

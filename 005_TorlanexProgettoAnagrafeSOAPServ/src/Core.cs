@@ -362,7 +362,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices
 			if (d == null) return new DocumentoOptions();
 			return new DocumentoOptions()
 			{
-				parametri = d.parametri.Select(x => (Parameter)x).ToList()
+				parametri = d.parametri?.Select(x => (Parameter)x).ToList()
 			};
 		}
 	}

@@ -93,7 +93,8 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices
 
         /// <summary>
         /// This maps the wire contract to the internal DTO. Non-nullable wire values that mean
-        /// "absent" are turned into nulls here: the default DateTime and a zero municipality id.
+        /// "absent" are turned into nulls here: the default DateTime, the 1800-01-01 date that the
+        /// reverse operator writes for a missing date, and a zero municipality id.
         /// All the other ints are copied as they are, so 0 stays 0.
         /// </summary>
         public static implicit operator Torlanex.ProgettoAnagrafe.Common.Models.IstruttorieAmministrative.IstruttoriaAmministrativaDTO(IstruttoriaAmministrativa d)
@@ -106,7 +107,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices
             {
                 ModuloAppartenenza = d.ModuloAppartenenza,
                 PEInformaStatus = d.PEInformaStatus,
-                PEInformaData = d.PEInformaData == new DateTime() ? null : d.PEInformaData,
+                PEInformaData = d.PEInformaData == new DateTime() || d.PEInformaData == new DateTime(1800, 01, 01) ? null : d.PEInformaData,
                 PEInformaIDCittadino = d.PEInformaIDCittadino,
                 IDResponsabileAvvio = d.IDResponsabileAvvio,
                 IDResponsabileChiusura = d.IDResponsabileChiusura,
@@ -117,12 +118,12 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices
                 Stato = d.Stato,
                 Soggetto = d.Soggetto,
                 ProcedimentoNr = d.ProcedimentoNr,
-                DataComunicazione = d.DataComunicazione == new DateTime() ? null : d.DataComunicazione,
+                DataComunicazione = d.DataComunicazione == new DateTime() || d.DataComunicazione == new DateTime(1800, 01, 01) ? null : d.DataComunicazione,
                 ID = d.ID,
                 Note = d.Note,
-                DataInizio = d.DataInizio == new DateTime() ? null : d.DataInizio,
-                DataFinePrevista = d.DataFinePrevista == new DateTime() ? null : d.DataFinePrevista,
-                DataFineEffettiva = d.DataFineEffettiva == new DateTime() ? null : d.DataFineEffettiva,
+                DataInizio = d.DataInizio == new DateTime() || d.DataInizio == new DateTime(1800, 01, 01) ? null : d.DataInizio,
+                DataFinePrevista = d.DataFinePrevista == new DateTime() || d.DataFinePrevista == new DateTime(1800, 01, 01) ? null : d.DataFinePrevista,
+                DataFineEffettiva = d.DataFineEffettiva == new DateTime() || d.DataFineEffettiva == new DateTime(1800, 01, 01) ? null : d.DataFineEffettiva,
                 ProcedimentoID = d.ProcedimentoID,
                 Dettagli = Torlanex.ProgettoAnagrafe.SOAPServices.Mapper.SOAPMapper.Map<
                     Torlanex.ProgettoAnagrafe.Common.Models.IstruttorieAmministrative.

@@ -259,7 +259,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Mapper
                 // column would be named "RowState".
                 if (key != "RowState")
                 {
-                    dt.Columns.Add(key, prop.PropertyType);
+                    dt.Columns.Add(key, Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType);
                     columnsMap.Add(key, prop);
                 }
             }
@@ -325,7 +325,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Mapper
                 {
                     key = prop.Name;
                 }
-                dt.Columns.Add(key, prop.PropertyType);
+                dt.Columns.Add(key, Nullable.GetUnderlyingType(prop.PropertyType) ?? prop.PropertyType);
                 columnsMap.Add(key, prop);
             }
             foreach (TModel item in list)

@@ -128,7 +128,7 @@ public class AnagraficaSezione : CommonServiceModels.IData
         {
             IDRevisione = d.IDRevisione > 0 ? d.IDRevisione : null,
             SeggioSpeciale = d.SeggioSpeciale,
-            DettagliPianoSezione = d.DettagliPianoSezione.Map<DettaglioPianoSezioneRowDTO>("Table1"),
+            DettagliPianoSezione = d.DettagliPianoSezione.Map<DettaglioPianoSezioneRowDTO>("Dati"),
             Codice = d.Codice,
             Descrizione = d.Descrizione,
             Indirizzo = d.Indirizzo,

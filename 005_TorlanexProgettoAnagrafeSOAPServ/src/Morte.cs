@@ -136,8 +136,8 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices
                 Cadavere = d.Cadavere,
                 Tumulazione = d.Tumulazione,
                 IDAttoTrasportoSalma = d.IDAttoTrasportoSalma,
-                TrasportoSalmaDataRichiesta = d.TrasportoSalmaDataRichiesta == DateTime.MinValue ? null : d.TrasportoSalmaDataRichiesta,
-                TrasportoSalmaDataTrasporto = d.TrasportoSalmaDataTrasporto == DateTime.MinValue ? null : d.TrasportoSalmaDataTrasporto,
+                TrasportoSalmaDataRichiesta = d.TrasportoSalmaDataRichiesta == DateTime.MinValue || d.TrasportoSalmaDataRichiesta == new DateTime(1800, 1, 1) ? null : d.TrasportoSalmaDataRichiesta,
+                TrasportoSalmaDataTrasporto = d.TrasportoSalmaDataTrasporto == DateTime.MinValue || d.TrasportoSalmaDataTrasporto == new DateTime(1800, 1, 1) ? null : d.TrasportoSalmaDataTrasporto,
                 TrasportoSalmaMezzoTrasporto = d.TrasportoSalmaMezzoTrasporto,
                 TrasportoSalmaIncaricato = d.TrasportoSalmaIncaricato,
                 TrasportoSalmaIDComuneDestinazione = d.TrasportoSalmaIDComuneDestinazione

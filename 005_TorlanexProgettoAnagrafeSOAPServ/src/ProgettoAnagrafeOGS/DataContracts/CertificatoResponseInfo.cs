@@ -63,6 +63,7 @@ namespace ProgettoAnagrafeOGS.DataContracts
                 IdCertificato = d.IdCertificato,
                 Nomefile = d.Nomefile,
                 Contenuto = d.Contenuto,
+                Bloccate = d.Bloccate,
                 Eseguito = d.Eseguito,
                 CodaMessaggi = d.CodaMessaggi,
                 InfoCode = d.InfoCode,

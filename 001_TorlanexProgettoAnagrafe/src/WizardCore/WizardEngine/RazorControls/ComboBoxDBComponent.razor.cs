@@ -387,6 +387,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                             // later calls and Validazione take the path that asks the server for
                             // single codes.
                             dtDati = null;
+                            _UltimaQuery = "";
                             await GeneraEventoRichiestaInfoDati((Codice?.ToString() ?? ""), fromComponent);
                             return _Codice != "" && _Descrizione != "" && _SelectedText != "" && !_Variato;
                         }
@@ -654,6 +655,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
         public void ResetDtDati(List<ComboItem>? newList = null)
         {
             dtDati = newList ?? new List<ComboItem>();
+            _UltimaQuery = "";
         }
 
         /// <summary>

@@ -324,7 +324,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                             UC.TryAdd(c.Name, exp);
                             if (exp.StartsWith("Variabili."))
                             {
-                                object ob = Wizard.GetOggettoInterno(WizardExtensions.Mid(exp, 11), false);
+                                object ob = Wizard.GetOggettoInterno(WizardExtensions.Mid(exp, 10), false);
                                 if (ob is Variabile)
                                 {
                                     if (((Variabile)ob).CaratteriCorpo != 0)
@@ -365,7 +365,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                         UC.TryAdd(c.Name, item.DataMember);
                         if (item.DataMember.StartsWith("Variabili."))
                         {
-                            object ob = Wizard.GetOggettoInterno(WizardExtensions.Mid(item.DataMember, 11), false);
+                            object ob = Wizard.GetOggettoInterno(WizardExtensions.Mid(item.DataMember, 10), false);
                             if (ob is Variabile)
                             {
                                 if (((Variabile)ob).CaratteriCorpo != 0)
@@ -411,7 +411,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                             UC.TryAdd(exp, exp);
                             if (exp.StartsWith("Variabili."))
                             {
-                                object ob = Wizard.GetOggettoInterno(WizardExtensions.Mid(exp, 11), false);
+                                object ob = Wizard.GetOggettoInterno(WizardExtensions.Mid(exp, 10), false);
                                 if (ob is Variabile && ((Variabile)ob).ValoreEditato())
                                 {
                                     if (EditedControl == null)

@@ -417,7 +417,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.Stampe
 
                             if (tmp.StartsWith("Variabili."))
                             {
-                                Variabile? tmpVariabile = Wizard.GetOggettoInterno(tmp.Mid(11)) as Variabile;
+                                Variabile? tmpVariabile = Wizard.GetOggettoInterno(tmp.Mid(10)) as Variabile;
                                 if (tmpVariabile != null)
                                 {
                                     // Controllo se ci sono dei caratteri del corpo specificati nella variabile
@@ -461,7 +461,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.Stampe
                         UC.TryAdd(controllo.Name, bind.DataMember);
                         if (bind.DataMember.StartsWith("Variabili."))
                         {
-                            Variabile? tmpVariabile = Wizard.GetOggettoInterno(bind.DataMember.Mid(11)) as Variabile;
+                            Variabile? tmpVariabile = Wizard.GetOggettoInterno(bind.DataMember.Mid(10)) as Variabile;
                             if (tmpVariabile != null)
                             {
                                 // Controllo se ci sono dei caratteri del corpo specificati nella variabile
@@ -508,7 +508,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.Stampe
 
                             if (tmp.StartsWith("Variabili."))
                             {
-                                Variabile? tmpVariabile = Wizard.GetOggettoInterno(tmp.Mid(11)) as Variabile;
+                                Variabile? tmpVariabile = Wizard.GetOggettoInterno(tmp.Mid(10)) as Variabile;
                                 if (tmpVariabile != null)
                                 {
                                     if (tmpVariabile.ValoreEditato())

@@ -550,6 +550,8 @@ public class HomeWizardComponent : ComponentBase
                         LayoutToForce = objLay.LayoutPresentato;
                     }
                 }
+                // Without the header popup (solo-ANSC) other acts have no procedure row yet.
+                _DRProcedimento ??= new ProcedimentiExtendedRowDTO { FilePresentazione = _procedimento.FilePresentazione, FileRichieste = _procedimento.FileRichieste, FilePresentazioneA4 = _procedimento.FilePresentazioneA4 };
 
                 // The blocks from here to the end of the Tipo check each overwrite isReport and
                 // IsDocument, so only the last assignment counts. In effect IsDocument stays true
@@ -642,9 +644,9 @@ public class HomeWizardComponent : ComponentBase
                             ((XRLabel)Report.FindControl("Annotazione", true)).Angle = 0;
                             ((XRLabel)Report.FindControl("Annotazione", true)).Width = 750;
                             ((XRLabel)Report.FindControl("Annotazione", true)).Height = 475;
-                            ((XRLabel)Report.FindControl("pnlCorpo", true)).Width = 800;
-                            ((XRLabel)Report.FindControl("pnlCorpo", true)).Height = 515;
-                            ((XRLabel)Report.FindControl("Detail", true)).Height = 515;
+                            ((XRPanel)Report.FindControl("pnlCorpo", true)).Width = 800;
+                            ((XRPanel)Report.FindControl("pnlCorpo", true)).Height = 515;
+                            ((DetailBand)Report.FindControl("Detail", true)).Height = 515;
                             Report.PageWidth = 820;
                         }
                 }
@@ -743,9 +745,9 @@ public class HomeWizardComponent : ComponentBase
             }
         }
         await CheckWizard();
-        // Takes the type from the act loaded into Funzione. It needs DatiProcedimentoInCorso and
-        // its Tipo to be set.
-        this.TipoProc = (this.Wizard.Funzione?.DatiProcedimentoInCorso.Tipo).Value;
+        // Takes the type from the act loaded into Funzione; without a wizard (CheckWizard has
+        // already sent the user away) the type is left as it was.
+        this.TipoProc = this.Wizard?.Funzione?.DatiProcedimentoInCorso.Tipo ?? this.TipoProc;
 
         IsLoading = false;
     }
@@ -823,9 +825,9 @@ public class HomeWizardComponent : ComponentBase
                         ((XRLabel)Report.FindControl("Annotazione", true)).Angle = 0;
                         ((XRLabel)Report.FindControl("Annotazione", true)).Width = 750;
                         ((XRLabel)Report.FindControl("Annotazione", true)).Height = 475;
-                        ((XRLabel)Report.FindControl("pnlCorpo", true)).Width = 800;
-                        ((XRLabel)Report.FindControl("pnlCorpo", true)).Height = 515;
-                        ((XRLabel)Report.FindControl("Detail", true)).Height = 515;
+                        ((XRPanel)Report.FindControl("pnlCorpo", true)).Width = 800;
+                        ((XRPanel)Report.FindControl("pnlCorpo", true)).Height = 515;
+                        ((DetailBand)Report.FindControl("Detail", true)).Height = 515;
                         Report.PageWidth = 820;
                     }
 
@@ -945,7 +947,7 @@ public class HomeWizardComponent : ComponentBase
         }
         await CheckWizard();
 
-        this.TipoProc = (this.Wizard.Funzione?.DatiProcedimentoInCorso.Tipo).Value;
+        this.TipoProc = this.Wizard?.Funzione?.DatiProcedimentoInCorso.Tipo ?? this.TipoProc;
         IsLoading = false;
 
         await base.OnInitializedAsync();
@@ -1030,6 +1032,7 @@ public class HomeWizardComponent : ComponentBase
             if (WizardModel.CurrentStep.StepNumber == Wizard.Pagine.Length)
             {
                 await OnFinishWizard();
+                IsLoadingOnNextPrev = false;
                 return;
             }
             // StepNumber is 1-based, so using it as an index gives the next page. Hidden pages are
@@ -1291,6 +1294,7 @@ public class HomeWizardComponent : ComponentBase
                     properties.FontName = "Arial";
                     properties.FontSize = 10;
                 });
+                txtAttoA4.DocumentAPI.EndUpdate();
             }
             else
             {

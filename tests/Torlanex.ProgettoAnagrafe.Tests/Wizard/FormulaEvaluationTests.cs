@@ -60,4 +60,17 @@ public class FormulaEvaluationTests
 
         Assert.Null(await wizard.Formule[0].GetValore());
     }
+
+    /// <summary>
+    /// The data set the report prints from carries the value of each bound formula.
+    /// </summary>
+    [Fact]
+    public async Task GetDataSet_fills_a_bound_formula_with_its_value()
+    {
+        var wizard = await WizardWith(("Base", "Return 20"));
+
+        var data = await wizard.GetDataSet(new Dictionary<string, string> { ["lblBase"] = "Formule.Base" });
+
+        Assert.Equal("20", data.Tables["Formule"]!.Rows[0]["Base"]);
+    }
 }

@@ -7,7 +7,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices
 	/// <summary>
 	/// Intended building use. Codice is nullable on the DTO but a plain int here.
 	/// </summary>
-	[XmlType(Namespace = "hhttp://www.vendor.example/webservice/progettoanagrafe")]
+	[XmlType(Namespace = "http://www.vendor.example/webservice/progettoanagrafe")]
 	public class DestinazioneUso : IData
 	{
 		[XmlElement(Order = 0)]

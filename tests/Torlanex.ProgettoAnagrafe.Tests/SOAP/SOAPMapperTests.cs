@@ -1,4 +1,5 @@
 using System.Data;
+using Torlanex.ProgettoAnagrafe.Common.Models.IstruttorieAmministrative;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Consolati;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Toponimi;
 using Torlanex.ProgettoAnagrafe.SOAPServices.Mapper;
@@ -55,5 +56,17 @@ public class SOAPMapperTests
         Assert.DoesNotContain("RowState", dt.Columns.Cast<DataColumn>().Select(c => c.ColumnName));
         Assert.Equal([DataRowState.Added, DataRowState.Deleted, DataRowState.Unchanged], dt.Rows.Cast<DataRow>().Select(r => r.RowState));
         Assert.Equal("Piazza", dt.Rows[1]["Descrizione", DataRowVersion.Original]);
+    }
+
+    [Fact]
+    public void ListWithNullableDatesMapsToDataSetAndBack()
+    {
+        DateTime data = new(2024, 5, 6);
+        List<DettagliIstruttoriaRowDTO> rows = [new() { IDCittadino = 4, NotificatoFiloData = data }];
+
+        DettagliIstruttoriaRowDTO row = Assert.Single(rows.Map().Map<DettagliIstruttoriaRowDTO>());
+
+        Assert.Equal(data, row.NotificatoFiloData);
+        Assert.Null(row.NotificatoComuneWEBData);
     }
 }

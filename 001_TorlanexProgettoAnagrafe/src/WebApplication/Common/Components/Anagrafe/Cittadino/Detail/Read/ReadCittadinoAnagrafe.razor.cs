@@ -75,11 +75,6 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
             {
                 await GetCittadino();
 
-                // A citizen without a birth municipality gets an empty filter object, so that the
-                // birth-data tab always receives a non-null value.
-                var comune = Model.NascitaComune != null ? await GetComuneByID(Model.NascitaComune.Codice) : new ComuniRowDTOFiltro();
-                ComuneNascita = comune;
-
                 // Tabs are generated here so that SelectedTab can start on the first one. First
                 // throws when the generator returns an empty dictionary, so at least one tab is
                 // expected whenever Codice is non-zero.
@@ -170,6 +165,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                     IndirizzoLabel = "Indirizzo Ultimo Dichiarato fuori dal Comune";
                 }
             }
+
+            // A citizen without a birth municipality gets an empty filter object, so that the
+            // birth-data tab always receives a non-null value.
+            var comune = Model.NascitaComune != null ? await GetComuneByID(Model.NascitaComune.Codice) : new ComuniRowDTOFiltro();
+            ComuneNascita = comune;
 
             StateHasChanged();
         }
@@ -398,7 +398,6 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
 
             // Only the citizen-level data are reloaded for the new Codice.
             await GetCittadino();
-            ComuneNascita = Model.NascitaComune != null ? await GetComuneByID(Model.NascitaComune.Codice) : new ComuniRowDTOFiltro();
 
             StateHasChanged();
         }

@@ -134,22 +134,14 @@ public class AIRE : ComponentBase
         IsLoading = true;
         ActiveScheda = scheda;
         // An IDComuneEstero of 0 means no comune is linked, so no lookup is made.
-        if (scheda.Model!.IDComuneEstero != 0)
-        {
-            ComuneIndirizzo = await GetComuneByID(scheda.Model!.IDComuneEstero);
-        }
-        else
-            ComuneIndirizzo = new ComuniRowDTOFiltro();
+        ComuneIndirizzo = await GetComuneByID(scheda.Model!.IDComuneEstero);
 
         // Selects the first period when there is one; otherwise the detail layout shows an empty
         // placeholder.
         if (ActiveScheda.ModelDetail!.Count > 0)
             await ChangeDetailModel(ActiveScheda.ModelDetail![0]);
         else
-        {
-            ActiveSchedaDettaglio = new SchedaCittadinoAIREDettaglio { Model = new MovimentazioneNucleoAIREDettaglioRowDTO() };
-            ComuneProvenienza = new ComuniRowDTOFiltro();
-        }
+            await ChangeDetailModel(new SchedaCittadinoAIREDettaglio { Model = new MovimentazioneNucleoAIREDettaglioRowDTO() });
         IsLoading = false;
         // Needed because this also runs from menu clicks and from initialization, and the loader
         // flag is switched during the awaits.
@@ -164,12 +156,7 @@ public class AIRE : ComponentBase
     {
         IsLoading = true;
         ActiveSchedaDettaglio = scheda;
-        if (scheda.Model!.IDComuneProvenienza != 0)
-        {
-            ComuneProvenienza = await GetComuneByID(scheda.Model!.IDComuneProvenienza);
-        }
-        else
-            ComuneProvenienza = new ComuniRowDTOFiltro();
+        ComuneProvenienza = await GetComuneByID(scheda.Model!.IDComuneProvenienza);
 
         IsLoading = false;
         StateHasChanged();

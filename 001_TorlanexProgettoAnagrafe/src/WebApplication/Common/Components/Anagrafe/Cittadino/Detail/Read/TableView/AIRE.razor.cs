@@ -137,16 +137,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
         {
             IsLoading = true;
             ActiveScheda = scheda;
-            // An id of zero means no foreign comune is recorded. The lookup is skipped and
-            // ComuneIndirizzo is reset to an empty filter.
-            if (scheda.Model.IDComuneEstero != 0)
-            {
-                ComuneIndirizzo = await GetComuneByID(scheda.Model.IDComuneEstero);
-            }
-            else
-            {
-                ComuneIndirizzo = new ComuniRowDTOFiltro();
-            }
+            // An id of zero means no foreign comune is recorded: GetComuneByID skips the lookup
+            // and ComuneIndirizzo is reset to an empty filter.
+            ComuneIndirizzo = await GetComuneByID(scheda.Model.IDComuneEstero);
             // The detail panel always follows the household panel. Changing household resets the
             // selected period to index 0.
             if (ActiveScheda.ModelDetail.Count > 0)
@@ -171,14 +164,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
             IsLoading = true;
             ActiveSchedaDettaglio = scheda;
             // When the id is zero, ComuneProvenienza is not fetched and is reset to an empty filter.
-            if (scheda.Model.IDComuneProvenienza != 0)
-            {
-                ComuneProvenienza = await GetComuneByID(scheda.Model.IDComuneProvenienza);
-            }
-            else
-            {
-                ComuneProvenienza = new ComuniRowDTOFiltro();
-            }
+            ComuneProvenienza = await GetComuneByID(scheda.Model.IDComuneProvenienza);
             IsLoading = false;
             StateHasChanged();
         }

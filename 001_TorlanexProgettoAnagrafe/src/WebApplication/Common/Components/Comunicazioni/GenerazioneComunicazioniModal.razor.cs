@@ -50,6 +50,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Comunicazio
         protected string DichiaranteRecapitoIndirizzo { get; set; } = "";
         protected int IdANPRRichiestaOnline { get; set; }
         protected DateTime DataDecorrenzaSchedaANPR { get; set; }
+        /// <summary>
+        /// The date as sent to the service: an empty date (DateTime.MinValue) is sent as null.
+        /// </summary>
+        private DateTime? DataDecorrenzaANPRDaInviare => DataDecorrenzaSchedaANPR != DateTime.MinValue ? DataDecorrenzaSchedaANPR : null;
         protected string DichiaranteFasciaReperibilita { get; set; } = "";
         protected bool IsAltreInfoOpen { get; set; }
         protected string Label { get; set; } = "";
@@ -198,7 +202,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Comunicazio
             Dati.DichiaranteRecapitoIndirizzo = DichiaranteRecapitoIndirizzo;
             // DateTime.MinValue marks "never set" and is sent as null; any other value, including
             // the 1900-01-01 fallback, is sent as is.
-            Dati.DataDecorrenzaANPR = (DataDecorrenzaSchedaANPR != DateTime.MinValue) ? DataDecorrenzaSchedaANPR : null;
+            Dati.DataDecorrenzaANPR = DataDecorrenzaANPRDaInviare;
             Dati.DichiaranteFasciaReperibilita = DichiaranteFasciaReperibilita;
             IsAltreInfoOpen = true;
         }
@@ -270,7 +274,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Comunicazio
                 IDAllegatiTemporanei = IDAllegatiTemporanei.ToArray(),
                 DichiaranteRecapitoIDComune = DichiaranteRecapitoIDComune,
                 DichiaranteRecapitoIndirizzo = DichiaranteRecapitoIndirizzo,
-                DataDecorrenzaANPR = (DataDecorrenzaSchedaANPR != DateTime.MinValue) ? DataDecorrenzaSchedaANPR : null,
+                DataDecorrenzaANPR = DataDecorrenzaANPRDaInviare,
                 IdANPRRichiestaOnLine = IdANPRRichiestaOnline,
                 DichiaranteFasciaReperibilita = DichiaranteFasciaReperibilita,
                 Modulo = this.Modulo
@@ -290,7 +294,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Comunicazio
                 IDAllegatiTemporanei = IDAllegatiTemporanei.ToArray(),
                 DichiaranteRecapitoIDComune = DichiaranteRecapitoIDComune,
                 DichiaranteRecapitoIndirizzo = DichiaranteRecapitoIndirizzo,
-                DataDecorrenzaANPR = (DataDecorrenzaSchedaANPR != DateTime.MinValue) ? DataDecorrenzaSchedaANPR : null,
+                DataDecorrenzaANPR = DataDecorrenzaANPRDaInviare,
                 Modulo = this.Modulo
             };
         }
@@ -308,7 +312,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Comunicazio
                 IDAllegatiTemporanei = IDAllegatiTemporanei.ToArray(),
                 DichiaranteRecapitoIDComune = DichiaranteRecapitoIDComune,
                 DichiaranteRecapitoIndirizzo = DichiaranteRecapitoIndirizzo,
-                DataDecorrenzaANPR = (DataDecorrenzaSchedaANPR != DateTime.MinValue) ? DataDecorrenzaSchedaANPR : null,
+                DataDecorrenzaANPR = DataDecorrenzaANPRDaInviare,
                 Modulo = Modulo
             };
             if (Modulo == TipoModulo.Anagrafe)
@@ -331,7 +335,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Comunicazio
                 IDAllegatiTemporanei = IDAllegatiTemporanei.ToArray(),
                 DichiaranteRecapitoIDComune = DichiaranteRecapitoIDComune,
                 DichiaranteRecapitoIndirizzo = DichiaranteRecapitoIndirizzo,
-                DataDecorrenzaANPR = (DataDecorrenzaSchedaANPR != DateTime.MinValue) ? DataDecorrenzaSchedaANPR : null,
+                DataDecorrenzaANPR = DataDecorrenzaANPRDaInviare,
                 DichiaranteFasciaReperibilita = DichiaranteFasciaReperibilita,
                 Modulo = Modulo
             };

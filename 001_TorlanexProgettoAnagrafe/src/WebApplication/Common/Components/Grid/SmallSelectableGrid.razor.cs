@@ -262,7 +262,7 @@ public class SmallSelectableGrid<T> : ComponentBase where T : class, new()
                 grid.AddComponentParameter(59, "SelectedDataItemsChanged", EventCallback.Factory.Create<IReadOnlyList<object>>(this, Grid_SelectedDataItemsChanged));
                 // Single and multiple selection events share one handler. Each payload goes
                 // through ConvertObject into a List<T>; a single row is taken as a list of one.
-                grid.AddComponentParameter(60, "SelectedDataItemChanged", EventCallback.Factory.Create<object>(this, item => Grid_SelectedDataItemsChanged(item == null ? new List<object>() : new List<object>() { item })));
+                grid.AddComponentParameter(60, "SelectedDataItemChanged", EventCallback.Factory.Create<object>(this, item => Grid_SelectedDataItemsChanged(item ?? new List<object>())));
                 grid.AddComponentParameter(61, "TextWrapEnabled", false);
                 grid.AddComponentParameter(62, "SelectAllCheckboxMode", GridSelectAllCheckboxMode.AllPages);
                 grid.AddAttribute(63, "Columns", (RenderFragment)(gridColumns =>

@@ -91,25 +91,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.CommonTable
             // reported back.
             if (response.Eseguito && !response.Bloccate)
             {
-                try
-                {
-                    // ReturnCode is typed as object, so what it holds depends on how the response
-                    // was deserialized. A boxed numeric value takes this path; a JsonElement makes
-                    // the cast throw and falls through to the catch.
-                    short result = (short)response.ReturnCode;
-                    int id = Convert.ToInt32(response.ReturnCode);
-                    await CloseAndUpdate.InvokeAsync(id);
-
-                }
-                catch
-                {
-                    // Reached when ReturnCode arrived as a raw JsonElement or as a boxed number of
-                    // another type. The new attachment id is read as a JSON number or converted,
-                    // and passed to the parent the same way as in the try branch.
-                    int id = response.ReturnCode is JsonElement element ? element.GetInt32() : Convert.ToInt32(response.ReturnCode);
-                    await CloseAndUpdate.InvokeAsync(id);
-                }
-                
+                // ReturnCode is typed as object, so what it holds depends on how the response
+                // was deserialized: a raw JsonElement is read as a JSON number, a boxed number of
+                // any type is converted.
+                int id = response.ReturnCode is JsonElement element ? element.GetInt32() : Convert.ToInt32(response.ReturnCode);
+                await CloseAndUpdate.InvokeAsync(id);
             }
         }
         /// <summary>

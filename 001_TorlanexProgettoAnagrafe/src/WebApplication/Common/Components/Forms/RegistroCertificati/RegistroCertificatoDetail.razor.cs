@@ -102,13 +102,20 @@ public class RegistroCertificatoDetail : ComponentBase
     }
 
     /// <summary>
-    /// Replaces Model with a new object built field by field from the given value, so later form
-    /// edits no longer touch the source. A field left out of this list comes back at its default in
-    /// the new Model.
+    /// Replaces Model with a copy of the given value, so later form edits no longer touch the source.
     /// </summary>
     void SetModel(RegistroCertificatiDTO value)
     {
-        Model = new RegistroCertificatiDTO()
+        Model = Copia(value);
+    }
+
+    /// <summary>
+    /// A new object built field by field from the given value. A field left out of this list comes
+    /// back at its default in the copy.
+    /// </summary>
+    private static RegistroCertificatiDTO Copia(RegistroCertificatiDTO value)
+    {
+        return new RegistroCertificatiDTO()
         {
             NrCartaIdentita = value.NrCartaIdentita,
             CertificatoANPR = value.CertificatoANPR,
@@ -195,43 +202,7 @@ public class RegistroCertificatoDetail : ComponentBase
         CertificatoDescription = certificatoResult.Descrizione;
 
         // The loaded fields are copied into the snapshot used by cancel.
-        Element = new RegistroCertificatiDTO()
-        {
-            NrCartaIdentita = result.NrCartaIdentita,
-            CertificatoANPR = result.CertificatoANPR,
-            CertificatoANPRId = result.CertificatoANPRId,
-            CertificatoANPRDefinizione = result.CertificatoANPRDefinizione,
-            Utente = result.Utente,
-            Annullato = result.Annullato,
-            RichiedenteModalitaRiconoscimento = result.RichiedenteModalitaRiconoscimento,
-            PagoPA = result.PagoPA,
-            Modulo = result.Modulo,
-            IDAttoStatoCivile = result.IDAttoStatoCivile,
-            DataRiferimento = result.DataRiferimento,
-            Registro = result.Registro,
-            IDCittadino = result.IDCittadino,
-            IntestatarioCognome = result.IntestatarioCognome,
-            IntestatarioNome = result.IntestatarioNome,
-            IDPraticaCertificazione = result.IDPraticaCertificazione,
-            IDCertificato = result.IDCertificato,
-            Diritto = result.Diritto,
-            BolloVirtualeValore = result.BolloVirtualeValore,
-            IDMotivoEmissione = result.IDMotivoEmissione,
-            NrCopie = result.NrCopie,
-            DataOra = result.DataOra,
-            Progressivo = result.Progressivo,
-            Richiedente = result.Richiedente,
-            BolloVirtuale = result.BolloVirtuale,
-            Diritto1_Valore = result.Diritto1_Valore,
-            Diritto2_Valore = result.Diritto2_Valore,
-            Diritto3_Valore = result.Diritto3_Valore,
-            Diritto1_Codice = result.Diritto1_Codice,
-            Diritto2_Codice = result.Diritto2_Codice,
-            Diritto3_Codice = result.Diritto3_Codice,
-            Diritto1_ValoreBollo = result.Diritto1_ValoreBollo,
-            Diritto2_ValoreBollo = result.Diritto2_ValoreBollo,
-            Diritto3_ValoreBollo = result.Diritto3_ValoreBollo,
-        };
+        Element = Copia(result);
 
         // Model and the API result are one and the same object from here on.
         Model = result;

@@ -94,8 +94,7 @@ public partial class DocumentazionePermessiDiSoggiornoForm : ComponentBase
 			// Dettagli is restored from a copy of the Element snapshot, and rows added in this
 			// session are discarded.
 			Model.Dettagli = JsonSerializer.Deserialize<List<DettaglioPermessoSoggiornoDocumentazioneDTO>>(JsonSerializer.Serialize(Element.Dettagli));
-			Dettagli.Clear();
-			Dettagli.Add(new DettaglioPermessoSoggiornoDocumentazioneDTO() { Descrizione = "", Vincolante = false });
+			RipristinaDettagli();
 			Model.StatusDocumentazione = Element.StatusDocumentazione;
 			Model.IdANPR = Element.IdANPR;
 			Model.TipoDocumentazione = Element.TipoDocumentazione;
@@ -147,8 +146,7 @@ public partial class DocumentazionePermessiDiSoggiornoForm : ComponentBase
 			{
 				Model.Dettagli = Dettagli.ToList();
 			}
-			Dettagli.Clear();
-			Dettagli.Add(new DettaglioPermessoSoggiornoDocumentazioneDTO() { Descrizione = "", Vincolante = false });
+			RipristinaDettagli();
 			var updating = await Apis.Put<PermessoSoggiornoDocumentazioneDTO, PermessoSoggiornoDocumentazioneDTO>("/api/PermessiSoggiornoDocumentazione", Model ?? new());
 			if (updating == null)
 			{
@@ -209,6 +207,15 @@ public partial class DocumentazionePermessiDiSoggiornoForm : ComponentBase
 		Model = data;	
 		IsLoading = false;
 		StateHasChanged();
+	}
+
+	/// <summary>
+	/// Dettagli goes back to the single blank row that a form starts with.
+	/// </summary>
+	private void RipristinaDettagli()
+	{
+		Dettagli.Clear();
+		Dettagli.Add(new DettaglioPermessoSoggiornoDocumentazioneDTO() { Descrizione = "", Vincolante = false });
 	}
 
 	private void HandleVincolante(bool value)
@@ -283,8 +290,7 @@ public partial class DocumentazionePermessiDiSoggiornoForm : ComponentBase
 		// Navigation overwrites the ID on the Selected parameter object, so IsFirst and IsLast
 		// follow the newly shown entry.
 		Selected.ID = OrderedData[newCurrentIndex].ID;
-		Dettagli.Clear();
-		Dettagli.Add(new DettaglioPermessoSoggiornoDocumentazioneDTO() { Descrizione = "", Vincolante = false });
+		RipristinaDettagli();
 		await GetData();
 		StateHasChanged();
 	}

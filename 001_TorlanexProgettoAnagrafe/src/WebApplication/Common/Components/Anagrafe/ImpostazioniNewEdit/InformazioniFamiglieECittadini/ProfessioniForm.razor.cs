@@ -79,11 +79,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                     Model.IncompatibilitaPresidenteSeggio = Element.IncompatibilitaPresidenteSeggio;
                     Model.IncompatibilitaScrutatore = Element.IncompatibilitaScrutatore;
                     Model.ISTATCondizione = Element.ISTATCondizione;
-                    SelectedISTATCondizione = new ISTATCondizioneRowDTO()
-                    {
-                        Tipo = (int)Model.ISTATCondizione,
-                        Descrizione = ISTATCondizioniList.FirstOrDefault(i => i.Tipo == (int)Model.ISTATCondizione)?.Descrizione ?? string.Empty
-                    };
+                    ImpostaSelectedISTATCondizione();
                     IsEditing = false;
                 }
                 else
@@ -123,6 +119,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                 IncompatibilitaPresidenteSeggio = Element.IncompatibilitaPresidenteSeggio,
                 IncompatibilitaScrutatore = Element.IncompatibilitaScrutatore,
             };
+            ImpostaSelectedISTATCondizione();
+        }
+
+        private void ImpostaSelectedISTATCondizione()
+        {
             // The combo box needs a row object, so one is built from the stored enum value. Its
             // description comes from ISTATCondizioniList. If no row has a matching Tipo, the
             // description is empty rather than null.

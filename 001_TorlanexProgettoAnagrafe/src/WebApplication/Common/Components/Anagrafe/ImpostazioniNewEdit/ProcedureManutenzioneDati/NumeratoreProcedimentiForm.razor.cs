@@ -103,16 +103,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
 			// The choice between update and create rests on Element, not on Model, because
 			// Model.Anno can be typed by the user while creating and would otherwise look like an
 			// existing record.
+			NumeratoreProcedimentoDTO salvato;
 			if (Element.Anno != (short)0)
 			{
-				var edited = await Apis!.Put<NumeratoreProcedimentoDTO, NumeratoreProcedimentoDTO>("/api/NumeratoriProcedimenti", Model);
-				if (edited == null)
-				{
-					PopUpMessage = "Errore non previsto in Salva";
-					IsPopUpVisible = true;
-					IsLoading = false;
-					return;
-				}
+				salvato = await Apis!.Put<NumeratoreProcedimentoDTO, NumeratoreProcedimentoDTO>("/api/NumeratoriProcedimenti", Model);
 			}
 			else
 			{
@@ -127,16 +121,16 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
 					IsLoading = false;
 					return;
 				}
-				var created = await Apis!.Post<NumeratoreProcedimentoDTO, NumeratoreProcedimentoDTO>("/api/NumeratoriProcedimenti", Model);
-				// A null result from either call is read as a failed save. The form then stays
-				// open with the pop-up shown, and the parent is neither notified nor closed.
-				if (created == null)
-				{
-					PopUpMessage = "Errore non previsto in Salva";
-					IsPopUpVisible = true;
-					IsLoading = false;
-					return;
-				}
+				salvato = await Apis!.Post<NumeratoreProcedimentoDTO, NumeratoreProcedimentoDTO>("/api/NumeratoriProcedimenti", Model);
+			}
+			// A null result from either call is read as a failed save. The form then stays
+			// open with the pop-up shown, and the parent is neither notified nor closed.
+			if (salvato == null)
+			{
+				PopUpMessage = "Errore non previsto in Salva";
+				IsPopUpVisible = true;
+				IsLoading = false;
+				return;
 			}
 			IsLoading = false;
 			StateHasChanged();

@@ -142,14 +142,12 @@ public partial class EnteEsternoForm : ComponentBase
 	        };
 	        // A code that is already in OrderedData is reported as a duplicate. The check
 	        // runs before the POST is sent.
-	        var exists = OrderedData.Any(x => x.Codice == body.Codice);
-	        var element = exists ? null : await Apis.Post<EnteEsternoDTO, EnteEsternoDTO>($"{URIService.EntiEsterni}", body);
-	        if (exists)
+	        if (OrderedData.Any(x => x.Codice == body.Codice))
 	        {
 		        PopUpMessage = $"Il comune {body.Codice} è già presente in archivio!";
 		        IsPopUpVisible = true;
 	        }
-	        else if (element == null)
+	        else if (await Apis.Post<EnteEsternoDTO, EnteEsternoDTO>($"{URIService.EntiEsterni}", body) == null)
 	        {
 		        PopUpMessage = "Errore non previsto in Salva";
 		        IsPopUpVisible = true;

@@ -828,20 +828,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
 
                     // Replaces the ComuniDTO with a new one holding only the code, so a shared
                     // instance is never changed in place.
-                    if (Model.NascitaAtti.ComuneOriginale != null)
+                    Model.NascitaAtti.ComuneOriginale = new ComuniDTO
                     {
-                        Model.NascitaAtti.ComuneOriginale = new ComuniDTO
-                        {
-                            Codice = ComuneAttoOriginale.Codice
-                        };
-                    }
-                    else
-                    {
-                        Model.NascitaAtti.ComuneOriginale = new ComuniDTO
-                        {
-                            Codice = comuneCodice
-                        };
-                    }
+                        Codice = comuneCodice
+                    };
                 }
             }
             else if (comuneType == CittadinoComuniEnum.AttoTrascritto)
@@ -851,20 +841,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
                     ComuneAttoTrascritto.Codice = comuneCodice;
                     ComuneAttoTrascritto.Descrizione = comuneDescrizione;
 
-                    if (Model.NascitaAtti.ComuneTrascritto != null)
+                    Model.NascitaAtti.ComuneTrascritto = new ComuniDTO
                     {
-                        Model.NascitaAtti.ComuneTrascritto = new ComuniDTO
-                        {
-                            Codice = ComuneAttoTrascritto.Codice
-                        };
-                    }
-                    else
-                    {
-                        Model.NascitaAtti.ComuneTrascritto = new ComuniDTO
-                        {
-                            Codice = comuneCodice
-                        };
-                    }
+                        Codice = comuneCodice
+                    };
                 }
             }
         }

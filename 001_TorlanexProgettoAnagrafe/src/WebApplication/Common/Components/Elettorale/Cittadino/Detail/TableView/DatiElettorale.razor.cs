@@ -55,7 +55,6 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         protected int? SezioneTag { get; set; }
         protected int? SezioneNr { get; set; }
         protected int? ListaGenerale { get; set; }
-        protected string VecchioFascicolo { get; set; }
         protected int? Fascicolo { get; set; }
         protected int? FascicoloPrimaRicompilazione { get; set; }
 

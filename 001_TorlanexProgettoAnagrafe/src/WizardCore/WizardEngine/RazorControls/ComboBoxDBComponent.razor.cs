@@ -719,8 +719,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
             this.FilterComponent = null;
             if (this.ExentedSystem)
             {
-                dtDati = new List<ComboItem>();
-                _UltimaQuery = "";
+                ResetDtDati();
             }
 
             ViewModal = true;

@@ -75,18 +75,6 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
         #endregion
 
 
-        #region Private methods
-
-        /// <summary>
-        /// Only a wrapper around GetData.
-        /// </summary>
-        private async Task CaricaDatiAsync()
-        {
-            await GetData();
-        }
-
-        #endregion
-
         #region Public methods
 
         /// <summary>
@@ -207,7 +195,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
 
             // Awaited. Parametri, Filtro and AttiDataSource are filled in before the popup
             // opens, and GetData redraws when it finishes.
-            await CaricaDatiAsync();
+            await GetData();
 
             // Called without caricamentoDaAtto, so the production rule in GetNrDisponibile can
             // skip the reservation for a workflow item.

@@ -625,6 +625,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Grid
                             // XML is built from DataSource, not from the grid view, so grid
                             // filtering and sorting do not affect it. Here the selected captions
                             // are matched to property names directly or through the grid columns.
+                            var colonne = this.Grid.GetDataColumns();
                             foreach (var item in DataSource)
                             {
                                 xmlWriter.WriteStartElement("Dati"); // TAG padre
@@ -633,7 +634,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Grid
                                 var properties = item.GetType().GetProperties();
                                 foreach (var property in properties)
                                 {
-                                    if (exportFilesModel.ExportColumnsList.Any(x => x.Caption.ToUpper() == property.Name.ToUpper() || this.Grid.GetDataColumns().Any(c => c.FieldName == property.Name && c.Caption != null && c.Caption.ToUpper() == x.Caption.ToUpper())) )
+                                    if (exportFilesModel.ExportColumnsList.Any(x => x.Caption.ToUpper() == property.Name.ToUpper() || colonne.Any(c => c.FieldName == property.Name && c.Caption != null && c.Caption.ToUpper() == x.Caption.ToUpper())) )
                                     {
                                         var value = property.GetValue(item);
                                         xmlWriter.WriteElementString(property.Name, value != null ? value.ToString() : "");

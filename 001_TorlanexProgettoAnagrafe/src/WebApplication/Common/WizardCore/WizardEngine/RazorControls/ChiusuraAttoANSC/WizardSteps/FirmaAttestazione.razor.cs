@@ -269,10 +269,6 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
 
                     _canProgress = true;
                 }
-                else if (docPDFSigned != null && !docPDFSigned.Bloccate && !docPDFSigned.Eseguito && docPDFSigned.ReturnCode is null && docPDFSigned.CodaMessaggi is null && docPDFSigned.InfoCode is null && !docPDFSigned.PropostaLog && docPDFSigned.ReturnIntegerDimension is null && docPDFSigned.ReturnXML is null)
-                {
-                    await PopUpInvoke.InvokeAsync("Errore generico durante la firma dell'attestazione. Riprovare.");
-                }
                 else if (docPDFSigned != null && docPDFSigned.Eseguito && docPDFSigned.Bloccate && docPDFSigned.ReturnCode is null)
                 {
                     await PopUpInvoke.InvokeAsync("Firma dell'Attestazione: firma non richiesta");

@@ -152,6 +152,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
                         {
                             writer.WriteStartElement("DocumentElement");
 
+                            var colonne = Grid.GetDataColumns();
                             foreach (var item in AllegatiList)
                             {
                                 writer.WriteStartElement("Dati");
@@ -160,7 +161,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
                                     // A property is written when some chosen column caption
                                     // matches its name ignoring case, directly or through the
                                     // grid column bound to it.
-                                    if (exportFilesModel.ExportColumnsList.Any(x => x.Caption.ToUpper() == property.Name.ToUpper() || Grid.GetDataColumns().Any(c => c.FieldName == property.Name && c.Caption != null && c.Caption.ToUpper() == x.Caption.ToUpper())))
+                                    if (exportFilesModel.ExportColumnsList.Any(x => x.Caption.ToUpper() == property.Name.ToUpper() || colonne.Any(c => c.FieldName == property.Name && c.Caption != null && c.Caption.ToUpper() == x.Caption.ToUpper())))
                                     {
                                         var value = property.GetValue(item);
                                         writer.WriteElementString(property.Name, (value != null) ? value.ToString() : "");

@@ -96,7 +96,7 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 		/// </summary>
 		[global::System.ComponentModel.DataAnnotations.Display(Name="Data Sconosciuta")]
 		DataInvalida,
-		// Members part 001 compares with; they have no counterpart above.
+		// Members the WebApplication.Common code compares with; they have no counterpart above.
 		Sconosciuta,
 	}
 	
@@ -341,7 +341,7 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 		
 		PraticaStatoCivileAnnotazione,
 		
-		// Members part 001 compares with; they have no counterpart above.
+		// Members the WebApplication.Common code compares with; they have no counterpart above.
 		Certificato,
 	}
 	
@@ -618,7 +618,7 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 		
 		[global::System.ComponentModel.DataAnnotations.Display(Name="Annotazione Etichette Carta A4")]
 		AnnotazioneEtichetteCartaA4,
-		// Members the wizard engine (part 001) compares with; they have no counterpart above.
+		// Members the wizard engine of WebApplication.Common compares with; they have no counterpart above.
 		A4SenzaOccioello,
 		A4MezzaPagina,
 		SecondoFoglio,
@@ -939,7 +939,7 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 		[global::System.ComponentModel.DataAnnotations.Display(Name = "Bolzano")]
 		ListaElettoraleAggiunteBolzano,
 		
-		// Members part 001 compares with; they have no counterpart above.
+		// Members the WebApplication.Common code compares with; they have no counterpart above.
 		AELettoriITA,
 		
 		AELettoriRICS,
@@ -1006,7 +1006,7 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 		
 		AnagrafeENA,
 		
-		// Members part 001 compares with; they have no counterpart above.
+		// Members the WebApplication.Common code compares with; they have no counterpart above.
 		CERTIFICAZIONE,
 		
 		VERTICALE,
@@ -1242,7 +1242,7 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base {
 		
 		[global::System.ComponentModel.DataAnnotations.Display(Name="Destro")]
 		Destro,
-		// Members the wizard engine (part 001) compares with; they have no counterpart above.
+		// Members the wizard engine of WebApplication.Common compares with; they have no counterpart above.
 		MarcaDaBollo,
 		normale,
 		UtilizzaOccioello,

@@ -36,7 +36,7 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base
         /// for that.
         /// </summary>
         ElencoCompleto,
-        // Members part 001 compares with; they have no counterpart above.
+        // Members the WebApplication.Common code compares with; they have no counterpart above.
         Ci,
         Certificazione,
     }
@@ -146,7 +146,7 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base
     {
         Atto,
         ProduzioneDocumenti,
-        // Members part 001 compares with; they have no counterpart above.
+        // Members the WebApplication.Common code compares with; they have no counterpart above.
         Stato_Civile_Interno,
     }
 
@@ -693,7 +693,7 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base
         NonDefinito,
         [Display(Name = "Status Valido")]
         StatusValido,
-        // Members part 001 compares with; they have no counterpart above.
+        // Members the WebApplication.Common code compares with; they have no counterpart above.
         [Display(Name = "Revocabile")]
         Revocabile,
         [Display(Name = "Non Revocabile")]

@@ -21,6 +21,6 @@ public enum TipoPosizione
 
 	[Display(Name = "Inferiore")]
 	Inferiore,
-	// Members the wizard engine (part 001) compares with; they have no counterpart above.
+	// Members the wizard engine of WebApplication.Common compares with; they have no counterpart above.
 	Intestazione,
 }

@@ -36,7 +36,7 @@ public enum TipoProcedimento
 	/// </summary>
 	[Display(Name = "Produzione Documenti senza Dichiarazione")]
 	ProduzioneDocumenti_SenzaDichiarazione,
-	// Members the wizard engine (part 001) compares with; they have no counterpart above.
+	// Members the wizard engine of WebApplication.Common compares with; they have no counterpart above.
 	Nascita,
 	Matrimonio,
 	Morte,

@@ -34,6 +34,6 @@ public enum TipoReport
     /// </summary>
     DefinizioniXML,
 
-    // Members part 001 compares with; they have no counterpart above.
+    // Members the WebApplication.Common code compares with; they have no counterpart above.
     StatoCivileLayoutPresentazioneA4
 }

@@ -35,6 +35,6 @@ public enum TipoResidenza
 	/// </summary>
 	[Display(Name = "NRR")]
 	NRR,
-	// Members part 001 compares with; they have no counterpart above.
+	// Members the WebApplication.Common code compares with; they have no counterpart above.
 	FITTIZIA,
 }

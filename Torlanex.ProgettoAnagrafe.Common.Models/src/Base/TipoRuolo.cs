@@ -82,7 +82,7 @@ public enum TipoRuolo
 	[Display(Name = "Fiduciario Supplente")]
 	FiduciarioSupplente,
 
-	// Members part 001 compares with; they have no counterpart above.
+	// Members the WebApplication.Common code compares with; they have no counterpart above.
 	[Display(Name = "Libero Firmatario")]
 	LiberoFirmatario
 }

@@ -42,7 +42,7 @@ public enum TipoStatoAnsc
 	/// </summary>
 	[Display(Name = "Annullato")]
 	AnnullatoSuANSC,
-	// Members the wizard engine (part 001) compares with; they have no counterpart above.
+	// Members the wizard engine of WebApplication.Common compares with; they have no counterpart above.
 	Redatto,
 	Presenza,
 	ProntaPerFirma,

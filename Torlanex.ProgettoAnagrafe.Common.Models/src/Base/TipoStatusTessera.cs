@@ -14,7 +14,7 @@ public enum TipoStatusTessera
     Valida,
     NonValida,
     Tutti,
-    // Members part 001 compares with; they have no counterpart above.
+    // Members the WebApplication.Common code compares with; they have no counterpart above.
     Empty,
     EmissioneTessere,
     MotivoAnnullo

@@ -42,7 +42,7 @@ public enum TipologiaAtto
 	/// </summary>
 	[Display(Name = "Dichiarazioni Anticipate di Trattamento")]
 	DichiarazioneAnticipateTrattamento,
-	// Members the wizard engine (part 001) compares with; they have no counterpart above.
+	// Members the wizard engine of WebApplication.Common compares with; they have no counterpart above.
 	NascitaAnnotazione,
 	MatrimonioAnnotazione,
 	MorteAnnotazione,

@@ -16,6 +16,6 @@ public enum TipologiaResponsabile
     AgenteAccertatore,
     RilevatoreCensimento,
     ANAGRAFE,
-    // Members part 001 compares with; they have no counterpart above.
+    // Members the WebApplication.Common code compares with; they have no counterpart above.
     ELETTORALE
 }

@@ -12,7 +12,7 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Base
         No,
         PeA,
         Maggioli,
-        // Members the wizard engine (part 001) compares with; they have no counterpart above.
+        // Members the wizard engine of WebApplication.Common compares with; they have no counterpart above.
         BuongiornoComune,
     }
 }

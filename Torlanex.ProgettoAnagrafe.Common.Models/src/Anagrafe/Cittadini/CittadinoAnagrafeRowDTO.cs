@@ -108,7 +108,7 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini {
 
             // A null start date stays null. A string that is not numeric throws
             // during the int.Parse of Frazione or Circoscrizione.
-            var result = new CittadinoAnagrafeRowDTO {
+            return new CittadinoAnagrafeRowDTO {
                 Codice = d.Codice,
                 IDAnpr = d.IDAnpr,
                 Tipo = d.Tipo,
@@ -139,8 +139,6 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini {
                 DataMatrimonio = d.DataMatrimonio,
                 IUN = d.IUN
             };
-
-            return result;
         }
 
         /// <summary>
@@ -154,7 +152,7 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini {
 
             // PraticaInCorso becomes 1 or 0. Null Frazione and Circoscrizione stay null, and a
             // value such as 7 becomes "7".
-            var result = new CittadinoAnagrafeMaiResidentiRowDTO {
+            return new CittadinoAnagrafeMaiResidentiRowDTO {
                 Codice = d.Codice,
                 IDAnpr = d.IDAnpr,
                 Tipo = d.Tipo,
@@ -185,8 +183,6 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini {
                 DataMatrimonio = d.DataMatrimonio,
                 IUN = d.IUN
             };
-
-            return result;
         }
 
     }

@@ -109,7 +109,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices {
         public static implicit operator Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.LevaMilitare.LevaDTO(Leva d) {
             if (d == null)
                 return null;
-            Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.LevaMilitare.LevaDTO l = new Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.LevaMilitare.LevaDTO {
+            return new Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.LevaMilitare.LevaDTO {
                 Classe = d.Classe,
                 NrOrdine = d.NrOrdine,
                 IDCittadino = d.IDCittadino,
@@ -125,7 +125,6 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices {
                 Grado = (d.Grado == "") ? null : d.Grado,
                 IDComune = (d.IDComune != 0) ? (int?)d.IDComune : null
             };
-            return l;
         }
 
         /// <summary>
@@ -137,7 +136,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices {
         public static implicit operator Leva(Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.LevaMilitare.LevaDTO d) {
             if (d == null)
                 return new Leva();
-            Leva l = new Leva {
+            return new Leva {
                 Classe = d.Classe,
                 NrOrdine = d.NrOrdine,
                 IDCittadino = d.IDCittadino,
@@ -153,7 +152,6 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices {
                 Grado = d.Grado ?? "",
                 IDComune = d.IDComune ?? 0
             };
-            return l;
         }
     }
 
@@ -697,7 +695,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices {
         public static implicit operator Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.RegistriCertificati.RegistroCertificatiDTO(RegistroCertificati d) {
             if (d == null)
                 return null;
-            Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.RegistriCertificati.RegistroCertificatiDTO r = new Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.RegistriCertificati.RegistroCertificatiDTO {
+            return new Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.RegistriCertificati.RegistroCertificatiDTO {
                 NrCartaIdentita = (d.NrCartaIdentita == string.Empty) ? null : d.NrCartaIdentita,
                 CertificatoANPR = d.CertificatoANPR,
                 CertificatoANPRId = d.CertificatoANPRId,
@@ -734,7 +732,6 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices {
                 Diritto3_Valore = d.Diritto3_Valore,
                 Diritto3_ValoreBollo = d.Diritto3_ValoreBollo
             };
-            return r;
         }
 
         /// <summary>

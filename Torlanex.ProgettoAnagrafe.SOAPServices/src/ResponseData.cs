@@ -35,15 +35,13 @@ public class ResponseData
 			return null;
 		}
 
-		N.ResponseDataDTO obj = new()
+		return new N.ResponseDataDTO()
 		{
 			NucleiConosciuti = SOAPMapper.Map<N.NucleiConosciutiDTO>( d.NucleiConosciuti, "Dati" ),
 			IDNucleoOriginale = d.IDNucleoOriginale,
 			IDNucleoEsistente = d.IDNucleoEsistente,
 			Tipo = d.Tipo
 		};
-
-		return obj;
 	}
 
 	/// <summary>
@@ -56,14 +54,12 @@ public class ResponseData
 			return new();
 		}
 
-		ResponseData obj = new()
+		return new ResponseData()
 		{
 			NucleiConosciuti = SOAPMapper.Map<N.NucleiConosciutiDTO>( d.NucleiConosciuti ?? [], "Dati", true, false ),
 			IDNucleoOriginale = d.IDNucleoOriginale,
 			IDNucleoEsistente = d.IDNucleoEsistente,
 			Tipo = d.Tipo
 		};
-
-		return obj;
 	}
 }

@@ -85,7 +85,7 @@ public class Risposta
 			return null;
 		}
 
-		N.RispostaDTO obj = new()
+		return new N.RispostaDTO()
 		{
 			Esito = d.Esito,
 			IdOperazioneANPR = d.IdOperazioneANPR,
@@ -105,8 +105,6 @@ public class Risposta
 			RichiestaXML = d.RichiestaXML,
 			RispostaXML = d.RispostaXML
 		};
-
-		return obj;
 	}
 
 	/// <summary>
@@ -119,7 +117,7 @@ public class Risposta
 			return new();
 		}
 
-		Risposta obj = new()
+		return new Risposta()
 		{
 			Esito = d.Esito,
 			IdOperazioneANPR = d.IdOperazioneANPR,
@@ -139,7 +137,5 @@ public class Risposta
 			RichiestaXML = d.RichiestaXML,
 			RispostaXML = d.RispostaXML
 		};
-
-		return obj;
 	}
 }

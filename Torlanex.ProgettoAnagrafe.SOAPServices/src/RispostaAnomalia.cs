@@ -39,7 +39,7 @@ public class RispostaAnomalia : DettaglioRisposta
 			return null;
 		}
 
-		N.RispostaAnomaliaDTO obj = new()
+		return new N.RispostaAnomaliaDTO()
 		{
 			codiceErroreAnomalia = d.codiceErroreAnomalia,
 			tipoErroreAnomalia = d.tipoErroreAnomalia,
@@ -48,8 +48,6 @@ public class RispostaAnomalia : DettaglioRisposta
 			campoErroreAnomalia = d.campoErroreAnomalia,
 			valoreErroreAnomalia = d.valoreErroreAnomalia
 		};
-
-		return obj;
 	}
 
 	/// <summary>
@@ -62,7 +60,7 @@ public class RispostaAnomalia : DettaglioRisposta
 			return new();
 		}
 
-		RispostaAnomalia obj = new()
+		return new RispostaAnomalia()
 		{
 			codiceErroreAnomalia = d.codiceErroreAnomalia,
 			tipoErroreAnomalia = d.tipoErroreAnomalia,
@@ -71,7 +69,5 @@ public class RispostaAnomalia : DettaglioRisposta
 			campoErroreAnomalia = d.campoErroreAnomalia,
 			valoreErroreAnomalia = d.valoreErroreAnomalia
 		};
-
-		return obj;
 	}
 }

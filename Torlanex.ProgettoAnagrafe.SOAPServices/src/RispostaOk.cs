@@ -24,12 +24,10 @@ public class RispostaOk : DettaglioRisposta
 			return null;
 		}
 
-		N.RispostaOkDTO obj = new()
+		return new N.RispostaOkDTO()
 		{
 			DescrizioneEsito = d.DescrizioneEsito
 		};
-
-		return obj;
 	}
 
 	/// <summary>
@@ -42,11 +40,9 @@ public class RispostaOk : DettaglioRisposta
 			return new();
 		}
 
-		RispostaOk obj = new()
+		return new RispostaOk()
 		{
 			DescrizioneEsito = d.DescrizioneEsito
 		};
-
-		return obj;
 	}
 }

@@ -31,14 +31,12 @@ public class SoggettoCodiceFiscale
 			return null;
 		}
 
-		N.SoggettoCodiceFiscaleDTO obj = new()
+		return new N.SoggettoCodiceFiscaleDTO()
 		{
 			codiceFiscale = d.codiceFiscale,
 			dataAttribuzioneValidita = d.dataAttribuzioneValidita,
 			validazioneCF= d.validazioneCF
 		};
-
-		return obj;
 	}
 
 	/// <summary>
@@ -52,13 +50,11 @@ public class SoggettoCodiceFiscale
 			return new();
 		}
 
-		SoggettoCodiceFiscale obj = new()
+		return new SoggettoCodiceFiscale()
 		{
 			codiceFiscale = d.codiceFiscale,
 			dataAttribuzioneValidita = d.dataAttribuzioneValidita,
 			validazioneCF = d.validazioneCF
 		};
-
-		return obj;
 	}
 }

@@ -93,15 +93,13 @@ public class tipoCodiceFiscale
 			return null;
 		}
 
-		N.tipoCodiceFiscaleDTO obj = new()
+		return new N.tipoCodiceFiscaleDTO()
 		{
 			codFiscale = d.codFiscale,
 			validitaCF = d.validitaCF,
 			dataAttribuzioneValidita = d.dataAttribuzioneValidita,
 			dataAttribuzioneValiditaSpecified = d.dataAttribuzioneValiditaSpecified
 		};
-
-		return obj;
 	}
 
 	public static implicit operator tipoCodiceFiscale( N.tipoCodiceFiscaleDTO d )
@@ -111,14 +109,12 @@ public class tipoCodiceFiscale
 			return new();
 		}
 
-		tipoCodiceFiscale obj = new()
+		return new tipoCodiceFiscale()
 		{
 			codFiscale = d.codFiscale,
 			validitaCF = d.validitaCF,
 			dataAttribuzioneValidita = d.dataAttribuzioneValidita,
 			dataAttribuzioneValiditaSpecified = d.dataAttribuzioneValiditaSpecified
 		};
-
-		return obj;
 	}
 }

@@ -82,15 +82,13 @@ public class tipoComune
 			return null;
 		}
 
-		N.tipoComuneDTO obj = new()
+		return new N.tipoComuneDTO()
 		{
 			nomeComune = d.nomeComune,
 			codiceIstat = d.codiceIstat,
 			siglaProvincia = d.siglaProvincia,
 			descrizioneLocalita = d.descrizioneLocalita
 		};
-
-		return obj;
 	}
 
 	/// <summary>
@@ -103,14 +101,12 @@ public class tipoComune
 			return new();
 		}
 
-		tipoComune obj = new()
+		return new tipoComune()
 		{
 			nomeComune = d.nomeComune,
 			codiceIstat = d.codiceIstat,
 			siglaProvincia = d.siglaProvincia,
 			descrizioneLocalita = d.descrizioneLocalita
 		};
-
-		return obj;
 	}
 }

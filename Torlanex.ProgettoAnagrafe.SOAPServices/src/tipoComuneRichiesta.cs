@@ -66,14 +66,12 @@ public class tipoComuneRichiesta
 			return null;
 		}
 
-		N.tipoComuneRichiestaDTO obj = new()
+		return new N.tipoComuneRichiestaDTO()
 		{
 			nomeComune = d.nomeComune,
 			codiceIstat = d.codiceIstat,
 			siglaProvinciaIstat = d.siglaProvinciaIstat
 		};
-
-		return obj;
 	}
 
 	/// <summary>
@@ -86,13 +84,11 @@ public class tipoComuneRichiesta
 			return new();
 		}
 
-		tipoComuneRichiesta obj = new()
+		return new tipoComuneRichiesta()
 		{
 			nomeComune = d.nomeComune,
 			codiceIstat = d.codiceIstat,
 			siglaProvinciaIstat = d.siglaProvinciaIstat
 		};
-
-		return obj;
 	}
 }

@@ -121,7 +121,7 @@ public class AttoStatoCivile: IData
         // Zero in IDAttoPrecedente or IDAttoRiferimento means no linked record and becomes null,
         // and an empty IdAnsc becomes null, so these round-trip with the reverse conversion's
         // defaults.
-        AttoStatoCivileDTO result = new AttoStatoCivileDTO
+        return new AttoStatoCivileDTO
         {
             DatiAnnotazioni = d.DatiAnnotazioni?.Select(x => (AnnotazioneDTO)x).ToList(),
             DatiANSC = d.DatiANSC,
@@ -166,7 +166,6 @@ public class AttoStatoCivile: IData
             Concluso = d.Concluso,
             StampaDefinitiva = d.StampaDefinitiva
         };
-        return result;
     }
 
     /// <summary>
@@ -180,7 +179,7 @@ public class AttoStatoCivile: IData
         // Missing nullable values fall back to zero, an empty IdAnsc or 1 January 1800 for
         // DataRedazione; those defaults are what the forward conversion turns back into null for
         // the linked IDs and IdAnsc.
-        AttoStatoCivile result = new AttoStatoCivile
+        return new AttoStatoCivile
         {
             DatiAnnotazioni = d.DatiAnnotazioni?.Select(x => (Annotazione)x)?.ToList() ?? null,
             DatiANSC = d.DatiANSC ?? null,
@@ -225,6 +224,5 @@ public class AttoStatoCivile: IData
             Concluso = d.Concluso,
             StampaDefinitiva = d.StampaDefinitiva
         };
-        return result;
     }
 }

@@ -36,7 +36,7 @@ public class DatiDaRichiesta : IData
     {
         if (d == null)
             return null;
-        DatiDaRichiestaDTO result = new DatiDaRichiestaDTO
+        return new DatiDaRichiestaDTO
         {
             HasRecordRead = d.HasRecordRead,
             IDAtto = d.IDAtto,
@@ -48,7 +48,6 @@ public class DatiDaRichiesta : IData
             RichiestaEnteTipo = d.RichiestaEnteTipo,
             RichiestaEnte = d.RichiestaEnte
         };
-        return result;
     }
 
     /// <summary>
@@ -58,7 +57,7 @@ public class DatiDaRichiesta : IData
     {
         if (d == null)
             return new();
-        DatiDaRichiesta result = new DatiDaRichiesta
+        return new DatiDaRichiesta
         {
             HasRecordRead = d.HasRecordRead,
             IDAtto = d.IDAtto,
@@ -70,6 +69,5 @@ public class DatiDaRichiesta : IData
             RichiestaEnteTipo = d.RichiestaEnteTipo,
             RichiestaEnte = d.RichiestaEnte
         };
-        return result;
     }
 }

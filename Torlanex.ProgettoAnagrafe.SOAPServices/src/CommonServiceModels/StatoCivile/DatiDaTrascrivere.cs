@@ -56,7 +56,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile
         {
             if (d == null)
                 return null;
-            DatiDaTrascrivereDTO result = new DatiDaTrascrivereDTO
+            return new DatiDaTrascrivereDTO
             {
                 HasRecordRead = d.HasRecordRead,
                 IDAtto = d.IDAtto,
@@ -76,7 +76,6 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile
                 AvvenutaTrascrizione = d.AvvenutaTrascrizione,
                 IdAnsc = d.IdAnsc
             };
-            return result;
         }
 
         /// <summary>
@@ -87,7 +86,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile
         {
             if (d == null)
                 return new();
-            DatiDaTrascrivere result = new DatiDaTrascrivere
+            return new DatiDaTrascrivere
             {
                 HasRecordRead = d.HasRecordRead,
                 IDAtto = d.IDAtto,
@@ -107,7 +106,6 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile
                 AvvenutaTrascrizione = d.AvvenutaTrascrizione,
                 IdAnsc= d.IdAnsc
             };
-            return result;
         }
     }
 }

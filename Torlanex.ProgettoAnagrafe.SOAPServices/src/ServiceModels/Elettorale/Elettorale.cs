@@ -235,14 +235,12 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
         {
             if (d is null) return null;
 
-            ListeDTO result = new ListeDTO
+            return new ListeDTO
             {
                 Codice = d.Codice,
                 Descrizione = d.Descrizione,
                 IDElezione = d.IDElezione,
             };
-
-            return result;
         }
 
         public static implicit operator Liste(ListeDTO d)
@@ -251,14 +249,12 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
             // no string defaults are applied.
             if (d is null) return new Liste();
 
-            Liste result = new Liste
+            return new Liste
             {
                 Codice = d.Codice,
                 Descrizione = d.Descrizione,
                 IDElezione = d.IDElezione,
             };
-
-            return result;
         }
     }
 
@@ -286,7 +282,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
         {
             if (d is null) return null;
 
-            LottoDTO result = new LottoDTO
+            return new LottoDTO
             {
                 ID = d.ID,
                 DataCarico = d.DataCarico,
@@ -295,8 +291,6 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
                 PrimaDisponibile = d.PrimaDisponibile,
                 Comunitari = d.Comunitari,
             };
-
-            return result;
         }
 
         public static implicit operator Lotto(LottoDTO d)
@@ -305,7 +299,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
             // default.
             if (d is null) return new Lotto();
 
-            Lotto result = new Lotto
+            return new Lotto
             {
                 ID = d.ID,
                 DataCarico = d.DataCarico,
@@ -314,8 +308,6 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
                 PrimaDisponibile = d.PrimaDisponibile,
                 Comunitari = d.Comunitari,
             };
-
-            return result;
         }
     }
 
@@ -343,7 +335,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
         {
             if (d is null) return null;
 
-            MotivoCancellazioneDTO result = new MotivoCancellazioneDTO
+            return new MotivoCancellazioneDTO
             {
                 Codice = d.Codice,
                 Descrizione = d.Descrizione,
@@ -354,15 +346,13 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
                 AlboMotivoCancellazione = d.AlboMotivoCancellazione == "" ? null : d.AlboMotivoCancellazione,
                 IdANPR = d.IdANPR == "" ? null : d.IdANPR,
             };
-
-            return result;
         }
 
         public static implicit operator MotivoCancellazione(MotivoCancellazioneDTO d)
         {
             if (d is null) return new MotivoCancellazione();
 
-            MotivoCancellazione result = new MotivoCancellazione
+            return new MotivoCancellazione
             {
                 Codice = d.Codice,
                 Descrizione = d.Descrizione,
@@ -373,8 +363,6 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
                 AlboMotivoCancellazione = d.AlboMotivoCancellazione ?? "",
                 IdANPR = d.IdANPR ?? "",
             };
-
-            return result;
         }
     }
 
@@ -398,7 +386,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
         {
             if (d is null) return null;
 
-            MotivoIscrizioneDTO result = new MotivoIscrizioneDTO
+            return new MotivoIscrizioneDTO
             {
                 Codice = d.Codice,
                 Descrizione = d.Descrizione,
@@ -407,8 +395,6 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
                 DinamicaII = d.DinamicaII,
                 Art40 = d.Art40,
             };
-
-            return result;
         }
 
         /// <summary>
@@ -419,7 +405,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
         {
             if (d is null) return new MotivoIscrizione();
 
-            MotivoIscrizione result = new MotivoIscrizione
+            return new MotivoIscrizione
             {
                 Codice = d.Codice,
                 Descrizione = d.Descrizione,
@@ -428,8 +414,6 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
                 DinamicaII = d.DinamicaII,
                 Art40 = d.Art40
             };
-
-            return result;
         }
     }
 
@@ -461,7 +445,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
         {
             if (d is null) return null;
 
-            PianoSezioneDTO result = new PianoSezioneDTO
+            return new PianoSezioneDTO
             {
                 Codice = d.Codice,
                 CodiceAreaCircolazione = d.CodiceAreaCircolazione,
@@ -472,8 +456,6 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
                 AlBarrato = d.AlBarrato,
                 CodiceSezione = d.CodiceSezione,
             };
-
-            return result;
         }
 
         /// <summary>
@@ -483,7 +465,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
         {
             if (d is null) return new PianoSezione();
 
-            PianoSezione result = new PianoSezione
+            return new PianoSezione
             {
                 Codice = d.Codice,
                 CodiceAreaCircolazione = d.CodiceAreaCircolazione,
@@ -494,8 +476,6 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
                 AlBarrato = d.AlBarrato ?? "",
                 CodiceSezione = d.CodiceSezione,
             };
-
-            return result;
         }
     }
 
@@ -513,14 +493,12 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
         {
             if (d is null) return null;
 
-            StatusTesseraDTO result = new StatusTesseraDTO
+            return new StatusTesseraDTO
             {
                 Codice = d.Codice,
                 Descrizione = d.Descrizione,
                 Valida = d.Valida,
             };
-
-            return result;
         }
 
         public static implicit operator StatusTessera(StatusTesseraDTO d)
@@ -528,14 +506,12 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
             // A null model gives an empty status with Valida false.
             if (d is null) return new StatusTessera();
 
-            StatusTessera result = new StatusTessera
+            return new StatusTessera
             {
                 Codice = d.Codice,
                 Descrizione = d.Descrizione,
                 Valida = d.Valida,
             };
-
-            return result;
         }
     }
 
@@ -555,26 +531,22 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
         {
             if (d is null) return null;
 
-            CommissioneDTO result = new CommissioneDTO
+            return new CommissioneDTO
             {
                 CommissioneComponenti = SOAPMapper.Map<CommissioneComponenteDTO>(d.CommissioneComponenti, "Dati"),
                 CommissioneConvocazione = d.CommissioneConvocazione,
             };
-
-            return result;
         }
 
         public static implicit operator Commissione(CommissioneDTO d)
         {
             if (d is null) return new Commissione();
 
-            Commissione result = new Commissione
+            return new Commissione
             {
                 CommissioneComponenti = SOAPMapper.Map<CommissioneComponenteDTO>(d.CommissioneComponenti, "Dati", useRowState: false),
                 CommissioneConvocazione = d.CommissioneConvocazione ?? new CommissioneDatiConvocazioneDTO(),
             };
-
-            return result;
         }
     }
 
@@ -604,7 +576,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
             // model as a real date.
             if (d is null) return null;
 
-            CommissioneDatiConvocazioneDTO result = new CommissioneDatiConvocazioneDTO
+            return new CommissioneDatiConvocazioneDTO
             {
                 IDVerbale = d.IDVerbale,
                 DataSeduta = d.DataSeduta,
@@ -615,8 +587,6 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
                 DataAffissioneAlboPretorio = d.DataAffissioneAlboPretorio,
                 NrVotiFavorevoli = d.NrVotiFavorevoli,
             };
-
-            return result;
         }
 
         /// <summary>
@@ -627,7 +597,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
         {
             if (d is null) return new CommissioneDatiConvocazione();
 
-            CommissioneDatiConvocazione result = new CommissioneDatiConvocazione
+            return new CommissioneDatiConvocazione
             {
                 IDVerbale = d.IDVerbale,
                 DataSeduta = d.DataSeduta ?? default(DateTime),
@@ -638,8 +608,6 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
                 DataAffissioneAlboPretorio = d.DataAffissioneAlboPretorio ?? default(DateTime),
                 NrVotiFavorevoli = d.NrVotiFavorevoli,
             };
-
-            return result;
         }
     }
 
@@ -662,15 +630,13 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
         {
             if (d is null) return null;
 
-            ElettoraleVerbaleDTO result = new ElettoraleVerbaleDTO
+            return new ElettoraleVerbaleDTO
             {
                 Tipo = d.Tipo,
                 ID = d.ID,
                 Data = d.Data,
                 Numero = d.Numero,
             };
-
-            return result;
         }
 
         public static implicit operator ElettoraleVerbale(ElettoraleVerbaleDTO d)
@@ -678,15 +644,13 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.ServiceModels.Elettorale
             // A null model gives an empty minute with ID and Numero at zero.
             if (d is null) return new ElettoraleVerbale();
 
-            ElettoraleVerbale result = new ElettoraleVerbale
+            return new ElettoraleVerbale
             {
                 Tipo = d.Tipo,
                 ID = d.ID,
                 Data = d.Data,
                 Numero = d.Numero,
             };
-
-            return result;
         }
     }
 }

@@ -24,11 +24,10 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.StatoCivile.CittadiniStatoCivil
         public static implicit operator criteriRicercaIntestatarioResponseDTO?(criteriRicercaIntestatarioResponse d)
         {
             if (d == null) return null;
-            var request = new criteriRicercaIntestatarioResponseDTO()
+            return new criteriRicercaIntestatarioResponseDTO()
             {
                 soggetti = d.soggetti is null ? null : d.soggetti.Select(x=> (ModelSoggettoDTO)x).ToList()
             };
-            return request;
         }
         /// <summary>
         /// Null input gives an empty response object whose soggetti is null, since the list fill

@@ -47,8 +47,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices
         }
 
         /// <summary>
-        /// The cast to short implies KeyDTO.Anno has a wider type; values outside the short range
-        /// wrap in an unchecked context instead of throwing.
+        /// A null DTO becomes an empty key rather than null.
         /// </summary>
         public static implicit operator Key(KeyDTO d)
         {
@@ -59,7 +58,7 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices
                 Parte = d.Parte,
                 Serie = d.Serie,
                 Ufficio = d.Ufficio,
-                Anno = (short)d.Anno,
+                Anno = d.Anno,
                 IdAttoStatoCivile = d.IdAttoStatoCivile,
             };
         }

@@ -154,9 +154,6 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile
         public static implicit operator ModelTrascrizioneCittadinanza(Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.ModelTrascrizioneCittadinanzaDTO d)
         {
             if ((object)d==null) return null;
-            // Upcast to read the inherited members; it is a reference conversion, so baseDto is
-            // the same object as d.
-            var baseDto = (Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.ModelTrascrizioneDTO)d;
             return new ModelTrascrizioneCittadinanza
             {
                 DataAccertamento = d.DataAccertamento,
@@ -171,12 +168,12 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile
                 UlterioreCittadinanza = d.UlterioreCittadinanza,
                 DecretoIntimazione = (ModelEnteDichiarante)d.DecretoIntimazione,
                 GenitoreConCittadinanza = d.GenitoreConCittadinanza,
-                Atto = (ModelAttoEstero)baseDto.Atto,
-                AttoEstero = (ModelAttoEstero)baseDto.AttoEstero,
-                AutoritaMittente = (ModelEnteDichiarante)baseDto.AutoritaMittente,
-                DataComunicazione = baseDto.DataComunicazione,
-                TestoLibero = baseDto.TestoLibero,
-                TipoDichiarazione = baseDto.TipoDichiarazione,
+                Atto = (ModelAttoEstero)d.Atto,
+                AttoEstero = (ModelAttoEstero)d.AttoEstero,
+                AutoritaMittente = (ModelEnteDichiarante)d.AutoritaMittente,
+                DataComunicazione = d.DataComunicazione,
+                TestoLibero = d.TestoLibero,
+                TipoDichiarazione = d.TipoDichiarazione,
             };
         }
     }
@@ -216,18 +213,16 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels.StatoCivile
         public static implicit operator ModelTrascrizioneMatrimonio(Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.ModelTrascrizioneMatrimonioDTO d)
         {
             if ((object)d==null) return null;
-            // Same-object upcast used only to read base members; no conversion operator runs.
-            var baseDto = (Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.ModelTrascrizioneDTO)d;
             return new ModelTrascrizioneMatrimonio
             {
                 TitoloOfficiante = d.TitoloOfficiante,
                 Officiante = (ModelSoggetto)d.Officiante,
-                Atto = (ModelAttoEstero)baseDto.Atto,
-                AttoEstero = (ModelAttoEstero)baseDto.AttoEstero,
-                AutoritaMittente = (ModelEnteDichiarante)baseDto.AutoritaMittente,
-                DataComunicazione = baseDto.DataComunicazione,
-                TestoLibero = baseDto.TestoLibero,
-                TipoDichiarazione = baseDto.TipoDichiarazione,
+                Atto = (ModelAttoEstero)d.Atto,
+                AttoEstero = (ModelAttoEstero)d.AttoEstero,
+                AutoritaMittente = (ModelEnteDichiarante)d.AutoritaMittente,
+                DataComunicazione = d.DataComunicazione,
+                TestoLibero = d.TestoLibero,
+                TipoDichiarazione = d.TipoDichiarazione,
             };
         }
     }

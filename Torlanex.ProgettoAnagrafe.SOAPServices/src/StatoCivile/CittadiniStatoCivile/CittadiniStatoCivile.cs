@@ -36,14 +36,14 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.StatoCivile.CittadiniStatoCivil
         public static implicit operator criteriRicercaIntestatarioResponse(criteriRicercaIntestatarioResponseDTO? d)
         {
             if (d == null) return new criteriRicercaIntestatarioResponse();
-            var request= new criteriRicercaIntestatarioResponse()
+            var response= new criteriRicercaIntestatarioResponse()
             {
                 soggetti = d.soggetti is null ? null: d.soggetti.Select(x=> (ModelSoggetto)x).ToList()
             };
             // Normalizes a null list from the DTO to an empty one, so a converted non-null DTO
             // always has a non-null soggetti.
-            if (request.soggetti == null) request.soggetti = [];
-            return request;
+            if (response.soggetti == null) response.soggetti = [];
+            return response;
         }
     }
     //MESSAGE CONTRACT

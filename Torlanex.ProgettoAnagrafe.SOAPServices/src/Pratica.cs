@@ -10,7 +10,6 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Pratiche;
 using Torlanex.ProgettoAnagrafe.SOAPServices.CommonServiceModels;
 using Torlanex.ProgettoAnagrafe.SOAPServices.Mapper;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
-using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using ComuniDTO = Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.ComuniDTO;
 
 #endregion

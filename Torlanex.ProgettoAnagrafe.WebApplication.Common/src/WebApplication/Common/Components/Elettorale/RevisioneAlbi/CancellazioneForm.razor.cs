@@ -145,8 +145,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             {
                 // Update sends no IDRevisioneAlbo or Tipo, only the record ID and the editable
                 // fields. Professione and TitoloStudio are sent as 0 here and -1 on insert.
-                var RevisioneDettagio = new RevisioneDettagliUpdateRequestDTO() { ID = Model.ID, IDCittadino = Model.IDCittadino ?? 0, Motivo = Model.Motivo ?? "", DataRichiesta = Model.DataRichiesta ?? DateTime.Now, Note = Model.Note, RequisitiSoddisfatti = true, RequisitiSoddisfattiMotivo = "", Professione = 0, TitoloStudio = 0 };
-                response = await Apis.Put<RevisioneDettagliUpdateRequestDTO, ResponseInfoDTO>("api/Albi/RevisioneDettagli", RevisioneDettagio);
+                var RevisioneDettaglio = new RevisioneDettagliUpdateRequestDTO() { ID = Model.ID, IDCittadino = Model.IDCittadino ?? 0, Motivo = Model.Motivo ?? "", DataRichiesta = Model.DataRichiesta ?? DateTime.Now, Note = Model.Note, RequisitiSoddisfatti = true, RequisitiSoddisfattiMotivo = "", Professione = 0, TitoloStudio = 0 };
+                response = await Apis.Put<RevisioneDettagliUpdateRequestDTO, ResponseInfoDTO>("api/Albi/RevisioneDettagli", RevisioneDettaglio);
             }
 
             IsLoading = false;

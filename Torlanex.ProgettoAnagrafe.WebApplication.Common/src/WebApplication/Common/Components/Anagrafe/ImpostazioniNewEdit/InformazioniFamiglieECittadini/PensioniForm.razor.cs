@@ -108,8 +108,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
             // chooses update over insert.
             if (Element.Codice != 0)
             {
-                var resut = await Apis.Put<PensioneDTO, PensioneDTO>("api/Pensioni", Model);
-                if (resut == null)
+                var result = await Apis.Put<PensioneDTO, PensioneDTO>("api/Pensioni", Model);
+                if (result == null)
                 {
                     PopUpMessage = "Errore non previsto in Salva";
                     IsPopUpVisible = true;

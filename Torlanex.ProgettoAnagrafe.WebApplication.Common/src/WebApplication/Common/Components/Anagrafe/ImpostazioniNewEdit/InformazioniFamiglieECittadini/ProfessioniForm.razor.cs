@@ -96,7 +96,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         /// to TipoISTATCondizione, so every Tipo in the list is expected to match a value of that
         /// enum.
         /// </summary>
-        private void OnISTATCondizizioniValueChanged(ISTATCondizioneRowDTO item)
+        private void OnISTATCondizioniValueChanged(ISTATCondizioneRowDTO item)
         {
             Model.ISTATCondizione = (TipoISTATCondizione)item.Tipo;
             SelectedISTATCondizione = item;
@@ -454,7 +454,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                 item.AddAttribute(138, "Data", ISTATCondizioniList);
                 item.AddAttribute(139, "EditFormat", "{0}");
                 item.AddAttribute(140, "DisplayFormat", "{0}");
-                item.AddAttribute(141, "SelectedItemChanged", EventCallback.Factory.Create<ISTATCondizioneRowDTO>(this, value => OnISTATCondizizioniValueChanged(value)));
+                item.AddAttribute(141, "SelectedItemChanged", EventCallback.Factory.Create<ISTATCondizioneRowDTO>(this, value => OnISTATCondizioniValueChanged(value)));
                 item.AddAttribute(142, "Enabled", IsEditing);
                 item.AddAttribute(143, "InputId", "professioneISTATCondizione");
                 item.AddAttribute(144, "Value", SelectedISTATCondizione);

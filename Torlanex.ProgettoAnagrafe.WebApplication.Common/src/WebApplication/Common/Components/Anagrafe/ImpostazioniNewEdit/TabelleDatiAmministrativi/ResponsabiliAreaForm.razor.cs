@@ -47,7 +47,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         public ProcedimentoRowDTO ProcedimentoSelected { get; set; } = new ProcedimentoRowDTO();
 
         public bool ViewProcedimentiTab { get; set; }
-        protected List<int> IdProcediemntiSelezionati { get; set; } = new List<int>();
+        protected List<int> IdProcedimentiSelezionati { get; set; } = new List<int>();
         public bool ViewProcedimentoNew { get; set; }
         public bool ViewProcedimentoModifica { get; set; }
         public DateTime? FineValidita { get; set; }
@@ -301,12 +301,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
 
             // Ids are taken from the current selection only, and the Any check keeps each id in the
             // list once. The request built in ChiudiResponsabile sends this list.
-            IdProcediemntiSelezionati.Clear();
+            IdProcedimentiSelezionati.Clear();
             foreach (var item in list)
             {
-                if (!IdProcediemntiSelezionati.Any(x => x == item.ID))
+                if (!IdProcedimentiSelezionati.Any(x => x == item.ID))
                 {
-                    IdProcediemntiSelezionati.Add(item.ID);
+                    IdProcedimentiSelezionati.Add(item.ID);
                 }
             }
         }
@@ -329,13 +329,13 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
 
             // The request is filled in before the checks below run. If a check fails, it still
             // holds these values, but it is only sent once every check has passed.
-            AssociaResponsabile.IDProcedimenti = IdProcediemntiSelezionati.ToArray();
+            AssociaResponsabile.IDProcedimenti = IdProcedimentiSelezionati.ToArray();
             // The service field is named DataInizio, but it carries the end-of-validity date
             // chosen in the form.
             AssociaResponsabile.DataInizio = FineValidita.GetValueOrDefault();
             AssociaResponsabile.IDResponsabile = Model.ID;
 
-            if (IdProcediemntiSelezionati.Count == 0)
+            if (IdProcedimentiSelezionati.Count == 0)
             {
                 PopUpMessage = "È necessario selezionare almeno un procedimento";
                 IsPopUpVisible = true;
@@ -371,7 +371,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
             // The current selection is cleared after a successful call, which disables the date
             // editor and the Imposta button again.
             ProcedimentiSelezionati = new List<ProcedimentoByResponsabileRowDTO>();
-            IdProcediemntiSelezionati.Clear();
+            IdProcedimentiSelezionati.Clear();
 
             // Reloading refreshes both the record and its procedure list, so the procedures that
             // were closed appear with their new state.

@@ -229,10 +229,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
             {
                 return;
             }
-            var fakeIndex = nav == NavigationEnum.NEXT ? index+1 : index - 1;
+            var nextIndex = nav == NavigationEnum.NEXT ? index+1 : index - 1;
             // This changes the Codice of the parent's Selected object rather than replacing the
             // object.
-            Selected.Codice = OrderedData[fakeIndex].Codice;
+            Selected.Codice = OrderedData[nextIndex].Codice;
             await GetData();
             StateHasChanged();
         }

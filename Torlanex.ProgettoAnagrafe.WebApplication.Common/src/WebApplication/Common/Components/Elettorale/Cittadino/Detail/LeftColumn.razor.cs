@@ -60,8 +60,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             {
                 // The photo bytes are embedded inline as a JPEG data URI, so no separate image
                 // request is made for them.
-                var uint8addr = Convert.ToBase64String(carta.Foto);
-                IdentityPhoto = string.Format("data:image/jpeg;base64,{0}", uint8addr);
+                var base64Image = Convert.ToBase64String(carta.Foto);
+                IdentityPhoto = string.Format("data:image/jpeg;base64,{0}", base64Image);
             }
             else
             {

@@ -410,11 +410,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             if (stato is not null)
             {
                 Model.Cittadinanza = stato.Stato;
-                var qq = await Apis.Get<ParametroDTO>("/api/TabelleParametri");
+                var parametri = await Apis.Get<ParametroDTO>("/api/TabelleParametri");
 
                 // Choosing Italian citizenship does not hide or clear a permit added by an earlier
                 // foreign choice; only clearing the selection removes it.
-                if(stato.Stato != qq.CittadinanzaItaliana)
+                if(stato.Stato != parametri.CittadinanzaItaliana)
                 {
                     UsaPermessoSoggiornoVisible = true;
                     UsaPermessoSoggiorno = true;

@@ -128,14 +128,14 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
             Model.NoteResidenza = scheda.Row.ResidenzaDescrizione;
 
             //Carica il Nucleo Familiare
-            var req2 = new NucleoAllaDataRequestDTO
+            var composizioneRequest = new NucleoAllaDataRequestDTO
             {
                 IDNucleo = scheda.Row.IDNucleo,
                 DataDal = scheda.Row.CreazioneData,
                 DataAl = new DateTime(9999, 12, 31)
             };
-            var c2 = await Apis.Post<NucleoAllaDataRequestDTO, MovimentazioneNulceoAllaDataWrapperDTO>("/api/Nuclei/ComposizioneNucleoAllaData", req2);
-            ComposizioneNucleo = c2.Lista;
+            var composizioneResponse = await Apis.Post<NucleoAllaDataRequestDTO, MovimentazioneNulceoAllaDataWrapperDTO>("/api/Nuclei/ComposizioneNucleoAllaData", composizioneRequest);
+            ComposizioneNucleo = composizioneResponse.Lista;
             IsLoading = false;
             // Needed because this also runs from OnInitializedAsync and menu callbacks; the grid
             // and loader must refresh after the awaits.

@@ -341,7 +341,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                             cittadinanza.Cittadinanza = element.Stato;
                             // A Sesso of 1 picks the feminine form and any other value the
                             // masculine one, matching the Sesso passed to the server.
-                            cittadinanza.CittadinanzaDisplayName = Model.Sesso == 1 ? element.Cittadinanza_Femminile : element.Cittadinanza_Maschile;
+                            cittadinanza.CittadinanzaDisplayName = Model.Sesso == (int)TipoSesso.Femminile ? element.Cittadinanza_Femminile : element.Cittadinanza_Maschile;
                             return;
                         }
                         // Clearing the selection empties both fields, so a saved row can carry a

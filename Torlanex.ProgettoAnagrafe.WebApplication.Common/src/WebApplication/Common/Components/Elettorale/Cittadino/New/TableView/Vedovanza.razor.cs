@@ -12,6 +12,7 @@ using Microsoft.AspNetCore.Components;
 using Microsoft.AspNetCore.Components.Forms;
 using Microsoft.AspNetCore.Components.Rendering;
 using FETipoSesso = Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe.FEModels.TipoSesso;
+using TipoSesso = Torlanex.ProgettoAnagrafe.Common.Models.Base.TipoSesso;
 
 namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.Cittadino.New.TableView
 {
@@ -86,7 +87,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             // Sex 0 searches for MASCHIO and any other value searches for FEMMINA. The flags
             // object is passed by reference to the combo box, so a change made here after the
             // first render reaches the search without re-creating the combo.
-            ConiugeFlags.FiltroSesso = Model.Sesso == 0 ? FETipoSesso.Maschile : FETipoSesso.Femminile;
+            ConiugeFlags.FiltroSesso = Model.Sesso == (int)TipoSesso.Maschile ? FETipoSesso.Maschile : FETipoSesso.Femminile;
 
             // The properties above change after awaits, so the form renders again with the loaded
             // descriptions.

@@ -187,7 +187,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ca
             builder.OpenComponent<EditForm>(0);
             // BtnCarica runs only after the EditForm has validated Model. An invalid model does
             // not trigger Carica.
-            builder.AddAttribute(1, "OnValidSubmit", EventCallback.Factory.Create<EditContext>(this, (Func<Task>)BtnCarica));
+            builder.AddAttribute(1, "OnValidSubmit", EventCallback.Factory.Create<EditContext>(this, BtnCarica));
             builder.AddAttribute(2, "Model", Model);
             // The three groups are laid out side by side, each with ColSpanMd 4 of the 12 columns.
             // The buttons follow them.
@@ -226,7 +226,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ca
                     layoutBuilder.AddAttribute(13, "CancelButtonText", "Annulla");
                     layoutBuilder.AddAttribute(14, "SecondButtonVisible", true);
                     // Cancel only raises Close. The form's values are not reset.
-                    layoutBuilder.AddAttribute(15, "CancelButtonAction", EventCallback.Factory.Create(this, (Action)ClosePage));
+                    layoutBuilder.AddAttribute(15, "CancelButtonAction", EventCallback.Factory.Create(this, ClosePage));
                     layoutBuilder.CloseComponent();
                 }));
                 formBuilder.CloseComponent();
@@ -261,7 +261,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ca
                     // The expression points at the SelectedStatus parameter, not at Model, so the
                     // status is carried through the parent callback rather than the filter model.
                     itemBuilder.AddAttribute(18, "ValueExpression", (Expression<Func<Torlanex.ProgettoAnagrafe.Common.Models.Base.StatusCarta>>)(() => SelectedStatus));
-                    itemBuilder.AddAttribute(19, "ValueChanged", EventCallback.Factory.Create<Torlanex.ProgettoAnagrafe.Common.Models.Base.StatusCarta>(this, (Action<Torlanex.ProgettoAnagrafe.Common.Models.Base.StatusCarta>)HandleSelectedStatus));
+                    itemBuilder.AddAttribute(19, "ValueChanged", EventCallback.Factory.Create<Torlanex.ProgettoAnagrafe.Common.Models.Base.StatusCarta>(this, HandleSelectedStatus));
                     itemBuilder.AddAttribute(20, "ReadOnly", false);
                     itemBuilder.AddAttribute(21, "NullText", "Scegli Status");
                     itemBuilder.AddAttribute(22, "ClearButtonDisplayMode", DataEditorClearButtonDisplayMode.Auto);
@@ -285,7 +285,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ca
                     itemBuilder.AddAttribute(35, "Text", Model.Numero);
                     // The card number is the only field written directly into Model as the user
                     // types. No parent callback is raised for it.
-                    itemBuilder.AddAttribute(36, "TextChanged", EventCallback.Factory.Create<string>(this, (Action<string>)(value => Model.Numero = value)));
+                    itemBuilder.AddAttribute(36, "TextChanged", EventCallback.Factory.Create<string>(this, value => Model.Numero = value));
                     itemBuilder.AddAttribute(37, "TextExpression", (Expression<Func<string>>)(() => Model.Numero));
                     itemBuilder.CloseComponent();
                 }));
@@ -304,7 +304,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ca
                     itemBuilder.AddAttribute(45, "BindedValue", (int?)SelectedCittadino.Codice);
                     itemBuilder.AddAttribute(46, "BindedText", SelectedCittadino.Descrizione);
                     itemBuilder.AddAttribute(47, "InputId", "CartaIdentitaCittadino");
-                    itemBuilder.AddAttribute(48, "HandleSelect", EventCallback.Factory.Create<Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini.CittadinoAnagrafeSimpleRowDTO>(this, (Action<Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini.CittadinoAnagrafeSimpleRowDTO>)HandleSelectedCittadino));
+                    itemBuilder.AddAttribute(48, "HandleSelect", EventCallback.Factory.Create<Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.Cittadini.CittadinoAnagrafeSimpleRowDTO>(this, HandleSelectedCittadino));
                     itemBuilder.AddAttribute(49, "IsEnabled", true);
                     itemBuilder.CloseComponent();
                 }));

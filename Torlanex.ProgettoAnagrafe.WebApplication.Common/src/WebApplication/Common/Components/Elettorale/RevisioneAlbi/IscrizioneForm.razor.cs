@@ -158,8 +158,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                     Note = Model.Note ?? string.Empty,
                     RequisitiSoddisfatti = Model.RequisitiSoddisfatti,
                     RequisitiSoddisfattiMotivo = Model.RequisitiSoddisfattiMotivo ?? string.Empty,
-                    Professione = (int)this.SelectedProfessione.Codice,
-                    TitoloStudio = (int)SelectedTitolo.Codice
+                    Professione = this.SelectedProfessione.Codice,
+                    TitoloStudio = SelectedTitolo.Codice
 
                 };
                 // Update uses PUT and insert uses POST against the same path. ID decides which of
@@ -180,8 +180,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                     Note = Model.Note ?? string.Empty,
                     RequisitiSoddisfatti = Model.RequisitiSoddisfatti,
                     RequisitiSoddisfattiMotivo = Model.RequisitiSoddisfattiMotivo ?? string.Empty,
-                    Professione = (int)this.SelectedProfessione.Codice,
-                    TitoloStudio = (int)SelectedTitolo.Codice,
+                    Professione = this.SelectedProfessione.Codice,
+                    TitoloStudio = SelectedTitolo.Codice,
                     GiudicePopolare = GP
                 };
             

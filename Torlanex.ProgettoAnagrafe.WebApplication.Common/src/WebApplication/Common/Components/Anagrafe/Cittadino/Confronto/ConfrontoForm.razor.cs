@@ -29,7 +29,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
             builder.OpenComponent<DxFormLayout>(0);
             builder.AddComponentParameter(1, "CaptionPosition", CaptionPosition.Horizontal);
             builder.AddComponentParameter(2, "CssClass", "w-100");
-            builder.AddComponentParameter(3, "Data", (object)Model);
+            builder.AddComponentParameter(3, "Data", Model);
             // The layout's content is built in a lambda run when the layout renders, so Model and
             // IsEditing are read at that time, not when this method runs.
             builder.AddComponentParameter(4, "ChildContent", (RenderFragment)(layout =>

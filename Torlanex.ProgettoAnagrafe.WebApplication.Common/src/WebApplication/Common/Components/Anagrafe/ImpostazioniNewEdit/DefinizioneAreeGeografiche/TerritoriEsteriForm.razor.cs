@@ -320,7 +320,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
             builder.AddAttribute(3, "class", "EditOverlayerContainer " + (IsEditing ? "overlayed" : ""));
             builder.OpenComponent<EditForm>(4);
             builder.AddAttribute(5, "OnValidSubmit", EventCallback.Factory.Create<EditContext>(this, Save));
-            builder.AddAttribute(6, "Model", (object)Model);
+            builder.AddAttribute(6, "Model", Model);
             builder.AddAttribute(7, "ChildContent", (RenderFragment<EditContext>)(editContext => form =>
             {
                 // The validator is only added in edit mode, so the data annotations are enforced
@@ -333,7 +333,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                 form.OpenComponent<DxFormLayout>(1);
                 form.AddAttribute(2, "CaptionPosition", CaptionPosition.Horizontal);
                 form.AddAttribute(3, "CssClass", "w-100");
-                form.AddAttribute(4, "Data", (object)Model);
+                form.AddAttribute(4, "Data", Model);
                 form.AddAttribute(5, "ChildContent", (RenderFragment)BuildFormItems);
                 form.CloseComponent();
             }));

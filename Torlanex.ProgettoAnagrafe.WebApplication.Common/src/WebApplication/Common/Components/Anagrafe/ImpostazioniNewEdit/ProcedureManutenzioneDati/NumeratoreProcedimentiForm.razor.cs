@@ -55,7 +55,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
 		{
 			// A Selected with Anno 0 counts the same as no selection, so the form opens in create
 			// mode with the current year pre-filled and the inputs already editable.
-			if (Selected != null && Selected.Anno != (short)0) await GetData();
+			if (Selected != null && Selected.Anno != 0) await GetData();
 			else
 			{
 				Model.Anno = (short)DateTime.Now.Year;
@@ -87,7 +87,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
 			// Element and leaves edit mode. If editing a new record, there is nothing to go back
 			// to, so it closes the window.
 			if (IsEditing == false) IsEditing = true;
-			else if (Selected != null && Selected.Anno != (short)0)
+			else if (Selected != null && Selected.Anno != 0)
 			{
 				Model.Anno = Element.Anno;
 				Model.UltimoNr = Element.UltimoNr;
@@ -104,7 +104,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
 			// Model.Anno can be typed by the user while creating and would otherwise look like an
 			// existing record.
 			NumeratoreProcedimentoDTO salvato;
-			if (Element.Anno != (short)0)
+			if (Element.Anno != 0)
 			{
 				salvato = await Apis!.Put<NumeratoreProcedimentoDTO, NumeratoreProcedimentoDTO>("/api/NumeratoriProcedimenti", Model);
 			}

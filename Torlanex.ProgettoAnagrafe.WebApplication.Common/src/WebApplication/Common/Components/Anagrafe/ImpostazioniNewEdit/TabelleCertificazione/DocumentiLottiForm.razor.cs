@@ -452,7 +452,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
 			// The submit handler only validates and asks for confirmation; saving happens from the
 			// confirmation popup.
 			builder.AddAttribute(65, "OnValidSubmit", EventCallback.Factory.Create<EditContext>(this, ValidateModel));
-			builder.AddAttribute(66, "Model", (object)Model);
+			builder.AddAttribute(66, "Model", Model);
 			builder.AddAttribute(67, "id", "formId");
 			builder.AddAttribute(68, "ChildContent", (RenderFragment<EditContext>)(editContext => BuildFormLayout));
 			builder.CloseComponent();
@@ -471,7 +471,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
 			builder.OpenComponent<DxFormLayout>(70);
 			builder.AddAttribute(71, "CaptionPosition", CaptionPosition.Horizontal);
 			builder.AddAttribute(72, "CssClass", "w-100");
-			builder.AddAttribute(73, "Data", (object)Model);
+			builder.AddAttribute(73, "Data", Model);
 			builder.AddAttribute(74, "ChildContent", (RenderFragment)BuildFormItems);
 			builder.CloseComponent();
 		}

@@ -204,7 +204,7 @@ public partial class EnteEsternoForm : ComponentBase
 	    };
 	    // The contact book is keyed by the agency code and filtered to the external-agency type,
 	    // so it is reloaded on every GetData, including after navigation.
-	    await CaricaRubrica((int)ente.Codice);
+	    await CaricaRubrica(ente.Codice);
 	    SelectedTipo = ente.Tipo;
 	    // Model is the fetched object itself, while Element is a separate copy, so edits to Model
 	    // leave Element holding the stored values that HandleEdit restores on cancel.

@@ -159,7 +159,7 @@ public class AreeCircolazioneForm : ComponentBase
                 }
 
                 if (Element.Circoscrizione is not null)
-                    SelectedCircoscrizione = new() { Codice = (int)Element.Circoscrizione.Codice, Descrizione = Element.Circoscrizione.Descrizione, DescrizioneAbbreviata = Element.Circoscrizione.DescrizioneAbbreviata };
+                    SelectedCircoscrizione = new() { Codice = Element.Circoscrizione.Codice, Descrizione = Element.Circoscrizione.Descrizione, DescrizioneAbbreviata = Element.Circoscrizione.DescrizioneAbbreviata };
                 ;
 
                 if (Element.Quartiere is not null && Element.Quartiere.Codice is not null)
@@ -255,7 +255,7 @@ public class AreeCircolazioneForm : ComponentBase
 
         // Codice is cast to int here without a null check, unlike Frazione and Quartiere above.
         if (Element.Circoscrizione is not null)
-            SelectedCircoscrizione = new() { Codice = (int)Element.Circoscrizione.Codice, Descrizione = Element.Circoscrizione.Descrizione, DescrizioneAbbreviata = Element.Circoscrizione.DescrizioneAbbreviata };
+            SelectedCircoscrizione = new() { Codice = Element.Circoscrizione.Codice, Descrizione = Element.Circoscrizione.Descrizione, DescrizioneAbbreviata = Element.Circoscrizione.DescrizioneAbbreviata };
         ;
 
         if (Element.Quartiere is not null && Element.Quartiere.Codice is not null)

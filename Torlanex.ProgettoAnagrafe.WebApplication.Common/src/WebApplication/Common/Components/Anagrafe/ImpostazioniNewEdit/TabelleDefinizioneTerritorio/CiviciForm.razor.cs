@@ -104,7 +104,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
 
         private void OnItemUpdating(KeyValuePair<string, object> pair)
         {
-            Model = (DettaglioCiviciDTO)CustomUtils.OnItemUpdating(Model, pair);
+            Model = CustomUtils.OnItemUpdating(Model, pair);
             StateHasChanged();
         }
 

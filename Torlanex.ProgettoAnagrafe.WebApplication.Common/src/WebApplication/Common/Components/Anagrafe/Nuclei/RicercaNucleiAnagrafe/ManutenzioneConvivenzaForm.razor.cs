@@ -281,7 +281,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Nu
         {
             builder.OpenComponent<EditForm>(0);
             builder.AddAttribute(1, "OnValidSubmit", EventCallback.Factory.Create<EditContext>(this, Save));
-            builder.AddAttribute(2, "Model", (object)Model);
+            builder.AddAttribute(2, "Model", Model);
             // editContext is not passed on; RenderFormLayout binds straight to Model.
             builder.AddAttribute(3, "ChildContent", new RenderFragment<EditContext>(editContext => RenderFormLayout));
             builder.CloseComponent();
@@ -294,7 +294,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Nu
             builder.AddAttribute(2, "CssClass", "w-100");
             // DxFormLayout edits report changes through ItemUpdating, which replaces Model through
             // OnItemUpdating.
-            builder.AddAttribute(3, "Data", (object)Model);
+            builder.AddAttribute(3, "Data", Model);
             builder.AddAttribute(4, "ItemUpdating", EventCallback.Factory.Create<KeyValuePair<string, object>>(this, OnItemUpdating));
             builder.AddAttribute(5, "ChildContent", new RenderFragment(layout =>
             {

@@ -126,7 +126,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Nu
             builder.AddAttribute(11, "class", "DetailViewModelContent");
             builder.OpenComponent<EditForm>(12);
             builder.AddAttribute(13, "OnValidSubmit", EventCallback.Factory.Create<EditContext>(this, Save));
-            builder.AddAttribute(14, "Model", (object)Model);
+            builder.AddAttribute(14, "Model", Model);
             builder.AddAttribute(15, "ChildContent", new RenderFragment<EditContext>(editContext => RenderForm));
             builder.CloseComponent();
             builder.CloseElement();

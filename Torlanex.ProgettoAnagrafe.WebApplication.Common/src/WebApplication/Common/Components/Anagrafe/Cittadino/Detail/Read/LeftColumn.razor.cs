@@ -94,7 +94,7 @@ public class LeftColumn : ComponentBase
 
         builder.OpenComponent<DxFormLayout>(14);
         builder.AddComponentParameter(15, "CaptionPosition", CaptionPosition.Horizontal);
-        builder.AddComponentParameter(16, "Data", (object)Model);
+        builder.AddComponentParameter(16, "Data", Model);
         // The layout binds to the model so each item can resolve its caption and value from the
         // named field.
         builder.AddAttribute(17, "ChildContent", (RenderFragment)(layoutBuilder =>

@@ -96,7 +96,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Nu
 			builder.OpenComponent<DxFormLayout>(0);
 			builder.AddAttribute(1, "CaptionPosition", CaptionPosition.Vertical);
 			builder.AddAttribute(2, "CssClass", "w-100");
-			builder.AddAttribute(3, "Data", (object)Model);
+			builder.AddAttribute(3, "Data", Model);
 			builder.AddAttribute(4, "ChildContent", (RenderFragment)(layout =>
 			{
 				BuildDatiRicercaGroup(layout);

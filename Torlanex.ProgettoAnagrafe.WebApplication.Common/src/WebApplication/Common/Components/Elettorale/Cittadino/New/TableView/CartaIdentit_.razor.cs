@@ -164,7 +164,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         protected override void BuildRenderTree(RenderTreeBuilder builder)
         {
             builder.OpenComponent<EditForm>(0);
-            builder.AddComponentParameter(1, "Model", (object)Model);
+            builder.AddComponentParameter(1, "Model", Model);
             builder.AddComponentParameter(2, "ChildContent", (RenderFragment<EditContext>)(editContext => form =>
             {
                 form.OpenComponent<DxGridLayout>(3);
@@ -196,7 +196,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             layout.OpenComponent<DxFormLayout>(14);
             layout.AddComponentParameter(15, "CaptionPosition", CaptionPosition.Vertical);
             layout.AddComponentParameter(16, "CssClass", "w-100");
-            layout.AddComponentParameter(17, "Data", (object)Model);
+            layout.AddComponentParameter(17, "Data", Model);
             layout.AddComponentParameter(18, "ChildContent", (RenderFragment)(content =>
             {
                 content.OpenComponent<DxFormLayoutGroup>(19);

@@ -127,7 +127,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             builder.AddComponentParameter(1, "Model", Model);
             // EditForm hands an EditContext to its content; the grid does not use it and renders
             // the same either way.
-            builder.AddAttribute(2, "ChildContent", (RenderFragment<EditContext>)(editContext => (RenderFragment)RenderGrid));
+            builder.AddAttribute(2, "ChildContent", (RenderFragment<EditContext>)(editContext => RenderGrid));
             builder.CloseComponent();
         }
 

@@ -438,7 +438,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             {
                 // Sequence numbers inside each RenderFragment restart at 0. They are scoped to
                 // that fragment, not to this method.
-                builder.AddContent(23, (RenderFragment)RenderDettagliGrid);
+                builder.AddContent(23, RenderDettagliGrid);
             }
         }
 

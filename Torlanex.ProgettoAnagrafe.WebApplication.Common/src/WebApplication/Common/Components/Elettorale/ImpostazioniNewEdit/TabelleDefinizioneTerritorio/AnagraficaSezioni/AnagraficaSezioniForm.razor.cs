@@ -601,7 +601,7 @@ public class AnagraficaSezioniForm : ComponentBase
                                 form.OpenComponent<DxFormLayout>(85);
                                 form.AddAttribute(86, "CaptionPosition", CaptionPosition.Vertical);
                                 form.AddAttribute(87, "CssClass", "w-100");
-                                form.AddAttribute(88, "Data", (object)Model);
+                                form.AddAttribute(88, "Data", Model);
                                 form.AddAttribute(89, "ItemUpdating", EventCallback.Factory.Create<KeyValuePair<string, object>>(this, OnItemUpdating));
                                 form.AddAttribute(90, "ChildContent", (RenderFragment)(layout =>
                                 {

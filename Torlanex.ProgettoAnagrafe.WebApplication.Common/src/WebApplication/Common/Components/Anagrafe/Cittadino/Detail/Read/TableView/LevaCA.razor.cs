@@ -137,7 +137,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
             builder.AddAttribute(18, "class", "my-5");
             // EditForm needs a non-null Model. Model starts as a new LevaDTO and is replaced only
             // by the fetched value.
-            builder.AddAttribute(19, "Model", (object)Model);
+            builder.AddAttribute(19, "Model", Model);
             // The EditContext argument is not used. The lambda just returns BuildGridLayout as the
             // form's content.
             builder.AddAttribute(20, "ChildContent", (RenderFragment<EditContext>)(editContext => BuildGridLayout));
@@ -173,7 +173,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
             builder.OpenComponent<DxFormLayout>(0);
             builder.AddAttribute(1, "CaptionPosition", CaptionPosition.Horizontal);
             builder.AddAttribute(2, "CssClass", "w-100");
-            builder.AddAttribute(3, "Data", (object)Model);
+            builder.AddAttribute(3, "Data", Model);
             builder.AddAttribute(4, "ChildContent", (RenderFragment)BuildFormItems);
             builder.CloseComponent();
         }

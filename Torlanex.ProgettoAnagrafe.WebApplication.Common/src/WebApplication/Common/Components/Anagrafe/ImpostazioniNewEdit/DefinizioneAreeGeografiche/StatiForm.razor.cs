@@ -141,11 +141,11 @@ public partial class StatiForm : ComponentBase
         // always goes through PUT, and a form that never loaded keeps its initial Element.
         if (string.IsNullOrWhiteSpace(Element.Codice))
         {
-            var responseIns = await Apis.Post<StatoDTO, StatoDTO>("/api/Stati", Model);
+            await Apis.Post<StatoDTO, StatoDTO>("/api/Stati", Model);
         }
         else
         {
-            var responseIns = await Apis.Put<StatoDTO, StatoDTO>("/api/Stati", Model);
+            await Apis.Put<StatoDTO, StatoDTO>("/api/Stati", Model);
         }
         IsLoading = false;
         // The parent is notified with no value passed, and only after the request has returned.

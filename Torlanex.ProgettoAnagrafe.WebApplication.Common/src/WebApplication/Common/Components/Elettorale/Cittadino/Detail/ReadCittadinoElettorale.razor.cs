@@ -69,9 +69,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         }
         private async Task HandlePermessiUtente()
         {
-            var PermessiUtente = await Apis.Get<PermessiUtenteDTO?>("api/PermessiUtenti");
-            var PermessiModelliByUtente = await Apis.Get<List<PermessiModelloRowDTO>>("api/PermessiModelli/ByUtente");
-            var PermessiModelliByGruppo = await Apis.Get<List<PermessiModelloRowDTO>>("api/PermessiModelli/ByGruppo");
+            await Apis.Get<PermessiUtenteDTO?>("api/PermessiUtenti");
+            await Apis.Get<List<PermessiModelloRowDTO>>("api/PermessiModelli/ByUtente");
+            await Apis.Get<List<PermessiModelloRowDTO>>("api/PermessiModelli/ByGruppo");
 
         }
         /// <summary>

@@ -103,10 +103,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
         /// </summary>
         private async Task HandlePermessiUtente()
         {
-            var partialUserPermissions = await Apis.Get<PermessiUtenteDTO>("api/PermessiUtenti");
+            await Apis.Get<PermessiUtenteDTO>("api/PermessiUtenti");
 
-            var userModules = await Apis.Get<List<PermessiModelloRowDTO>>("api/PermessiModelli/ByUtente");
-            var groupModules = await Apis.Get<List<PermessiModelloRowDTO>>("api/PermessiModelli/ByGruppo");
+            await Apis.Get<List<PermessiModelloRowDTO>>("api/PermessiModelli/ByUtente");
+            await Apis.Get<List<PermessiModelloRowDTO>>("api/PermessiModelli/ByGruppo");
         }
 
         public void CloseModal()

@@ -26,6 +26,5 @@ public partial class AltriDatiANPR
 
     protected override async Task OnParametersSetAsync()
     {      
-        var issaving = IsSaving;
     }
 }

@@ -39,7 +39,6 @@ public partial class AltriDatiConosciuti
 
      protected override async Task OnParametersSetAsync()
     {
-        var issaving = IsSaving;
         
     }
 

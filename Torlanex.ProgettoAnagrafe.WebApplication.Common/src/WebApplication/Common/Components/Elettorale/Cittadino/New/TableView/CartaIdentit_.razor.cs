@@ -31,11 +31,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         private string StatoConsolatoID { get; set; } = "";
 
         /// <summary>
-        /// Reads IsSaving without using it. The parameter has no effect on what is rendered.
+        /// The IsSaving parameter has no effect on what is rendered.
         /// </summary>
         protected override async Task OnParametersSetAsync()
         {
-            var exp = IsSaving;
         }
 
         /// <summary>

@@ -58,7 +58,6 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
 
         protected override async Task OnParametersSetAsync()
         {
-            bool s = IsSaving;
             // A change of citizenship invalidates the chosen permit type and its documents.
             // Everything is reset and the parent receives an empty list. The check is against the
             // last seen value, so a re-render with the same citizenship leaves the form untouched.

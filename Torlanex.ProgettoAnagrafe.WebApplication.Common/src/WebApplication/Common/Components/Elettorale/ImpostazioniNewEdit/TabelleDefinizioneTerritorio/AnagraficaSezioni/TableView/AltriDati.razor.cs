@@ -54,7 +54,7 @@ public class AltriDati : ComponentBase
         }
         else
         {
-            var queryLocalitaPut = await Apis.Put<AnagraficaSezioneDTO, AnagraficaSezioneDTO>("api/AnagraficaSezioni", Model);
+            await Apis.Put<AnagraficaSezioneDTO, AnagraficaSezioneDTO>("api/AnagraficaSezioni", Model);
         }
         // The loader is cleared before the parent is notified, so a parent that re-renders or
         // closes the form does not see a stale loading state.

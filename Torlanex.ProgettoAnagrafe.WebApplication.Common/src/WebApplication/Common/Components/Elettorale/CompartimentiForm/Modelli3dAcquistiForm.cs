@@ -357,8 +357,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         {
             if (id != 0)
             {
-                ComuniRowDTOFiltro? comune = await Apis.Get<ComuniRowDTOFiltro>($"/api/Comuni/{id}");
-                return comune;
+                return await Apis.Get<ComuniRowDTOFiltro>($"/api/Comuni/{id}");
             }
 
             return new ComuniRowDTOFiltro();

@@ -42,9 +42,7 @@ public partial class PreEstrazioneSospensioneScrutatoriForm : ComponentBase
 
 		if (objPre != null)
 		{
-			var d = await Apis.GetString($"/api/CittadiniAnagrafe/Descrizione/{objPre.IDCittadino}");
-
-            SelectedCittadino.Descrizione = d;
+			SelectedCittadino.Descrizione = await Apis.GetString($"/api/CittadiniAnagrafe/Descrizione/{objPre.IDCittadino}");
             SelectedCittadino.Codice = objPre.IDCittadino;
 
             // Sets Model.IDCittadino from the loaded record; the combo box is disabled, so this is

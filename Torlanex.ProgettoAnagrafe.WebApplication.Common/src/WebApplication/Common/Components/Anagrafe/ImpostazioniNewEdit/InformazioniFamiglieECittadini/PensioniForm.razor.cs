@@ -117,8 +117,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
             }
             else
             {
-                var resut = await Apis.Post<PensioneDTO, PensioneDTO>("api/Pensioni", Model);
-                var newRow = resut;
+                var newRow = await Apis.Post<PensioneDTO, PensioneDTO>("api/Pensioni", Model);
                 // The duplicate check runs against the code the service returned, after the insert
                 // call.
                 var alreadyExists = newRow != null && OrderedData.Any(x => x.Codice == newRow.Codice);

@@ -367,16 +367,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         /// </summary>
         protected bool IsLast()
         {
-            bool isLast = OrderedData.Last().Codice == Selected.Codice;
-
-            return isLast;
+            return OrderedData.Last().Codice == Selected.Codice;
         }
 
         protected bool IsFirst()
         {
-            bool isFirst = OrderedData.First().Codice == Selected.Codice;
-
-            return isFirst;
+            return OrderedData.First().Codice == Selected.Codice;
         }
 
         /// <summary>

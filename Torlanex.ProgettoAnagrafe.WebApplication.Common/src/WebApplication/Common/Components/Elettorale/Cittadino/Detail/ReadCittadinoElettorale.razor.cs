@@ -96,8 +96,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         /// </summary>
         private async Task GetCittadino()
         {
-            var ReqResult = await Apis.Get<ElettoreDTO>($"{"api/Elettori"}/{Codice}");
-            Model = ReqResult;
+            Model = await Apis.Get<ElettoreDTO>($"{"api/Elettori"}/{Codice}");
 
 
             // A returned record with Codice 0 means the person is not an electoral voter. The

@@ -188,11 +188,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
             // the manager without looking up its own list.
             SelectedResponsabile = new TipoResponsabileSimpleRowDTO() { Codice = SelectedId, Descrizione = Descr };
 
-            List<MancanzeByResponsabileRowDTO> tmp = await Apis.Get<List<MancanzeByResponsabileRowDTO>>($"api/Procedimenti/MancanzeByResponsabile/{SelectedId}");
-
             // The grid reads this list on its next render. StateHasChanged below triggers that
             // render.
-            ListaProcedimenti = tmp;
+            ListaProcedimenti = await Apis.Get<List<MancanzeByResponsabileRowDTO>>($"api/Procedimenti/MancanzeByResponsabile/{SelectedId}");
 
             IsLoading = false;
             StateHasChanged();

@@ -199,8 +199,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
 
         private async Task GetTessere()
         {
-            var ListTessere = await Apis.Get<List<ElettoraliTessereCittadinoRowDTO>>($"{"api/ElettoraliTessere/ByCittadino"}/{Model.Codice}");
-            this.Tessere = ListTessere;
+            this.Tessere = await Apis.Get<List<ElettoraliTessereCittadinoRowDTO>>($"{"api/ElettoraliTessere/ByCittadino"}/{Model.Codice}");
         }
 
         /// <summary>

@@ -159,8 +159,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             var data = await Apis.Get<List<Modelli3dByCittadinoRowDTO>>($"{"api/Elettorali/Modelli3DByIDCittadino"}/{Model.Codice}");
             Modelli3D = data;
 
-            var FascicoliData = await Apis.Get<List<FascicoliByCittadinoRowDTO>>($"{"api/Elettorali/FascicoliByIDCittadino"}/{Model.Codice}");
-            Fascicoli = FascicoliData;
+            Fascicoli = await Apis.Get<List<FascicoliByCittadinoRowDTO>>($"{"api/Elettorali/FascicoliByIDCittadino"}/{Model.Codice}");
         }
         private void OpenModello3d(Modelli3dByCittadinoRowDTO modello)
         {

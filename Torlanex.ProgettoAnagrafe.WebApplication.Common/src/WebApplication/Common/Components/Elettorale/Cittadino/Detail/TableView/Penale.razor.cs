@@ -46,11 +46,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
 
         private async Task GetData()
         {
-            List<CittadinoPenaleByCittadinoRowDTO> Result = await Apis.Get<List<CittadinoPenaleByCittadinoRowDTO>>($"api/ElettoraliCittadinoPenale/ByCittadino/{Model.Codice}");
-
             // Assigning a new list reference, rather than filling the old one, hands the grid a
             // new DataSource on the next render.
-            Penali = Result;
+            Penali = await Apis.Get<List<CittadinoPenaleByCittadinoRowDTO>>($"api/ElettoraliCittadinoPenale/ByCittadino/{Model.Codice}");
         }
 
         private void OpenPenale(CittadinoPenaleByCittadinoRowDTO penale)

@@ -45,9 +45,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
 
         private async Task GetData()
         {
-            List<ElettoraliByCittadinoRowDTO> Result = await Apis.Get<List<ElettoraliByCittadinoRowDTO>>($"api/Elettorali/ByCittadino/{Model.Codice}");
-
-            RevisioniList = Result;
+            RevisioniList = await Apis.Get<List<ElettoraliByCittadinoRowDTO>>($"api/Elettorali/ByCittadino/{Model.Codice}");
         }
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)

@@ -64,9 +64,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             // Code 0 returns an empty municipality without calling the API.
             if (id != 0)
             {
-                ComuniRowDTOFiltro result = await Apis.Get<ComuniRowDTOFiltro>("/api/Comuni" + "/" + id);
-
-                return result;
+                return await Apis.Get<ComuniRowDTOFiltro>("/api/Comuni" + "/" + id);
             }
 
             return new ComuniRowDTOFiltro();

@@ -148,13 +148,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
         {
             if (id != 0)
             {
-                ComuniRowDTOFiltro comuneInDb = await Apis.Get<ComuniRowDTOFiltro>($"/api/Comuni/{id}");
-                return comuneInDb;
+                return await Apis.Get<ComuniRowDTOFiltro>($"/api/Comuni/{id}");
             }
             else
             {
-                ComuniRowDTOFiltro comuneInDb = new();
-                return comuneInDb;
+                return new ComuniRowDTOFiltro();
             }
         }
 

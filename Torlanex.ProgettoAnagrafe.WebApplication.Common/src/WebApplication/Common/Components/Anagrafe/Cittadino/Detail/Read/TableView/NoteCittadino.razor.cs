@@ -33,9 +33,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
         private async Task GetData()
         {
             // Both flags are false, so the list is not narrowed to active or certification notes.
-            List<NoteRowDTO> N = await Apis.Get<List<NoteRowDTO>>($"{"/api/CittadiniAnagrafe/Note"}/{IdCittadino}?SoloAttive=false&SoloCertificazione=false");
-
-            Note = N;
+            Note = await Apis.Get<List<NoteRowDTO>>($"{"/api/CittadiniAnagrafe/Note"}/{IdCittadino}?SoloAttive=false&SoloCertificazione=false");
         }
 
         public void OpenWindow(NoteRowDTO item)

@@ -314,7 +314,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
 
             // These lookups run even when IDCittadino is 0. In that case the request targets
             // citizen 0.
-            CittadinoAnagrafeDTO? cittadino = await Apis.Get<CittadinoAnagrafeDTO>($"/api/CittadiniAnagrafe/{modello3d.IDCittadino}");
+            await Apis.Get<CittadinoAnagrafeDTO>($"/api/CittadiniAnagrafe/{modello3d.IDCittadino}");
 
 
             string cittadinoDescrizione = await Apis.GetString($"/api/CittadiniAnagrafe/Descrizione/{modello3d.IDCittadino}");

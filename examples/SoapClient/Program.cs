@@ -1,5 +1,5 @@
-// Example of library 005: opens a WCF channel to the Toponimi web service, inserts rows, reads the
-// table back as a DataSet and maps it with SOAPMapper into 004's DTOs.
+// Example of Torlanex.ProgettoAnagrafe.SOAPServices: opens a WCF channel to the Toponimi web service, inserts rows, reads the
+// table back as a DataSet and maps it with SOAPMapper into the DTOs of Torlanex.ProgettoAnagrafe.Common.Models.
 // Usage: dotnet run --project examples/SoapClient [address]   (default: appsettings.json)
 using System.ServiceModel;
 using System.Text.Json;

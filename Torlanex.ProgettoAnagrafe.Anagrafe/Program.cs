@@ -30,7 +30,7 @@ var builder = WebAssemblyHostBuilder.CreateDefault(args);
 builder.RootComponents.Add<App>("#app");
 builder.RootComponents.Add<HeadOutlet>("head::after");
 
-// Sign-in through the portal (002)
+// Sign-in through the portal (Torlanex.Blazor.Components)
 LocalEnvironment.IsDevelopment = builder.HostEnvironment.IsDevelopment();
 LocalEnvironment.IntegrationName = builder.Configuration["IntegrationName"];
 AppServices.Add(builder.Services, builder.Configuration, builder.HostEnvironment.BaseAddress);
@@ -57,7 +57,7 @@ public static class AppServices
         services.Configure<TorlanexAuthenticationOptions>(configuration.GetSection("Authentication"));
         services.Configure<PortalOptions>(configuration.GetSection("PortalOptions"));
 
-        // 001
+        // Torlanex.ProgettoAnagrafe.WebApplication.Common
         services.AddScoped<RestAPI>();
         services.AddScoped<IStateHandler<string>, CurrentPageState>();
         services.AddScoped<IStateHandler<SearchComponentStateModel>, FilterSearchOpenState>();

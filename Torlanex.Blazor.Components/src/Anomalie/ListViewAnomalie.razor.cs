@@ -30,9 +30,7 @@ namespace Torlanex.Blazor.Components.Anomalie
         {
             builder.OpenComponent<DxGrid>(0);
             builder.AddAttribute(1, "CustomizeElement", new Action<GridCustomizeElementEventArgs>(Grid_UseAlternateItem));
-            // The cast to object is needed because AddAttribute has no overload for a List, and
-            // the grid's Data parameter takes any object.
-            builder.AddAttribute(2, "Data", (object)DataSource);
+            builder.AddAttribute(2, "Data", DataSource);
             builder.AddAttribute(3, "VirtualScrollingEnabled", true);
             builder.AddAttribute(4, "FilterMenuButtonDisplayMode", GridFilterMenuButtonDisplayMode.Always);
             builder.AddAttribute(5, "SelectionMode", GridSelectionMode.Single);

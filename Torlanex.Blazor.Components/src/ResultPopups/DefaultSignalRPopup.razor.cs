@@ -91,7 +91,7 @@ namespace Torlanex.Blazor.Components.ResultPopups {
                     items.AddAttribute(65, "Template", (RenderFragment)(progress => {
                         progress.OpenComponent<ProgressComponent>(66);
                         progress.AddAttribute(67, "JobInfos", ProgressSignalR);
-                        progress.AddAttribute(68, "AdditionalColumns", (IEnumerable<DataColumnKeyValue>)AdditionalColumns);
+                        progress.AddAttribute(68, "AdditionalColumns", AdditionalColumns);
                         progress.CloseComponent();
                     }));
                     items.CloseComponent();

@@ -186,8 +186,7 @@ namespace Torlanex.Blazor.Components.Services.Auth
 			var response = await _httpClient.GetAsync(requestUri);
 			if (response.IsSuccessStatusCode)
 			{
-				var data = await response.Content.ReadFromJsonAsync<T>();
-				return data;
+				return await response.Content.ReadFromJsonAsync<T>();
 			}
 			bool redirect = true;
 			if (!redirectIfStatusCode404NotFound && response.StatusCode == HttpStatusCode.NotFound)

@@ -26,9 +26,8 @@ namespace Torlanex.Blazor.Components.Services.Auth.Providers
 			{
 				return new AuthenticationState(new ClaimsPrincipal(new ClaimsIdentity()));
 			}
-			var returned = new AuthenticationState(new ClaimsPrincipal(
+			return new AuthenticationState(new ClaimsPrincipal(
 							new ClaimsIdentity(ParseClaimsFromJwt(savedToken), "jwt")));
-			return returned;
 		}
 
 		public void MarkUserAsAuthenticated(string email)

@@ -23,7 +23,7 @@ public interface IMyHttpClient
     /// </summary>
     Task<T?> GetFromJsonAsync<T>(string requestUri, bool redirectIfStatusCode404NotFound = true);
     
-    Task<HttpResponseMessage> GetAsync(string v);
+    Task<HttpResponseMessage> GetAsync(string requestUri);
     /// <summary>
     /// Same parameters as the multipart PostAsync overload, under a separate name.
     /// </summary>

@@ -40,8 +40,7 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages
             // Tipo is cast to ReportXPath without a range check; a value outside the enum still
             // passes through to the wizard.
             _Tipo = (ReportXPath)Tipo;
-            var result = await Apis.Get<WrapperXML>($"api/Report/ReportMenu?Tipo={Tipo}&Personalizzati={false}");
-            Wrapper = result;
+            Wrapper = await Apis.Get<WrapperXML>($"api/Report/ReportMenu?Tipo={Tipo}&Personalizzati={false}");
 
             // A null TagName in the returned wrapper means no report menu exists for this type,
             // and the fallback message is shown instead.

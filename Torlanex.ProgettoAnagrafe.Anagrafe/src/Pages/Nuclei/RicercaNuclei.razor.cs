@@ -119,9 +119,8 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Nuclei
                     // The maintenance form needs the household ID owned by the head of household,
                     // looked up by citizen; a result of 0 means none was found and the error popup
                     // is shown instead.
-                    var IdNucleo = await Apis.GetNumber<int>($"api/Nuclei/IDNucleoByIntestatario/{nucleo.IDCittadino}");
-                    IDNucleo = IdNucleo;
-                    if (IdNucleo != 0)
+                    IDNucleo = await Apis.GetNumber<int>($"api/Nuclei/IDNucleoByIntestatario/{nucleo.IDCittadino}");
+                    if (IDNucleo != 0)
                     {
                         ViewConvivenzaManutenzione = true;
                     }

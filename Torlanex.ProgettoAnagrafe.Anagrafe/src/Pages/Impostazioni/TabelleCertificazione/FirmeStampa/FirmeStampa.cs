@@ -70,11 +70,9 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Impostazioni.TabelleCertifica
             // A null response is stored as is; the grid is then hidden by the null check in
             // BuildRenderTree.
             DataSource = results;
-            var newlist = DataSource;
             // Copying a null list throws here, so a null response never reaches the OrderedData
             // assignment or the explicit re-render.
-            var copia = new List<FirmaRowDTO>(newlist);
-            OrderedData = copia;
+            OrderedData = new List<FirmaRowDTO>(DataSource);
             IsLoading = false;
             // Explicit re-render so the loader and grid update when this runs from the form's
             // SaveData callback.

@@ -66,7 +66,7 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Impostazioni.TabelleCertifica
             IsLoading = false;
         }
 
-        async Task DeleteCertificato(MotivoEmissioneRowDTO model)
+        async Task DeleteMotivoEmissione(MotivoEmissioneRowDTO model)
         {
             IsLoading = true;
             await Apis.Delete("api/MotiviEmissione", model.Codice);
@@ -122,7 +122,7 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Impostazioni.TabelleCertifica
                 builder.OpenComponent<GenericGrid<MotivoEmissioneRowDTO>>(2);
                 builder.AddComponentParameter(3, "OpenWindow", EventCallback.Factory.Create<MotivoEmissioneRowDTO>(this, OpenWindow));
                 builder.AddComponentParameter(4, "DataSource", DataSource);
-                builder.AddComponentParameter(5, "Delete", EventCallback.Factory.Create<MotivoEmissioneRowDTO>(this, DeleteCertificato));
+                builder.AddComponentParameter(5, "Delete", EventCallback.Factory.Create<MotivoEmissioneRowDTO>(this, DeleteMotivoEmissione));
                 builder.AddComponentParameter(6, "UpdateOrderedData", EventCallback.Factory.Create<List<MotivoEmissioneRowDTO>>(this, UpdateOrderedData));
                 builder.CloseComponent();
                 if (IsWindowVisible && Element != null)

@@ -52,7 +52,7 @@ public class Pratiche : ComponentBase
     /// Used as the detail's SaveData callback; saving happens in the detail, this page only reloads
     /// the list.
     /// </summary>
-    private async Task SaveCertificato()
+    private async Task SavePratica()
     {
         IsLoading = true;
         await GetData();
@@ -62,7 +62,7 @@ public class Pratiche : ComponentBase
     /// The delete call has no try/catch, so a failure propagates to the event callback and
     /// IsLoading is not reset here.
     /// </summary>
-    async Task DeleteCertificato(PraticheCertificazioniRowDTO model)
+    async Task DeletePratica(PraticheCertificazioniRowDTO model)
     {
         IsLoading = true;
         await Apis.Delete("api/PraticheCertificazioni", model.Codice, "", "");
@@ -118,7 +118,7 @@ public class Pratiche : ComponentBase
             builder.OpenComponent<GenericGrid<PraticheCertificazioniRowDTO>>(2);
             builder.AddAttribute(3, "OpenWindow", EventCallback.Factory.Create<PraticheCertificazioniRowDTO>(this, OpenWindow));
             builder.AddAttribute(4, "DataSource", DataSource);
-            builder.AddAttribute(5, "Delete", EventCallback.Factory.Create<PraticheCertificazioniRowDTO>(this, DeleteCertificato));
+            builder.AddAttribute(5, "Delete", EventCallback.Factory.Create<PraticheCertificazioniRowDTO>(this, DeletePratica));
             builder.AddAttribute(6, "UpdateOrderedData", EventCallback.Factory.Create<List<PraticheCertificazioniRowDTO>>(this, UpdateOrderedData));
             builder.CloseComponent();
 
@@ -127,7 +127,7 @@ public class Pratiche : ComponentBase
                 builder.OpenComponent<PraticheDetail>(7);
                 builder.AddAttribute(8, "Selected", Element);
                 builder.AddAttribute(9, "IsVisible", IsWindowVisible);
-                builder.AddAttribute(10, "SaveData", EventCallback.Factory.Create(this, SaveCertificato));
+                builder.AddAttribute(10, "SaveData", EventCallback.Factory.Create(this, SavePratica));
                 builder.AddAttribute(11, "OrderedData", OrderedData);
                 builder.AddAttribute(12, "Close", EventCallback.Factory.Create(this, CloseWindow));
                 builder.AddAttribute(13, "Modulo", TipoModulo.Anagrafe);

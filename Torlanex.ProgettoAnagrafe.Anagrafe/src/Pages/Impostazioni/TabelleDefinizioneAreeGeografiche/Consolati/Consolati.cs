@@ -67,11 +67,11 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Impostazioni.TabelleDefinizio
             StateHasChanged();
         }
 
-        private async Task DeleteProvincia(ConsolatoRowDTO provincia)
+        private async Task DeleteConsolato(ConsolatoRowDTO model)
         {
             IsLoading = true;
             // The code is converted to string because the delete call takes the key as text.
-            await Apis.Delete("/api/Consolati", provincia.Codice.ToString(), "", "");
+            await Apis.Delete("/api/Consolati", model.Codice.ToString(), "", "");
             IsLoading = false;
             await GetData();
         }
@@ -96,7 +96,7 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Impostazioni.TabelleDefinizio
                 builder.AddComponentParameter(3, "DataSource", DataSource);
                 builder.AddComponentParameter(4, "UpdateOrderedData", EventCallback.Factory.Create<List<ConsolatoRowDTO>>(this, UpdateOrderedData));
                 builder.AddComponentParameter(5, "OpenWindow", EventCallback.Factory.Create<ConsolatoRowDTO>(this, OpenWindow));
-                builder.AddComponentParameter(6, "Delete", EventCallback.Factory.Create<ConsolatoRowDTO>(this, DeleteProvincia));
+                builder.AddComponentParameter(6, "Delete", EventCallback.Factory.Create<ConsolatoRowDTO>(this, DeleteConsolato));
                 builder.CloseComponent();
 
                 if (IsWindowVisible && Element != null)

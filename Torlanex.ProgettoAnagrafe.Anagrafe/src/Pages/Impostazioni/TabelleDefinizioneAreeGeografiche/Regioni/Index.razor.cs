@@ -63,7 +63,7 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Impostazioni.TabelleDefinizio
             StateHasChanged();
         }
 
-        private async Task DeleteComune(RegioneRowDTO regione)
+        private async Task DeleteRegione(RegioneRowDTO regione)
         {
             IsLoading = true;
             // Codice is sent as a string because the delete call takes the key as text.
@@ -95,7 +95,7 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Impostazioni.TabelleDefinizio
                 builder.AddComponentParameter(3, "DataSource", DataSource);
                 builder.AddComponentParameter(4, "UpdateOrderedData", EventCallback.Factory.Create<List<RegioneRowDTO>>(this, UpdateOrderedData));
                 builder.AddComponentParameter(5, "OpenWindow", EventCallback.Factory.Create<RegioneRowDTO>(this, OpenWindow));
-                builder.AddComponentParameter(6, "Delete", EventCallback.Factory.Create<RegioneRowDTO>(this, DeleteComune));
+                builder.AddComponentParameter(6, "Delete", EventCallback.Factory.Create<RegioneRowDTO>(this, DeleteRegione));
                 builder.CloseComponent();
                 if (IsWindowVisible && Element != null)
                 {

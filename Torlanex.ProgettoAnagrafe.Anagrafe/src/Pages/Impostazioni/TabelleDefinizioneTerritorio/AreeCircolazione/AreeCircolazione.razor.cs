@@ -46,11 +46,11 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Impostazioni.TabelleDefinizio
             // as from deletes.
             StateHasChanged();
         }
-        private async Task DeleteAreaCircolazione(AreeCircolazioniRowDTO regione)
+        private async Task DeleteAreaCircolazione(AreeCircolazioniRowDTO model)
         {
             IsLoading = true;
             // Deletion is keyed on Codice alone, and the grid then refreshes from the server.
-            await Apis.Delete($"/api/AreeCircolazioni", regione.Codice.ToString(), "", "");
+            await Apis.Delete($"/api/AreeCircolazioni", model.Codice.ToString(), "", "");
             IsLoading = false;
             await GetData();
         }

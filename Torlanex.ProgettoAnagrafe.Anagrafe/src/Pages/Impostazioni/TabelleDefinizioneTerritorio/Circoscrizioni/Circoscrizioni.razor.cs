@@ -47,12 +47,12 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Impostazioni.TabelleDefinizio
             // callback reloads the data.
             StateHasChanged();
         }
-        private async Task DeleteCircoscrizione(CircoscrizioneRowDTO regione)
+        private async Task DeleteCircoscrizione(CircoscrizioneRowDTO model)
         {
             IsLoading = true;
             // The row is identified only by its Codice. The list is reloaded afterwards instead of
             // removing the row locally.
-            await Apis.Delete($"/api/Circoscrizioni", regione.Codice.ToString(), "", "");
+            await Apis.Delete($"/api/Circoscrizioni", model.Codice.ToString(), "", "");
             IsLoading = false;
             await GetData();
         }

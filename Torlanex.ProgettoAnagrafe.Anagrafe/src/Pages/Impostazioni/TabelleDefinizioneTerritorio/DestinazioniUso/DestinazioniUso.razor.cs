@@ -60,12 +60,12 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Impostazioni.TabelleDefinizio
             // load.
             StateHasChanged();
         }
-        private async Task DeleteDestinazioneUso(DestinazioniUsoRowDTO regione)
+        private async Task DeleteDestinazioneUso(DestinazioniUsoRowDTO model)
         {
             IsLoading = true;
             // The same relative path is used here as for loading, and the row is passed by its
             // code only.
-            await Apis.Delete("api/DestinazioniUso", regione.Codice.ToString(), "", "");
+            await Apis.Delete("api/DestinazioniUso", model.Codice.ToString(), "", "");
             IsLoading = false;
             // The grid is refreshed from the server, not edited in place.
             await GetData();

@@ -56,12 +56,12 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Impostazioni.TabelleDefinizio
             IsLoading = false;
             StateHasChanged();
         }
-        private async Task DeleteDestinazioneUso(FrazioneRowDTO regione)
+        private async Task DeleteFrazione(FrazioneRowDTO model)
         {
             // IsLoading is set to true and back to false here with no render in between, so the
             // loader is shown only by GetData below.
             IsLoading = true;
-            await Apis.Delete("/api/Frazioni", regione.Codice.ToString(), "", "");
+            await Apis.Delete("/api/Frazioni", model.Codice.ToString(), "", "");
             IsLoading = false;
             // Reloads after the delete instead of removing the row locally.
             await GetData();
@@ -82,7 +82,7 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Impostazioni.TabelleDefinizio
                 builder.AddComponentParameter(3, "DataSource", DataSource);
                 builder.AddComponentParameter(4, "UpdateOrderedData", EventCallback.Factory.Create<List<FrazioneRowDTO>>(this, UpdateOrderedData));
                 builder.AddComponentParameter(5, "OpenWindow", EventCallback.Factory.Create<FrazioneRowDTO>(this, OpenWindow));
-                builder.AddComponentParameter(6, "Delete", EventCallback.Factory.Create<FrazioneRowDTO>(this, DeleteDestinazioneUso));
+                builder.AddComponentParameter(6, "Delete", EventCallback.Factory.Create<FrazioneRowDTO>(this, DeleteFrazione));
                 builder.CloseComponent();
                 // The form is added only while visible; closing it takes it out of the tree, along
                 // with whatever it held.

@@ -59,12 +59,12 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Impostazioni.TabelleDefinizio
             // delete, not only during initialization.
             StateHasChanged();
         }
-        private async Task DeleteLocalita(LocalitaRowDTO regione)
+        private async Task DeleteLocalita(LocalitaRowDTO model)
         {
             IsLoading = true;
             // The row is identified by its code alone; the two empty strings are passed as they
             // stand.
-            await Apis.Delete("/api/Localita", regione.Codice.ToString(), "", "");
+            await Apis.Delete("/api/Localita", model.Codice.ToString(), "", "");
             IsLoading = false;
             await GetData();
 

@@ -60,7 +60,7 @@ public class Quartieri : ComponentBase
     /// <summary>
     /// The form performs the save itself; this handler just reloads the list with the loader shown.
     /// </summary>
-    private async Task SaveContinente()
+    private async Task SaveQuartiere()
     {
         IsLoading = true;
         await GetData();
@@ -150,7 +150,7 @@ public class Quartieri : ComponentBase
                 builder.OpenComponent<QuartieriForm>(7);
                 builder.AddComponentParameter(8, "Selected", Element);
                 builder.AddComponentParameter(9, "IsVisible", IsWindowVisible);
-                builder.AddComponentParameter(10, "SaveData", EventCallback.Factory.Create(this, SaveContinente));
+                builder.AddComponentParameter(10, "SaveData", EventCallback.Factory.Create(this, SaveQuartiere));
                 builder.AddComponentParameter(11, "OrderedData", OrderedData);
                 builder.AddComponentParameter(12, "Close", EventCallback.Factory.Create(this, CloseWindow));
                 builder.CloseComponent();

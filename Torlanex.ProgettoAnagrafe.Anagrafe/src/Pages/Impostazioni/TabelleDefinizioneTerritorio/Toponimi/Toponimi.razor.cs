@@ -84,13 +84,13 @@ public class Toponimi : ComponentBase
     #endregion
 
     #region Actions
-    private async Task DeleteToponimo(ToponimoRowDTO regione)
+    private async Task DeleteToponimo(ToponimoRowDTO model)
     {
         IsLoading = true;
 
         // The server reloads the list after the delete, so the grid only shows rows the service
         // still returns.
-        await Apis.Delete("/api/Toponimi", regione.Codice.ToString(), "", "");
+        await Apis.Delete("/api/Toponimi", model.Codice.ToString(), "", "");
 
         IsLoading = false;
 

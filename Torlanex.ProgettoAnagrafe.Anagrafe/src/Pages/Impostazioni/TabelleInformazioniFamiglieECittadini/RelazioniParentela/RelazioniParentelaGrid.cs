@@ -50,7 +50,7 @@ public class RelazioniParentelaGrid : ComponentBase
         OrderedData = orderedList;
     }
 
-    private async Task DeleteStatoCivile(RelazioneParentelaRowDTO model)
+    private async Task DeleteRelazioneParentela(RelazioneParentelaRowDTO model)
     {
         // IsLoading is only cleared after the delete call returns; if it throws, the flag stays
         // set and the list is not reloaded.
@@ -100,7 +100,7 @@ public class RelazioniParentelaGrid : ComponentBase
             builder.AddAttribute(4, "DataSource", DataSource);
             // Sequence numbers 0 to 12 are fixed per attribute so Blazor can diff renders; keep
             // them stable when adding attributes.
-            builder.AddAttribute(5, "Delete", EventCallback.Factory.Create<RelazioneParentelaRowDTO>(this, DeleteStatoCivile));
+            builder.AddAttribute(5, "Delete", EventCallback.Factory.Create<RelazioneParentelaRowDTO>(this, DeleteRelazioneParentela));
             builder.AddAttribute(6, "UpdateOrderedData", EventCallback.Factory.Create<List<RelazioneParentelaRowDTO>>(this, UpdateOrderedData));
             builder.CloseComponent();
 

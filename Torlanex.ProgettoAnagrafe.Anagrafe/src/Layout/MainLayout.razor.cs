@@ -94,14 +94,14 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Layout
 
             // The claim type is compared case-insensitively via ToUpper, so "username" and
             // "UserName" both match; FirstOrDefault yields null when no such claim exists.
-            var decodedToken = new JwtSecurityTokenHandler()
+            var userNameClaim = new JwtSecurityTokenHandler()
                 .ReadJwtToken(_accessToken)
                 .Claims
                 .FirstOrDefault(x => x.Type.ToUpper() == "USERNAME");
 
             // Stores the user name under the session key "Username" for the rest of the browser
             // session.
-            await SessionStorage.SetItemAsync("Username", decodedToken.Value);
+            await SessionStorage.SetItemAsync("Username", userNameClaim.Value);
 
             await UpdateMenu();
         }

@@ -91,9 +91,9 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Nuclei
             IsLoading = true;
             // DataSource and OrderedData are assigned the same list instance, so the grid's
             // ordering callback later replaces OrderedData rather than copying it.
-            var d = await Apis.Post<RicercaNucleoDTO, List<NucleoRowDTO>>("api/Nuclei/Ricerca", Model);
-            DataSource = d;
-            OrderedData = d;
+            var data = await Apis.Post<RicercaNucleoDTO, List<NucleoRowDTO>>("api/Nuclei/Ricerca", Model);
+            DataSource = data;
+            OrderedData = data;
             IsLoading = false;
         }
 

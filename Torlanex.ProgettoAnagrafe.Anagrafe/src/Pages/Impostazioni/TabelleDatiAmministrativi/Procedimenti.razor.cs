@@ -98,10 +98,10 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Impostazioni.TabelleDatiAmmin
             {
                 // The Modulo filter must match the value passed to the form, otherwise saved rows
                 // could fall outside the loaded list.
-                var o = await Apis.Get<List<ProcedimentoRowDTO>>($"api/Procedimenti?Modulo={TipoModulo.ATTI}") ?? new List<ProcedimentoRowDTO>();
-                DataSource = o;
+                var data = await Apis.Get<List<ProcedimentoRowDTO>>($"api/Procedimenti?Modulo={TipoModulo.ATTI}") ?? new List<ProcedimentoRowDTO>();
+                DataSource = data;
                 // Same list instance for both until the grid reports a sort change.
-                OrderedData = o;
+                OrderedData = data;
 
                 IsLoading = false;
             }

@@ -79,11 +79,11 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Impostazioni.TabelleDatiAmmin
             {
                 // A null response becomes an empty list, so DataSource is never null after a
                 // successful call and the grid still renders with no rows.
-                var o = await Apis.Get<List<EnteEsternoRowDTO>>("/api/EntiEsterni") ?? new List<EnteEsternoRowDTO>();
-                DataSource = o;
+                var data = await Apis.Get<List<EnteEsternoRowDTO>>("/api/EntiEsterni") ?? new List<EnteEsternoRowDTO>();
+                DataSource = data;
                 // Both properties point at the same list instance until the grid reports a new
                 // order through UpdateOrderedData.
-                OrderedData = o;
+                OrderedData = data;
 
                 IsLoading = false;
             }

@@ -79,10 +79,10 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Impostazioni.TabelleDatiAmmin
             {
                 // The Tipologia filter must stay equal to the one given to the form, or saved rows
                 // would not appear in this list. A null reply becomes an empty list.
-                var o = await Apis.Get<List<TipoResponsabileRowDTO>>($"/api/ResponsabiliArea?Tipologia={TipologiaResponsabile.ANAGRAFE}") ?? new List<TipoResponsabileRowDTO>();
-                DataSource = o;
+                var data = await Apis.Get<List<TipoResponsabileRowDTO>>($"/api/ResponsabiliArea?Tipologia={TipologiaResponsabile.ANAGRAFE}") ?? new List<TipoResponsabileRowDTO>();
+                DataSource = data;
                 // Both names share one list until the grid sends a reordered one.
-                OrderedData = o;
+                OrderedData = data;
 
                 IsLoading = false;
             }

@@ -1,3 +1,4 @@
+using Torlanex.ProgettoAnagrafe.Anagrafe.Services;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Certificati;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Grid;
@@ -82,7 +83,7 @@ public class Certificati : ComponentBase
         {
             // A null response becomes an empty list, so after a successful call DataSource is
             // never null and the grid renders with no rows.
-            var data = await Apis.Get<List<CertificatiRowDTO>>($"{"api/Certificati"}?Modulo={TipoModulo.AnagrafeENA}")
+            var data = await Apis.Get<List<CertificatiRowDTO>>($"{Endpoints.Certificati}?Modulo={TipoModulo.AnagrafeENA}")
                 ?? [];
             DataSource = data;
             // OrderedData shares the same list instance as DataSource, so a change to one list

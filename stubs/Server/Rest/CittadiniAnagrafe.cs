@@ -68,7 +68,7 @@ public static class CittadiniAnagrafe
         {
             ["Codice"] = rows.Select(r => RestStore.Number(RestStore.Get(r, "Codice"))).DefaultIfEmpty(0).Max() + 1,
             ["Tipo"] = "Mai Residente",
-            ["InVita"] = 1, // 004 TipoInVita.InVita, set on every new record
+            ["InVita"] = 1, // Common.Models' TipoInVita.InVita, set on every new record
             ["CodiceFiscale"] = cittadino["CodiceFiscale"]?.DeepClone(),
             ["Cognome"] = cittadino["Cognome"]?.DeepClone(),
             ["Nome"] = cittadino["Nome"]?.DeepClone(),

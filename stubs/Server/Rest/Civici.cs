@@ -11,7 +11,7 @@ public static class Civici
 {
     private const string Aree = "AreeCircolazioni", TabellaCivici = "AreeCircolazioniCivici", TabellaInterni = "AreeCircolazioniCiviciInterni";
 
-    // 004 TipoLato, by number.
+    // Common.Models' TipoLato, by number.
     private static readonly string[] Lati = { "Unico", "Sinistro", "Destro", "Unificato", "Pari", "Dispari" };
     private const int LatoUnico = 0, LatoSinistro = 1, LatoDestro = 2;
 

@@ -7,7 +7,7 @@ namespace Server.Rest;
 
 public static class RestStandIn
 {
-    // 004 Status and System.Data.DataRowState, as the app serializes them (numbers).
+    // Common.Models' Status and System.Data.DataRowState, as the app serializes them (numbers).
     private const int StatusSuccess = 0, StatusError = 2;
     private const int RowAdded = 4, RowDeleted = 8, RowModified = 16;
 

@@ -1,4 +1,4 @@
-// Stand-in for the register's SOAP web service (part 005's contracts): the endpoints SoapCore serves on this host.
+// Stand-in for the register's SOAP web service (SOAPServices' contracts): the endpoints SoapCore serves on this host.
 using System.Text;
 using System.Text.RegularExpressions;
 using SoapCore;

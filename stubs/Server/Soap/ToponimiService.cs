@@ -1,4 +1,4 @@
-// Stand-in for the register's Toponimi web service (ToponimiSoap of part 005, an ASMX service over the
+// Stand-in for the register's Toponimi web service (ToponimiSoap of SOAPServices, an ASMX service over the
 // register's database, which is not rebuilt): the Toponimi table is kept in memory.
 using System.Data;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;

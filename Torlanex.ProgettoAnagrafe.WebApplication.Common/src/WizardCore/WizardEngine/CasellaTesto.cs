@@ -347,20 +347,20 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
             if (Component == null) { return true; }
             // A direct cast throws on a wrong component type instead of yielding null, so the null
             // branch below cannot catch a type mismatch.
-            CasellaTestoComponent? cast1 = ((CasellaTestoComponent)Component);
-            if (cast1 == null)
+            CasellaTestoComponent? casellaTestoComponent = ((CasellaTestoComponent)Component);
+            if (casellaTestoComponent == null)
             {
                 Console.WriteLine("Errore nel Casting a casellaTestoComponent");
                 return false;
             }
             // Writes every public property of the component to the console on each validation,
             // running each getter.
-            foreach (var prop in cast1.GetType().GetProperties())
+            foreach (var prop in casellaTestoComponent.GetType().GetProperties())
             {
-                Console.WriteLine($"Proprietà : {prop.Name} Valore: {prop.GetValue(cast1)}");
+                Console.WriteLine($"Proprietà : {prop.Name} Valore: {prop.GetValue(casellaTestoComponent)}");
             }
 
-            cast1.ClearErrorMessage();
+            casellaTestoComponent.ClearErrorMessage();
             Console.WriteLine("Valida CasellaTesto " + Nome + " dopo ClearErrorMessage");
 
             // Controllo che il campo sia Visibile, altrimenti la validazione è vera.
@@ -371,7 +371,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
             // Controllo se è Campo Obbligatorio e non ho niente inserito...
             if (_Obbligatorio && this.Valore == "")
             {
-                cast1.SetErrorMessage("Campo Obbligatorio");
+                casellaTestoComponent.SetErrorMessage("Campo Obbligatorio");
                 return false;
             }
             Console.WriteLine("Valida CasellaTesto " + Nome + " dopo if obbligatorio");
@@ -381,12 +381,12 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
             // Zero is rejected only for required numeric fields whose component does not allow it.
             // Text that int cannot parse, such as "abc" or a value beyond int range, is left to
             // the digits check below.
-            if (this.TipoTesto == TipoTesto.Numerico && this.Obbligatorio && !cast1.ObbligatorioNumericoAccettaValoreZero &&
+            if (this.TipoTesto == TipoTesto.Numerico && this.Obbligatorio && !casellaTestoComponent.ObbligatorioNumericoAccettaValoreZero &&
                 int.TryParse(this.Valore, out Numero))
             {
                 if (Numero == 0)
                 {
-                    cast1.SetErrorMessage("E' necessario inserire un valore diverso da Zero");
+                    casellaTestoComponent.SetErrorMessage("E' necessario inserire un valore diverso da Zero");
                     return false;
                 }
             }
@@ -395,7 +395,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
             // Tipo Testo = Numerico... verifica sia un Numero
             if (Valore != "" && this.TipoTesto == TipoTesto.Numerico && !Valore.IsNumeric())
             {
-                cast1.SetErrorMessage("E' necessario inserire solo Numeri");
+                casellaTestoComponent.SetErrorMessage("E' necessario inserire solo Numeri");
                 return false;
             }
             Console.WriteLine("Valida CasellaTesto " + Nome + " dopo if Numeric");
@@ -415,7 +415,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                     // A whitespace-only entry passes for an optional field; a required one gets
                     // the error.
                     if (!_Obbligatorio && String.IsNullOrWhiteSpace(Valore)) { return true; }
-                    cast1.SetErrorMessage("Valore non corretto");
+                    casellaTestoComponent.SetErrorMessage("Valore non corretto");
                     return false;
                 }
             }
@@ -428,7 +428,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                 if (Valore != "A" && Valore != "B" && Valore != "C")
                 {
                     if (!_Obbligatorio && String.IsNullOrWhiteSpace(Valore)) { return true; }
-                    cast1.SetErrorMessage("Valore non corretto");
+                    casellaTestoComponent.SetErrorMessage("Valore non corretto");
                     return false;
                 }
             }

@@ -80,11 +80,11 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
 		{
             // When the caller is an EditorFormule, it becomes the bound component for any later
             // calls. Other senders leave the binding unchanged.
-            EditorFormule? sender1 = sender as EditorFormule;
+            EditorFormule? editorFormule = sender as EditorFormule;
 
-            if (sender1 != null)
+            if (editorFormule != null)
             {
-                this.Component = sender1;
+                this.Component = editorFormule;
             }
             
             // An empty expression yields null without calling the evaluator. Only the exact empty
@@ -97,11 +97,11 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
 
         public async System.Threading.Tasks.Task<Object> Esegui(object sender = null)
         {
-            EditorFormule? sender1 = sender as EditorFormule;
+            EditorFormule? editorFormule = sender as EditorFormule;
 
-            if (sender1 != null)
+            if (editorFormule != null)
             {
-                this.Component = sender1;
+                this.Component = editorFormule;
             }
 
             if (_Espressione != "")

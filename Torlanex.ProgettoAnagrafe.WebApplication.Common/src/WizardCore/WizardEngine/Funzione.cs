@@ -643,9 +643,9 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                     }
                 }
 
-                StatoDTO stato1 = await _webServerLink.TabelleStatiRead(cittadino.Cittadinanza.Codice);
-                modelSoggetto.Nazionalita = stato1.Cittadinanza_Generica;
-                modelSoggetto.IdNazionalita = stato1.IdANPR.ToString();
+                StatoDTO statoCittadinanza = await _webServerLink.TabelleStatiRead(cittadino.Cittadinanza.Codice);
+                modelSoggetto.Nazionalita = statoCittadinanza.Cittadinanza_Generica;
+                modelSoggetto.IdNazionalita = statoCittadinanza.IdANPR.ToString();
 
                 if (cittadino.NascitaData.HasValue)
                 {
@@ -746,9 +746,9 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                     }
                 }
 
-                StatoDTO stato1 = await _webServerLink.TabelleStatiRead(cittadinoStatoCivile.Cittadinanza);
-                modelSoggetto.Nazionalita = stato1.Cittadinanza_Generica;
-                modelSoggetto.IdNazionalita = stato1.IdANPR.ToString();
+                StatoDTO statoCittadinanza = await _webServerLink.TabelleStatiRead(cittadinoStatoCivile.Cittadinanza);
+                modelSoggetto.Nazionalita = statoCittadinanza.Cittadinanza_Generica;
+                modelSoggetto.IdNazionalita = statoCittadinanza.IdANPR.ToString();
 
                 if (cittadinoStatoCivile.NascitaData.HasValue)
                 {
@@ -1404,12 +1404,12 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                         return false;
                     }
 
-                    byte[] ret1 = Array.Empty<byte>();
+                    byte[] layoutPresentato = Array.Empty<byte>();
                     // Manually edited bytes from the popup take precedence. The report layout is
                     // serialized only when no such buffer exists.
                     if (stampaAttoResult is not null && stampaAttoResult?.ModelEditazioneManuale?.Buffer?.Length > 0)
                     {
-                        ret1 = stampaAttoResult.ModelEditazioneManuale?.Buffer;
+                        layoutPresentato = stampaAttoResult.ModelEditazioneManuale?.Buffer;
                     }
                     else
                     {
@@ -1419,11 +1419,11 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                             // The layout is saved together with these script assemblies so that
                             // its scripts can be resolved when the layout is loaded again from the
                             // stored bytes.
-                            List<string> items1 = new List<string>() { typeof(System.Object).Assembly.Location, typeof(Microsoft.VisualBasic.CompilerServices.ProjectData).Assembly.Location, typeof(Microsoft.VisualBasic.Constants).Assembly.Location, typeof(Microsoft.VisualBasic.CompilerServices.NewLateBinding).Assembly.Location, typeof(IntestazioneEnte).Assembly.Location };
+                            List<string> scriptReferences = new List<string>() { typeof(System.Object).Assembly.Location, typeof(Microsoft.VisualBasic.CompilerServices.ProjectData).Assembly.Location, typeof(Microsoft.VisualBasic.Constants).Assembly.Location, typeof(Microsoft.VisualBasic.CompilerServices.NewLateBinding).Assembly.Location, typeof(IntestazioneEnte).Assembly.Location };
 
-                            Report.ScriptReferences = items1.ToArray();
+                            Report.ScriptReferences = scriptReferences.ToArray();
                             Report.SaveLayoutToXml(stream);
-                            ret1 = stream.ToArray();
+                            layoutPresentato = stream.ToArray();
                         }
                         catch (Exception ex)
                         {
@@ -1444,7 +1444,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                     else
                     {
                         var json = System.Text.Json.JsonSerializer.Serialize(Wizard);
-                        objRI = await _webServerLink.StatoCivileAttiInsertAnnotazione(ProcedimentoInCorso, json, ret1, dataset);
+                        objRI = await _webServerLink.StatoCivileAttiInsertAnnotazione(ProcedimentoInCorso, json, layoutPresentato, dataset);
                     }
 
                     if (objRI != null && objRI.Eseguito)
@@ -1756,9 +1756,9 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                                 try
                                 {
                                     MemoryStream stream1 = new MemoryStream();
-                                    List<string> items1 = new List<string> { (typeof(System.Object)).Assembly.Location, typeof(Microsoft.VisualBasic.CompilerServices.ProjectData).Assembly.Location, typeof(Microsoft.VisualBasic.Constants).Assembly.Location, typeof(Microsoft.VisualBasic.CompilerServices.NewLateBinding).Assembly.Location, typeof(Torlanex.ProgettoAnagrafe.frmReportDesignerBase.IntestazioneEnte).Assembly.Location };
+                                    List<string> scriptReferences = new List<string> { (typeof(System.Object)).Assembly.Location, typeof(Microsoft.VisualBasic.CompilerServices.ProjectData).Assembly.Location, typeof(Microsoft.VisualBasic.Constants).Assembly.Location, typeof(Microsoft.VisualBasic.CompilerServices.NewLateBinding).Assembly.Location, typeof(Torlanex.ProgettoAnagrafe.frmReportDesignerBase.IntestazioneEnte).Assembly.Location };
 
-                                    Report.ScriptReferences = items1.ToArray();
+                                    Report.ScriptReferences = scriptReferences.ToArray();
                                     Report.SaveLayoutToXml(stream1);
                                     BufferReport = stream1.ToArray();
                                     BufferDocA4 = BufferReport;
@@ -1784,9 +1784,9 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                             try
                             {
                                 MemoryStream stream1 = new MemoryStream();
-                                List<string> items1 = new List<string>() { typeof(System.Object).Assembly.Location, typeof(Microsoft.VisualBasic.CompilerServices.ProjectData).Assembly.Location, typeof(Microsoft.VisualBasic.Constants).Assembly.Location, typeof(Microsoft.VisualBasic.CompilerServices.NewLateBinding).Assembly.Location, typeof(Torlanex.ProgettoAnagrafe.frmReportDesignerBase.IntestazioneEnte).Assembly.Location };
+                                List<string> scriptReferences = new List<string>() { typeof(System.Object).Assembly.Location, typeof(Microsoft.VisualBasic.CompilerServices.ProjectData).Assembly.Location, typeof(Microsoft.VisualBasic.Constants).Assembly.Location, typeof(Microsoft.VisualBasic.CompilerServices.NewLateBinding).Assembly.Location, typeof(Torlanex.ProgettoAnagrafe.frmReportDesignerBase.IntestazioneEnte).Assembly.Location };
 
-                                Report.ScriptReferences = items1.ToArray();
+                                Report.ScriptReferences = scriptReferences.ToArray();
                                 Report.SaveLayoutToXml(stream1);
                                 BufferReport = stream1.ToArray();
                                 // The A4 clone gets the report bytes only with
@@ -2007,11 +2007,11 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
             ReportResponseDTO layout = await WebServerLink.GetLayout(procedimento.FilePresentazione.ToBase64());
             MemoryStream stream = new MemoryStream(layout.ReportStream);
             rep.LoadLayout(stream);
-            var lcontrols1 = new List<XRControl>();
-            var lcontrols2 = new List<XRControl>();
+            var editedControls = new List<XRControl>();
+            var removeControls = new List<XRControl>();
             foreach (Band band in rep.Bands)
             {
-                WizardExtensions.ControlsCycle(CicloModClass, band, opFunzione, lcontrols1, lcontrols2);
+                WizardExtensions.ControlsCycle(CicloModClass, band, opFunzione, editedControls, removeControls);
             }
             Intestazione = await opFunzione.GetDataSet(CicloModClass, false);
 
@@ -2111,13 +2111,13 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                     Report.DataSource = Intestazione;
                     try
                     {
-                        if (lcontrols2 != null)
+                        if (removeControls != null)
                         {
-                            // Controls collected in the second list are detached from their
+                            // Controls collected in removeControls are detached from their
                             // parents before rendering.
-                            for (int i = 0; i < lcontrols2.Count; i++)
+                            for (int i = 0; i < removeControls.Count; i++)
                             {
-                                lcontrols2[i].Parent.Controls.Remove(lcontrols2[i]);
+                                removeControls[i].Parent.Controls.Remove(removeControls[i]);
                             }
                         }
                     }
@@ -2126,14 +2126,14 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                     }
                     try
                     {
-                        if (lcontrols1 != null)
+                        if (editedControls != null)
                         {
-                            for (int j = 0; j < lcontrols1.Count; j++)
+                            for (int j = 0; j < editedControls.Count; j++)
                             {
-                                // Each control in the first list gets a marker picture 36 units to
+                                // Each control in editedControls gets a marker picture 36 units to
                                 // its left and a slanted line below it. Both are tagged
                                 // "MODIFICA".
-                                XRControl controllo = lcontrols1[j];
+                                XRControl controllo = editedControls[j];
                                 XRPictureBox immagine = new XRPictureBox();
                                 immagine.Tag = "MODIFICA";
                                 controllo.Parent.Controls.Add(immagine);

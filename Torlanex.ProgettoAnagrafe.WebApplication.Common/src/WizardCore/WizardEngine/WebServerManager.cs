@@ -135,16 +135,16 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
         {
             return await _restAPI.GetValueType<bool>("/api/Base/GiornoFestivo?Data=" + data.ToString(new CultureInfo("it-IT")));
         }
-        public async Task<CittadiniStatoCivileDTO> StatoCivileCittadiniRead(int v)
+        public async Task<CittadiniStatoCivileDTO> StatoCivileCittadiniRead(int codice)
         {
             // This log line compares against CittadinoAnagrafe, while the cache check below uses
             // CittadiniStatoCivile.
-            Console.WriteLine("Cittadino StatoCivile è " + (this.CittadinoAnagrafe?.Codice == v ? "diverso dalla cache, devo fare la chiamata" : "cachato, non dovrei fare la chiamata"));
-            if (this.CittadiniStatoCivile?.Codice == v)
+            Console.WriteLine("Cittadino StatoCivile è " + (this.CittadinoAnagrafe?.Codice == codice ? "diverso dalla cache, devo fare la chiamata" : "cachato, non dovrei fare la chiamata"));
+            if (this.CittadiniStatoCivile?.Codice == codice)
             {
                 return this.CittadiniStatoCivile;
             }
-            this.CittadiniStatoCivile = await _restAPI.Get<CittadiniStatoCivileDTO>($"api/CittadiniStatoCivile/{v}");
+            this.CittadiniStatoCivile = await _restAPI.Get<CittadiniStatoCivileDTO>($"api/CittadiniStatoCivile/{codice}");
             return this.CittadiniStatoCivile;
         }
         public async Task<StatiCiviliDTO?> TabelleStatiCivileRead(string iDStatoCivileAnagrafico)
@@ -284,15 +284,15 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
         /// layout data. The layout bytes and the requested-layout string travel in the same
         /// request.
         /// </summary>
-        public async Task<ResponseInfoDTO> StatoCivileAttiInsertAnnotazione(AttoStatoCivileDTO procedimentoInCorso, string lR, byte[] lP, DataSet dS)
+        public async Task<ResponseInfoDTO> StatoCivileAttiInsertAnnotazione(AttoStatoCivileDTO procedimentoInCorso, string layoutRichieste, byte[] layoutPresentato, DataSet dataSetLayout)
         {
             return await _restAPI.PostNewtonsoft<InsertAnnotazioneRequestDTO, ResponseInfoDTO>("api/AttiStatoCivile/InsertAnnotazione",
                 new InsertAnnotazioneRequestDTO()
                 {
                     ProcedimentoInCorso = procedimentoInCorso,
-                    DataSetLayout = dS,
-                    LayoutPresentato = lP,
-                    LayoutRichieste = lR
+                    DataSetLayout = dataSetLayout,
+                    LayoutPresentato = layoutPresentato,
+                    LayoutRichieste = layoutRichieste
                 });
         }
         public async Task<string> StatoCivileAttiProcedimentoGetDescrizioneAtto(AttoStatoCivileDTO procedimentoInCorso)
@@ -335,28 +335,28 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
         }
         /// <summary>
         /// Sends the act together with its layout: the wizard definition, the presented bytes (plus
-        /// a right-hand page in lPDestro), the layout DataSet, placement options, the number of
-        /// linked copies and the A4 flag. v is forwarded as otpANSC. Newtonsoft serialization is
+        /// a right-hand page in layoutPresentatoDestro), the layout DataSet, placement options, the number of
+        /// linked copies, the A4 flag and the ANSC one-time code. Newtonsoft serialization is
         /// used because of the DataSet.
         /// </summary>
-        public async Task<ResponseInfoDTO> StatoCivileAttiInsertAtto(AttoStatoCivileDTO procedimentoInCorso, string lR, byte[] lP,
-            DataSet dS, TipoOcchiello occhiello, TipoPosizione posizione, short nrCopieCollegate, byte[] lPDestro, bool usaA4,
-            bool inEditazioneManuale, string v)
+        public async Task<ResponseInfoDTO> StatoCivileAttiInsertAtto(AttoStatoCivileDTO procedimentoInCorso, string wizard, byte[] layoutPresentato,
+            DataSet dataSetLayout, TipoOcchiello occhiello, TipoPosizione posizione, short nrCopieCollegate, byte[] layoutPresentatoDestro, bool usaA4,
+            bool inEditazioneManuale, string otpANSC)
         {
             return await _restAPI.PostNewtonsoft<InsertAttoWizardDTO, ResponseInfoDTO>("api/AttiStatoCivile/InsertAtto",
                 new InsertAttoWizardDTO()
                 {
                     ProcedimentoInCorso = procedimentoInCorso,
-                    Wizard = lR,
-                    LayoutPresentato = lP,
-                    DataSetLayout = dS,
+                    Wizard = wizard,
+                    LayoutPresentato = layoutPresentato,
+                    DataSetLayout = dataSetLayout,
                     Occhiello = occhiello,
                     Posizione = posizione,
                     NrCopieCollegate = nrCopieCollegate,
-                    LayoutPresentatoDestro = lPDestro,
+                    LayoutPresentatoDestro = layoutPresentatoDestro,
                     VersioneA4 = usaA4,
                     InEditazioneManuale = inEditazioneManuale,
-                    otpANSC = v
+                    otpANSC = otpANSC
                 });
         }
         public async Task<ConsolatoDTO?> TabelleConsolatiRead(int id)

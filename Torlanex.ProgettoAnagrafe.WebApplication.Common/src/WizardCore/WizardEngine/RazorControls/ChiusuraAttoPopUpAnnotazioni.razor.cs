@@ -108,7 +108,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
         /// ShowOnClick. Setup runs in the background, so the popup can render before these fields
         /// are set; IsLoading drives the loader until setup ends.
         /// </summary>
-        public Task<StampaChiudiAttoReturnModel> Show(TipoFunzioni Funzione, bool AccettaConclusioneAtto, XtraReport Report, string TextForm, TipoProcedimento procedimento, DxReportViewer rV, bool fromProcedimentoInsert = false,DataSet wizardDataSet = null)
+        public Task<StampaChiudiAttoReturnModel> Show(TipoFunzioni Funzione, bool AccettaConclusioneAtto, XtraReport Report, string TextForm, TipoProcedimento procedimento, DxReportViewer reportViewer, bool fromProcedimentoInsert = false,DataSet wizardDataSet = null)
         {
             // Not awaited: the popup opens in parallel with the parameter fetch below.
             Task.Run(async () =>
@@ -131,7 +131,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                     _InfoStampa = "";
                 }
 
-                _reportViewer = rV;
+                _reportViewer = reportViewer;
 
                 var parametri = await Apis.Get<StatoCivileParametroDTO>("/api/Parametri");
                 _ObjParametri = parametri;

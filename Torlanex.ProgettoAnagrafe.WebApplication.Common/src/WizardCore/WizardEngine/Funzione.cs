@@ -1387,7 +1387,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                                 // the ANSC popup's result is not read here.
                                 pStampaDefinitiva = stampaAttoResult.Stampato;
                             }
-                            else if (stampaAttoANSC.TipoPredisposizioneChiusura == 0)
+                            else if (stampaAttoANSC.TipoPredisposizioneChiusura == PredisposizioneChiusura.Annulla)
                             {
                                 return false;
                             }

@@ -68,8 +68,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.Stampe
         {
             // The null-forgiving operator assumes the API always returns a body; a null result
             // would fail on the VersioneA4 read in the caller.
-            LayoutAttoDTO download = (await Apis.Get<LayoutAttoDTO>($"api/AttiStatoCivile/LayoutReadXML/{ID}"))!;
-            return download;
+            return (await Apis.Get<LayoutAttoDTO>($"api/AttiStatoCivile/LayoutReadXML/{ID}"))!;
         }
         private void UploadDocumentText(LayoutAttoDTO download)
         {

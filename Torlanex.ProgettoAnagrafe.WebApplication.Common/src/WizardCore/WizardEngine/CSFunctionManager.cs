@@ -235,8 +235,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                     {
                         try
                         {
-                            var result = method.Invoke(ev, arguments);
-                            return result;
+                            return method.Invoke(ev, arguments);
                         }
                         catch (Exception)
                         {

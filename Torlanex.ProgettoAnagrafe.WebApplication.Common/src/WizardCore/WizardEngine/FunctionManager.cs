@@ -516,8 +516,7 @@ End Class";
                 {
                     ms.Seek(0, System.IO.SeekOrigin.Begin);
 
-                    var assembly = System.Reflection.Assembly.Load(ms.ToArray());
-                    return assembly;
+                    return System.Reflection.Assembly.Load(ms.ToArray());
                 }
             }
         }

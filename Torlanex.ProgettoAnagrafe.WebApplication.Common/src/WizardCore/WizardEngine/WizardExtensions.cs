@@ -259,8 +259,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
         public static bool IsNumeric(this string value)
         {
             // Prova a convertire la stringa in un intero o double
-            bool isNumeric = int.TryParse(value, out _) || double.TryParse(value, out _);
-            return isNumeric;
+            return int.TryParse(value, out _) || double.TryParse(value, out _);
         }
         public static string ToBase64(this string value) 
         {

@@ -29,8 +29,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
 		{
 			get
 			{
-				var x = (_Obbligatorio ? "font-weight: bold;font-size: .85rem;" : "").Trim();
-				return x;
+				return (_Obbligatorio ? "font-weight: bold;font-size: .85rem;" : "").Trim();
 			}
 		}
 

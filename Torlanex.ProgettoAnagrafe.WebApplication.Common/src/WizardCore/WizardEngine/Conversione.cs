@@ -177,10 +177,10 @@ public class Conversione
         else if (Numero >= 200 & Numero < 1000)
         {
             // Hundreds digit, e.g. 347 gives 3, "trecento" then "quarantasette".
-            var dbl1 = (int)Math.Round(System.Math.Floor(Numero / 100.0d));
-            string strValCent = StringheConversioni[dbl1] + StringheConversioni[36];
-            int int1 = (int)(Numero - (dbl1 * 100));
-            if (Numero != (100 * dbl1))
+            var centinaia = (int)Math.Round(System.Math.Floor(Numero / 100.0d));
+            string strValCent = StringheConversioni[centinaia] + StringheConversioni[36];
+            int int1 = (int)(Numero - (centinaia * 100));
+            if (Numero != (100 * centinaia))
             {
                 return strValCent + StringheConversioni_Cento(int1);
             }
@@ -201,8 +201,8 @@ public class Conversione
     private static string StringheConversioni_Centomila(int Numero, short flag)
     {
         string strNumM = "";
-        var dbl1 = (int)Math.Round(System.Math.Floor(Numero / 1000.0d));
-        if (dbl1 == 1 & Numero == 1000)
+        var migliaia = (int)Math.Round(System.Math.Floor(Numero / 1000.0d));
+        if (migliaia == 1 & Numero == 1000)
         {
             if (flag == 0)
             {
@@ -214,7 +214,7 @@ public class Conversione
                 strNumM = strNumM + StringheConversioni[38];
             }
         }
-        else if (dbl1 == 1 & Numero != 1000)
+        else if (migliaia == 1 & Numero != 1000)
         {
             if (flag == 0)
             {
@@ -241,13 +241,13 @@ public class Conversione
 
 
         }
-        else if (dbl1 > 1 & dbl1 <= 21)
+        else if (migliaia > 1 & migliaia <= 21)
         {
-            strNumM = StringheConversioni[dbl1];
+            strNumM = StringheConversioni[migliaia];
             strNumM += StringheConversioni[38];
 
 
-            long LCNum = Numero - (dbl1 * 1000);
+            long LCNum = Numero - (migliaia * 1000);
             if ((LCNum >= 1) & (LCNum < 100))
             {
                 strNumM += StringheConversioni_Cento((int)LCNum);
@@ -257,13 +257,13 @@ public class Conversione
                 strNumM += StringheConversioni_Mille((int)LCNum);
             }
         }
-        else if (dbl1 > 21 & dbl1 < 100)
+        else if (migliaia > 21 & migliaia < 100)
         {
-            strNumM = StringheConversioni_Cento(dbl1);
+            strNumM = StringheConversioni_Cento(migliaia);
             strNumM += StringheConversioni[38];
 
 
-            long LCNum = Numero - (dbl1 * 1000);
+            long LCNum = Numero - (migliaia * 1000);
             if ((LCNum >= 1) & (LCNum < 100))
             {
                 strNumM += StringheConversioni_Cento((int)LCNum);
@@ -284,13 +284,13 @@ public class Conversione
     private static string StringheConversioni_Milione(int Numero)
     {
         string strNumMln = "";
-        var dbl1 = (int)Math.Round(System.Math.Floor(Numero / 100000.0d));
-        if (dbl1 == 1 & Numero == 100000)
+        var centinaiaDiMigliaia = (int)Math.Round(System.Math.Floor(Numero / 100000.0d));
+        if (centinaiaDiMigliaia == 1 & Numero == 100000)
         {
             // Slot 43 holds the single word for exactly 100000.
             strNumMln = StringheConversioni[43];
         }
-        else if (dbl1 == 1 & Numero != 100000)
+        else if (centinaiaDiMigliaia == 1 & Numero != 100000)
         {
             strNumMln = StringheConversioni[36];
             long strCenMln = Numero - 100000;
@@ -311,13 +311,13 @@ public class Conversione
                 strNumMln += StringheConversioni_Centomila((int)strCenMln, 1);
             }
         }
-        else if (dbl1 > 1)
+        else if (centinaiaDiMigliaia > 1)
         {
             // Leading hundreds digit, e.g. 300000 gives "trecento" before any "mila" or thousands
             // part.
-            strNumMln = StringheConversioni[dbl1];
+            strNumMln = StringheConversioni[centinaiaDiMigliaia];
             strNumMln += StringheConversioni[36];
-            long LSaldo = Numero - (100000 * dbl1);
+            long LSaldo = Numero - (100000 * centinaiaDiMigliaia);
             // Up to 21 the remainder is read directly from the table after "mila".
             if (LSaldo > 0 & LSaldo < 22)
             {
@@ -343,12 +343,12 @@ public class Conversione
     private static string StringheConversioni_Miliardo(long Numero)
     {
         string strNumMi = "";
-        var dbl1 = (int)Math.Round(System.Math.Floor(Numero / 1000000.0d));
-        if (dbl1 == 1 & Numero == 1000000)
+        var milioni = (int)Math.Round(System.Math.Floor(Numero / 1000000.0d));
+        if (milioni == 1 & Numero == 1000000)
         {
             strNumMi = "un" + StringheConversioni[39];
         }
-        else if (dbl1 == 1 & Numero != 1000000)
+        else if (milioni == 1 & Numero != 1000000)
         {
             strNumMi = "un" + StringheConversioni[39];
             long strCenMln = Numero - 1000000;
@@ -371,24 +371,24 @@ public class Conversione
                 strNumMi += StringheConversioni_Milione((int)strCenMln);
             }
         }
-        else if (dbl1 > 1)
+        else if (milioni > 1)
         {
-            if (dbl1 > 21 && dbl1 < 100)
+            if (milioni > 21 && milioni < 100)
             {
-                strNumMi = StringheConversioni_Cento(dbl1);
+                strNumMi = StringheConversioni_Cento(milioni);
             }
-            else if (dbl1 >= 100 & dbl1 < 1000)
+            else if (milioni >= 100 & milioni < 1000)
             {
-                strNumMi = StringheConversioni_Mille(dbl1);
+                strNumMi = StringheConversioni_Mille(milioni);
             }
             else
             {
                 // Counts 2..21 of millions are read directly from the table.
-                strNumMi = StringheConversioni[dbl1];
+                strNumMi = StringheConversioni[milioni];
             }
 
             strNumMi += StringheConversioni[40];
-            long LSaldo = Numero - (1000000 * dbl1);
+            long LSaldo = Numero - (1000000 * milioni);
             if (LSaldo >= 1 & LSaldo < 100)
             {
                 strNumMi += StringheConversioni_Cento((int)LSaldo);
@@ -419,12 +419,12 @@ public class Conversione
         string strNumBln = "";
         // Conversion.Int truncates toward negative infinity, like Math.Floor for these positive
         // inputs.
-        var dbl1 = (int)Math.Round(Conversion.Int(Numero / 1000000000.0d));
-        if (dbl1 == 1 & Numero == 1000000000)
+        var miliardi = (int)Math.Round(Conversion.Int(Numero / 1000000000.0d));
+        if (miliardi == 1 & Numero == 1000000000)
         {
             strNumBln = "un" + StringheConversioni[41];
         }
-        else if (dbl1 == 1 & Numero != 1000000000)
+        else if (miliardi == 1 & Numero != 1000000000)
         {
             strNumBln = "un" + StringheConversioni[41];
             long strSBln = Numero - 1000000000;
@@ -449,25 +449,25 @@ public class Conversione
                 strNumBln += StringheConversioni_Miliardo(strSBln);
             }
         }
-        else if (dbl1 > 1)
+        else if (miliardi > 1)
         {
-            if (dbl1 > 21 & dbl1 < 100)
+            if (miliardi > 21 & miliardi < 100)
             {
-                strNumBln = StringheConversioni_Cento(dbl1);
+                strNumBln = StringheConversioni_Cento(miliardi);
             }
-            else if (dbl1 >= 100 & dbl1 < 1000)
+            else if (miliardi >= 100 & miliardi < 1000)
             {
-                strNumBln = StringheConversioni_Mille(dbl1);
+                strNumBln = StringheConversioni_Mille(miliardi);
             }
             else
             {
-                strNumBln = StringheConversioni[dbl1];
+                strNumBln = StringheConversioni[miliardi];
             }
 
             strNumBln += StringheConversioni[42];
             // Multiplied as long so that counts of billions do not overflow int arithmetic.
             long strMiLn = 1000000000;
-            strMiLn = strMiLn * dbl1;
+            strMiLn = strMiLn * miliardi;
             long lSaldo = Numero - strMiLn;
             if (lSaldo >= 1 & lSaldo < 100)
             {

@@ -373,7 +373,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.Stampe
                 {
                     if (controllo is XRPanel)
                     {
-                        GetControlliRemove((XRControl)controllo, RemoveControl);
+                        GetControlliRemove(controllo, RemoveControl);
                     }
                 }
             }

@@ -147,7 +147,7 @@ public class Conversione
             // Tens word slot: 47 gives 20 + (2*3 - 2) = 24, "quaranta", then units 7 gives
             // "quarantasette".
             string strValCnt = StringheConversioni[20 + (2 * (dbl - 1) - 2)];
-            int intResind = (int)(Numero - (dbl * 10));
+            int intResind = Numero - (dbl * 10);
             if (intResind == 0)
             {
                 return strValCnt;
@@ -179,7 +179,7 @@ public class Conversione
             // Hundreds digit, e.g. 347 gives 3, "trecento" then "quarantasette".
             var centinaia = (int)Math.Round(System.Math.Floor(Numero / 100.0d));
             string strValCent = StringheConversioni[centinaia] + StringheConversioni[36];
-            int int1 = (int)(Numero - (centinaia * 100));
+            int int1 = Numero - (centinaia * 100);
             if (Numero != (100 * centinaia))
             {
                 return strValCent + StringheConversioni_Cento(int1);

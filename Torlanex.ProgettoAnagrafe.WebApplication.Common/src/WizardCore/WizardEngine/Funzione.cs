@@ -1612,7 +1612,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                             var preview = Report;
                             string descrizioneAtto = await _webServerLink.StatoCivileAttiProcedimentoGetDescrizioneAtto(ProcedimentoInCorso);
 
-                            stampaAtto = await chiudiAttoPopup.Show(TipoFunzioni.Entrambi, true, preview, descrizioneAtto, ProcedimentoInCorso.DataRedazione ?? DateTime.Now, (int)(ProcedimentoInCorso.NrAtto ?? 0), ProcedimentoInCorso.IDRegistro, (int)(ProcedimentoInCorso.IDUfficio ?? 0), TipoFoglio.A4SenzaOccioello, TipoPosizione.Intestazione, TipoOcchiello.NonDispnibile, ProcedimentoInCorso.StampaDefinitiva, TipoStampa.ATTO, ModificaDocAPartireDaA4, Infodoc, HomeWizard.ReportViewer, true, dtSource);
+                            stampaAtto = await chiudiAttoPopup.Show(TipoFunzioni.Entrambi, true, preview, descrizioneAtto, ProcedimentoInCorso.DataRedazione ?? DateTime.Now, ProcedimentoInCorso.NrAtto ?? 0, ProcedimentoInCorso.IDRegistro, ProcedimentoInCorso.IDUfficio ?? 0, TipoFoglio.A4SenzaOccioello, TipoPosizione.Intestazione, TipoOcchiello.NonDispnibile, ProcedimentoInCorso.StampaDefinitiva, TipoStampa.ATTO, ModificaDocAPartireDaA4, Infodoc, HomeWizard.ReportViewer, true, dtSource);
                             chiudiAttoPopup = null;
                             preview = null;
                             stampaAttoResult = stampaAtto;

@@ -93,7 +93,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
         {
             // When no band holds two controls, min stays at 1080 and 1079 is returned.
             Int32 delta = 20, min = 1080;
-            foreach (var group in controls.GroupBy(c => (int)(c.Posizione.X / delta)))
+            foreach (var group in controls.GroupBy(c => c.Posizione.X / delta))
             {
                 List<Controllo> lstControls = group.OrderBy(c => c.Posizione.Y).ToList();
                 for (int i = 0; i < lstControls.Count - 1; i++)

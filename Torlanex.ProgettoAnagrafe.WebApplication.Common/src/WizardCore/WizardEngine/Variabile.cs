@@ -585,7 +585,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                             short Mancano = (short)(CaratteriRiga - arr[i].Length);
                             if (arr[i].EndsWith("_") | NrCaratteriInferiore)
                             {
-                                arr[i] = arr[i] + new string('_', (int)Mancano);
+                                arr[i] = arr[i] + new string('_', Mancano);
                                 break;
                             }
                             else if (arr[i].Contains(" "))
@@ -608,7 +608,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                             }
                             else
                             {
-                                arr[i] = arr[i] + new string('_', (int)Mancano);
+                                arr[i] = arr[i] + new string('_', Mancano);
                                 break;
                             }
                         }

@@ -556,7 +556,7 @@ public class RestAPI : BaseService
     private async Task<ResponseBase<string>> ConvertResponseString(HttpResponseMessage response)
     {
         var responseJson = await response.Content.ReadAsStringAsync();
-        var data = (ResponseBase<string>?)JsonConvert.DeserializeObject<ResponseBase<string>>(responseJson);
+        var data = JsonConvert.DeserializeObject<ResponseBase<string>>(responseJson);
         if (data != null)
         {
             if (data.Status == Status.Success)
@@ -584,7 +584,7 @@ public class RestAPI : BaseService
     private async Task<ResponseBase<bool>> ConvertResponseBool(HttpResponseMessage response)
     {
         var responseJson = await response.Content.ReadAsStringAsync();
-        var data = (ResponseBase<bool>?)JsonConvert.DeserializeObject<ResponseBase<bool>>(responseJson);
+        var data = JsonConvert.DeserializeObject<ResponseBase<bool>>(responseJson);
         if (data != null)
         {
             if (data.Status == Status.Success)
@@ -609,7 +609,7 @@ public class RestAPI : BaseService
     private async Task<ResponseBase<int>> ConvertResponseInt(HttpResponseMessage response)
     {
         var responseJson = await response.Content.ReadAsStringAsync();
-        var data = (ResponseBase<int>?)JsonConvert.DeserializeObject<ResponseBase<int>>(responseJson);
+        var data = JsonConvert.DeserializeObject<ResponseBase<int>>(responseJson);
         if (data != null)
         {
             if (data.Status == Status.Success)

@@ -1431,7 +1431,7 @@ public class HomeWizardComponent : ComponentBase
                         linea.LineDirection = LineDirection.BackSlant;
                         linea.LineWidth = 1f;
                         Controllo.Parent.Controls.Add(linea);
-                        linea.Top = Controllo.Top + (int)(3 * 12);
+                        linea.Top = Controllo.Top + 3 * 12;
                         linea.Left = imgPicBox.Left;
                         linea.Height = Controllo.Height;
                     }

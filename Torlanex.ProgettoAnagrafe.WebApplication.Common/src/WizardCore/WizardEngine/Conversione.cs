@@ -134,20 +134,20 @@ public class Conversione
                 return "novantotto";
         }
 
-        // dbl is the tens digit, e.g. 47 gives 4.
-        var dbl = (int)Math.Round(System.Math.Floor(Numero / 10.0d));
-        // Numbers ending in 1 take the contracted "-uno" slot: 31 gives dbl 3, slot 21+2*1 = 23,
+        // decine is the tens digit, e.g. 47 gives 4.
+        var decine = (int)Math.Round(System.Math.Floor(Numero / 10.0d));
+        // Numbers ending in 1 take the contracted "-uno" slot: 31 gives decine 3, slot 21+2*1 = 23,
         // "trentuno".
-        if (Numero == 21 + 10 * (dbl - 2))
+        if (Numero == 21 + 10 * (decine - 2))
         {
-            return StringheConversioni[21 + 2 * (dbl - 2)];
+            return StringheConversioni[21 + 2 * (decine - 2)];
         }
         else
         {
             // Tens word slot: 47 gives 20 + (2*3 - 2) = 24, "quaranta", then units 7 gives
             // "quarantasette".
-            string strValCnt = StringheConversioni[20 + (2 * (dbl - 1) - 2)];
-            int intResind = Numero - (dbl * 10);
+            string strValCnt = StringheConversioni[20 + (2 * (decine - 1) - 2)];
+            int intResind = Numero - (decine * 10);
             if (intResind == 0)
             {
                 return strValCnt;

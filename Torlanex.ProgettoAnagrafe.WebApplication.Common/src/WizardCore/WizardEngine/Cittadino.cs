@@ -758,20 +758,20 @@ public class Cittadino : Controllo
         if (Component == null)
             return true;
 
-        var z = (CittadinoComponent)Component;
+        var cittadinoComponent = (CittadinoComponent)Component;
 
         // Old messages are cleared first so that a run that passes leaves no stale error behind.
-        z.ClearErrorMessage();
+        cittadinoComponent.ClearErrorMessage();
 
         // A required control fails when the component has no name selector; the selector's own
         // validation is reached only when one exists.
-        if (_Obbligatorio && z.rsCognomeNome == null)
+        if (_Obbligatorio && cittadinoComponent.rsCognomeNome == null)
         {
-            z.SetErrorMessage($"Il campo è obbligatorio");
+            cittadinoComponent.SetErrorMessage($"Il campo è obbligatorio");
             return false;
         }
 
-        if (z.rsCognomeNome != null && !await z.rsCognomeNome.Valida())
+        if (cittadinoComponent.rsCognomeNome != null && !await cittadinoComponent.rsCognomeNome.Valida())
             return false;
 
         return true;

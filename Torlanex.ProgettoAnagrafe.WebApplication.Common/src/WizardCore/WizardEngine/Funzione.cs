@@ -45,12 +45,12 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
         public DevExpress.XtraReports.UI.XtraReport Report;
         public DxRichEdit DocumentoA4;
         public bool InEditazioneManuale = false;
-        WebServerManager bym;
+        WebServerManager _webServerManager;
 
         public Funzione(WebServerManager webServerLink)
         {
-            bym = webServerLink;
-            _webServerLink = bym;
+            _webServerManager = webServerLink;
+            _webServerLink = _webServerManager;
 
         }
         /// <summary>
@@ -2175,7 +2175,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
             // The follow-up act inherits the officer, register, office and place of the current
             // procedure. It starts as not definitive and not concluded, dated now, in the current
             // year.
-            opFunzione.Funzione = new Funzione(bym) { DatiProcedimentoInCorso = opProcedimento };
+            opFunzione.Funzione = new Funzione(_webServerManager) { DatiProcedimentoInCorso = opProcedimento };
             opFunzione.Funzione.DatiProcedimentoInCorso.StampaDefinitiva = false;
             opFunzione.Funzione.DatiProcedimentoInCorso.Concluso = false;
             opFunzione.Funzione.DatiProcedimentoInCorso.DataRedazione = DateTime.Now;

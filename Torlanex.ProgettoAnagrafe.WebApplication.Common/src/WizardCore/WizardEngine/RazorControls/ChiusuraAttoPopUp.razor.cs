@@ -147,7 +147,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                                                 bool ForzaGiaSTampatoDefinitivo = false,
                                                 TipoStampa TipoStampa = TipoStampa.ATTO,
                                                 bool A4 = false, InfoDocumentoA4? Documento = null,
-                                                DevExpress.Blazor.Reporting.DxReportViewer? Rv=null, bool fromProcedimentoInsert=false, DataSet? wizardDataSet=null
+                                                DevExpress.Blazor.Reporting.DxReportViewer? reportViewer=null, bool fromProcedimentoInsert=false, DataSet? wizardDataSet=null
             )
         {
             // The setup body runs on a separate task and is not awaited, so the popup opens and
@@ -166,7 +166,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                 _Tipo = TipoStampa;
                 StandardAttoUfficialeEnabled = false;
                 _A4 = A4;
-                _reportViewer = Rv;
+                _reportViewer = reportViewer;
                 Model.Impostazioni = ImpostazioniStampa.FORMATO_ATTO;
                 if (A4 && Documento != null)
                 {

@@ -343,9 +343,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SearchFilte
                     AddInclusioneRadio(itemBuilder, 2, TipoInclusioneAPR4.Cancellazione, "Visualizza Data Ultima Cancellazione");
                 }, "FormItemCaption");
                 AddFormItem(groupBuilder, 1, "DataAPR4Dal", 6, CustomUtils.GetDisplayName<RicercheEsteseCittadinoDTO>("DataAPR4Dal"), itemBuilder =>
-                    AddDateEdit(itemBuilder, 0, "cittadinoAPRDa", Model.DataAPR4Dal, value => Model.DataAPR4Dal = value, () => Model.DataAPR4Dal, IsDatiAPR4nabled));
+                    AddDateEdit(itemBuilder, 0, "cittadinoAPRDa", Model.DataAPR4Dal, value => Model.DataAPR4Dal = value, () => Model.DataAPR4Dal, IsDatiAPR4Enabled));
                 AddFormItem(groupBuilder, 2, "DataAPR4Al", 6, CustomUtils.GetDisplayName<RicercheEsteseCittadinoDTO>("DataAPR4Al"), itemBuilder =>
-                    AddDateEdit(itemBuilder, 0, "cittadinoAPRA", Model.DataAPR4Al, value => Model.DataAPR4Al = value, () => Model.DataAPR4Al, IsDatiAPR4nabled));
+                    AddDateEdit(itemBuilder, 0, "cittadinoAPRA", Model.DataAPR4Al, value => Model.DataAPR4Al = value, () => Model.DataAPR4Al, IsDatiAPR4Enabled));
             });
 
             AddFormGroup(builder, 3, "Dati AIRE", 12, CaptionPosition.Horizontal, groupBuilder =>

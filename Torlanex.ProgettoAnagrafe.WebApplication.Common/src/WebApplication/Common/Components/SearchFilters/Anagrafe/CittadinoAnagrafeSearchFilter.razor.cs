@@ -43,7 +43,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SearchFilte
         bool SuspendCheck { get; set; } = false;
         private bool IsDatiDecessoEnabled { get; set; } = false;
         private bool IsDatiAIREEnabled { get; set; } = false;
-        private bool IsDatiAPR4nabled { get; set; } = false;
+        private bool IsDatiAPR4Enabled { get; set; } = false;
         private bool IsDatiMatrimonioEnabled { get; set; } = false;
         private bool VisualizzaAIRE { get; set; } = false;
         private FrazioneRowDTO SelectedFrazione { get; set; } = null;
@@ -357,7 +357,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SearchFilte
         {
             Model.IncludiAPR4 = tipoInclusione;
             // Any inclusion mode other than No enables the date range. No clears both range ends.
-            IsDatiAPR4nabled = tipoInclusione != TipoInclusioneAPR4.Nessuna;
+            IsDatiAPR4Enabled = tipoInclusione != TipoInclusioneAPR4.Nessuna;
             if (tipoInclusione == TipoInclusioneAPR4.Nessuna)
             {
                 Model.DataAPR4Dal = null;

@@ -236,11 +236,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
                 await Close.InvokeAsync();
             }
 
-            var params1 = await Apis.Get<ParametroDTO>("/api/TabelleParametri");
-            AnniValidità = params1.CartaIdentitaAnniScadenza;
-            CittadinanzaItaliana = params1.CittadinanzaItaliana;
-            CodiceConiugato = params1.CodiceConiugato;
-            CodiceVedovanza = params1.CodiceVedovanza;
+            var parametri = await Apis.Get<ParametroDTO>("/api/TabelleParametri");
+            AnniValidità = parametri.CartaIdentitaAnniScadenza;
+            CittadinanzaItaliana = parametri.CittadinanzaItaliana;
+            CodiceConiugato = parametri.CodiceConiugato;
+            CodiceVedovanza = parametri.CodiceVedovanza;
 
             Model.DataEmissione = DateTime.Now;
 
@@ -537,8 +537,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
                     }
                     else
                     {
-                        var params1 = await Apis.Get<ParametroDTO>("/api/TabelleParametri");
-                        AnniValidità = params1.CartaIdentitaAnniScadenza;
+                        var parametri = await Apis.Get<ParametroDTO>("/api/TabelleParametri");
+                        AnniValidità = parametri.CartaIdentitaAnniScadenza;
                         isDonazioneOrganiEnabled = true;
                     }
 

@@ -213,48 +213,48 @@ public class RegistroCertificatoDetail : ComponentBase
         {
             // The code goes into the path unencoded, so the request path is exactly the stored
             // code.
-            var temp1 = await Apis.Get<DirittoDTO>("/api/Diritti/" + Element.Diritto1_Codice);
+            var diritto1 = await Apis.Get<DirittoDTO>("/api/Diritti/" + Element.Diritto1_Codice);
 
             // The fee endpoint returns DirittoDTO but the combo works with DirittoRowDTO, so the
             // fee is converted here. Values become decimal; for example, a Valore of 16.0 becomes
             // 16.0m.
             SelectedDiritto1 = new DirittoRowDTO()
             {
-                Codice = temp1.Codice,
-                Descrizione = temp1.Descrizione,
-                DescrAbbreviata = temp1.DescrizioneAbbreviata,
-                Valore = (decimal)temp1.Valore,
-                ValoreB = (decimal)temp1.ValoreBollo,
+                Codice = diritto1.Codice,
+                Descrizione = diritto1.Descrizione,
+                DescrAbbreviata = diritto1.DescrizioneAbbreviata,
+                Valore = (decimal)diritto1.Valore,
+                ValoreB = (decimal)diritto1.ValoreBollo,
             };
         }
 
         // Same rule as fee 1: a blank code leaves the slot empty and sends no request.
         if (!string.IsNullOrWhiteSpace(Element.Diritto2_Codice))
         {
-            var temp2 = await Apis.Get<DirittoDTO>("/api/Diritti/" + Element.Diritto2_Codice);
+            var diritto2 = await Apis.Get<DirittoDTO>("/api/Diritti/" + Element.Diritto2_Codice);
 
             SelectedDiritto2 = new DirittoRowDTO()
             {
-                Codice = temp2.Codice,
-                Descrizione = temp2.Descrizione,
-                DescrAbbreviata = temp2.DescrizioneAbbreviata,
-                Valore = (decimal)temp2.Valore,
-                ValoreB = (decimal)temp2.ValoreBollo,
+                Codice = diritto2.Codice,
+                Descrizione = diritto2.Descrizione,
+                DescrAbbreviata = diritto2.DescrizioneAbbreviata,
+                Valore = (decimal)diritto2.Valore,
+                ValoreB = (decimal)diritto2.ValoreBollo,
             };
         }
 
         // Same rule as fee 1: a blank code leaves the slot empty and sends no request.
         if (!string.IsNullOrWhiteSpace(Element.Diritto3_Codice))
         {
-            var temp3 = await Apis.Get<DirittoDTO>("/api/Diritti/" + Element.Diritto3_Codice);
+            var diritto3 = await Apis.Get<DirittoDTO>("/api/Diritti/" + Element.Diritto3_Codice);
 
             SelectedDiritto3 = new DirittoRowDTO()
             {
-                Codice = temp3.Codice,
-                Descrizione = temp3.Descrizione,
-                DescrAbbreviata = temp3.DescrizioneAbbreviata,
-                Valore = (decimal)temp3.Valore,
-                ValoreB = (decimal)temp3.ValoreBollo
+                Codice = diritto3.Codice,
+                Descrizione = diritto3.Descrizione,
+                DescrAbbreviata = diritto3.DescrizioneAbbreviata,
+                Valore = (decimal)diritto3.Valore,
+                ValoreB = (decimal)diritto3.ValoreBollo
             };
         }
 

@@ -41,11 +41,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs.Firm
 			}
 
 			// Visualizza i Cert con smart card presenti
-			X509Certificate2Collection Collection1 = store.Certificates.Find(X509FindType.FindByKeyUsage, X509KeyUsageFlags.NonRepudiation, true);
+			X509Certificate2Collection CertificatiTrovati = store.Certificates.Find(X509FindType.FindByKeyUsage, X509KeyUsageFlags.NonRepudiation, true);
 
 			try
 			{
-				foreach (X509Certificate2 mCert in Collection1)
+				foreach (X509Certificate2 mCert in CertificatiTrovati)
 				{
 					try
 					{
@@ -53,7 +53,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs.Firm
 						// dialog can list it twice.
 						Filtrocerts.Add(mCert);
 					}
-					catch (Exception mErrore1)
+					catch (Exception mErrore)
 					{
 					}
 				}
@@ -68,11 +68,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs.Firm
 
 				// Adds valid digital-signature certificates only when the caller asks for every
 				// certificate.
-				Collection1 = store.Certificates.Find(X509FindType.FindByKeyUsage, X509KeyUsageFlags.DigitalSignature, true);
+				CertificatiTrovati = store.Certificates.Find(X509FindType.FindByKeyUsage, X509KeyUsageFlags.DigitalSignature, true);
 
 				try
 				{
-					foreach (X509Certificate2 mCert in Collection1)
+					foreach (X509Certificate2 mCert in CertificatiTrovati)
 					{
 						try
 						{
@@ -83,36 +83,36 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs.Firm
 						}
 					}
 				}
-				catch (Exception mErrore4)
+				catch (Exception mErrore)
 				{
 				}
 			}
 
-			X509Certificate2Collection Cswitch = null;
+			X509Certificate2Collection CertificatiSelezionati = null;
 
-			X509Certificate2 certs = null;
+			X509Certificate2 certificato = null;
 
 			// Select one certificate  
-			Cswitch = X509Certificate2UI.SelectFromCollection(
+			CertificatiSelezionati = X509Certificate2UI.SelectFromCollection(
 				Filtrocerts,
 				"Certificati per Firma Digitale",
 				"Selezionare un certificato",
 				X509SelectionFlag.SingleSelection);
 
 			// Sostituisce lo switch...
-			if (Cswitch.Count > 0)
+			if (CertificatiSelezionati.Count > 0)
 			{
-				X509Certificate2Enumerator enumerator2 = Cswitch.GetEnumerator();
-				if (enumerator2.MoveNext())
+				X509Certificate2Enumerator enumerator = CertificatiSelezionati.GetEnumerator();
+				if (enumerator.MoveNext())
 				{
-					certs = enumerator2.Current;
+					certificato = enumerator.Current;
 				}
 			}
 			// The store is closed only on this path; an exception thrown earlier leaves it open.
 			store.Close();
 
 			// Null when the user cancels or selects nothing.
-			return certs;
+			return certificato;
 		}
 
 		#endregion

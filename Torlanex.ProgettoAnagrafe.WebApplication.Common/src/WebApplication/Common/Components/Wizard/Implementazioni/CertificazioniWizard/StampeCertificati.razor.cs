@@ -70,11 +70,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.Impl
                 // leaves this method and only the tabs added before it remain.
                 foreach (var report in reports) 
                 {
-                    var request2=new GetOptionsRequestDTO()
+                    var requestOptions=new GetOptionsRequestDTO()
                     {
                         XMLOptions= report.XMLOptions,
                     };
-                    var repOptions = await (Apis!).Post<GetOptionsRequestDTO, DocumentoOptionsDTO>("api/Documenti/GetOptions", request2);
+                    var repOptions = await (Apis!).Post<GetOptionsRequestDTO, DocumentoOptionsDTO>("api/Documenti/GetOptions", requestOptions);
                     // The parsed option parameters are passed to the viewer unchanged.
                     List<ParameterDTO> parameters = repOptions.parametri;
                     var requestRep = new ReportRequestDTO()

@@ -86,11 +86,11 @@ public class DatiCittadino : ComponentBase
             // With no local non-resident commune, the residence falls back to the national
             // registry link, queried by subject card id alone: the citizen id in the query is the
             // literal 0, not Model.Codice.
-            CittadinoRaccordoANPRDTO raccordo1 = await Apis.Get<CittadinoRaccordoANPRDTO>($"/api/CittadiniAnagrafe/RaccordoANPR?IDCittadino={0}&IdSchedaSoggettoANPR={this.Model.IdSchedaSoggettoANPR}");
-            if (raccordo1.ResidenzaIdComune != 0)
+            CittadinoRaccordoANPRDTO raccordoResidenza = await Apis.Get<CittadinoRaccordoANPRDTO>($"/api/CittadiniAnagrafe/RaccordoANPR?IDCittadino={0}&IdSchedaSoggettoANPR={this.Model.IdSchedaSoggettoANPR}");
+            if (raccordoResidenza.ResidenzaIdComune != 0)
             {
-                this.ResidenzaModel.Comune = await this.GetComuneByID(raccordo1.ResidenzaIdComune);
-                this.ResidenzaModel.Indirizzo = raccordo1.ResidenzaToponimoDenominazione;
+                this.ResidenzaModel.Comune = await this.GetComuneByID(raccordoResidenza.ResidenzaIdComune);
+                this.ResidenzaModel.Indirizzo = raccordoResidenza.ResidenzaToponimoDenominazione;
             }
         }
 

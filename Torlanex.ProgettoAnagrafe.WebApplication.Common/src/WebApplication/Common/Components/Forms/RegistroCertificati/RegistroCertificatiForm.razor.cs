@@ -32,8 +32,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Regis
         protected string Title = "Registro Certificati";
         protected string Description = string.Empty;
 
-        private RegistroCertificatiDTO Element2 { get; set; } = new RegistroCertificatiDTO();
-        private RegistroCertificatiDTO Model2 { get; set; } = new RegistroCertificatiDTO();
+        private RegistroCertificatiDTO RegistroCertificatoElement { get; set; } = new RegistroCertificatiDTO();
+        private RegistroCertificatiDTO RegistroCertificatoModel { get; set; } = new RegistroCertificatiDTO();
         private RegistroCertificatoAnnullaDTO AnnullaCertificato = new();
         public RegistriCertificatiRowDTO DetailElement { get; set; } = new();
         public List<RegistriCertificatiRowDTO> DataSource { get; set; } = new();
@@ -173,7 +173,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Regis
 
                 CertificatoDescription = certificato.Descrizione;
 
-                Element2 = new RegistroCertificatiDTO
+                RegistroCertificatoElement = new RegistroCertificatiDTO
                 {
                     DataOra = registroCertificato.DataOra,
                     Progressivo = registroCertificato.Progressivo,
@@ -181,9 +181,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Regis
 
                 };
 
-                // The popup form binds to Model2, so the server object is shown as received.
-                // Element2 keeps only a partial copy with three fields.
-                Model2 = registroCertificato;
+                // The popup form binds to RegistroCertificatoModel, so the server object is shown as
+                // received. RegistroCertificatoElement keeps only a partial copy with three fields.
+                RegistroCertificatoModel = registroCertificato;
             }
             catch (Exception ex)
             {
@@ -596,7 +596,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Regis
                                 body.OpenComponent<DxFormLayout>(196);
                                 body.AddAttribute(197, "CaptionPosition", CaptionPosition.Vertical);
                                 body.AddAttribute(198, "CssClass", "w-100");
-                                body.AddAttribute(199, "Data", Model2);
+                                body.AddAttribute(199, "Data", RegistroCertificatoModel);
                                 body.AddAttribute(200, "ChildContent", (RenderFragment)(fields =>
                                 {
                                     fields.OpenComponent<DxFormLayoutItem>(201);
@@ -633,9 +633,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Regis
                                         editor.AddAttribute(225, "ClearButtonDisplayMode", DataEditorClearButtonDisplayMode.Auto);
                                         editor.AddAttribute(226, "Enabled", false);
                                         editor.AddAttribute(227, "InputId", "progressivo");
-                                        editor.AddAttribute(228, "Value", Model2.Progressivo);
-                                        editor.AddAttribute(229, "ValueChanged", EventCallback.Factory.Create<int>(this, value => Model2.Progressivo = value));
-                                        editor.AddAttribute(230, "ValueExpression", (Expression<Func<int>>)(() => Model2.Progressivo));
+                                        editor.AddAttribute(228, "Value", RegistroCertificatoModel.Progressivo);
+                                        editor.AddAttribute(229, "ValueChanged", EventCallback.Factory.Create<int>(this, value => RegistroCertificatoModel.Progressivo = value));
+                                        editor.AddAttribute(230, "ValueExpression", (Expression<Func<int>>)(() => RegistroCertificatoModel.Progressivo));
                                         editor.CloseComponent();
                                     }));
                                     fields.CloseComponent();
@@ -671,9 +671,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Regis
                                         editor.AddAttribute(255, "Enabled", false);
                                         editor.AddAttribute(256, "ClearButtonDisplayMode", DataEditorClearButtonDisplayMode.Auto);
                                         editor.AddAttribute(257, "InputId", "cittadino");
-                                        editor.AddAttribute(258, "Text", Model2.Richiedente);
-                                        editor.AddAttribute(259, "TextChanged", EventCallback.Factory.Create<string>(this, value => Model2.Richiedente = value));
-                                        editor.AddAttribute(260, "TextExpression", (Expression<Func<string>>)(() => Model2.Richiedente));
+                                        editor.AddAttribute(258, "Text", RegistroCertificatoModel.Richiedente);
+                                        editor.AddAttribute(259, "TextChanged", EventCallback.Factory.Create<string>(this, value => RegistroCertificatoModel.Richiedente = value));
+                                        editor.AddAttribute(260, "TextExpression", (Expression<Func<string>>)(() => RegistroCertificatoModel.Richiedente));
                                         editor.CloseComponent();
                                     }));
                                     fields.CloseComponent();
@@ -692,9 +692,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Regis
                                         editor.AddAttribute(272, "NullText", "");
                                         editor.AddAttribute(273, "Enabled", false);
                                         editor.AddAttribute(274, "InputId", "annotazioneData");
-                                        editor.AddAttribute(275, "Date", Model2.DataOra);
-                                        editor.AddAttribute(276, "DateChanged", EventCallback.Factory.Create<DateTime>(this, value => Model2.DataOra = value));
-                                        editor.AddAttribute(277, "DateExpression", (Expression<Func<DateTime>>)(() => Model2.DataOra));
+                                        editor.AddAttribute(275, "Date", RegistroCertificatoModel.DataOra);
+                                        editor.AddAttribute(276, "DateChanged", EventCallback.Factory.Create<DateTime>(this, value => RegistroCertificatoModel.DataOra = value));
+                                        editor.AddAttribute(277, "DateExpression", (Expression<Func<DateTime>>)(() => RegistroCertificatoModel.DataOra));
                                         editor.CloseComponent();
                                     }));
                                     fields.CloseComponent();

@@ -25,7 +25,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
         public bool IsWindowVisible { get; set; } = false;
         private StatoCivileRegistroDTO Element = new();
         protected StatoCivileRegistroDTO Model = new();
-        protected NumeratoreRowDTO Model2 = new();
+        protected NumeratoreRowDTO NumeratoreModel = new();
         protected string Title = "Registro degli Atti";
         public bool IsNew { get; set; }
         public StatoCivileRegistri.DatiRegistroPerNumeratoriFiltroDTO DatiRegistroPerNumeratoriFiltro { get; set; }

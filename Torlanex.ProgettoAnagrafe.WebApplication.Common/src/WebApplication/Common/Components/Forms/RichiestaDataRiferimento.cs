@@ -49,8 +49,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms
             }
             // Runs only at first initialization, so changing IdCittadino later does not reload the
             // citizen.
-            var c = await Apis.Get<CittadinoAnagrafeDTO>($"/api/CittadiniAnagrafe/{IdCittadino}");
-            Cittadino = c;
+            Cittadino = await Apis.Get<CittadinoAnagrafeDTO>($"/api/CittadiniAnagrafe/{IdCittadino}");
         }
 
         private async Task OnCancel()

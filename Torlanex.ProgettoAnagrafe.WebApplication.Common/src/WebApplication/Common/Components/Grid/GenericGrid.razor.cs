@@ -529,26 +529,22 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Grid
                     }
                     else
                     {
-                        var gg = new GridCustomSettingsStorage()
+                        return new GridCustomSettingsStorage()
                         {
                             Username = username,
                             GridName = DataSource.GetType().FullName!,
                             Layout = layout,
                         };
-
-                        return gg;
                     }
                 }
                 else
                 {
-                    var gg = new GridCustomSettingsStorage()
+                    return new GridCustomSettingsStorage()
                     {
                         Username = username,
                         GridName = DataSource.GetType().FullName!,
                         Layout = layout,
                     };
-
-                    return gg;
                 }
             }
             catch (Exception e)

@@ -100,20 +100,15 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.Impl
             switch (WizardModel.CurrentStep.StepNumber)
             {
                 case 1:
-                    var FormChooser = Type.GetType($"{baseString}.FormChooser");
-                    return FormChooser;
+                    return Type.GetType($"{baseString}.FormChooser");
                 case 2:
-                    var CittadiniList = Type.GetType($"{baseString}.CittadiniList");
-                    return CittadiniList;
+                    return Type.GetType($"{baseString}.CittadiniList");
                 case 3:
-                    var Confronto = Type.GetType($"{baseString}.Confronto");
-                    return Confronto;
+                    return Type.GetType($"{baseString}.Confronto");
                 case 4:
-                    var DatiCittadino = Type.GetType($"{baseString}.DatiCittadino");
-                    return DatiCittadino;
+                    return Type.GetType($"{baseString}.DatiCittadino");
                 default:
-                    var FormChooser2 = Type.GetType($"{baseString}.FormChooser");
-                    return FormChooser2;
+                    return Type.GetType($"{baseString}.FormChooser");
             }
         }
         #endregion Common Methods
@@ -249,25 +244,23 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.Impl
             switch (WizardModel.CurrentStep.StepNumber)
             {
                 case 1:
-                    var parametersFormChooser = new Dictionary<string, object?>()
+                    return new Dictionary<string, object?>()
                     {
                         { "Title", $"{WizardModel.CurrentStep.Description}" ?? "" },
                         { "FormId", $"FormId{WizardModel.CurrentStep.StepNumber}" },
                         { nameof(FormChooser.OnCfSave), EventCallback.Factory.Create<CercaCodiceFiscaleDTO>(this, args => OnCFSave(args)) },
                         { nameof(FormChooser.OnSchedaSave), EventCallback.Factory.Create<CercaSchedaDTO>(this, args => OnSchedaSave(args)) }
                     };
-                    return parametersFormChooser;
                 case 2:
-                    var parametersCittadiniList = new Dictionary<string, object?>()
+                    return new Dictionary<string, object?>()
                     {
                         { "Title", $"{WizardModel.CurrentStep.Description}" ?? "" },
                         { "FormId", $"FormId{WizardModel.CurrentStep.StepNumber}" },
                         { "Cittadini", CittadiniList },
                         { "OnSave", EventCallback.Factory.Create<int>(this, args => OnSelectCittadino(args)) }
                     };
-                    return parametersCittadiniList;
                 case 3:
-                    var parametersConfronto = new Dictionary<string, object?>()
+                    return new Dictionary<string, object?>()
                     {
                         { "Title", $"{WizardModel.CurrentStep.Description}" ?? "" },
                         { "FormId", $"FormId{WizardModel.CurrentStep.StepNumber}" },
@@ -275,9 +268,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.Impl
                         { nameof(Confronto.IDSchedaANPR), CittadinoSchedaANPR },
                         { nameof(Confronto.OnFinish), EventCallback.Factory.Create<int>(this, args => HandleFinish(args))}
                     };
-                    return parametersConfronto;
                 case 4:
-                    var parametersDatiCittadino = new Dictionary<string, object?>()
+                    return new Dictionary<string, object?>()
                     {
                         { "Title", $"{WizardModel.CurrentStep.Description}" ?? "" },
                         { "FormId", $"FormId{WizardModel.CurrentStep.StepNumber}" },
@@ -285,7 +277,6 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.Impl
                         { nameof(DatiCittadino.OnFinish), EventCallback.Factory.Create<int>(this, args => HandleFinish(args)) },
                         { nameof(DatiCittadino.SetLoading), EventCallback.Factory.Create<bool>(this, args => SetLoading(args))}
                     };
-                    return parametersDatiCittadino;
                 default:
                     return null!;
             }

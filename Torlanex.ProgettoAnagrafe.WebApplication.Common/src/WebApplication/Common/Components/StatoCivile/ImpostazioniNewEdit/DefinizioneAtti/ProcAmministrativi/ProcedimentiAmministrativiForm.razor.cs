@@ -486,7 +486,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
         {
             if (SelectedTab.Key == 0)
             {
-                var parameters = new Dictionary<string, object>
+                return new Dictionary<string, object>
             {
                 {"ProcedimentoModel", Model },
                 {"IsEditing", IsEditing },
@@ -494,20 +494,16 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
                 { "Fasi", Fasi },
                 { "FasiTitles", FasiTitles },
             };
-
-                return parameters;
             }
 
             else
             {
-                var parameters = new Dictionary<string, object>
+                return new Dictionary<string, object>
                 {
                     {"ProcedimentoModel", Model },
                     {"IsEditing", IsEditing },
                     { "Modulo", Modulo }
                 };
-
-                return parameters;
             }
         }
     }

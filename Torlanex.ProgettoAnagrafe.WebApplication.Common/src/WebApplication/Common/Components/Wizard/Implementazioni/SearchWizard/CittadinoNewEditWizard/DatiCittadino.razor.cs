@@ -55,8 +55,7 @@ public class DatiCittadino : ComponentBase
             // The birth commune is fetched only for a nonzero code, because GetComuneByID would
             // request commune 0.
             this.ComuneNascita = this.Model.NascitaComune != null && this.Model.NascitaComune.Codice != 0 ? await this.GetComuneByID(this.Model.NascitaComune.Codice) : new();
-            var dt = await this.Apis.Get<StatiCiviliRowDTO>($"/api/CittadiniAnagrafe/UltimoConosciuto/{this.Model.Codice}");
-            this.StatoCivile = dt;
+            this.StatoCivile = await this.Apis.Get<StatiCiviliRowDTO>($"/api/CittadiniAnagrafe/UltimoConosciuto/{this.Model.Codice}");
 
 
         }

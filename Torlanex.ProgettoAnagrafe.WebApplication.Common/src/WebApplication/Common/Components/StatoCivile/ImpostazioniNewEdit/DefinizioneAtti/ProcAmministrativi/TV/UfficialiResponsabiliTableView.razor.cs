@@ -54,8 +54,7 @@ public partial class UfficialiResponsabiliTableView : ComponentBase
 
     private async Task<string> GetDescrizioneResponsabile(int Id)
     {
-        var descrizione = await Apis.GetString($"api/ResponsabiliArea/Description/{Id}");
-        return descrizione;
+        return await Apis.GetString($"api/ResponsabiliArea/Description/{Id}");
     }
 
     private void HandleGridEdit(DevExpress.Blazor.GridEditModelSavingEventArgs args)

@@ -87,31 +87,31 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.CustomTextB
             __builder.OpenComponent<DxTextBox>(0);
             // The red border needs upper case off and the field enabled. Search fields drop the
             // col-md-12 width class.
-            __builder.AddComponentParameter(1, "CssClass", (object)(string)($"FormItemCaption {(this.IsCittadiniSearch ? "" : "col-md-12")} {this.CssClass} {((this.IsRed && this.IsEnabled) ? "red-border" : "")}"));
-            __builder.AddComponentParameter(2, "ClearButtonDisplayMode", (object)DataEditorClearButtonDisplayMode.Never);
-            __builder.AddComponentParameter(3, "Text", (object?)this.Text);
-            __builder.AddComponentParameter(4, "TextExpression", (object)(Expression<Func<string>>)(() => this.Text));
-            __builder.AddComponentParameter(5, "TextChanged", (object)EventCallback.Factory.Create<string>((object)this, (Func<string, Task>)((string text) => this.HandleTextBind(text))));
-            __builder.AddComponentParameter(6, "Enabled", (object)this.IsEnabled);
+            __builder.AddComponentParameter(1, "CssClass", $"FormItemCaption {(this.IsCittadiniSearch ? "" : "col-md-12")} {this.CssClass} {((this.IsRed && this.IsEnabled) ? "red-border" : "")}");
+            __builder.AddComponentParameter(2, "ClearButtonDisplayMode", DataEditorClearButtonDisplayMode.Never);
+            __builder.AddComponentParameter(3, "Text", this.Text);
+            __builder.AddComponentParameter(4, "TextExpression", (Expression<Func<string>>)(() => this.Text));
+            __builder.AddComponentParameter(5, "TextChanged", EventCallback.Factory.Create<string>(this, (Func<string, Task>)((string text) => this.HandleTextBind(text))));
+            __builder.AddComponentParameter(6, "Enabled", this.IsEnabled);
             // This class only changes how the text looks. The stored value is converted in
             // HandleTextBind.
-            __builder.AddComponentParameter(7, "InputCssClass", (object?)(this.IsUppercase ? "text-uppercase" : string.Empty));
-            __builder.AddComponentParameter(8, "BindValueMode", (object?)this.BindValueMode);
-            __builder.AddComponentParameter(9, "ReadOnly", (object)this.ReadOnly);
-            __builder.AddComponentParameter(10, "maxlength", (object)this.MaxLength);
-            __builder.AddComponentParameter(11, "onfocus", (object)new Func<Task>(this.OnFocus));
-            __builder.AddComponentParameter(12, "Id", (object?)this.Id);
-            __builder.AddComponentParameter(13, "NullText", (object?)this.NullText);
+            __builder.AddComponentParameter(7, "InputCssClass", this.IsUppercase ? "text-uppercase" : string.Empty);
+            __builder.AddComponentParameter(8, "BindValueMode", this.BindValueMode);
+            __builder.AddComponentParameter(9, "ReadOnly", this.ReadOnly);
+            __builder.AddComponentParameter(10, "maxlength", this.MaxLength);
+            __builder.AddComponentParameter(11, "onfocus", new Func<Task>(this.OnFocus));
+            __builder.AddComponentParameter(12, "Id", this.Id);
+            __builder.AddComponentParameter(13, "NullText", this.NullText);
             __builder.AddAttribute(14, "Buttons", (MulticastDelegate)((Microsoft.AspNetCore.Components.RenderFragment)((Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder2) =>
             {
                 __builder2.OpenComponent<DxEditorButton>(15);
-                __builder2.AddComponentParameter(16, "IconCssClass", (object)"editor-icon editor-icon-mail");
+                __builder2.AddComponentParameter(16, "IconCssClass", "editor-icon editor-icon-mail");
                 // Toggling does not rewrite text already entered. The new mode only applies from
                 // the next text change.
-                __builder2.AddComponentParameter(17, "Click", (object)EventCallback.Factory.Create<MouseEventArgs>((object)this, (Action)(() => this.IsUppercase = !this.IsUppercase)));
+                __builder2.AddComponentParameter(17, "Click", EventCallback.Factory.Create<MouseEventArgs>(this, (Action)(() => this.IsUppercase = !this.IsUppercase)));
                 // The toggle is hidden when the field is disabled or read-only, so the mode can
                 // only change while the field is editable.
-                __builder2.AddComponentParameter(18, "Visible", (object)(this.IsEnabled && !this.ReadOnly));
+                __builder2.AddComponentParameter(18, "Visible", this.IsEnabled && !this.ReadOnly);
                 __builder2.AddAttribute(19, "ChildContent", (MulticastDelegate)((Microsoft.AspNetCore.Components.RenderFragment<Microsoft.AspNetCore.Components.RenderFragment>)(
                    (Microsoft.AspNetCore.Components.RenderFragment context) => (Microsoft.AspNetCore.Components.RenderFragment)((Microsoft.AspNetCore.Components.Rendering.RenderTreeBuilder __builder3) =>
                     {

@@ -241,7 +241,7 @@ public class SmallSelectableGrid<T> : ComponentBase where T : class, new()
             items.AddAttribute(41, "Template", (RenderFragment)(grid =>
             {
                 grid.OpenComponent<DxGrid>(42);
-                grid.AddComponentParameter(43, "Data", (object)DataSource);
+                grid.AddComponentParameter(43, "Data", DataSource);
                 grid.AddComponentParameter(44, "PageSize", 30);
                 grid.AddComponentParameter(45, "CssClass", "h-100 gaptoolbar");
                 grid.AddComponentParameter(46, "PagerPosition", GridPagerPosition.Bottom);

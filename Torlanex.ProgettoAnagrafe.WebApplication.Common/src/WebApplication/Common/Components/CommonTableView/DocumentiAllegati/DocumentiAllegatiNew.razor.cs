@@ -170,7 +170,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.CommonTable
             builder.AddAttribute(7, "ChildContent", (RenderFragment)(modalBuilder =>
             {
                 modalBuilder.OpenComponent<EditForm>(8);
-                modalBuilder.AddAttribute(9, "Model", (object)Model);
+                modalBuilder.AddAttribute(9, "Model", Model);
                 // Saving runs only after the EditForm validation on Model succeeds. The file
                 // itself is not part of Model and is checked inside OnSaveForm instead.
                 modalBuilder.AddAttribute(10, "OnValidSubmit", EventCallback.Factory.Create<EditContext>(this, OnSaveForm));
@@ -197,7 +197,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.CommonTable
                             templateBuilder.OpenComponent<DxFormLayout>(25);
                             templateBuilder.AddAttribute(26, "CaptionPosition", CaptionPosition.Horizontal);
                             templateBuilder.AddAttribute(27, "CssClass", "w-100");
-                            templateBuilder.AddAttribute(28, "Data", (object)Model);
+                            templateBuilder.AddAttribute(28, "Data", Model);
                             templateBuilder.AddAttribute(29, "ChildContent", (RenderFragment)(layoutBuilder =>
                             {
                                 layoutBuilder.OpenComponent<DxFormLayoutItem>(30);

@@ -609,7 +609,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Retti
                                     form.OpenComponent<DxFormLayout>(79);
                                     form.AddAttribute(80, "CaptionPosition", CaptionPosition.Horizontal);
                                     form.AddAttribute(81, "CssClass", "w-100");
-                                    form.AddAttribute(82, "Data", (object)ModelAtto);
+                                    form.AddAttribute(82, "Data", ModelAtto);
                                     // Item edits are sent to OnItemUpdating, which applies them
                                     // only for ITER_DIVERSI_2.
                                     form.AddAttribute(83, "ItemUpdating", EventCallback.Factory.Create<KeyValuePair<string, object>>(this, OnItemUpdating));
@@ -927,7 +927,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Retti
                                     // This second layout is bound to the ANPR options object. It
                                     // holds only the buttons, which submit the "Rettifica" form
                                     // through FormId.
-                                    form.AddAttribute(301, "Data", (object)ModelAtto.OpzioniANPRRettifiche);
+                                    form.AddAttribute(301, "Data", ModelAtto.OpzioniANPRRettifiche);
                                     form.AddAttribute(302, "ItemUpdating", EventCallback.Factory.Create<KeyValuePair<string, object>>(this, OnItemUpdating));
                                     form.AddAttribute(303, "ChildContent", (RenderFragment)(buttons =>
                                     {

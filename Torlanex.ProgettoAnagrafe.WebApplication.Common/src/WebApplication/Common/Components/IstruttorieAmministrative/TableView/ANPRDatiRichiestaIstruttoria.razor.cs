@@ -59,7 +59,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Istruttorie
             builder.CloseComponent();
             builder.AddMarkupContent(2, "\n\n");
             builder.OpenComponent<EditForm>(3);
-            builder.AddAttribute(4, "Model", (object)Model);
+            builder.AddAttribute(4, "Model", Model);
             // The EditContext argument is ignored. The form only supplies the Model context, and
             // the layout is built from the component's own state.
             builder.AddAttribute(5, "ChildContent", (RenderFragment<EditContext>)(editContext => BuildGridLayout));
@@ -92,7 +92,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Istruttorie
             builder.OpenComponent<DxFormLayout>(0);
             builder.AddAttribute(1, "CaptionPosition", CaptionPosition.Vertical);
             builder.AddAttribute(2, "CssClass", "w-100");
-            builder.AddAttribute(3, "Data", (object)Model);
+            builder.AddAttribute(3, "Data", Model);
             builder.AddAttribute(4, "ChildContent", (RenderFragment)BuildFormItems);
             builder.CloseComponent();
         }

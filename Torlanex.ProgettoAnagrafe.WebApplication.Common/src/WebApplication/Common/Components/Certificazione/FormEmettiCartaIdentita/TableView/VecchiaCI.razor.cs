@@ -171,7 +171,7 @@ public class VecchiaCI : ComponentBase
                     template.OpenComponent<DxFormLayout>(24);
                     template.AddAttribute(25, "CaptionPosition", CaptionPosition.Horizontal);
                     template.AddAttribute(26, "CssClass", "w-100");
-                    template.AddAttribute(27, "Data", (object)OldModel);
+                    template.AddAttribute(27, "Data", OldModel);
                     // The left column shows the previous card's data, bound to OldModel.
                     template.AddAttribute(28, "ChildContent", (RenderFragment)RenderDatiVecchiaCarta);
                     template.CloseComponent();
@@ -187,7 +187,7 @@ public class VecchiaCI : ComponentBase
                     template.OpenComponent<DxFormLayout>(34);
                     template.AddAttribute(35, "CaptionPosition", CaptionPosition.Horizontal);
                     template.AddAttribute(36, "CssClass", "w-100");
-                    template.AddAttribute(37, "Data", (object)Model);
+                    template.AddAttribute(37, "Data", Model);
                     // The middle column lists the options that were printed on the old card.
                     template.AddAttribute(38, "ChildContent", (RenderFragment)RenderOpzioniVecchiaCarta);
                     template.CloseComponent();

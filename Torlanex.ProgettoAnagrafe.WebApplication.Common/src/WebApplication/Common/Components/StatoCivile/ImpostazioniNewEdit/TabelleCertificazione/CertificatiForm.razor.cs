@@ -164,7 +164,7 @@ public partial class CertificatiForm : ComponentBase
         {
             Certificato = Model.Codice,
             Vincolo = x.GetType().GetProperty("Codice")?.GetValue(x)?.ToString() ?? string.Empty,
-            Fonte = (short)1,
+            Fonte = 1,
         }).ToList();
 
         IsLoading = true;

@@ -87,7 +87,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Wizard.Impl
 
                     // After a stop the bar stays at the last completed fraction. With an empty
                     // RequestList the loop never runs and the report appears straight away.
-                    var index = Convert.ToDouble((i / Convert.ToDouble(RequestList.Count)) * 100);
+                    var index = (i / Convert.ToDouble(RequestList.Count)) * 100;
                     progressBar.SetLabel(((int)index).ToString() + "%");
                     progressBar.SetWidth((int)index);
                     StateHasChanged();

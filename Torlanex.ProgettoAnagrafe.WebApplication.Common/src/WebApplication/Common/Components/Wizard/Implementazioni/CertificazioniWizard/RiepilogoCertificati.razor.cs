@@ -175,7 +175,7 @@ public partial class RiepilogoCertificati : ComponentBase
         {
             double diritti = (double)pratica.Diritto2_Valore + (double)pratica.Diritto1_Valore;
 
-            value += (double)diritti;
+            value += diritti;
         }
 
         return value;

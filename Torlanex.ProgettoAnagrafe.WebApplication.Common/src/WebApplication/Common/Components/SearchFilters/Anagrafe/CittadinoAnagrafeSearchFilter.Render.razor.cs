@@ -174,21 +174,21 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SearchFilte
                 // directly, so one change can update the others. The separate *Enabled flags
                 // decide which ones can still be ticked.
                 AddFormItem(groupBuilder, 0, "FlagsModel.Residente", 4, null, itemBuilder =>
-                    AddCheckBox(itemBuilder, 0, "APResidente", FlagsModel.Residente, isChecked => HandleDecedutoCheck(isChecked, TipoCheck.RESIDENTE), () => FlagsModel.Residente,
+                    AddCheckBox(itemBuilder, 0, "APResidente", FlagsModel.Residente, isChecked => HandleAPRCheck(isChecked, TipoCheck.RESIDENTE), () => FlagsModel.Residente,
                         Text(CustomUtils.GetDisplayName<RicercaCittadinoFlags>("Residente")), FlagsModel.ResidenteEnabled), "FormItemCaption");
                 AddFormItem(groupBuilder, 1, "FlagsModel.NonResidente", 4, null, itemBuilder =>
-                    AddCheckBox(itemBuilder, 0, "APRNonResidente", FlagsModel.NonResidente, isChecked => HandleDecedutoCheck(isChecked, TipoCheck.NONRESIDENTE), () => FlagsModel.NonResidente,
+                    AddCheckBox(itemBuilder, 0, "APRNonResidente", FlagsModel.NonResidente, isChecked => HandleAPRCheck(isChecked, TipoCheck.NONRESIDENTE), () => FlagsModel.NonResidente,
                         Text(CustomUtils.GetDisplayName<RicercaCittadinoFlags>("NonResidente")), FlagsModel.NonResidenteEnabled), "FormItemCaption");
                 AddFormItem(groupBuilder, 2, "FlagsModel.Deceduto", 4, null, itemBuilder =>
-                    AddCheckBox(itemBuilder, 0, "APRDecedutoe", FlagsModel.Deceduto, isChecked => HandleDecedutoCheck(isChecked, TipoCheck.DECEDUTO), () => FlagsModel.Deceduto,
+                    AddCheckBox(itemBuilder, 0, "APRDecedutoe", FlagsModel.Deceduto, isChecked => HandleAPRCheck(isChecked, TipoCheck.DECEDUTO), () => FlagsModel.Deceduto,
                         Text(CustomUtils.GetDisplayName<RicercaCittadinoFlags>("Deceduto")), FlagsModel.DecedutoEnabled), "FormItemCaption");
                 AddFormItem(groupBuilder, 3, "FlagsModel.Temporaneo", 4, null, itemBuilder =>
-                    AddCheckBox(itemBuilder, 0, "APRTemporaneo", FlagsModel.Temporaneo, isChecked => HandleDecedutoCheck(isChecked, TipoCheck.TEMPORANEO), () => FlagsModel.Temporaneo,
+                    AddCheckBox(itemBuilder, 0, "APRTemporaneo", FlagsModel.Temporaneo, isChecked => HandleAPRCheck(isChecked, TipoCheck.TEMPORANEO), () => FlagsModel.Temporaneo,
                         Text(CustomUtils.GetDisplayName<RicercaCittadinoFlags>("Temporaneo")), FlagsModel.TemporaneoEnabled), "FormItemCaption");
                 AddFormItem(groupBuilder, 4, "FlagsModel.TemporaneoCancellato", 4, null, itemBuilder =>
-                    AddCheckBox(itemBuilder, 0, "APRTemporaneoCancellato", FlagsModel.TemporaneoCancellato, isChecked => HandleDecedutoCheck(isChecked, TipoCheck.TEMPORANEOCANCELLATO), () => FlagsModel.TemporaneoCancellato,
+                    AddCheckBox(itemBuilder, 0, "APRTemporaneoCancellato", FlagsModel.TemporaneoCancellato, isChecked => HandleAPRCheck(isChecked, TipoCheck.TEMPORANEOCANCELLATO), () => FlagsModel.TemporaneoCancellato,
                         Text(CustomUtils.GetDisplayName<RicercaCittadinoFlags>("TemporaneoCancellato")), FlagsModel.TemporaneoCancellatoEnabled), "FormItemCaption");
-                // MaiResidente uses its own handler rather than HandleDecedutoCheck, unlike the
+                // MaiResidente uses its own handler rather than HandleAPRCheck, unlike the
                 // other APR flags.
                 AddFormItem(groupBuilder, 5, "FlagsModel.MaiResidente", 4, null, itemBuilder =>
                     AddCheckBox(itemBuilder, 0, "APRMaiResidente", FlagsModel.MaiResidente, isChecked => HandleMaiResidenteCheck(isChecked), () => FlagsModel.MaiResidente,

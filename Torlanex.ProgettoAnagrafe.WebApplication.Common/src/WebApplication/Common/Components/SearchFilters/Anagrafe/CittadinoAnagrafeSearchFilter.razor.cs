@@ -244,7 +244,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SearchFilte
             SuspendCheck = false;
         }
 
-        private void HandleDecedutoCheck(bool isChecked, TipoCheck flag)
+        private void HandleAPRCheck(bool isChecked, TipoCheck flag)
         {
             switch (flag)
             {

@@ -662,8 +662,8 @@ public class GenericSearchListModal<T> : ComponentBase, IDisposable where T : cl
                 DynamicList = province ?? new List<T>();
                 break;
             case ListType.ARCHIVIOTESTI_DICHIARAZIONISOSTITUTIVE:
-                var droproptipo = await Apis.Get<List<T>>($"{"/api/ArchivioTesti"}/Ricerca/{TipoTesto.DichiarazioneSostitutiva}");
-                DynamicList = droproptipo ?? new List<T>();
+                var dichiarazioniSostitutive = await Apis.Get<List<T>>($"{"/api/ArchivioTesti"}/Ricerca/{TipoTesto.DichiarazioneSostitutiva}");
+                DynamicList = dichiarazioniSostitutive ?? new List<T>();
                 break;
             case ListType.ARCHIVIOTESTI_TESTISTATOCIVILE:
                 var testistatocivile = await Apis.Get<List<T>>($"{"/api/ArchivioTesti"}/Ricerca/{TipoTesto.TestoStatoCivile}");
@@ -718,8 +718,8 @@ public class GenericSearchListModal<T> : ComponentBase, IDisposable where T : cl
                 DynamicList = motiviIscrizioneTableValues ?? new List<T>();
                 break;
             case ListType.AREE_CIRCOLAZIONI:
-                var areeCircoazioneValues = await Apis.Get<List<T>>("/api/AreeCircolazioni");
-                DynamicList = areeCircoazioneValues ?? new List<T>();
+                var areeCircolazioneValues = await Apis.Get<List<T>>("/api/AreeCircolazioni");
+                DynamicList = areeCircolazioneValues ?? new List<T>();
                 break;
             case ListType.MOTIVI_ALBI:
                 var motiviAlbiTableValues = await Apis.Get<List<T>>("/api/AlbiMotivi?Filtro=2");

@@ -263,7 +263,7 @@ public class NuovaCI : ComponentBase
         IsNoteDiQuartaEnabled = CheckRiportaDichiarazioneOrgani;
 
         const string assensoTesto = "Assenso alla Donazione organi/tessuti";
-        const string dinegoTesto = "Diniego alla Donazione organi/tessuti";
+        const string diniegoTesto = "Diniego alla Donazione organi/tessuti";
 
         if (Model.NoteDiQuarta != null)
         {
@@ -271,7 +271,7 @@ public class NuovaCI : ComponentBase
             // "X \n Assenso alla Donazione organi/tessuti" becomes "X \n " before the new phrase
             // is appended.
             Model.NoteDiQuarta = Model.NoteDiQuarta?.Replace(assensoTesto, "");
-            Model.NoteDiQuarta = Model.NoteDiQuarta?.Replace(dinegoTesto, "");
+            Model.NoteDiQuarta = Model.NoteDiQuarta?.Replace(diniegoTesto, "");
         }
 
         var textToAppend = "";
@@ -282,7 +282,7 @@ public class NuovaCI : ComponentBase
             textToAppend = Model.DichiarazioneDonazioneOrgani switch
             {
                 TipoDichiarazioneDonazioneOrgani.Consenso => assensoTesto,
-                TipoDichiarazioneDonazioneOrgani.Negazione => dinegoTesto,
+                TipoDichiarazioneDonazioneOrgani.Negazione => diniegoTesto,
                 _ => textToAppend,
             };
         }

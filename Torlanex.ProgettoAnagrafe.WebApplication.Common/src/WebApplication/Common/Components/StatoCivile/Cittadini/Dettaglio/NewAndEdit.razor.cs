@@ -411,22 +411,22 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
                             // later subject has an empty CodiceFiscale. Example: soggetti with
                             // fiscal codes "X", "", "Y" gives index 1. A list without empty codes
                             // gives index 0.
-                            int maxLuhn = 0;
+                            int indiceSoggetto = 0;
                             foreach (var (value, i) in resultRicercaResult.soggetti.Select((value, i) => (value, i)))
                             {
                                 if (value.CodiceFiscale.Length == 0)
                                 {
-                                    maxLuhn = i;
+                                    indiceSoggetto = i;
                                     break;
                                 }
                             }
 
                             // Overwrites the id and marks the field red only when it is blank or
                             // differs from the ANSC match. A matching id leaves IsRed as it was.
-                            if (String.IsNullOrEmpty(Model.IdAnsc) || Model.IdAnsc != resultRicercaResult.soggetti[maxLuhn].Id)
+                            if (String.IsNullOrEmpty(Model.IdAnsc) || Model.IdAnsc != resultRicercaResult.soggetti[indiceSoggetto].Id)
                             {
-                                CriteriRicercaId = resultRicercaResult.soggetti[maxLuhn].Id;
-                                Model.IdAnsc = resultRicercaResult.soggetti[maxLuhn].Id;
+                                CriteriRicercaId = resultRicercaResult.soggetti[indiceSoggetto].Id;
+                                Model.IdAnsc = resultRicercaResult.soggetti[indiceSoggetto].Id;
                                 IsRed = true;
                             }
                         }
@@ -552,18 +552,18 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
                 {
                     // Same choice as during load: the first subject with an empty CodiceFiscale,
                     // or index 0 when none has one.
-                    int maxLuhn = 0;
+                    int indiceSoggetto = 0;
                     foreach (var (value, i) in resultRicercaResult.soggetti.Select((value, i) => (value, i)))
                     {
                         if (value.CodiceFiscale.Length == 0)
                         {
-                            maxLuhn = i;
+                            indiceSoggetto = i;
                             break;
                         }
                     }
-                    if (String.IsNullOrEmpty(Model.IdAnsc) || Model.IdAnsc != resultRicercaResult.soggetti[maxLuhn].Id)
+                    if (String.IsNullOrEmpty(Model.IdAnsc) || Model.IdAnsc != resultRicercaResult.soggetti[indiceSoggetto].Id)
                     {
-                        CriteriRicercaId = resultRicercaResult.soggetti[maxLuhn].Id;
+                        CriteriRicercaId = resultRicercaResult.soggetti[indiceSoggetto].Id;
                         // From the edit button (isClickEdit) the id is only stored in
                         // CriteriRicercaId. HandleEdit then asks the user whether to overwrite it.
                         // From the form it is written straight into Model.

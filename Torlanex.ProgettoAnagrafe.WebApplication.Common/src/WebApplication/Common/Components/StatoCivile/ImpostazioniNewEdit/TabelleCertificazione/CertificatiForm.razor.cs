@@ -95,7 +95,7 @@ public partial class CertificatiForm : ComponentBase
         await base.OnInitializedAsync();
     }
 
-    private VincoloRowDTO drt(CertificatiVincoliDTO x)
+    private VincoloRowDTO GetVincoloRow(CertificatiVincoliDTO x)
     {
         return new VincoloRowDTO()
         {

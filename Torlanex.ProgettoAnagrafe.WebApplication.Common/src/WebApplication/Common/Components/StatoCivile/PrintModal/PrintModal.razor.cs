@@ -356,17 +356,17 @@ public partial class PrintModal
             {
                 if (Parametri.A3EscludiStampaCornice)
                 {
-                    DevExpress.XtraReports.UI.XRCrossBandControl CrossBandControl1 = Report.CrossBandControls["A3_Bordo1"];
-                    if (CrossBandControl1 != null)
+                    DevExpress.XtraReports.UI.XRCrossBandControl Bordo = Report.CrossBandControls["A3_Bordo1"];
+                    if (Bordo != null)
                     {
-                        Report.CrossBandControls.Remove(CrossBandControl1);
-                        BordiRimossi.Add(CrossBandControl1);
+                        Report.CrossBandControls.Remove(Bordo);
+                        BordiRimossi.Add(Bordo);
                     }
-                    CrossBandControl1 = Report.CrossBandControls["A3_Bordo2"];
-                    if (CrossBandControl1 != null)
+                    Bordo = Report.CrossBandControls["A3_Bordo2"];
+                    if (Bordo != null)
                     {
-                        Report.CrossBandControls.Remove(CrossBandControl1);
-                        BordiRimossi.Add(CrossBandControl1);
+                        Report.CrossBandControls.Remove(Bordo);
+                        BordiRimossi.Add(Bordo);
                     }
                     var Etichetta = Report.FindControl("A3_Etichetta", true);
                     if (Etichetta != null) Etichetta.Visible = false;
@@ -389,17 +389,17 @@ public partial class PrintModal
 
             if (Parametri.UsaStampaAttiA3 && Report.PaperKind == DevExpress.Drawing.Printing.DXPaperKind.Custom)
             {
-                DevExpress.XtraReports.UI.XRCrossBandControl CrossBandControl1 = Report.CrossBandControls["A3_Bordo1"];
-                if (CrossBandControl1 != null)
+                DevExpress.XtraReports.UI.XRCrossBandControl Bordo = Report.CrossBandControls["A3_Bordo1"];
+                if (Bordo != null)
                 {
-                    Report.CrossBandControls.Remove(CrossBandControl1);
-                    BordiRimossi.Add(CrossBandControl1);
+                    Report.CrossBandControls.Remove(Bordo);
+                    BordiRimossi.Add(Bordo);
                 }
-                CrossBandControl1 = Report.CrossBandControls["A3_Bordo2"];
-                if (CrossBandControl1 != null)
+                Bordo = Report.CrossBandControls["A3_Bordo2"];
+                if (Bordo != null)
                 {
-                    Report.CrossBandControls.Remove(CrossBandControl1);
-                    BordiRimossi.Add(CrossBandControl1);
+                    Report.CrossBandControls.Remove(Bordo);
+                    BordiRimossi.Add(Bordo);
                 }
                 var Etichetta = Report.FindControl("A3_Etichetta", true);
                 if (Etichetta != null) Etichetta.Visible = false;

@@ -257,16 +257,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
         {
             // Last() and First() throw on an empty list. The markup only calls these when
             // OrderedData has items.
-            bool isLast = OrderedData.Last()?.ID == Selected?.ID;
-
-            return isLast;
+            return OrderedData.Last()?.ID == Selected?.ID;
         }
 
         protected bool IsFirst()
         {
-            bool isFirst = OrderedData.First()?.ID == Selected?.ID;
-
-            return isFirst;
+            return OrderedData.First()?.ID == Selected?.ID;
         }
 
         protected async Task Navigate(NavigationEnum nav)

@@ -37,10 +37,9 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Tabelle
         public string LAC { get; set; }
 
         /// <summary>
-        /// MaxLength is meant for strings and arrays; on an int its validation does not apply as a
-        /// length limit.
+        /// At most two digits, as Range checks them on an int (MaxLength holds only for strings and arrays).
         /// </summary>
-        [MaxLength(2)]
+        [Range(0, 99)]
         public int IdANPR { get; set; }
     }
 }

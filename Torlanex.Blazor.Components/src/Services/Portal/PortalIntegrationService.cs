@@ -1,4 +1,5 @@
 using Torlanex.Blazor.Components.Services.Portal;
+using Microsoft.Extensions.Configuration;
 using Microsoft.JSInterop;
 
 namespace Torlanex.Blazor.Components.Services.Portal
@@ -10,7 +11,7 @@ namespace Torlanex.Blazor.Components.Services.Portal
 		private string jsInject = "window.client_<integrationName> = {" +
 																"handleIncomingMessages: function (event) {" +
 																"var listener = window.client_<integrationName>;" +
-																"if (!event || event.source !== window.parent) { return; }" +
+																"if (!event || event.source !== window.parent || event.origin !== '<portalOrigin>') { return; }" +
 																"var data = event.data; " +
 																"if (!data || typeof (data.method) !== 'string') { return; }" +
 																"console.log('Messaggio in arrivo su TARI : Exposed_' + data.method + ' - Parameters : ' + JSON.stringify(data.parameters));" +
@@ -21,7 +22,7 @@ namespace Torlanex.Blazor.Components.Services.Portal
 															"invokePortalMethod: function (portalMethod, parameters) { return window.parent.postMessage({" +
 															"'method': portalMethod," +
 															"'parameters': parameters" +
-														"},'*'); }, " +
+														"},'<portalOrigin>'); }, " +
 
 															"Exposed_OnGetPortalToken: function (parameters) { document.getElementById('portalTokenField').value = parameters.Token; var event = new Event('change'); document.getElementById('portalTokenField').dispatchEvent(event);}" +
 															"};" +
@@ -33,9 +34,11 @@ namespace Torlanex.Blazor.Components.Services.Portal
 																	"window.attachEvent('onmessage', window.client_<integrationName>.handleIncomingMessages, false);" +
 															"}" +
 														"})();";
-		public PortalIntegrationService(IJSRuntime JsRuntime, HttpClient httpClient)
+		public PortalIntegrationService(IJSRuntime JsRuntime, HttpClient httpClient, IConfiguration configuration)
 		{
 			if (String.IsNullOrEmpty(LocalEnvironment.IntegrationName)) throw new NotImplementedException("ERROR LocalEnvironment.IntegrationName has to be defined");
+			// Only the portal's own origin may send messages to the app or receive them from it.
+			jsInject = jsInject.Replace("<portalOrigin>", new Uri(configuration["PortalOptions:PortalUrl"]).GetLeftPart(UriPartial.Authority));
 
 			_jsRuntime = JsRuntime;
 			InjectIntegrationScript();

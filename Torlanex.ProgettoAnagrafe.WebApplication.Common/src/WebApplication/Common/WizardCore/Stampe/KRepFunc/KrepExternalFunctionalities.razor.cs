@@ -46,9 +46,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe.KRep
         private bool CopiaObbligatoria { get; set; }
 
         /// <summary>
-        /// Holds the most recently initialized instance. ProtocollaFinishJS is static and reaches
-        /// the component only through this field, so with several toolbars alive the script result
-        /// goes to the last one created.
+        /// Holds the instance that last asked the portal to register a document. ProtocollaFinishJS
+        /// is static and reaches the component only through this field, so with several toolbars
+        /// alive the script result goes to the one that asked.
         /// </summary>
         private static KrepExternalFunctionalities _app;
 
@@ -61,9 +61,6 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe.KRep
             // Cached for the lifetime of the component and copied into ProtocollaDataCtrl, even
             // though Protocollo_Click reads a fresh copy of the same parameters.
             this.UsaServizioProtocollazioneEsterna = Parameters.ServizioProtocollazioneEsterna;
-            // Set after the awaits, so a script callback that arrives before initialization
-            // completes finds no instance or an older one.
-            _app = this;
             await base.OnInitializedAsync();
         }
 
@@ -193,6 +190,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.Stampe.KRep
                     await Report.ExportToPdfAsync(ms);
                     ProtocollaDocument = ms.ToArray();
                 }
+                _app = this;
                 await JS.InvokeVoidAsync("TARI.nuovoProtocollo", Oggetto);
             }
         }

@@ -615,7 +615,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
             {
                 try
                 {
-                    ResponseInfoDTO? result = await Apis.Get<ResponseInfoDTO>($"api/CittadiniStatoCivile/{_Codice}");
+                    ResponseInfoDTO? result = await Apis.Get<ResponseInfoDTO>($"api/CittadiniStatoCivile/Allineamento/{_Codice}");
                     // The data counts as aligned only when the reply is not blocked and was
                     // executed.
                     if (result.Bloccate || !result.Eseguito)

@@ -194,10 +194,9 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
         {
             if (item != null)
             {
-                // The description, not the code, is written back as the control value, so with a
-                // data source whose codes differ from descriptions the stored value is a
-                // description.
-                Control.Valore = item.Descrizione;
+                // The code is written back as the control value, as LoadData looks the item up by
+                // code on reload; the description is only the shown text.
+                Control.Valore = item.Codice;
                 SelectedText = item.Descrizione;
             }
             Console.WriteLine("'" + item?.Descrizione + "' selected.");

@@ -1,6 +1,7 @@
 using System;
 using System.Linq.Expressions;
 using DevExpress.Blazor;
+using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Models.Anagrafe.FEModels;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Utils;
@@ -60,11 +61,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                 layout.AddComponentParameter(5, "ChildContent", (RenderFragment<object>)(context => item =>
                 {
                     item.OpenComponent<StatoCivileComboBox>(0);
-                    // The combo box gets the value only, with no change callback, so edits to
-                    // civil status never reach Model from here.
+                    // The selection comes back through HandleSelect and is written into Model; a
+                    // cleared combo box leaves no civil status.
                     item.AddComponentParameter(1, "BindedValue", Model.IDStatoCivileAnagrafico);
                     item.AddComponentParameter(2, "InputId", "cittadinoStatoCivile");
                     item.AddComponentParameter(3, "IsEnabled", IsEditing);
+                    item.AddComponentParameter(4, "HandleSelect", EventCallback.Factory.Create<StatiCiviliRowDTO>(this, statoCivile => Model.IDStatoCivileAnagrafico = statoCivile?.Codice));
                     item.CloseComponent();
                 }));
                 layout.CloseComponent();

@@ -200,9 +200,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                     string parteUnita = "Coniuge Sconosciuto";
                     // A dissolution counts as a civil union when either Unione is set or
                     // ScioglimentoMyProperty is non-zero. In that case TipoLista becomes
-                    // UnioneCivile although only Divorzio is filled. ChangeModel matches neither
-                    // its union branch (Matrimonio is null) nor its divorce branch (TipoLista is
-                    // not Divorzio) for such a scheda.
+                    // UnioneCivile although only Divorzio is filled. ChangeModel loads such a
+                    // scheda in its divorce branch, which takes union schede holding a Divorzio.
                     if (div.Unione || div.ScioglimentoMyProperty != 0)
                     {
                         tipoAtto = "Scioglimento Unione Civile";
@@ -441,8 +440,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
             }
 
             // Divorce captions name both a court and a municipality, because the record may be a
-            // ruling or an act.
-            if(scheda.TipoLista == StatoCivileCittadino.Divorzio && scheda.Divorzio != null)
+            // ruling or an act. Union schede built from a dissolution hold Divorzio and are loaded
+            // here too.
+            if((scheda.TipoLista == StatoCivileCittadino.Divorzio || scheda.TipoLista == StatoCivileCittadino.UnioneCivile) && scheda.Divorzio != null)
             {
                 DatiDivorzioDTO div = await Apis.Get<DatiDivorzioDTO>($"/api/CittadiniAnagrafe/GetDivorzio/{scheda.Divorzio.ID}");
 

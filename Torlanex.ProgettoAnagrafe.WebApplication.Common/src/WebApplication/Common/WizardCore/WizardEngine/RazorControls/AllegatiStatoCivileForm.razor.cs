@@ -54,7 +54,7 @@ public class AllegatiStatoCivileForm : ComponentBase
     protected bool IsEditing { get; set; } = true;
     private IBrowserFile LoadedFile { get; set; }
     private bool FormatError { get; set; }
-    private bool IsCaricaFileEnabled {  get; set; }
+    private bool IsCaricaFileEnabled {  get; set; } = true;
     private bool IsAnteprimaFileEnabled { get; set; }
 
     protected override async Task OnInitializedAsync()
@@ -71,8 +71,8 @@ public class AllegatiStatoCivileForm : ComponentBase
                 Model.Oggetto = documentoAlleg.Oggetto;
                 Model.Note = documentoAlleg.Note;
 
-                // Preview is enabled only when the stored entry has a non-empty buffer. Upload
-                // stays disabled in that case.
+                // Preview is enabled only when the stored entry has a non-empty buffer. Upload,
+                // enabled for a new attachment, is disabled in that case.
                 if (documentoAlleg.Buffer != null && documentoAlleg.Buffer.Length > 0)
                 {
                     IsAnteprimaFileEnabled = true;

@@ -145,8 +145,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
                 }
 
                 // A scan was already uploaded on an earlier submit, so this pass only polls ANSC
-                // for its state. The step moves on only when status "3" comes back. Otherwise the
-                // user is asked to retry and stays here.
+                // for its state. Only when status "3" comes back does the pass go on to the
+                // digital signers' requests and the forward move below. Otherwise the user is
+                // asked to retry and stays here.
                 if (ChiusuraObj._HasFirma && !string.IsNullOrEmpty(ChiusuraObj._IdAllegatoFirma))
                 {
                     ProcedimentoANSCValidaFileDTO validaFile = new ProcedimentoANSCValidaFileDTO
@@ -161,13 +162,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
                         DatiProcedimentoInCorso.DatiANSC.Firmato = true;
                         ChiusuraObj._HasFirmaConvalidata = true;
                         DatiProcedimentoInCorso.StatoAnsc = TipoStatoAnsc.FirmatoSoloDichiaranti;
-                        await OnForward.InvokeAsync();
                     }
                     else
                     {
                         await PopUpTimerInvoke.InvokeAsync("Processo verbale in attesa di convalida da ANSC. Riprovare a breve");
+                        return;
                     }
-                    return;
                 }
 
                 // Signers left in non-digital mode all share one uploaded scan. Digital signers
@@ -176,8 +176,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
                 List<DichiaranteDatiDTO> responsabiliDigitali = DichiarantiList.Where(x => x.Digitale).ToList();
 
                 // Every path through this branch returns or throws. So the digital requests below
-                // run only when no signer is left in non-digital mode.
-                if (responsabiliIncompleti.Count > 0)
+                // run only when no signer is left in non-digital mode, or once ANSC has confirmed
+                // their scan.
+                if (responsabiliIncompleti.Count > 0 && !ChiusuraObj._HasFirmaConvalidata)
                 {
                     if (LoadedFile == null || LoadedFile.Size == 0 || string.IsNullOrWhiteSpace(LoadedFile.Name))
                     {
@@ -270,8 +271,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.WizardCore.WizardEngin
                     DatiProcedimentoInCorso.DatiANSC.Firmato = true;
                     DatiProcedimentoInCorso.StatoAnsc = TipoStatoAnsc.FirmatoSoloDichiaranti;
                 }
-                // Reached after the digital requests. It moves forward without setting StatoAnsc
-                // or Firmato.
+                // Reached after the digital requests. It sets neither StatoAnsc nor Firmato, which
+                // only a confirmed scan or the lack of any signer has set above.
                 await OnForward.InvokeAsync();
             }
             catch (Exception ex)

@@ -97,6 +97,11 @@ public class NuovaCI : ComponentBase
     protected bool CheckRiportaDichiarazioneOrgani { get; set; } = false;
 
     /// <summary>
+    /// Checkbox Riporta Dichiarazione Organi enable
+    /// </summary>
+    protected bool IsRiportaDichiarazioneOrganiEnabled { get; set; } = true;
+
+    /// <summary>
     /// TextBox Note Di Quarta readonly
     /// </summary>
     protected bool IsNoteDiQuartaReadonly { get; set; }
@@ -241,7 +246,7 @@ public class NuovaCI : ComponentBase
         Model.DichiarazioneDonazioneOrgani = value;
 
         CheckRiportaDichiarazioneOrgani = Model.DichiarazioneDonazioneOrgani != TipoDichiarazioneDonazioneOrgani.NonDichiarato;
-        isDonazioneOrganiEnabled = Model.DichiarazioneDonazioneOrgani != TipoDichiarazioneDonazioneOrgani.NonDichiarato;
+        IsRiportaDichiarazioneOrganiEnabled = Model.DichiarazioneDonazioneOrgani != TipoDichiarazioneDonazioneOrgani.NonDichiarato;
 
         // This must run after the two flags are set, because it reads
         // CheckRiportaDichiarazioneOrgani to decide which phrase, if any, to append.
@@ -805,7 +810,7 @@ public class NuovaCI : ComponentBase
                     content.AddAttribute(1, "CheckedExpression", (Expression<Func<bool>>)(() => CheckRiportaDichiarazioneOrgani));
                     content.AddAttribute(2, "Checked", CheckRiportaDichiarazioneOrgani);
                     // Enabled only while a declaration other than NonDichirato is chosen.
-                    content.AddAttribute(3, "Enabled", isDonazioneOrganiEnabled);
+                    content.AddAttribute(3, "Enabled", isDonazioneOrganiEnabled && IsRiportaDichiarazioneOrganiEnabled);
                     content.AddAttribute(4, "CheckedChanged", EventCallback.Factory.Create<bool>(this, isChecked => HandleRiportaVolontaDonazioneCheck(isChecked)));
                     content.AddAttribute(5, "InputId", "checkRiportaDichiarazioneOrgani");
                     content.CloseComponent();
@@ -852,8 +857,8 @@ public class NuovaCI : ComponentBase
     private void AddDonazioneRadio(RenderTreeBuilder builder, int sequence, TipoDichiarazioneDonazioneOrgani value, string label)
     {
         builder.OpenComponent<DxRadio<TipoDichiarazioneDonazioneOrgani?>>(sequence);
-        // All radios are disabled together, so the declaration cannot be changed back while
-        // isDonazioneOrganiEnabled is false.
+        // All radios are enabled together by the parent's isDonazioneOrganiEnabled; the choice made
+        // here only enables or disables the "report on card" checkbox.
         builder.AddAttribute(sequence + 1, "Enabled", isDonazioneOrganiEnabled);
         builder.AddAttribute(sequence + 2, "GroupName", "ricevutaRadioGroup");
         builder.AddAttribute(sequence + 3, "GroupValueExpression", (Expression<Func<TipoDichiarazioneDonazioneOrgani?>>)(() => Model.DichiarazioneDonazioneOrgani));

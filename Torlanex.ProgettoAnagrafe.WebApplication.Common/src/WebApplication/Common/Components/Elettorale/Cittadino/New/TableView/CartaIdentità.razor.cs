@@ -55,10 +55,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                 EmessaDa = 2;
                 if (Model.RilascioIDConsolato != 0)
                 {
-                    // The description comes from a fixed endpoint with no consulate code in it.
-                    // Codice is taken from the model, and Descrizione is whatever that call
-                    // returns.
-                    var statoConsDesc = await Apis.GetString("/api/Consolati/Description");
+                    // Codice is taken from the model, and Descrizione is that consulate's
+                    // description.
+                    var statoConsDesc = await Apis.GetString($"/api/Consolati/Description/{Model.RilascioIDConsolato}");
                     Consolato = new ConsolatoSimpleRowDTO()
                     {
                         Codice = Model.RilascioIDConsolato,

@@ -127,7 +127,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs {
             if (IsTableModalOpen) {
                 builder.OpenComponent<GenericSearchListModal<ConsolatoRowDTO>>(34);
                 builder.AddComponentParameter(35, "Close", EventCallback.Factory.Create(this, () => { IsTableModalOpen = false; }));
-                builder.AddComponentParameter(36, "DynamicListType", ListType.COMUNI);
+                builder.AddComponentParameter(36, "DynamicListType", ListType.CONSOLATO);
                 builder.AddComponentParameter(37, "IsVisible", IsTableModalOpen);
                 builder.AddComponentParameter(38, "Title", "Comuni");
                 builder.AddComponentParameter(39, "SelectElement", EventCallback.Factory.Create<ConsolatoRowDTO>(this, OnTableSelect));

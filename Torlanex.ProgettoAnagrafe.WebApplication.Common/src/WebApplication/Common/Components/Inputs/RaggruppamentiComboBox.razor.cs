@@ -39,15 +39,14 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs
         /// </summary>
         private async Task GetData()
         {
-            // True loads "Raggruppamenti1" and false loads "Raggruppamenti2"; keep this mapping in
-            // mind when setting the flag.
+            // True loads "Raggruppamenti2" and false loads "Raggruppamenti1".
             if (IsRaggruppamento2)
             {
-                RaggruppamentoList = await Apis.Get<List<string>>("api/PraticheCertificazioni/Raggruppamenti1");
+                RaggruppamentoList = await Apis.Get<List<string>>("api/PraticheCertificazioni/Raggruppamenti2");
             }
             else
             {
-                RaggruppamentoList = await Apis.Get<List<string>>("api/PraticheCertificazioni/Raggruppamenti2");
+                RaggruppamentoList = await Apis.Get<List<string>>("api/PraticheCertificazioni/Raggruppamenti1");
             }
         }
 

@@ -126,7 +126,7 @@ public class RelazioniParentelaComboBox : ComponentBase
         {
             builder.OpenComponent<GenericSearchListModal<RelazioneParentelaSimpleRowDTO>>(27);
             builder.AddComponentParameter(28, "Close", EventCallback.Factory.Create(this, (object _) => { IsTableModalOpen = false; }));
-            builder.AddComponentParameter(29, "DynamicListType", ListType.UFFICI);
+            builder.AddComponentParameter(29, "DynamicListType", ListType.RELAZIONI_PARENTELA);
             builder.AddComponentParameter(30, "IsVisible", IsTableModalOpen);
             builder.AddComponentParameter(31, "Title", "Relazioni Parentela");
             builder.AddComponentParameter(32, "SelectElement",

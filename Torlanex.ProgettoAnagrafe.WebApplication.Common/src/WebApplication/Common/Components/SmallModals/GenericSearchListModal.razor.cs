@@ -996,10 +996,10 @@ public class GenericSearchListModal<T> : ComponentBase, IDisposable where T : cl
             case ListType.CITTADINO_STATOCIVILE:
                 return Type.GetType($"{gestioneCittadini}.NewAndEdit");
             case ListType.RELAZIONI_PARENTELA:
-                return Type.GetType($"{tabelleCertificazioneAnagrafe}.RelazioniParentelaForm");
+                return Type.GetType($"{informazioniFamigliaAnagrafe}.RelazioniParentelaForm");
             // Any ListType not listed above falls back to this form name.
             default:
-                return Type.GetType($"{tabelleCertificazioneAnagrafe}.RitiMatrimonioForm");
+                return Type.GetType($"{tabelleCodifiche}.RitiMatrimonioForm");
         }
     }
 

@@ -287,8 +287,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         protected bool IsLast()
         {
             // Last() and First() throw on an empty list. RenderNavigationItem calls show() only
-            // when OrderedData.Count > 0.
-            return OrderedData.Last().Codice == Selected.Codice;
+            // when OrderedData.Count > 0. A new entry opened without a Selected row counts as
+            // both first and last, so neither button is shown.
+            return Selected == null || OrderedData.Last().Codice == Selected.Codice;
         }
 
         /// <summary>
@@ -299,7 +300,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         {
             // The comparison is by code only, so two rows with the same code would both count as
             // first.
-            return OrderedData.First().Codice == Selected.Codice;
+            return Selected == null || OrderedData.First().Codice == Selected.Codice;
         }
 
         #endregion

@@ -251,16 +251,17 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
 
         /// <summary>
         /// Last() and First() throw on an empty list. BuildNavigation calls these two only after
-        /// checking that OrderedData has entries.
+        /// checking that OrderedData has entries. A new record opened without a Selected row
+        /// counts as both first and last, so no arrow is drawn.
         /// </summary>
         protected bool IsLast()
         {
-            return OrderedData.Last().Codice == Selected.Codice;
+            return Selected == null || OrderedData.Last().Codice == Selected.Codice;
         }
 
         protected bool IsFirst()
         {
-            return OrderedData.First().Codice == Selected.Codice;
+            return Selected == null || OrderedData.First().Codice == Selected.Codice;
         }
 
         protected override void BuildRenderTree(RenderTreeBuilder builder)

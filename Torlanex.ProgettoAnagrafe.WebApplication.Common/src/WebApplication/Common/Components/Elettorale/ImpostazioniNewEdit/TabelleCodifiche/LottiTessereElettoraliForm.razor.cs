@@ -140,10 +140,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             }
             else
             {
-                isSubmit = true;
+                IsSubmit = true;
+                IsPopUpVisible = false;
             }
             IsPopUpConfirmVisible = false;
-            IsPopUpVisible = false;
             StateHasChanged();
         }
     }

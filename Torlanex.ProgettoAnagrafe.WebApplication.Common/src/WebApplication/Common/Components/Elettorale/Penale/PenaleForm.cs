@@ -660,13 +660,14 @@ public class PenaleForm : ComponentBase
         builder.AddAttribute(405, "ChildContent", (RenderFragment<object>)(context => item =>
         {
             item.OpenComponent<ComuniComboBox>(406);
-            // The court municipality combo box shows SelectedComuneTribunale.
-            // Model.ComuneTribunale changes through the form's ItemUpdating, not through a
-            // selection handler on this component.
+            // The court municipality combo box shows SelectedComuneTribunale. A pick reaches
+            // Model.ComuneTribunale through HandleSelectedComune; a cleared combo gives Codice 0.
             item.AddComponentParameter(407, "BindedValue", (int?)SelectedComuneTribunale.Codice);
             item.AddComponentParameter(408, "BindedText", SelectedComuneTribunale.Descrizione);
             item.AddComponentParameter(409, "InputId", "comuneTribunale");
             item.AddComponentParameter(410, "IsEnabled", IsEditing);
+            item.AddComponentParameter(411, "HandleSelect", EventCallback.Factory.Create<ComuniDTO>(this, comune =>
+                HandleSelectedComune(new ComuniRowDTOFiltro { Codice = comune?.Codice ?? 0, Descrizione = comune?.Descrizione })));
             item.CloseComponent();
         }));
         builder.CloseComponent();

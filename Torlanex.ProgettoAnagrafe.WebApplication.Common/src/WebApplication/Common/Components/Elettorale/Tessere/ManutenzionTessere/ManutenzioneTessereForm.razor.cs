@@ -163,9 +163,16 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
                     Descrizione = statusTesseraItem.Descrizione
                 };
             }
-            // After this assignment Model and Element are the same instance. Edits made through
-            // Model therefore also show up in Element.
-            Model = Element;
+            // Model gets its own copy of the same values, so edits made through Model leave
+            // Element as loaded and HandleEdit can restore them.
+            Model = new UpdateTessereDTO
+            {
+                Codice = Element.Codice,
+                Duplicato = Element.Duplicato,
+                Status = Element.Status,
+                DataEmissione = Element.DataEmissione,
+                IDCittadino = Element.IDCittadino
+            };
             // The title carries the card number, so it changes each time a new card is loaded.
             Title = "Manutenzione Tessera Nr." + Model.Codice;
             IsLoading = false;

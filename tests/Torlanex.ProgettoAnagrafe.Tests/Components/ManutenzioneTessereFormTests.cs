@@ -1,0 +1,27 @@
+using Bunit;
+using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.ElettoraliTessere;
+using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.Tessere.ManutenzionTessere;
+
+namespace Torlanex.ProgettoAnagrafe.Tests.Components;
+
+/// <summary>Find 12: an electoral card loaded, edited, then the edit cancelled.</summary>
+public class ManutenzioneTessereFormTests : FormTest
+{
+    [Fact]
+    public void Cancel_restores_the_loaded_values()
+    {
+        Reply = r => r.RequestUri.AbsolutePath == "/api/ElettoraliTessere/500"
+            ? new ElettoraleTesseraDTO { NrTessera = "500", Duplicato = false, IDCittadino = 3 }
+            : null;
+        var form = Render<ManutenzioneTessereForm>(p => p
+            .Add(f => f.IsVisible, true)
+            .Add(f => f.Selected, new ElettoraleTesseraDTO { NrTessera = "500" }));
+        form.WaitForAssertion(() => Assert.Contains("Manutenzione Tessera Nr.500", form.Markup));
+        form.InvokeAsync(form.Instance.HandleEdit);
+        form.Find("#manutenzioneTessereDuplicato").Change(true);
+
+        form.FindAll("button").Single(b => b.TextContent.Trim() == "Annulla").Click();
+
+        Assert.False(form.Find("#manutenzioneTessereDuplicato").HasAttribute("checked"));
+    }
+}

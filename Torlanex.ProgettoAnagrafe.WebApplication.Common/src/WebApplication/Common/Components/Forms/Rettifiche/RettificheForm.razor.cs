@@ -209,11 +209,14 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Retti
 
                 ModelAtto.Procedimento.IDProcedimento = selectedProcedimento.ID;
 
-                // For the electoral module the method returns here. The procedure's validation
-                // message is not cleared, SelectedAtto and ModelAtto.ID are not reset, and
+                // For the electoral module the method returns here, once the procedure's
+                // validation message is cleared. SelectedAtto and ModelAtto.ID are not reset, and
                 // IsLoading is left untouched.
                 if (Modulo == TipoModulo.Elettorale)
+                {
+                    _messageStore.Clear(() => ModelAtto.Procedimento.IDProcedimento);
                     return;
+                }
 
                 IsLoading = true;
 

@@ -178,10 +178,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
             // FindIndex returns -1 when Selected's code is not in OrderedData.
             var i = OrderedData.FindIndex(d=> d.Codice == Selected.Codice);
             var newRowSelected = nav == Models.Enums.NavigationEnum.NEXT ? i + 1 : i - 1;
-            // This overwrites Codice on the Selected object itself. That object is the row
-            // instance the parent passed in, so the parent sees the change too. Later IsFirst,
-            // IsLast and GetData all read the new code from it.
-            Selected.Codice = OrderedData[newRowSelected].Codice;
+            // Selected is pointed at the neighbouring row, so no row of OrderedData is changed.
+            // Later IsFirst, IsLast and GetData all read the new code from it.
+            Selected = OrderedData[newRowSelected];
             // GetData refreshes Element from the response, so Save will PUT after navigating. It
             // also refreshes Model, which drops any unsaved edits on the previous entry.
             await GetData();

@@ -197,9 +197,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
             // PREV gives -2, which throws.
             var index = OrderedData.FindIndex(d => d.ID == Selected.ID);
             int newIndex = nav == NavigationEnum.NEXT ? index + 1 : index - 1;
-            // This changes the ID on the Selected object handed in by the parent, so the parent
-            // sees the move as well, and GetLuogo then loads that ID.
-            Selected.ID = OrderedData[newIndex].ID;
+            // Selected is pointed at the neighbouring row, so no row of OrderedData is changed,
+            // and GetLuogo then loads its ID.
+            Selected = OrderedData[newIndex];
             await GetLuogo();
             StateHasChanged();
         }

@@ -180,9 +180,9 @@ public class RitiMatrimonioForm : ComponentBase
         if (index < 0)
             return;
         int newIndex = nav == NavigationEnum.NEXT ? index + 1 : index - 1;
-        // This writes the new code into the Selected parameter object itself, because GetRito
-        // reads the code from Selected. The caller's row instance therefore changes as well.
-        Selected.Codice = OrderedData[newIndex].Codice;
+        // Selected is pointed at the neighbouring row, because GetRito reads the code from
+        // Selected. No row of OrderedData is changed.
+        Selected = OrderedData[newIndex];
         await GetRito();
         StateHasChanged();
     }

@@ -135,9 +135,9 @@ public partial class TestiPredefinitiForm
         // keeping newIdx inside the list. A new text, missing from the list, does not move.
         int newIdx = nav == NavigationEnum.NEXT ? idx + 1 : idx - 1;
 
-        // Navigate changes Codice on the Selected object the parent passed in, then reloads that
-        // record.
-        Selected.Codice = OrderedData[newIdx].Codice;
+        // Navigate points Selected at the neighbouring row, leaving the rows of OrderedData
+        // unchanged, then reloads that record.
+        Selected = OrderedData[newIdx];
         await GetTesto();
         StateHasChanged();
     }

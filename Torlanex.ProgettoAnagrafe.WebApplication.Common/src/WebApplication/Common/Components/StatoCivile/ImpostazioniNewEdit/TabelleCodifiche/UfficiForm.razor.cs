@@ -171,10 +171,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile
             // check here; the range is kept only by the buttons being hidden on the first and last
             // rows.
             int newIndex = (nav == NavigationEnum.NEXT) ? currentIndex + 1 : currentIndex - 1;
-            // Navigation overwrites the ID on the Selected object passed in by the parent rather
-            // than replacing Selected, because GetUfficio and IsFirst/IsLast all read Selected.ID.
-            // It must be set before GetUfficio runs.
-            Selected.ID = OrderedData[newIndex].ID;
+            // Navigation points Selected at the neighbouring row, so no row of OrderedData is
+            // changed. GetUfficio and IsFirst/IsLast all read Selected.ID, so it must be set
+            // before GetUfficio runs.
+            Selected = OrderedData[newIndex];
             await GetUfficio();
             StateHasChanged();
         }

@@ -8,7 +8,7 @@ namespace Torlanex.ProgettoAnagrafe.Tests.Components;
 /// The identity card section of a citizen being edited: a card issued by a consulate shows that consulate in its
 /// picker.
 /// </summary>
-public class CartaIdentitàTests : CannedRestTest
+public class CartaIdentitàTests : FormTest
 {
     [Fact]
     public void A_card_issued_by_a_consulate_shows_that_consulate()

@@ -8,7 +8,7 @@ namespace Torlanex.ProgettoAnagrafe.Tests.Components;
 /// <summary>
 /// The consulate picker's search button opens the list of consulates to choose from.
 /// </summary>
-public class ConsolatiComboBoxTests : CannedRestTest
+public class ConsolatiComboBoxTests : FormTest
 {
     [Fact]
     public void The_search_button_lists_the_consulates()

@@ -13,11 +13,13 @@ namespace Torlanex.ProgettoAnagrafe.Tests.Components;
 /// <summary>
 /// A form rendered on its own, with the services Program.cs registers (AppServices.Add) and an
 /// HttpClient whose handler answers every request with a Success envelope carrying what Reply
-/// gives for it. Requests keeps each request sent, as method, path and body.
+/// gives for it: by default what Replies holds for its path and query (without the leading slash).
+/// Requests keeps each request sent, as method, path and body.
 /// </summary>
 public abstract class FormTest : BunitContext
 {
-    protected Func<HttpRequestMessage, object> Reply = _ => null;
+    protected readonly Dictionary<string, object> Replies = new();
+    protected Func<HttpRequestMessage, object> Reply;
     protected readonly List<(string Method, string Path, string Body)> Requests = [];
 
     private class ReplyHandler(FormTest test) : HttpMessageHandler
@@ -33,6 +35,7 @@ public abstract class FormTest : BunitContext
 
     protected FormTest()
     {
+        Reply = request => Replies.GetValueOrDefault(request.RequestUri.PathAndQuery.TrimStart('/'));
         JSInterop.Mode = JSRuntimeMode.Loose;
         var configuration = new ConfigurationBuilder()
             .AddInMemoryCollection(new Dictionary<string, string>

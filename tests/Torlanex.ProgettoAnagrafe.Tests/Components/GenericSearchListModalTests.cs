@@ -15,7 +15,7 @@ namespace Torlanex.ProgettoAnagrafe.Tests.Components;
 /// <summary>
 /// The search-list modal's "Nuovo" opens the editor form of its list type, found by name.
 /// </summary>
-public class GenericSearchListModalTests : CannedRestTest
+public class GenericSearchListModalTests : FormTest
 {
     private IRenderedComponent<GenericSearchListModal<T>> ClickNew<T>(ListType type, RenderFragment filters = null, Action search = null) where T : class, new()
     {

@@ -8,7 +8,7 @@ namespace Torlanex.ProgettoAnagrafe.Tests.Components;
 /// The new identity card's section, as FormEmettiCI opens it for an adult: the organ-donation declaration is a group
 /// of three radios, and "Riporta Dichiarazione" follows the choice made there.
 /// </summary>
-public class NuovaCITests : CannedRestTest
+public class NuovaCITests : FormTest
 {
     [Fact]
     public void Not_declared_leaves_the_donation_radios_enabled()

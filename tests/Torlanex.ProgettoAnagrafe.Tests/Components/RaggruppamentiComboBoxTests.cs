@@ -7,7 +7,7 @@ namespace Torlanex.ProgettoAnagrafe.Tests.Components;
 /// The grouping pickers of a certificate practice (PraticheDetail): the second one, flagged IsRaggruppamento2,
 /// offers the second grouping list.
 /// </summary>
-public class RaggruppamentiComboBoxTests : CannedRestTest
+public class RaggruppamentiComboBoxTests : FormTest
 {
     [Fact]
     public void The_second_grouping_picker_offers_the_second_list()

@@ -8,7 +8,7 @@ namespace Torlanex.ProgettoAnagrafe.Tests.Components;
 /// <summary>
 /// The family relationship picker's search button opens the list of relationships to choose from.
 /// </summary>
-public class RelazioniParentelaComboBoxTests : CannedRestTest
+public class RelazioniParentelaComboBoxTests : FormTest
 {
     [Fact]
     public void The_search_button_lists_the_relationships()

@@ -4,7 +4,7 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.StatoCivile.Imp
 
 namespace Torlanex.ProgettoAnagrafe.Tests.Components;
 
-/// <summary>Find 18: stepping on from an entry that is a row of the parent's ordered list.</summary>
+/// <summary>The causes-of-death form: stepping on from an entry that is a row of the parent's ordered list.</summary>
 public class CauseMorteFormTests : FormTest
 {
     [Fact]

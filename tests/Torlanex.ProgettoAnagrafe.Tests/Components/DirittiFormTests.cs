@@ -4,7 +4,7 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Impost
 
 namespace Torlanex.ProgettoAnagrafe.Tests.Components;
 
-/// <summary>Find 6: the fee form opened for a new entry, without a selected row, beside a filled list.</summary>
+/// <summary>The fee form opened for a new entry, without a selected row, beside a filled list.</summary>
 public class DirittiFormTests : FormTest
 {
     [Fact]

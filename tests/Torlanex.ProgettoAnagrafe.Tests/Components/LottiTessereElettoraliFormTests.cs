@@ -4,7 +4,7 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.Impo
 
 namespace Torlanex.ProgettoAnagrafe.Tests.Components;
 
-/// <summary>Find 10: a batch load the server refuses, confirmed again from the message's OK.</summary>
+/// <summary>The electoral card batch form: a batch load the server refuses, confirmed again from the message's OK.</summary>
 public class LottiTessereElettoraliFormTests : FormTest
 {
     [Fact]

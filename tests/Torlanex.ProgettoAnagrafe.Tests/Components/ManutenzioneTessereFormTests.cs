@@ -4,7 +4,7 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.Tess
 
 namespace Torlanex.ProgettoAnagrafe.Tests.Components;
 
-/// <summary>Find 12: an electoral card loaded, edited, then the edit cancelled.</summary>
+/// <summary>The electoral card maintenance form: a card loaded, edited, then the edit cancelled.</summary>
 public class ManutenzioneTessereFormTests : FormTest
 {
     [Fact]

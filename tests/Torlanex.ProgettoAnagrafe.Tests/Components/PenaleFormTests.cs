@@ -7,7 +7,7 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs;
 
 namespace Torlanex.ProgettoAnagrafe.Tests.Components;
 
-/// <summary>Find 11: a new penal record of a citizen, saved with a court municipality picked in its combo.</summary>
+/// <summary>The penal record form: a new penal record of a citizen, saved with a court municipality picked in its combo.</summary>
 public class PenaleFormTests : FormTest
 {
     [Fact]

@@ -6,7 +6,7 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs;
 
 namespace Torlanex.ProgettoAnagrafe.Tests.Components;
 
-/// <summary>Find 13: an electoral correction submitted without a procedure, which is then chosen.</summary>
+/// <summary>The correction form: an electoral correction submitted without a procedure, which is then chosen.</summary>
 public class RettificheFormTests : FormTest
 {
     [Fact]

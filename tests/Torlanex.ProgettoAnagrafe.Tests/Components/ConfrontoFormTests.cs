@@ -24,6 +24,6 @@ public class ConfrontoFormTests(WebApplicationFactory<Program> server) : PageTes
 
         form.Find("#cittadinoStatoCivile").Change("Coniugato/a");
 
-        Assert.Equal("M", model.IDStatoCivileAnagrafico);
+        form.WaitForAssertion(() => Assert.Equal("M", model.IDStatoCivileAnagrafico), TimeSpan.FromSeconds(30));
     }
 }

@@ -106,8 +106,8 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices
 
         /// <summary>
         /// Only the five DateTime fields get special handling: DateTime.MinValue, the default for
-        /// an unset value, becomes null. Strings and ints are copied as they are, so nulls and
-        /// zeros pass through.
+        /// an unset value, and the 1900-01-01 placeholder the reverse operator writes become null.
+        /// Strings and ints are copied as they are, so nulls and zeros pass through.
         /// </summary>
         public static implicit operator Common.Models.Anagrafe.ANPR.ANPRRichiestaOnlineDTO(ANPRRichiestaOnline d)
         {
@@ -120,18 +120,18 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices
                 IdTipologia = d.IdTipologia,
                 TipologiaDefinizione = d.TipologiaDefinizione,
                 Note = d.Note,
-                DataApertura = (d.DataApertura == DateTime.MinValue) ? null : d.DataApertura,
-                DataScadenza = (d.DataScadenza == DateTime.MinValue) ? null : d.DataScadenza,
-                DataUltimoAggiornamento = (d.DataUltimoAggiornamento == DateTime.MinValue) ? null : d.DataUltimoAggiornamento,
+                DataApertura = (d.DataApertura == DateTime.MinValue || d.DataApertura == new DateTime(1900, 1, 1)) ? null : d.DataApertura,
+                DataScadenza = (d.DataScadenza == DateTime.MinValue || d.DataScadenza == new DateTime(1900, 1, 1)) ? null : d.DataScadenza,
+                DataUltimoAggiornamento = (d.DataUltimoAggiornamento == DateTime.MinValue || d.DataUltimoAggiornamento == new DateTime(1900, 1, 1)) ? null : d.DataUltimoAggiornamento,
                 StatoRichiestaCorrenteIdStato = d.StatoRichiestaCorrenteIdStato,
                 StatoRichiestaCorrenteDefinizione = d.StatoRichiestaCorrenteDefinizione,
-                StatoRichiestaCorrenteDataStato = (d.StatoRichiestaCorrenteDataStato == DateTime.MinValue) ? null : d.StatoRichiestaCorrenteDataStato,
+                StatoRichiestaCorrenteDataStato = (d.StatoRichiestaCorrenteDataStato == DateTime.MinValue || d.StatoRichiestaCorrenteDataStato == new DateTime(1900, 1, 1)) ? null : d.StatoRichiestaCorrenteDataStato,
                 SoggettoRichiedenteCodiceFiscale = d.SoggettoRichiedenteCodiceFiscale,
                 SoggettoRichiedenteIdCittadino = d.SoggettoRichiedenteIdCittadino,
                 SoggettoRichiedenteCognome = d.SoggettoRichiedenteCognome,
                 SoggettoRichiedenteNome = d.SoggettoRichiedenteNome,
                 SoggettoRichiedenteSesso = d.SoggettoRichiedenteSesso,
-                SoggettoRichiedenteDataNascita = (d.SoggettoRichiedenteDataNascita == DateTime.MinValue) ? null : d.SoggettoRichiedenteDataNascita,
+                SoggettoRichiedenteDataNascita = (d.SoggettoRichiedenteDataNascita == DateTime.MinValue || d.SoggettoRichiedenteDataNascita == new DateTime(1900, 1, 1)) ? null : d.SoggettoRichiedenteDataNascita,
                 SoggettoRichiedenteLuogoNascitaComuneNomeComune = d.SoggettoRichiedenteLuogoNascitaComuneNomeComune,
                 SoggettoRichiedenteLuogoNascitaComuneSiglaProvinciaIstat = d.SoggettoRichiedenteLuogoNascitaComuneSiglaProvinciaIstat,
                 SoggettoRichiedenteIdSchedaSoggettoANPR = d.SoggettoRichiedenteIdSchedaSoggettoANPR,
@@ -156,9 +156,8 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices
             };
         }
         /// <summary>
-        /// Null dates become 1900-01-01, not DateTime.MinValue. Because the forward operator maps
-        /// only MinValue to null, a round trip does not restore null: a null DataScadenza becomes
-        /// 1900-01-01 and comes back as 1900-01-01.
+        /// Null dates become 1900-01-01, not DateTime.MinValue. The forward operator maps that
+        /// placeholder back to null, so a null DataScadenza survives a round trip.
         /// </summary>
         public static implicit operator ANPRRichiestaOnline(Common.Models.Anagrafe.ANPR.ANPRRichiestaOnlineDTO d)
         {

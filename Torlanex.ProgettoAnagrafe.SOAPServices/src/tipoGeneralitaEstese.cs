@@ -26,8 +26,8 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices
         }
 
         /// <summary>
-        /// Only the two extended fields are copied; every inherited field of tipoGeneralita is left
-        /// unset on the DTO.
+        /// The inherited fields of tipoGeneralita are copied as the base operator copies them,
+        /// followed by the two extended fields.
         /// </summary>
         public static implicit operator tipoGeneralitaEsteseDTO(tipoGeneralitaEstese d)
         {
@@ -37,14 +37,28 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices
             }
             return new tipoGeneralitaEsteseDTO()
             {
+                codiceFiscale = d.codiceFiscale,
+                Item = d.Item,
+                ItemElementName = d.ItemElementName,
+                Item1 = d.Item1,
+                Item1ElementName = d.Item1ElementName,
+                sesso = d.sesso,
+                dataNascita = d.dataNascita,
+                dataNascitaSpecified = d.dataNascitaSpecified,
+                senzaGiorno = d.senzaGiorno,
+                senzaGiornoMese = d.senzaGiornoMese,
+                luogoNascita = d.luogoNascita,
+                soggettoAIRE = d.soggettoAIRE,
+                annoEspatrio = d.annoEspatrio,
+                idSchedaSoggettoANPR = d.idSchedaSoggettoANPR,
                 idSchedaSoggettoComune = d.idSchedaSoggettoComune,
                 note = d.note
             };
         }
 
         /// <summary>
-        /// A null DTO gives an empty instance, and inherited fields stay at their defaults in both
-        /// branches.
+        /// A null DTO gives an empty instance; otherwise the inherited fields are copied along with
+        /// the two extended ones.
         /// </summary>
         public static implicit operator tipoGeneralitaEstese(tipoGeneralitaEsteseDTO d)
         {
@@ -54,6 +68,20 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices
             }
             return new tipoGeneralitaEstese()
             {
+                codiceFiscale = d.codiceFiscale,
+                Item = d.Item,
+                ItemElementName = d.ItemElementName,
+                Item1 = d.Item1,
+                Item1ElementName = d.Item1ElementName,
+                sesso = d.sesso,
+                dataNascita = d.dataNascita,
+                dataNascitaSpecified = d.dataNascitaSpecified,
+                senzaGiorno = d.senzaGiorno,
+                senzaGiornoMese = d.senzaGiornoMese,
+                luogoNascita = d.luogoNascita,
+                soggettoAIRE = d.soggettoAIRE,
+                annoEspatrio = d.annoEspatrio,
+                idSchedaSoggettoANPR = d.idSchedaSoggettoANPR,
                 idSchedaSoggettoComune = d.idSchedaSoggettoComune,
                 note = d.note
             };

@@ -18,4 +18,27 @@ public class ConversioniANPRTests
         Assert.Null(dto.StatoRichiestaCorrenteDataStato);
         Assert.Null(dto.SoggettoRichiedenteDataNascita);
     }
+
+    [Fact]
+    public void ExtendedGeneralitiesKeepTheSubjectsData()
+    {
+        tipoGeneralitaEstese wire = new tipoGeneralitaEsteseDTO
+        {
+            codiceFiscale = new tipoCodiceFiscaleDTO { codFiscale = "RSSMRA80B03H501X" },
+            Item = "Rossi",
+            Item1 = "Mario",
+            sesso = "M",
+            dataNascita = new DateTime(1980, 2, 3),
+            note = "nota",
+        };
+
+        tipoGeneralitaEsteseDTO dto = wire;
+
+        Assert.Equal("RSSMRA80B03H501X", dto.codiceFiscale?.codFiscale);
+        Assert.Equal("Rossi", dto.Item);
+        Assert.Equal("Mario", dto.Item1);
+        Assert.Equal("M", dto.sesso);
+        Assert.Equal(new DateTime(1980, 2, 3), dto.dataNascita);
+        Assert.Equal("nota", dto.note);
+    }
 }

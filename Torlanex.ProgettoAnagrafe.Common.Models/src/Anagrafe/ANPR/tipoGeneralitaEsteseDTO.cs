@@ -5,7 +5,7 @@ namespace Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.ANPR
     /// <summary>
     /// Extended personal details: the municipal record id together with a free note.
     /// </summary>
-    public class tipoGeneralitaEsteseDTO : BaseDTO
+    public class tipoGeneralitaEsteseDTO : tipoGeneralitaDTO
     {
         public tipoIdSchedaSoggettoComuneDTO idSchedaSoggettoComune { get; set; }
 

@@ -10,8 +10,8 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices
     public class tipoNotificaCambioResidenza1 : tipoNotificaCambioResidenza
     {
         /// <summary>
-        /// Inherited fields are not copied, so a converted object always arrives empty; only
-        /// whether it was null is kept.
+        /// The inherited fields are copied as the base operator copies them; a null record still
+        /// gives null.
         /// </summary>
         public static implicit operator tipoNotificaCambioResidenza1DTO(tipoNotificaCambioResidenza1 d)
         {
@@ -19,7 +19,13 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices
             {
                 return null;
             }
-            return new tipoNotificaCambioResidenza1DTO();
+            return new tipoNotificaCambioResidenza1DTO()
+            {
+                generalitaSoggetto = d.generalitaSoggetto,
+                comuneRichiesta = d.comuneRichiesta,
+                idOperazioneANPR = d.idOperazioneANPR,
+                dataDecorrenza = d.dataDecorrenza,
+            };
         }
 
         public static implicit operator tipoNotificaCambioResidenza1(tipoNotificaCambioResidenza1DTO d)
@@ -28,7 +34,13 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices
             {
                 return new tipoNotificaCambioResidenza1();
             }
-            return new tipoNotificaCambioResidenza1();
+            return new tipoNotificaCambioResidenza1()
+            {
+                generalitaSoggetto = d.generalitaSoggetto,
+                comuneRichiesta = d.comuneRichiesta,
+                idOperazioneANPR = d.idOperazioneANPR,
+                dataDecorrenza = d.dataDecorrenza,
+            };
         }
     }
 }

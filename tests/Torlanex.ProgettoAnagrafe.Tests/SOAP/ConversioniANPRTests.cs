@@ -41,4 +41,29 @@ public class ConversioniANPRTests
         Assert.Equal(new DateTime(1980, 2, 3), dto.dataNascita);
         Assert.Equal("nota", dto.note);
     }
+
+    [Fact]
+    public void ReplyKeepsTheDataOfItsResidenceChangeNotifications()
+    {
+        Risposta risposta = new()
+        {
+            NotificheN015 =
+            [
+                new tipoNotificaCambioResidenza1
+                {
+                    generalitaSoggetto = new tipoGeneralita { Item = "Rossi" },
+                    comuneRichiesta = new tipoComuneRichiesta { nomeComune = "Torino" },
+                    idOperazioneANPR = "1234",
+                    dataDecorrenza = new DateTime(2024, 3, 1),
+                },
+            ],
+        };
+
+        tipoNotificaCambioResidenza1DTO notifica = Assert.Single(((RispostaDTO)risposta).NotificheN015!);
+
+        Assert.Equal("Rossi", notifica.generalitaSoggetto?.Item);
+        Assert.Equal("Torino", notifica.comuneRichiesta?.nomeComune);
+        Assert.Equal("1234", notifica.idOperazioneANPR);
+        Assert.Equal(new DateTime(2024, 3, 1), notifica.dataDecorrenza);
+    }
 }

@@ -3,9 +3,9 @@ using Torlanex.ProgettoAnagrafe.Common.Models.Base;
 namespace Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.ANPR
 {
     /// <summary>
-    /// Body of an N015 notification; it has no fields of its own beyond BaseDTO.
+    /// Body of an N015 notification; it has no fields of its own beyond tipoNotificaCambioResidenzaDTO.
     /// </summary>
-    public class tipoNotificaCambioResidenza1DTO : BaseDTO
+    public class tipoNotificaCambioResidenza1DTO : tipoNotificaCambioResidenzaDTO
     {
     }
 }

@@ -68,13 +68,12 @@ namespace Torlanex.ProgettoAnagrafe.SOAPServices.Mapper
                         {
                             // DBNull becomes null. The cell value is assigned without conversion,
                             // so its type must be assignable to the property. When the assignment
-                            // fails, the error is written to the console, the property keeps its
-                            // default, and the remaining columns still map.
+                            // fails, Map throws with the property's name, and no list is returned.
                             prop?.SetValue(item, Convert.IsDBNull(row[col1]) ? null : row[col1]);
                         }
                         catch (Exception ex)
                         {
-                            Console.WriteLine("Errore nel mapping della proprietà " + prop?.Name + " - " + ex.Message);
+                            throw new Exception("Errore nel mapping della proprietà " + prop?.Name + " - " + ex.Message, ex);
                         }
                     }
                     Result.Add(item);

@@ -1,4 +1,5 @@
 using System.Data;
+using Torlanex.ProgettoAnagrafe.Common.Models.Anagrafe.AppIO;
 using Torlanex.ProgettoAnagrafe.Common.Models.IstruttorieAmministrative;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Consolati;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Toponimi;
@@ -39,6 +40,17 @@ public class SOAPMapperTests
         Exception error = Assert.Throws<Exception>(() => SOAPMapper.Map<ToponimoRowDTO>(ds));
         Assert.StartsWith("La ricerca produrrà un numero di risultati superiore a 40", error.Message);
         Assert.EndsWith("Affinare la ricerca.", error.Message);
+    }
+
+    [Fact]
+    public void ColumnOfAnotherTypeThanItsPropertyIsAnError()
+    {
+        DataSet ds = new();
+        ds.Tables.Add("Dati").Columns.Add("ImportoPagoPa", typeof(decimal));
+        ds.Tables["Dati"].Rows.Add(12.5m);
+
+        Exception error = Assert.Throws<Exception>(() => ds.Map<NotificheAppIODatiInsertArgsDTO>());
+        Assert.StartsWith("Errore nel mapping della proprietà ImportoPagoPa", error.Message);
     }
 
     [Fact]

@@ -1647,6 +1647,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                                     pConcluso = false;
                                     break;
                                 case PredisposizioneChiusura.ConfermaDefinitiva:
+                                    pStampaDefinitiva = stampaAtto.Stampato;
                                     pConcluso = true;
                                     break;
                                 // Cancelling the ANSC send counts as success. It closes the

@@ -482,6 +482,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
                     Console.WriteLine("Assegnazione InfoDoc");
                     Chiusura.ModelEditazioneManuale = _A4Documento;
                 }
+                Chiusura.Stampato = _Stampato;
                 Console.WriteLine("Invoke dell'A4");
                 await OnClick(Chiusura, null);
             }

@@ -278,13 +278,14 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
         }
         /// <summary>
         /// Reports the current Chiusura object itself, with whatever option and manual-edit model
-        /// it holds.
+        /// it holds, and whether the annotation counts as printed.
         /// </summary>
         async Task OnSubmit(IPopupElementInfo context)
         {
 
             if (OnClick != null)
             {
+                Chiusura.Stampato = _Stampato;
                 await OnClick(Chiusura, null);
             }
 

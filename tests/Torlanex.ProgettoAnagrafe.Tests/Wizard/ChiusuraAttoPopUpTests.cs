@@ -55,4 +55,17 @@ public class ChiusuraAttoPopUpTests : FormTest
 
         Assert.True(result.Stampato);
     }
+
+    [Fact]
+    public async Task A_marriage_shown_after_a_margin_annotation_is_not_reported_printed()
+    {
+        var popup = Render<ChiusuraAttoPopUpAnnotazioni>(p => p.Add(c => c.IsPopUpVisible, true));
+        await ConfirmWithOk(popup,
+            c => c.Show(TipoFunzioni.Memorizza, true, null, "Annotazione", TipoProcedimento.AnnotazioneAtto, null), ParametriRead(1));
+
+        var result = await ConfirmWithOk(popup,
+            c => c.Show(TipoFunzioni.Memorizza, true, null, "Matrimonio", TipoProcedimento.Matrimonio, null), ParametriRead(2));
+
+        Assert.False(result.Stampato);
+    }
 }

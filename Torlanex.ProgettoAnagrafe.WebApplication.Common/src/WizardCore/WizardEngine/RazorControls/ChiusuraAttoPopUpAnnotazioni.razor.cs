@@ -114,6 +114,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine.RazorControls
             Task.Run(async () =>
             {
                 IsLoading = true;
+                _Stampato = false;
                 _Funzione = Funzione;
                 _Procedimento = procedimento;
 

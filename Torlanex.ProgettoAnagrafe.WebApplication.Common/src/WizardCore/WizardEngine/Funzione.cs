@@ -1997,7 +1997,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
             {
                 mFormat = true;
             }
-            StampaAttoCollegato = procedimento.Foglio == 0 || procedimento.Foglio == 1;
+            StampaAttoCollegato = (procedimento.Foglio == 0 || procedimento.Foglio == 1) && parametri.UsaStampaAttiA4;
 
             byte[] BufferReport = Array.Empty<byte>();
             byte[] BufferA4 = Array.Empty<byte>();

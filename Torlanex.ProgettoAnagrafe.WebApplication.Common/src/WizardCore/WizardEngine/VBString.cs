@@ -135,8 +135,14 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
             return !(Int32.Parse(a._Value) == b);
         }
 
+        /// <summary>
+        /// Two numbers are ordered by value; any other text character by character, a prefix
+        /// before the longer text.
+        /// </summary>
         public static bool operator >(VBString a, VBString b)
         {
+            if (decimal.TryParse(a._Value, out decimal x) && decimal.TryParse(b._Value, out decimal y))
+                return x > y;
             for (Int32 i = 0; i < Math.Min(a._Value.Length, b._Value.Length); i++)
                 if (a._Value[i] != b._Value[i]) 
                     return a._Value[i] > b._Value[i];
@@ -144,6 +150,8 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
         }
         public static bool operator <(VBString a, VBString b)
         {
+            if (decimal.TryParse(a._Value, out decimal x) && decimal.TryParse(b._Value, out decimal y))
+                return x < y;
             for (Int32 i = 0; i < Math.Min(a._Value.Length, b._Value.Length); i++)
                 if (a._Value[i] != b._Value[i]) 
                     return a._Value[i] < b._Value[i];
@@ -151,6 +159,8 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
         }
         public static bool operator >=(VBString a, VBString b)
         {
+            if (decimal.TryParse(a._Value, out decimal x) && decimal.TryParse(b._Value, out decimal y))
+                return x >= y;
             for (Int32 i = 0; i < Math.Min(a._Value.Length, b._Value.Length); i++)
                 if (a._Value[i] != b._Value[i]) 
                     return a._Value[i] >= b._Value[i];
@@ -158,6 +168,8 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
         }
         public static bool operator <=(VBString a, VBString b)
         {
+            if (decimal.TryParse(a._Value, out decimal x) && decimal.TryParse(b._Value, out decimal y))
+                return x <= y;
             for (Int32 i = 0; i < Math.Min(a._Value.Length, b._Value.Length); i++)
                 if (a._Value[i] != b._Value[i]) 
                     return a._Value[i] <= b._Value[i];

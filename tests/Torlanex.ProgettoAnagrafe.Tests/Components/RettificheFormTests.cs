@@ -1,14 +1,23 @@
 using Bunit;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
+using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.AttiStatoCivile;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Procedimenti;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Rettifiche;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs;
 
 namespace Torlanex.ProgettoAnagrafe.Tests.Components;
 
-/// <summary>The correction form: an electoral correction submitted without a procedure, which is then chosen.</summary>
+/// <summary>
+/// The correction form: an electoral correction submitted without a procedure, which is then chosen; the ANPR
+/// card start date written into the model.
+/// </summary>
 public class RettificheFormTests : FormTest
 {
+    private readonly BaseAttiDTO model = new() { Procedimento = new DatiAvvioProcedimentoDTO(), OpzioniANPRRettifiche = new OpzioniANPRRettificheDTO() };
+
+    private AngleSharp.Dom.IElement Editor(IRenderedComponent<RettificheForm> form, string caption) =>
+        form.FindAll("label.dx-fl-caption").First(l => l.TextContent.StartsWith(caption)).ParentElement.QuerySelector("input, select");
+
     [Fact]
     public void Choosing_the_procedure_clears_its_required_message()
     {
@@ -20,5 +29,16 @@ public class RettificheFormTests : FormTest
         form.InvokeAsync(() => combo.Instance.OnSelect(new ProcedimentoRowDTO { ID = 4, Descrizione = "Rettifica" }));
 
         Assert.Equal(messages - 1, form.FindAll(".validation-message").Count);
+    }
+
+    [Fact]
+    public void The_card_start_date_is_written_into_the_ANPR_options()
+    {
+        var form = Render<RettificheForm>(p => p.Add(f => f.Modulo, TipoModulo.Elettorale).Add(f => f.ModelAtto, model));
+
+        Editor(form, "Data Decorrenza Scheda").Change("2024-03-01");
+
+        Assert.Equal(new DateTime(2024, 3, 1), model.OpzioniANPRRettifiche.DataDecorrenzaScheda);
+        Assert.Equal(default, model.DataComunicazione);
     }
 }

@@ -797,9 +797,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Retti
                                                 item.AddAttribute(211, "ClearButtonDisplayMode", DataEditorClearButtonDisplayMode.Auto);
                                                 item.AddAttribute(212, "InputId", "causeMorteDescrizione");
                                                 item.AddAttribute(213, "NullText", "");
-                                                item.AddAttribute(214, "Date", ModelAtto.DataComunicazione);
-                                                item.AddAttribute(215, "DateChanged", EventCallback.Factory.Create<DateTime>(this, value => ModelAtto.DataComunicazione = value));
-                                                item.AddAttribute(216, "DateExpression", (Expression<Func<DateTime>>)(() => ModelAtto.DataComunicazione));
+                                                item.AddAttribute(214, "Date", ModelAtto.OpzioniANPRRettifiche.DataDecorrenzaScheda);
+                                                item.AddAttribute(215, "DateChanged", EventCallback.Factory.Create<DateTime>(this, value => ModelAtto.OpzioniANPRRettifiche.DataDecorrenzaScheda = value));
+                                                item.AddAttribute(216, "DateExpression", (Expression<Func<DateTime>>)(() => ModelAtto.OpzioniANPRRettifiche.DataDecorrenzaScheda));
                                                 item.CloseComponent();
 
                                                 AddValidationMessage(item, 218, () => ModelAtto.DataComunicazione);

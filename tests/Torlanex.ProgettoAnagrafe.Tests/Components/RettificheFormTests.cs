@@ -9,7 +9,7 @@ namespace Torlanex.ProgettoAnagrafe.Tests.Components;
 
 /// <summary>
 /// The correction form: an electoral correction submitted without a procedure, which is then chosen; the ANPR
-/// card start date written into the model.
+/// card start date and tax code handling written into the model.
 /// </summary>
 public class RettificheFormTests : FormTest
 {
@@ -40,5 +40,15 @@ public class RettificheFormTests : FormTest
 
         Assert.Equal(new DateTime(2024, 3, 1), model.OpzioniANPRRettifiche.DataDecorrenzaScheda);
         Assert.Equal(default, model.DataComunicazione);
+    }
+
+    [Fact]
+    public void The_tax_code_handling_chosen_is_written_into_the_ANPR_options()
+    {
+        var form = Render<RettificheForm>(p => p.Add(f => f.Modulo, TipoModulo.Elettorale).Add(f => f.ModelAtto, model));
+
+        Editor(form, "Gestione Codice Fiscale").Change("1");
+
+        Assert.Equal(TipoGestioneCF.Richiesta_attribuzione, model.OpzioniANPRRettifiche.TipoGestioneCF);
     }
 }

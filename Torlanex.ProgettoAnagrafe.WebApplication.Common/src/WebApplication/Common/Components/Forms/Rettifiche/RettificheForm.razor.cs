@@ -59,8 +59,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Retti
         private CittadinoAnagrafeSimpleRowDTO SelectedCittadino { get; set; } = new CittadinoAnagrafeSimpleRowDTO();
         private AnagraficaSezioneRowDTO SelectedAnagraficaSezione { get; set; } = new AnagraficaSezioneRowDTO();
         /// <summary>
-        /// The codice fiscale choice is kept only in this field. None of the shown code copies it
-        /// into ModelAtto.
+        /// The codice fiscale choice shown by its combo box. The combo's ValueChanged also copies
+        /// it into ModelAtto.OpzioniANPRRettifiche.TipoGestioneCF, which is what is submitted.
         /// </summary>
         private TipoGestioneCF _selectedGestioneCf;
 
@@ -821,7 +821,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Retti
                                                 item.AddAttribute(232, "ClearButtonDisplayMode", DataEditorClearButtonDisplayMode.Auto);
                                                 item.AddAttribute(233, "InputId", "ritoTipoRito");
                                                 item.AddAttribute(234, "Value", _selectedGestioneCf);
-                                                item.AddAttribute(235, "ValueChanged", EventCallback.Factory.Create<TipoGestioneCF>(this, value => _selectedGestioneCf = value));
+                                                item.AddAttribute(235, "ValueChanged", EventCallback.Factory.Create<TipoGestioneCF>(this, value => ModelAtto.OpzioniANPRRettifiche.TipoGestioneCF = _selectedGestioneCf = value));
                                                 item.AddAttribute(236, "ValueExpression", (Expression<Func<TipoGestioneCF>>)(() => _selectedGestioneCf));
                                                 item.CloseComponent();
 

@@ -1,7 +1,9 @@
 using Bunit;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
+using Torlanex.ProgettoAnagrafe.Common.Models.Elettorale.AnagraficaSezioni;
 using Torlanex.ProgettoAnagrafe.Common.Models.StatoCivile.AttiStatoCivile;
 using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.Procedimenti;
+using Torlanex.ProgettoAnagrafe.Common.Models.Tabelle.ResponsabiliArea;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Rettifiche;
 using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Inputs;
 
@@ -9,7 +11,7 @@ namespace Torlanex.ProgettoAnagrafe.Tests.Components;
 
 /// <summary>
 /// The correction form: an electoral correction submitted without a procedure, which is then chosen; the ANPR
-/// card start date and tax code handling written into the model.
+/// fields written into the model; a section picked, then a voter procedure chosen.
 /// </summary>
 public class RettificheFormTests : FormTest
 {
@@ -50,5 +52,21 @@ public class RettificheFormTests : FormTest
         Editor(form, "Gestione Codice Fiscale").Change("1");
 
         Assert.Equal(TipoGestioneCF.Richiesta_attribuzione, model.OpzioniANPRRettifiche.TipoGestioneCF);
+    }
+
+    [Fact]
+    public void A_section_picked_is_not_sent_as_the_voter_of_a_voter_procedure()
+    {
+        var sent = 0;
+        var form = Render<RettificheForm>(p => p.Add(f => f.Modulo, TipoModulo.Elettorale).Add(f => f.ModelAtto, model)
+            .Add(f => f.OnRequest, (BaseAttiDTO _) => sent++));
+        form.InvokeAsync(() => form.FindComponent<ResponsabiliComboBox>().Instance.OnSelect(new TipoResponsabileSimpleRowDTO { Codice = 3 }));
+        form.InvokeAsync(() => form.FindComponent<ProcedimentiAmministrativiComboBox>().Instance.OnSelect(new ProcedimentoRowDTO { ID = 202 }));
+        form.InvokeAsync(() => form.FindComponent<AnagraficaSezioneComboBox>().Instance.OnSelect(new AnagraficaSezioneRowDTO { Codice = 7 }));
+
+        form.InvokeAsync(() => form.FindComponent<ProcedimentiAmministrativiComboBox>().Instance.OnSelect(new ProcedimentoRowDTO { ID = 4 }));
+        form.Find("form#Rettifica").Submit();
+
+        Assert.Equal(0, sent);
     }
 }

@@ -210,11 +210,13 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Forms.Retti
                 ModelAtto.Procedimento.IDProcedimento = selectedProcedimento.ID;
 
                 // For the electoral module the method returns here, once the procedure's
-                // validation message is cleared. SelectedAtto and ModelAtto.ID are not reset, and
-                // IsLoading is left untouched.
+                // validation message is cleared and ModelAtto.ID is set to what the picker this
+                // procedure shows holds (section or voter), so a section code is never sent as a
+                // voter. SelectedAtto is not reset, and IsLoading is left untouched.
                 if (Modulo == TipoModulo.Elettorale)
                 {
                     _messageStore.Clear(() => ModelAtto.Procedimento.IDProcedimento);
+                    ModelAtto.ID = selectedProcedimento.ID == 202 ? SelectedAnagraficaSezione.Codice : SelectedCittadino.Codice;
                     return;
                 }
 

@@ -364,11 +364,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.SearchFilte
                     AddNumericInput(itemBuilder, 0, "alCivico", DatiAIREModel.NumeroIndividuale, value => DatiAIREModel.NumeroIndividuale = value, () => DatiAIREModel.NumeroIndividuale, true, IsDatiAIREEnabled));
                 AddFormItem(groupBuilder, 4, "DatiAIREModel.Stato", 6, CustomUtils.GetDisplayName<FiltroDatiAIREDTO>("Stato"), itemBuilder =>
                 {
-                    // StatoComboBox receives only a value and no change callback here. Selections
-                    // are not written back to DatiAIREModel.Stato by this component.
+                    // As for the other pickers, the selection comes back through HandleSelect, which
+                    // writes the state's code into DatiAIREModel.Stato (null once cleared).
                     itemBuilder.OpenComponent<StatoComboBox>(0);
                     itemBuilder.AddComponentParameter(1, "IsEnabled", IsDatiAIREEnabled);
                     itemBuilder.AddComponentParameter(2, "BindedValue", DatiAIREModel.Stato);
+                    itemBuilder.AddComponentParameter(3, "HandleSelect", EventCallback.Factory.Create<StatiRowDTOFiltro>(this, stato => DatiAIREModel.Stato = stato?.Stato));
                     itemBuilder.CloseComponent();
                 });
             }, enabled: IsDatiAIREEnabled);

@@ -6,7 +6,10 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Cittad
 
 namespace Torlanex.ProgettoAnagrafe.Tests.Pages;
 
-/// <summary>Job 3: the household search of the Anagrafe menu finds the households the filter matches and opens one.</summary>
+/// <summary>
+/// Job 3: the household search of the Anagrafe menu finds the households the filter matches and opens one; reached
+/// again from the maintenance menu, the same page opens the household in its maintenance form.
+/// </summary>
 public class RicercaNucleiTests(WebApplicationFactory<Program> server) : PageTest(server)
 {
     [Fact]
@@ -33,6 +36,27 @@ public class RicercaNucleiTests(WebApplicationFactory<Program> server) : PageTes
 
         page.Find("tbody tr").DoubleClick();
         page.WaitForAssertion(() => Assert.NotEqual(0, page.FindComponent<ReadCittadinoAnagrafe>().Instance.Codice),
+            TimeSpan.FromSeconds(30));
+    }
+
+    [Fact]
+    public void The_maintenance_menu_reached_from_the_full_list_opens_the_maintenance_form()
+    {
+        SignIn();
+        var page = Render<RicercaNuclei>(p => p
+            .Add(x => x.Tipo, (int)TipoVisualizzazioneNuclei.ElencoCompleto)
+            .Add(x => x.VincoloStato, (int)StatoNucleo.Libero));
+
+        page.Render(p => p
+            .Add(x => x.Tipo, (int)TipoVisualizzazioneNuclei.Manutenzione)
+            .Add(x => x.VincoloStato, (int)StatoNucleo.Libero));
+        page.WaitForElement("#nucleoConvivenza").Change(true);
+        page.Find("#ricercaNucleoConvivenza").Change("san");
+        page.FindAll("button").First(b => b.TextContent.Trim() == "Cerca").Click();
+        page.WaitForAssertion(() => Assert.Contains("San Giuseppe", Assert.Single(page.FindAll("tbody tr")).TextContent), TimeSpan.FromSeconds(30));
+        page.Find("tbody tr").DoubleClick();
+
+        page.WaitForAssertion(() => Assert.Equal("Casa di riposo San Giuseppe", page.Find("#denominazioneConvivenza").GetAttribute("value")),
             TimeSpan.FromSeconds(30));
     }
 }

@@ -42,9 +42,10 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Nuclei
         public int IDNucleo { get; set; }
         /// <summary>
         /// The route always supplies all six integers; Risultato is not in the route and starts at
-        /// 0.
+        /// 0. Runs on every parameter change, so navigating to this page with other route integers
+        /// reads the new mode and constraints.
         /// </summary>
-        protected override async Task OnInitializedAsync()
+        protected override async Task OnParametersSetAsync()
         {
             await PageState.Set("Ricerca Nuclei");
             // Route integers are cast straight to enums with no range check, so an undefined
@@ -56,7 +57,7 @@ namespace Torlanex.ProgettoAnagrafe.Anagrafe.Pages.Nuclei
             _Stato = (StatoNucleo)VincoloStato;
             _NucleoTemporaneo = (NucleoTemporaneo)VincoloNucleoTemporaneo;
 
-            await base.OnInitializedAsync();
+            await base.OnParametersSetAsync();
         }
         #endregion
         #region Model

@@ -19,4 +19,70 @@ public class StatoCivileCATests(WebApplicationFactory<Program> server) : CannedA
 
         tab.WaitForAssertion(() => Assert.Equal("Bianchi Anna", tab.Find("#coniuge").GetAttribute("value")), TimeSpan.FromSeconds(30));
     }
+
+    [Fact]
+    public void A_marriage_without_a_coded_spouse_shows_no_spouse_after_one_with_a_coded_spouse()
+    {
+        var tab = RenderAfterCodedMarriage("""{"ID":9,"IDCittadino":1,"DataMatrimonio":"1995-06-10T00:00:00"}""", null, null);
+
+        tab.FindAll("button").Single(b => b.TextContent.Contains("Coniuge Sconosciuto")).Click();
+
+        tab.WaitForAssertion(() => Assert.True(string.IsNullOrEmpty(tab.Find("#coniuge").GetAttribute("value"))), TimeSpan.FromSeconds(30));
+        Assert.Empty(tab.FindAll("[title='Visualizza Scheda Cittadino']"));
+    }
+
+    [Fact]
+    public void A_widowhood_without_a_coded_spouse_shows_its_stored_spouse_after_a_marriage_with_a_coded_spouse()
+    {
+        var tab = RenderAfterCodedMarriage(null, """{"ID":10,"IDCittadino":1,"ConiugeCognome":"Verdi","ConiugeNome":"Luca","Data":"1995-06-10T00:00:00"}""", null);
+
+        tab.FindAll("button").Single(b => b.TextContent.Contains("Vedovanza con Verdi Luca")).Click();
+
+        tab.WaitForAssertion(() => Assert.Equal("Verdi Luca", tab.Find("#coniuge").GetAttribute("value")), TimeSpan.FromSeconds(30));
+        Assert.Empty(tab.FindAll("[title='Visualizza Scheda Cittadino']"));
+    }
+
+    [Fact]
+    public void A_divorce_without_a_coded_spouse_shows_its_uncoded_spouse_after_a_marriage_with_a_coded_spouse()
+    {
+        var tab = RenderAfterCodedMarriage(null, null, """{"ID":11,"IDCittadino":1,"ConiugeNonCodificato":"Gialli Marco","DataSentenza":"1995-06-10T00:00:00"}""");
+
+        tab.FindAll("button").Single(b => b.TextContent.Contains("Divorzio con Gialli Marco")).Click();
+
+        tab.WaitForAssertion(() => Assert.Equal("Gialli Marco", tab.Find("#coniuge").GetAttribute("value")), TimeSpan.FromSeconds(30));
+        Assert.Empty(tab.FindAll("[title='Visualizza Scheda Cittadino']"));
+    }
+
+    [Fact]
+    public void A_divorce_whose_coded_spouse_is_not_found_offers_no_citizen_after_a_marriage_with_a_coded_spouse()
+    {
+        Replies["/api/CittadiniAnagrafe/99"] = "null";
+        var tab = RenderAfterCodedMarriage(null, null, """{"ID":11,"IDCittadino":1,"IDCittadinoConiuge":99,"ConiugeNonCodificato":"Gialli Marco","DataSentenza":"1995-06-10T00:00:00"}""");
+
+        tab.FindAll("button").Single(b => b.TextContent.Contains("Divorzio con Gialli Marco")).Click();
+
+        tab.WaitForAssertion(() => Assert.Equal("Gialli Marco", tab.Find("#coniuge").GetAttribute("value")), TimeSpan.FromSeconds(30));
+        Assert.Empty(tab.FindAll("[title='Visualizza Scheda Cittadino']"));
+    }
+
+    /// <summary>
+    /// Citizen 1's tab showing its newest record, a 2015 marriage to citizen 2 (Bianchi Anna), with the older
+    /// marriage, widowhood or divorce row given listed below it.
+    /// </summary>
+    private IRenderedComponent<StatoCivileCA> RenderAfterCodedMarriage(string matrimonio, string vedovanza, string divorzio)
+    {
+        SignIn();
+        Replies["/api/CittadiniAnagrafe/MatrimonioDataSet/1"] = "[" + string.Join(",", new[] { """{"ID":8,"IDCittadino":1,"IDCittadinoConiuge":2,"Cognome":"Bianchi","Nome":"Anna","DataMatrimonio":"2015-09-12T00:00:00"}""", matrimonio }.Where(r => r != null)) + "]";
+        Replies["/api/CittadiniAnagrafe/VedovanzaDataSet/1"] = $"[{vedovanza}]";
+        Replies["/api/CittadiniAnagrafe/DivorziDataSet/1"] = $"[{divorzio}]";
+        Replies["/api/CittadiniAnagrafe/Matrimonio/8"] = """{"ID":8}""";
+        Replies["/api/CittadiniAnagrafe/Matrimonio/9"] = """{"ID":9}""";
+        Replies["/api/CittadiniAnnotazioni"] = "[]";
+        Replies["/api/CittadiniAnagrafe/Vedovanza/10"] = """{"ID":10}""";
+        Replies["/api/CittadiniAnagrafe/GetDivorzio/11"] = """{"ID":11}""";
+
+        var tab = Render<StatoCivileCA>(p => p.Add(x => x.CodiceCittadino, 1));
+        tab.WaitForAssertion(() => Assert.Equal("Bianchi Anna", tab.Find("#coniuge").GetAttribute("value")), TimeSpan.FromSeconds(30));
+        return tab;
+    }
 }

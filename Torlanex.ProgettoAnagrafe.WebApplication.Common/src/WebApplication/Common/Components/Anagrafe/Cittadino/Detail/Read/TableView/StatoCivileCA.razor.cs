@@ -327,8 +327,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                     ConiugeLabel = "Parte Unita";
                 }
 
-                // IDCittadinoConiuge 0 means no coded spouse, so no lookup is made. A lookup that
-                // returns null or Codice 0 leaves Model.Coniuge unchanged.
+                // IDCittadinoConiuge 0 means no coded spouse, so no lookup is made and the spouse
+                // is cleared. A lookup that returns null or Codice 0 leaves Model.Coniuge unchanged.
                 if (scheda.Matrimonio.IDCittadinoConiuge != 0)
                 {
                     var coniuge = await Apis.Get<CittadinoAnagrafeDTO>($"/api/CittadiniAnagrafe/{scheda.Matrimonio.IDCittadinoConiuge}");
@@ -338,6 +338,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                         Model.Coniuge = coniuge.Cognome + " " + coniuge.Nome;
                         Model.ConiugeId = coniuge.Codice;
                     }
+                }
+                else
+                {
+                    Model.Coniuge = "";
+                    Model.ConiugeId = 0;
                 }
 
                 Model.Perfezionamento = scheda.Matrimonio.DataPerfezionamento;
@@ -391,6 +396,11 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                         Model.Coniuge = scheda.Vedovanza.ConiugeCognome + " " + scheda.Vedovanza.ConiugeNome;
                         Model.ConiugeId = 0;
                     }
+                }
+                else
+                {
+                    Model.Coniuge = scheda.Vedovanza.ConiugeCognome + " " + scheda.Vedovanza.ConiugeNome;
+                    Model.ConiugeId = 0;
                 }
 
                 if (ved.VedovanzaAtti != null)
@@ -474,7 +484,13 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                     else
                     {
                         Model.Coniuge = scheda.Divorzio.ConiugeNonCodificato;
+                        Model.ConiugeId = 0;
                     }
+                }
+                else
+                {
+                    Model.Coniuge = scheda.Divorzio.ConiugeNonCodificato;
+                    Model.ConiugeId = 0;
                 }
 
                 // The Comune field is loaded from div.Tribunale through the municipalities

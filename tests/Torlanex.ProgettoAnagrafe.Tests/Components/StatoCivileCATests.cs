@@ -65,6 +65,18 @@ public class StatoCivileCATests(WebApplicationFactory<Program> server) : CannedA
         Assert.Empty(tab.FindAll("[title='Visualizza Scheda Cittadino']"));
     }
 
+    [Fact]
+    public void A_civil_union_dissolution_shows_its_dissolution_data_and_no_completion_date()
+    {
+        var tab = RenderAfterCodedMarriage(null, null, """{"ID":11,"IDCittadino":1,"Unione":true,"ConiugeNonCodificato":"Gialli Marco","DataSentenza":"1995-06-10T00:00:00"}""");
+        Replies["/api/CittadiniAnagrafe/GetDivorzio/11"] = """{"ID":11,"UnioneCivile":true,"Tipo":14}""";
+
+        tab.FindAll("button").Single(b => b.TextContent.Contains("Scioglimento Unione Civile con Gialli Marco")).Click();
+
+        tab.WaitForAssertion(() => Assert.Equal("Sentenza", tab.Find("#divorzioTipo").GetAttribute("value")), TimeSpan.FromSeconds(30));
+        Assert.Empty(tab.FindAll("#dataPerfez"));
+    }
+
     /// <summary>
     /// Citizen 1's tab showing its newest record, a 2015 marriage to citizen 2 (Bianchi Anna), with the older
     /// marriage, widowhood or divorce row given listed below it.

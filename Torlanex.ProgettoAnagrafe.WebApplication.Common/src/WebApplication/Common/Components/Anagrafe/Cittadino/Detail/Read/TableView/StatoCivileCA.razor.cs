@@ -758,8 +758,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
         }
 
         /// <summary>
-        /// Form captions and visibility depend on TipoLista. Captions come from label properties
-        /// that ChangeModel sets, so they match the last loaded scheda.
+        /// Form captions and visibility depend on TipoLista, and on whether the scheda holds a
+        /// divorce row. Captions come from label properties that ChangeModel sets, so they match the
+        /// last loaded scheda.
         /// </summary>
         private void RenderFormItems(RenderTreeBuilder builder)
         {
@@ -788,8 +789,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                 ReadOnlyDateEdit("Data", DateTimeMask.ShortDateTime, Model.Data, value => Model.Data = value, () => Model.Data),
                 field: "Data");
 
-            // A divorce has no completion date. Every other kind shows Model.Perfezionamento.
-            if (ActiveScheda.TipoLista != StatoCivileCittadino.Divorzio)
+            // A divorce, or a union dissolution, has no completion date. Every other kind shows
+            // Model.Perfezionamento.
+            if (ActiveScheda.Divorzio == null)
             {
                 AddFormItem(builder, 30, CustomUtils.GetDisplayName<StatoCivileSchedaModel>("Perfezionamento") ?? "", 4,
                     ReadOnlyDateEdit("dataPerfez", DateTimeMask.ShortDate, Model.Perfezionamento, value => Model.Perfezionamento = value, () => Model.Perfezionamento),
@@ -822,7 +824,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                 AddGroup(builder, 70, "Dati del Contratto", 12, RenderConvivenza);
             }
 
-            if (ActiveScheda.TipoLista == StatoCivileCittadino.Divorzio)
+            if (ActiveScheda.Divorzio != null)
             {
                 AddGroup(builder, 80, DivorzioGroupLabel, 12, RenderDivorzio);
             }

@@ -77,6 +77,21 @@ public class StatoCivileCATests(WebApplicationFactory<Program> server) : CannedA
         Assert.Empty(tab.FindAll("#dataPerfez"));
     }
 
+    [Fact]
+    public void A_civil_union_dissolved_by_death_shows_its_own_type_after_a_divorce()
+    {
+        SignIn();
+        Replies["/api/CittadiniAnagrafe/DivorziDataSet/1"] = """[{"ID":12,"IDCittadino":1,"DataSentenza":"2020-05-04T00:00:00"},{"ID":13,"IDCittadino":1,"Unione":true,"DataSentenza":"2010-05-04T00:00:00"}]""";
+        Replies["/api/CittadiniAnagrafe/GetDivorzio/12"] = """{"ID":12,"Tipo":1}""";
+        Replies["/api/CittadiniAnagrafe/GetDivorzio/13"] = """{"ID":13,"UnioneCivile":true,"Tipo":19}""";
+        var tab = Render<StatoCivileCA>(p => p.Add(x => x.CodiceCittadino, 1));
+        tab.WaitForAssertion(() => Assert.Equal("Cessazione", tab.Find("#divorzioTipo").GetAttribute("value")), TimeSpan.FromSeconds(30));
+
+        tab.FindAll("button").Single(b => b.TextContent.Contains("Scioglimento Unione Civile")).Click();
+
+        tab.WaitForAssertion(() => Assert.Equal("Decesso", tab.Find("#divorzioTipo").GetAttribute("value")), TimeSpan.FromSeconds(30));
+    }
+
     /// <summary>
     /// Citizen 1's tab showing its newest record, a 2015 marriage to citizen 2 (Bianchi Anna), with the older
     /// marriage, widowhood or divorce row given listed below it.

@@ -511,8 +511,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
 
                 if (div.UnioneCivile)
                 {
-                    // Union dissolution types get fixed Italian text. Any other Tipo hits the
-                    // empty default and leaves DivorzioTipo at its previous value.
+                    // Union dissolution types get fixed Italian text. Any other Tipo shows the enum
+                    // member name, as a marriage divorce does.
                     switch (div.Tipo)
                     {
                         case TipoDivorzio.AccordoUC:
@@ -525,6 +525,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                             DivorzioTipo = "Sentenza";
                             break;
                         default:
+                            DivorzioTipo = div.Tipo.ToString();
                             break;
                     }
                 }

@@ -127,6 +127,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                 {
                     SelectedCittadinoProprietario = new();
                 }
+                ProprietarioInArchivio = Element.IDProprietario != 0 || string.IsNullOrWhiteSpace(Element.Proprietario);
 
                 if (Element.IDConduttore != 0)
                 {
@@ -139,6 +140,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                 {
                     SelectedCittadinoConduttore = new();
                 }
+                ConduttoreInArchivio = Element.IDConduttore != 0 || string.IsNullOrWhiteSpace(Element.Conduttore);
 
                 // Leaving edit mode only happens after Model and the selections are restored, so
                 // the read-only view never shows the discarded values.
@@ -260,6 +262,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
             {
                 SelectedCittadinoProprietario = new();
             }
+            ProprietarioInArchivio = Element.IDProprietario != 0 || string.IsNullOrWhiteSpace(Element.Proprietario);
 
             if (Element.IDConduttore != 0)
             {
@@ -272,6 +275,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
             {
                 SelectedCittadinoConduttore = new();
             }
+            ConduttoreInArchivio = Element.IDConduttore != 0 || string.IsNullOrWhiteSpace(Element.Conduttore);
 
             // Model takes the fetched instance itself, while Element stays the independent copy
             // made above.
@@ -640,8 +644,9 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
             builder.AddComponentParameter(75, "ChildContent", (RenderFragment)(group =>
             {
                 // The "In Archivio" checkbox decides which input is shown: the citizen picker when
-                // checked, the free-text name when unchecked. It starts checked, and switching it
-                // does not clear the value in the hidden input.
+                // checked, the free-text name when unchecked. It starts checked, is unchecked for a
+                // loaded record holding only a free-text name, and switching it does not clear the
+                // value in the hidden input.
                 AddFormItem(group, 0, "In Archivio", 12, requiredCss, _ => item =>
                     AddArchivioCheckBox(item, 0, "civicoInternoProprietarioInArchivio", ProprietarioInArchivio, value => ProprietarioInArchivio = value, () => ProprietarioInArchivio));
 

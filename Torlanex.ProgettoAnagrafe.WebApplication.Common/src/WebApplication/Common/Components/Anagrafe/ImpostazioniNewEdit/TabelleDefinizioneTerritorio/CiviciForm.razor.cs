@@ -60,8 +60,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
         public bool IsNew { get; set; } = false;
         /// <summary>
         /// Chooses the input the owner group shows: true gives the citizen picker, false gives a
-        /// free-text name. The flag lives only in the component and is never saved, so every time
-        /// the form opens it starts back on the picker.
+        /// free-text name. The flag lives only in the component and is never saved: it starts on the
+        /// picker, and loading a record that holds only a free-text name turns it to false.
         /// </summary>
         public bool ProprietarioInArchivio { get; set; } = true;
         public bool ConduttoreInArchivio { get; set; } = true;
@@ -177,12 +177,14 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                         SelectedCittadinoProprietario.Codice = Element.IDProprietario;
                         SelectedCittadinoProprietario.Descrizione = proprietarioDescrizione;
                     }
+                    ProprietarioInArchivio = Element.IDProprietario != 0 || string.IsNullOrWhiteSpace(Element.Proprietario);
                     if (Element.IDConduttore != 0)
                     {
                         var conduttoreDescrizione = await Apis.GetString($"/api/CittadiniAnagrafe/Descrizione/{Element.IDConduttore}");
                         SelectedCittadinoConduttore.Codice = Element.IDConduttore;
                         SelectedCittadinoConduttore.Descrizione = conduttoreDescrizione;
                     }
+                    ConduttoreInArchivio = Element.IDConduttore != 0 || string.IsNullOrWhiteSpace(Element.Conduttore);
                     if (Element.ID != 0)
                     {
                         // Reloads the internal units together with the record, so the grid matches
@@ -321,12 +323,14 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Im
                 SelectedCittadinoProprietario.Codice = Element.IDProprietario;
                 SelectedCittadinoProprietario.Descrizione = proprietarioDescrizione;
             }
+            ProprietarioInArchivio = Element.IDProprietario != 0 || string.IsNullOrWhiteSpace(Element.Proprietario);
             if (Element.IDConduttore != 0)
             {
                 var conduttoreDescrizione = await Apis.GetString($"/api/CittadiniAnagrafe/Descrizione/{Element.IDConduttore}");
                 SelectedCittadinoConduttore.Codice = Element.IDConduttore;
                 SelectedCittadinoConduttore.Descrizione = conduttoreDescrizione;
             }
+            ConduttoreInArchivio = Element.IDConduttore != 0 || string.IsNullOrWhiteSpace(Element.Conduttore);
             if (Element.ID != 0)
             {
                 var civiciInterni = await Apis.Get<List<AreaCircolazioneCiviciInterniRowDTO>>($"/api/AreeCircolazioni/CiviciInterni/{Element.ID}");

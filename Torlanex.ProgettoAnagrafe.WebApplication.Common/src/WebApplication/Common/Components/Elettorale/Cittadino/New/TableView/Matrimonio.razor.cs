@@ -151,7 +151,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             else
             {
                 Model.MatrimonioConiugeNome = null;
-                Model.VedovanzaConiugeCognome = null;
+                Model.MatrimonioConiugeCognome = null;
             }
         }
 
@@ -358,7 +358,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             if (ConiugeTipo == TipoCodiceCittadino.NonCodificato)
             {
                 AddFormItem(builder, 45, "Cognome", 6,
-                    TextInput("padreCognome", Model.VedovanzaConiugeCognome, value => Model.VedovanzaConiugeCognome = value, () => Model.VedovanzaConiugeCognome));
+                    TextInput("padreCognome", Model.MatrimonioConiugeCognome, value => Model.MatrimonioConiugeCognome = value, () => Model.MatrimonioConiugeCognome));
 
                 AddFormItem(builder, 56, "Nome", 6,
                     TextInput("padreNome", Model.MatrimonioConiugeNome, value => Model.MatrimonioConiugeNome = value, () => Model.MatrimonioConiugeNome));

@@ -201,12 +201,14 @@ public partial class MotiviAlbiForm : ComponentBase
     protected async Task Navigate(NavigationEnum nav)
     {
         // NextIndex is not bounds-checked; the view hides the prev and next buttons at the first
-        // and last rows, which keeps the index in range.
+        // and last rows, which keeps the index in range. A new record, missing from the list,
+        // does not move.
         int index = OrderedData.FindIndex(d => d.Codice == Selected.Codice);
+        if (index < 0)
+            return;
         int NextIndex = nav == NavigationEnum.NEXT ? index + 1 : index - 1;
-        // Overwrites Codice on the shared Selected instance, so the parent's row object changes
-        // along with it.
-        Selected.Codice = OrderedData[NextIndex].Codice;
+        // Selected is pointed at the neighbouring row, so no row of OrderedData is changed.
+        Selected = OrderedData[NextIndex];
         await GetData();
         StateHasChanged();
     }

@@ -39,4 +39,30 @@ public class MotiviAlbiFormTests : FormTest
 
         Assert.Empty(Requests);
     }
+
+    [Fact]
+    public void Cancel_on_a_new_record_without_a_selected_row_closes_the_form()
+    {
+        var closed = false;
+        var form = Render<MotiviAlbiForm>(p => p
+            .Add(f => f.IsVisible, true)
+            .Add(f => f.Selected, null)
+            .Add(f => f.Close, () => closed = true));
+
+        form.FindAll("button").Single(b => b.TextContent.Trim() == "Annulla").Click();
+
+        Assert.True(closed);
+    }
+
+    [Fact]
+    public void A_new_record_without_a_selected_row_renders_without_navigation_arrows()
+    {
+        var form = Render<MotiviAlbiForm>(p => p
+            .Add(f => f.IsVisible, true)
+            .Add(f => f.Selected, null)
+            .Add(f => f.OrderedData, [new AlbiMotiviRowDTO { Codice = "A" }, new AlbiMotiviRowDTO { Codice = "B" }]));
+
+        form.WaitForElement("#motiviAlbiCodice");
+        Assert.Empty(form.FindAll(".previous-record-button, .next-record-button"));
+    }
 }

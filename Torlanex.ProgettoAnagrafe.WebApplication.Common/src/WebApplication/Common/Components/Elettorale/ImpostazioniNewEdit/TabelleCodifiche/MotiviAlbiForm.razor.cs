@@ -103,7 +103,7 @@ public partial class MotiviAlbiForm : ComponentBase
             {
                 Element.TipoMotivo = TipoAlbiMotivo.Cancellazione;
             }
-            if (!string.IsNullOrWhiteSpace(Selected.Codice))
+            if (!string.IsNullOrWhiteSpace(Selected?.Codice))
             {
                 Model.Codice = Element.Codice;
                 Model.Descrizione = Element.Descrizione;
@@ -191,11 +191,11 @@ public partial class MotiviAlbiForm : ComponentBase
     }
     protected bool IsLast()
     {
-        return OrderedData.Last().Codice == Selected.Codice;
+        return Selected == null || OrderedData.Last().Codice == Selected.Codice;
     }
     protected bool IsFirst()
     {
-        return OrderedData.First().Codice == Selected.Codice;
+        return Selected == null || OrderedData.First().Codice == Selected.Codice;
     }
 
     protected async Task Navigate(NavigationEnum nav)

@@ -4,7 +4,7 @@ using Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.Tess
 
 namespace Torlanex.ProgettoAnagrafe.Tests.Components;
 
-/// <summary>The electoral card maintenance form: a card loaded, edited, then the edit cancelled.</summary>
+/// <summary>The electoral card maintenance form: a card loaded, edited, then the edit cancelled; a new card saved.</summary>
 public class ManutenzioneTessereFormTests : FormTest
 {
     [Fact]
@@ -23,5 +23,18 @@ public class ManutenzioneTessereFormTests : FormTest
         form.FindAll("button").Single(b => b.TextContent.Trim() == "Annulla").Click();
 
         Assert.False(form.Find("#manutenzioneTessereDuplicato").HasAttribute("checked"));
+    }
+
+    [Fact]
+    public void Saving_a_new_card_posts_it()
+    {
+        var form = Render<ManutenzioneTessereForm>(p => p
+            .Add(f => f.IsVisible, true)
+            .Add(f => f.Selected, null));
+        form.Find("#manutenzioneTessereCodice").Change("700");
+
+        form.Find("form").Submit();
+
+        form.WaitForAssertion(() => Assert.Contains(Requests, r => r.Method == "POST" && r.Path == "/api/ElettoraliTessere" && r.Body.Contains("\"700\"")));
     }
 }

@@ -115,13 +115,17 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
         {
             IsLoading = true;
             // The PUT is sent only when a card was loaded, that is, when Element carries a card
-            // number. In both cases the parent's SaveData and Close callbacks still run
-            // afterwards.
+            // number; a new card is created with POST. In both cases the parent's SaveData and
+            // Close callbacks still run afterwards.
             if(!string.IsNullOrWhiteSpace(Element.Codice))
             {
                 // The response is not read. The loader is cleared and the window closed whatever
                 // the service answers.
                 await Apis.Put<UpdateTessereDTO, ResponseInfoDTO>("api/ElettoraliTessere/UpdateTessere", Model);
+            }
+            else
+            {
+                await Apis.Post<UpdateTessereDTO, ResponseInfoDTO>("api/ElettoraliTessere", Model);
             }
             IsLoading = false;
             await SaveData.InvokeAsync();

@@ -213,24 +213,27 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
 
         /// <summary>
         /// IsLast and IsFirst compare with the text form of NrTessera. They throw if OrderedData is
-        /// empty, which is why BuildNavigation checks Count first.
+        /// empty, which is why BuildNavigation checks Count first. A new card opened without a
+        /// Selected card counts as both first and last, so no arrow is drawn.
         /// </summary>
         protected bool IsLast()
         {
-            return OrderedData.Last().NrTessera.ToString() == Selected.NrTessera;
+            return Selected == null || OrderedData.Last().NrTessera.ToString() == Selected.NrTessera;
         }
 
         protected bool IsFirst()
         {
-            return OrderedData.First().NrTessera.ToString() == Selected.NrTessera;
+            return Selected == null || OrderedData.First().NrTessera.ToString() == Selected.NrTessera;
         }
 
         protected async Task Navigate(NavigationEnum nav)
         {
             // The position is found by comparing the row number, converted to text, with the card
-            // number of the current card. If no row matches, FindIndex returns -1, and stepping
-            // NEXT from there lands on the first row.
+            // number of the current card. If no row matches, as for a new card, FindIndex returns
+            // -1 and navigation does nothing.
             int currentIndex = OrderedData.FindIndex(d => d.NrTessera.ToString() == Selected.NrTessera);
+            if (currentIndex < 0)
+                return;
             // Only NEXT moves forward; any other NavigationEnum value moves back one row. No
             // bounds check is made here, so this relies on BuildNavigation hiding the arrow on the
             // first and last rows.

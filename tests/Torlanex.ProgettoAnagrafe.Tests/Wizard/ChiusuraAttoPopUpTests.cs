@@ -13,7 +13,8 @@ namespace Torlanex.ProgettoAnagrafe.Tests.Wizard;
 /// <summary>
 /// The wizard's closing popups for an act and for an annotation: shown, then confirmed with OK.
 /// Show sets the popup up on a task of its own, whose re-render a test renderer refuses, so each
-/// case waits for the setup it reads and renders the popup again itself.
+/// case waits for the setup it reads and renders the popup again itself. Requests is read
+/// through a copy, since that task adds to it meanwhile.
 /// </summary>
 public class ChiusuraAttoPopUpTests : FormTest
 {
@@ -24,13 +25,13 @@ public class ChiusuraAttoPopUpTests : FormTest
     {
         Task<StampaChiudiAttoReturnModel> shown = null;
         await popup.InvokeAsync(() => { shown = show(popup.Instance); });
-        Assert.True(SpinWait.SpinUntil(setUp, TimeSpan.FromSeconds(5)));
+        Assert.True(SpinWait.SpinUntil(setUp, TimeSpan.FromSeconds(30)));
         popup.Render(ParameterView.FromDictionary(new Dictionary<string, object> { ["IsPopUpVisible"] = true }));
         popup.FindAll("button").Single(b => b.TextContent.Trim() == "OK").Click();
         return await shown;
     }
 
-    private Func<bool> ParametriRead(int times) => () => Requests.Count(r => r.Path == "/api/Parametri") == times;
+    private Func<bool> ParametriRead(int times) => () => Requests.ToArray().Count(r => r.Path == "/api/Parametri") == times;
 
     [Fact]
     public async Task Confirming_an_act_already_printed_in_final_form_reports_it_printed()

@@ -397,9 +397,10 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Elettorale.
             // new ID as well.
             Selected.ID = OrderedData[offset].ID;
 
-            // Reloading replaces Element, Model and ElettoreModel. AbilityChanges and
-            // ExtendChanges are not reset here, so their current values carry over to the next
-            // form.
+            // Reloading replaces Element, Model and ElettoreModel. The next form opens locked,
+            // with nothing to extend.
+            AbilityChanges = false;
+            ExtendChanges = false;
             await GetData();
 
             StateHasChanged();

@@ -43,6 +43,16 @@ public class StatoCivileCATests(WebApplicationFactory<Program> server) : CannedA
     }
 
     [Fact]
+    public void A_widowhood_shows_its_own_completion_date_after_a_marriage_without_one()
+    {
+        var tab = RenderAfterCodedMarriage(null, """{"ID":10,"IDCittadino":1,"ConiugeCognome":"Verdi","ConiugeNome":"Luca","Data":"1995-06-10T00:00:00","DataPerfezionamento":"1995-07-01T00:00:00"}""", null);
+
+        tab.FindAll("button").Single(b => b.TextContent.Contains("Vedovanza con Verdi Luca")).Click();
+
+        tab.WaitForAssertion(() => Assert.Contains("1995", tab.Find("#dataPerfez").GetAttribute("value")), TimeSpan.FromSeconds(30));
+    }
+
+    [Fact]
     public void A_divorce_without_a_coded_spouse_shows_its_uncoded_spouse_after_a_marriage_with_a_coded_spouse()
     {
         var tab = RenderAfterCodedMarriage(null, null, """{"ID":11,"IDCittadino":1,"ConiugeNonCodificato":"Gialli Marco","DataSentenza":"1995-06-10T00:00:00"}""");

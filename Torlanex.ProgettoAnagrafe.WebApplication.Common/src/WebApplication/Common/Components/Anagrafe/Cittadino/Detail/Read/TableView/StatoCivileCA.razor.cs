@@ -403,6 +403,8 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Anagrafe.Ci
                     Model.ConiugeId = 0;
                 }
 
+                Model.Perfezionamento = scheda.Vedovanza.DataPerfezionamento;
+
                 if (ved.VedovanzaAtti != null)
                 {
                     Model.Atti = ved.VedovanzaAtti;

@@ -62,6 +62,19 @@ public class FormulaEvaluationTests
     }
 
     /// <summary>
+    /// A C# function that throws while it runs reports the failure instead of giving no result.
+    /// </summary>
+    [Fact]
+    public async Task A_CSharp_function_that_throws_reports_the_failure()
+    {
+        var wizard = await WizardWith();
+
+        var errore = Assert.Throws<ArgumentException>(() => CSFunctionManager.Evaluate(wizard, new FunzioneRisolta { FunzioneRichiesta = "throw new Exception(\"Rotta\");" }, true, "Prova", wizard));
+
+        Assert.Contains("Rotta", errore.Message);
+    }
+
+    /// <summary>
     /// The data set the report prints from carries the value of each bound formula.
     /// </summary>
     [Fact]

@@ -237,9 +237,9 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                         {
                             return method.Invoke(ev, arguments);
                         }
-                        catch (Exception)
+                        catch (Exception ex)
                         {
-
+                            throw new ArgumentException("Errore nella Funzione " + NomeFunzioneRichiamante + " - " + (ex.InnerException ?? ex).Message);
                         }
                     }
                 }

@@ -2165,6 +2165,7 @@ namespace Torlanex.ProgettoAnagrafe.WizardCore.WizardEngine
                 catch (Exception)
                 {
                     Console.WriteLine("Errore salvataggio Layout");
+                    throw;
                 }
                 #endregion
             }

@@ -5,6 +5,8 @@
 //        with the holder's name from CittadiniAnagrafe, the issuing town from Comuni and the status as its caption
 //   GET  api/CittadiniAnagrafe/CartaIdentita/{numero} -> DatiCartaIdentitaDTO (DettaglioCarteIdentita)
 //   GET  api/CittadiniAnagrafe/CarteIdentita/{idCittadino} -> CittadinoCarteIdentitaRowDTO[] (the record's Documenti tab)
+//   POST api/CittadiniAnagrafe/InsertCartaIdentita CartaIdentitaDTO -> ResponseInfoDTO (FormEmettiCI): the new card, In Carico
+//   POST api/CittadiniAnagrafe/CarteIdentitaSetStato CartaIdentitaSetStatoRequestDTO -> ResponseInfoDTO: the card's status
 using System.ComponentModel.DataAnnotations;
 using System.Text.Json.Nodes;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
@@ -29,6 +31,27 @@ public static class CarteIdentita
             Card(store, numero) is JsonObject card
                 ? RestStandIn.Ok(card.DeepClone())
                 : RestStandIn.Fail(404, $"Carta d'identità {numero} non trovata")));
+
+        // A new card stays In Carico, from today, until the outcome of its print is set.
+        app.MapPost("/api/CittadiniAnagrafe/InsertCartaIdentita", (JsonObject card) => store.Locked(() =>
+        {
+            var numero = RestStore.Text(RestStore.Get(card, "Numero"));
+            if (numero == "" || Card(store, numero) != null)
+                return RestStandIn.Esito(false, $"Carta d'identità {numero} mancante o già presente");
+            card["Stato"] = (int)StatusCarta.InCarico;
+            card["DataStato"] = DateTime.Today;
+            store.Rows(Carte).Add(card);
+            return RestStandIn.Esito(true, "");
+        }));
+
+        app.MapPost("/api/CittadiniAnagrafe/CarteIdentitaSetStato", (JsonObject request) => store.Locked(() =>
+        {
+            if (Card(store, RestStore.Text(RestStore.Get(request, "Numero"))) is not JsonObject card)
+                return RestStandIn.Esito(false, "Carta d'identità non trovata");
+            card["Stato"] = RestStore.Get(request, "Stato")?.DeepClone();
+            card["DataStato"] = DateTime.Today;
+            return RestStandIn.Esito(true, "");
+        }));
         return app;
     }
 

@@ -1,6 +1,6 @@
 // Stand-in for the register's report service (not the real server): the menu of reports of a print menu
-// (api/Report/ReportMenu), the path of a report named in it (api/Report/ReportXPath) and a report made with its data
-// (api/Report/GetReportWithData). The menu and the layouts are the files of Rest/Report; a layout's DataMember names
+// (api/Report/ReportMenu), the path of a report named in it (api/Report/ReportXPath), the reports of a form
+// (api/Report/ByFormReports, none) and a report made with its data (api/Report/GetReportWithData). The menu and the layouts are the files of Rest/Report; a layout's DataMember names
 // the store's table whose rows are its data, and the document is made by the reporting stand-in.
 using System.Data;
 using System.Text.Json;
@@ -35,6 +35,9 @@ public static class ReportStandIn
             Menu(folder, Tipo)?.GetElementsByTagName("Report").OfType<XmlElement>().FirstOrDefault(r => r.GetAttribute("Nome") == ReportName) is XmlElement report
                 ? RestStandIn.Ok(JsonValue.Create($"Report/{report.GetAttribute("Nome")}.xml"))
                 : RestStandIn.Fail(404, $"Stampa {ReportName} non definita"));
+
+        // The reports a form places in one of its positions: the stand-in holds none.
+        app.MapPost("/api/Report/ByFormReports", () => RestStandIn.Ok(new JsonObject { ["ReportList"] = new JsonArray() }));
 
         // The layout, the rows of its DataMember (those whose properties hold the parameters' values) and the document.
         app.MapPost("/api/Report/GetReportWithData", async (JsonObject request) =>

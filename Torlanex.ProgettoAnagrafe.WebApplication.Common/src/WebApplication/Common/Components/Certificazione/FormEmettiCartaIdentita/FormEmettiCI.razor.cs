@@ -1053,6 +1053,7 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
             builder.AddComponentParameter(1, "Model", Model);
             builder.AddComponentParameter(2, "OnSubmit", EventCallback.Factory.Create<EditContext>(this, ConfirmStampa));
             builder.AddAttribute(3, "ChildContent", (RenderFragment<EditContext>)(editContext => RenderStatoStampa));
+            builder.AddAttribute(4, "id", "confermaStampa");
             builder.CloseComponent();
         }
 

@@ -656,11 +656,12 @@ namespace Torlanex.ProgettoAnagrafe.WebApplication.Common.Components.Certificazi
                     }
                     case StatusStampa.StampaCorretta:
                     {
-                        InsertCIRequestDTO body = new InsertCIRequestDTO
+                        CartaIdentitaSetStatoRequestDTO body = new CartaIdentitaSetStatoRequestDTO
                         {
-                            IDCittadino = Model.IDCittadino
+                            Numero = Model.Numero,
+                            Stato = StatusCarta.Emessa,
                         };
-                        ResponseInfoDTO response = await Apis.Post<InsertCIRequestDTO, ResponseInfoDTO>("/api/CittadiniAnagrafe/CarteIdentitaSetStato", body);
+                        ResponseInfoDTO response = await Apis.Post<CartaIdentitaSetStatoRequestDTO, ResponseInfoDTO>("/api/CittadiniAnagrafe/CarteIdentitaSetStato", body);
                         if (!response.Eseguito)
                         {
                             PopUpText = "Mutazione  della Carta d'Identità  non effettuato: " + response.CodaMessaggi;

@@ -7,6 +7,11 @@
 //   GET  api/CittadiniAnagrafe/CarteIdentita/{idCittadino} -> CittadinoCarteIdentitaRowDTO[] (the record's Documenti tab)
 //   POST api/CittadiniAnagrafe/InsertCartaIdentita CartaIdentitaDTO -> ResponseInfoDTO (FormEmettiCI): the new card, In Carico
 //   POST api/CittadiniAnagrafe/CarteIdentitaSetStato CartaIdentitaSetStatoRequestDTO -> ResponseInfoDTO: the card's status
+//   POST api/CittadiniAnagrafe/CarteIdentitaScadenzaStandardizzata -> the new card's expiry: the holder's first birthday
+//        from AnniValidita years after DateEmissione
+//   GET  api/CittadiniAnagrafe/LastCodiceCartaIdentita/{idCittadino}?StatusCarta=Revocabile|NonRevocabile -> the number of
+//        the holder's newest card still valid (Emessa, Status Valido, Riprodotta CODA) or in another status, "" when none
+//   GET  api/CittadiniAnagrafe/NoteCartaIdentitaBloccata/{idCittadino} -> false: the stand-in's notes block no card
 using System.ComponentModel.DataAnnotations;
 using System.Text.Json.Nodes;
 using Torlanex.ProgettoAnagrafe.Common.Models.Base;
@@ -31,6 +36,25 @@ public static class CarteIdentita
             Card(store, numero) is JsonObject card
                 ? RestStandIn.Ok(card.DeepClone())
                 : RestStandIn.Fail(404, $"Carta d'identità {numero} non trovata")));
+
+        app.MapPost("/api/CittadiniAnagrafe/CarteIdentitaScadenzaStandardizzata", (JsonObject request) => store.Locked(() =>
+        {
+            var scadenza = (RestStore.Date(RestStore.Get(request, "DateEmissione")) ?? DateTime.Today).Date.AddYears((int)RestStore.Number(RestStore.Get(request, "AnniValidita")));
+            if (RestStore.Date(RestStore.Get(store.Find("CittadiniAnagrafe", RestStore.Text(RestStore.Get(request, "IDCittadino"))) ?? new JsonObject(), "NascitaData")) is DateTime nascita)
+            {
+                var compleanno = nascita.AddYears(scadenza.Year - nascita.Year);
+                scadenza = compleanno < scadenza ? compleanno.AddYears(1) : compleanno;
+            }
+            return RestStandIn.Ok(new JsonObject { ["DataScadenza"] = scadenza });
+        }));
+
+        app.MapGet("/api/CittadiniAnagrafe/LastCodiceCartaIdentita/{idCittadino}", (string idCittadino, string StatusCarta) => store.Locked(() =>
+            RestStandIn.Ok(JsonValue.Create(RestStore.Text(store.Rows(Carte)
+                .Where(c => RestStore.Text(RestStore.Get(c, "IDCittadino")) == idCittadino
+                    && Valida(c) == (StatusCarta == nameof(Torlanex.ProgettoAnagrafe.Common.Models.Base.StatusCarta.Revocabile)))
+                .OrderBy(c => RestStore.Date(RestStore.Get(c, "DataEmissione"))).Select(c => RestStore.Get(c, "Numero")).LastOrDefault())))));
+
+        app.MapGet("/api/CittadiniAnagrafe/NoteCartaIdentitaBloccata/{idCittadino}", () => RestStandIn.Ok(JsonValue.Create(false)));
 
         // A new card stays In Carico, from today, until the outcome of its print is set.
         app.MapPost("/api/CittadiniAnagrafe/InsertCartaIdentita", (JsonObject card) => store.Locked(() =>
@@ -57,6 +81,9 @@ public static class CarteIdentita
 
     private static JsonObject Card(RestStore store, string numero) =>
         store.Rows(Carte).FirstOrDefault(c => RestStore.Text(RestStore.Get(c, "Numero")).Equals(numero, StringComparison.OrdinalIgnoreCase));
+
+    private static bool Valida(JsonObject card) =>
+        (StatusCarta)(int)RestStore.Number(RestStore.Get(card, "Stato")) is StatusCarta.Emessa or StatusCarta.StatusValido or StatusCarta.RiprodottaCODA;
 
     private static bool Matches(JsonObject card, JsonObject filter)
     {

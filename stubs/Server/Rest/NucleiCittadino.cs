@@ -14,6 +14,7 @@
 //   GET  api/Nuclei/IndirizzoUltimo/{idCittadino}  -> the address of the citizen's household, null when none
 //   POST api/AreeCircolazioni/ComoponiDescrizioneDopoToponomastica AreaCircolazioneDopoToponomasticaRequestDTO -> string
 //   POST api/AreeCircolazioni/ComoponiDescrizioneAreaCircolazioneEx AreaCircolazioneComponiDescrizioneRequestDTO -> string
+//   POST api/AreeCircolazioni/ComponiDescrizione AreaCircolazioneDefinizioneRequestDTO -> string
 //        the address as text: the area's toponym (Toponimi) and name, house number, stair, floor, flat, residence's note
 //   GET  api/Censimenti/SezioneAppartenenzaByACD/{area}/{civico} -> ResponseInfoDTO, Eseguito false: the stand-in holds
 //        no census sections (the record's Censimenti tab)
@@ -40,6 +41,7 @@ public static class NucleiCittadino
             RestStandIn.Ok(NucleoDi(store, idCittadino) is JsonObject nucleo ? Indirizzo(store, nucleo) : null)));
         app.MapPost("/api/AreeCircolazioni/ComoponiDescrizioneDopoToponomastica", (JsonObject body) => store.Locked(() => Descrizione(store, body)));
         app.MapPost("/api/AreeCircolazioni/ComoponiDescrizioneAreaCircolazioneEx", (JsonObject body) => store.Locked(() => Descrizione(store, body)));
+        app.MapPost("/api/AreeCircolazioni/ComponiDescrizione", (JsonObject body) => store.Locked(() => Descrizione(store, body)));
         app.MapGet("/api/Censimenti/SezioneAppartenenzaByACD/{area}/{civico}", (string area, string civico) =>
             RestStandIn.Esito(false, $"Nessuna sezione di censimento per il civico {civico} dell'area di circolazione {area}"));
         return app;
